@@ -1,0 +1,7 @@
+public class QuickSetting
+{
+    public QuickSetting()
+    {
+
+    }
+}

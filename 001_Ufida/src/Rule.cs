@@ -1,0 +1,9 @@
+using System.Data;
+
+public class Rule
+{
+    public Rule()
+    {
+
+    }
+}

@@ -1,0 +1,49 @@
+using System.Collections.Generic;
+using System.Xml;
+using System.Web;
+using System.Collections;
+using Ufida.T.EAP.DataStruct.Context;
+using Ufida.T.EAP.Portal.DTO;
+using Ufida.T.EAP.Portal.Interface;
+using Ufida.T.EAP.UIP.UFControl;
+using AjaxPro;
+using Ufida.T.EAP.Aop;
+using Ufida.T.EAP.Privilege.Interface;
+using Ufida.T.EAP.Privilege.DTO;
+using Ufida.T.EAP.DTO.Interface;
+using Ufida.T.EAP.Util;
+using Ufida.T.UIP.Sm.Cache;
+using Ufida.T.EAP.IDesktop.DTO;
+using Ufida.T.EAP.Message.Interface;
+using Ufida.T.EAP.Message.DTO.Query;
+using Ufida.T.EAP.Interface;
+using Ufida.T.UFO.BCF.Util;
+using Ufida.T.UFO.BCF;
+
+namespace Ufida.T.EAP.Login
+{
+    /// <summary>
+    /// Reads the language list from the XML file under UFControls.
+    /// </summary>
+    public class Language
+    {
+        private const string LANGUAGE_PATH = "~/UFControls/Xml/Language.xml";
+        
+        /// <summary>
+        /// Every child of the root element must carry Name and Id attributes; a missing attribute
+        /// throws, and so does a duplicate Name. Entries are sorted by Name.
+        /// </summary>
+        public SortedList GetLanguageInfo()
+        {
+            SortedList __list = new SortedList();
+            XmlDocument __xmlDoc = new XmlDocument();
+            __xmlDoc.Load(HttpContext.Current.Server.MapPath(LANGUAGE_PATH));
+
+            foreach (XmlNode __xmlNodeMenu in __xmlDoc.DocumentElement.ChildNodes)
+            {
+                __list.Add(__xmlNodeMenu.Attributes["Name"].Value, __xmlNodeMenu.Attributes["Id"].Value);
+            }
+            return __list;
+        }
+    }
+}    

@@ -1,0 +1,7 @@
+public class _1SelectFromSourceVoucher
+{
+    public _1SelectFromSourceVoucher()
+    {
+
+    }
+}

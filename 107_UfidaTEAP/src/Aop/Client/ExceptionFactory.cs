@@ -1,0 +1,8 @@
+ 
+
+namespace Ufida.T.EAP.Aop.Client
+{
+    public partial class ExceptionFactory
+    {
+    }
+}

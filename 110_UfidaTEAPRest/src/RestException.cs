@@ -1,0 +1,123 @@
+namespace Ufida.T.EAP.Rest
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Web;
+    using System.Web.SessionState;
+    using Ufida.T.EAP.AopBase;
+    using NewJson = global::Newtonsoft.Json;
+
+    /// <summary>
+    /// 派生自Exception类，用于处理调用失败的情况。
+    /// </summary>
+    [Serializable]
+    public class RestException : Exception
+    {
+
+        /// <summary>
+        /// 异常代码
+        /// </summary>
+        public string Code { get; set; }
+
+        /// <summary>
+        /// 返回HTTP状态码
+        /// </summary>
+        public int StatusCode { get; set; }
+
+        /// <summary>
+        /// 渲染异常
+        /// </summary>
+        /// <returns>返回渲染异常对象，格式为Dictionary</returns>
+        public Dictionary<string, object> GetRenderContentV1()
+        {
+            Dictionary<string, object> result = new Dictionary<string, object>();
+            if (this.Code == "55403")
+            {
+                result.Add("p_code", this.Code);
+            }
+            else
+            {
+                result.Add("status", "Falile");
+                result.Add("code", this.Code);
+            }
+
+
+
+
+            result.Add("error", this.Message);
+
+            return result;
+        }
+
+        /// <summary>
+        /// 渲染异常
+        /// </summary>
+        /// <returns>返回渲染异常对象</returns>
+        public object GetRenderContent()
+        {
+            var result = this.GetData();
+
+            return result;
+        }
+
+        /// <summary>
+        /// 获取数据
+        /// </summary>
+        /// <returns>错误数据</returns>
+        private object GetData(bool isDebug = false)
+        {
+            if (isDebug)
+            {
+                Errors errors = new Errors(this.Code, this.Message);
+
+
+                Dictionary<string, object> ret = new Dictionary<string, object>();
+                ret.Add("status", "Failed");
+                ret.Add("errors", new Errors[] { errors });
+
+                return ret;
+            }
+            else
+            {
+                Error error = new Error()
+                {
+                    ErrorCode = this.Code,
+                    Message = this.Message
+                };
+                return new ErrorResult() {
+                    Error =error
+                };
+            }
+        }
+
+        /// <summary>
+        /// 获取数据
+        /// </summary>
+        /// <returns>错误数据</returns>
+        private object GetDataV1(bool isDebug = false)
+        {
+            if (isDebug)
+            {
+                Errors errors = new Errors(this.Code, this.Message);
+
+                Dictionary<string, object> ret = new Dictionary<string, object>();
+                ret.Add("status", "Failed");
+                ret.Add("errors", new Errors[] { errors });
+
+                return ret;
+            }
+            else
+            {
+                Errors errors = new Errors(this.Code, this.Message);
+
+                Dictionary<string, object> ret = new Dictionary<string, object>();
+                ret.Add("status", "Failed");
+                ret.Add("code", this.Code);
+                ret.Add("msg", this.Message);
+
+                return ret;
+            }
+        }
+
+    }
+}
