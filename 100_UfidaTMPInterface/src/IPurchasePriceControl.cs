@@ -4,6 +4,8 @@ using Ufida.T.EAP.Data;
 
 namespace Ufida.T.MP.Interface
 {
+    using DTO = Ufida.T.EAP.Domains.DTO;
+
     /// <summary>
     /// Checks a document against the configured highest purchase price limit.
     /// </summary>

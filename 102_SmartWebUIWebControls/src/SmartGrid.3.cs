@@ -390,7 +390,7 @@ namespace Smart.Web.UI.WebControls
                     {
                         continue;
                     }
-                    frozenHeadWidth += Width.Value;
+                    frozenHeadWidth += c.Width.Value;
                     // The short attribute names (A, B, C, BT, FT, CT, R) are read on the client
                     // side. FT is left out when the format is empty or "Amount".
                     output.Write("<COL "

@@ -12,6 +12,7 @@ using System.ComponentModel.Design;
 using System.Drawing.Design;
 using System.Security.Permissions;
 using Lanmeria.EAP.TSystem.Web.UI.Design;
+using Ufida.T.EAP.WebControls.Grid;
 
 namespace Smart.Web.UI.WebControls
 {
@@ -518,11 +519,11 @@ namespace Smart.Web.UI.WebControls
 			// Strings and dates align left; every other type aligns right.
 			if (t == typeof(string) || t == typeof(DateTime))
 			{
-				col.HorizontalAlign = HorizontalAlign.Left;
+				col.HorizontalAlign = (System.Web.UI.WebControls.HorizontalAlign)HorizontalAlign.Left;
 			}
 			else
 			{
-				col.HorizontalAlign = HorizontalAlign.Right;
+				col.HorizontalAlign = (System.Web.UI.WebControls.HorizontalAlign)HorizontalAlign.Right;
 			}
 		}
 

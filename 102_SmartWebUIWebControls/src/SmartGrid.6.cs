@@ -16,7 +16,7 @@ namespace Smart.Web.UI.WebControls
 
 	public partial class SmartGrid : WebControl, IPostBackDataHandler
 	{
-		private static string TDChildTag = "div";
+		private string TDChildTag = "div";
 
 		public event ClientDataParsingEventHandler ClientDataParsing;
 		public virtual void OnClientDataParsing(ClientDataParsingEventArgs e)
@@ -68,7 +68,7 @@ namespace Smart.Web.UI.WebControls
             }
         }
 
-		static public int TypeConvert2(string dataType)
+		public int TypeConvert2(string dataType)
 		{
 			switch (dataType)
 			{

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Ufida.T.AA.DTO;
 using Ufida.T.AA.DTO.SeedCollaboration;
 using Ufida.T.BAP.Base;
+using Ufida.T.EAP.Data;
 
 namespace Ufida.T.AA.Interface
 {

@@ -87,12 +87,12 @@ namespace Ufida.T.EAP.Rest
         /// <returns></returns>
         private string CreateToken()
         {
-            string sessionId = string.IsNullOrEmpty(Context.BaseInfo.SessionId) ? Context.AuthInfo.Token : Context.BaseInfo.SessionId;
-            string username = string.IsNullOrEmpty(Context.BaseInfo.UserId) ? Context.AuthInfo.User : Context.BaseInfo.UserId;
-            string accnum = string.IsNullOrEmpty(Context.BaseInfo.AccNum) ? Context.AuthInfo.Account : Context.BaseInfo.AccNum;
+            string sessionId = string.IsNullOrEmpty(Context.BaseInfo.SessionId) ? Context.AuthorizationInfo.AuthorizationToken : Context.BaseInfo.SessionId;
+            string username = string.IsNullOrEmpty(Context.BaseInfo.UserId) ? Context.AuthorizationInfo.User : Context.BaseInfo.UserId;
+            string accnum = string.IsNullOrEmpty(Context.BaseInfo.AccNum) ? Context.AuthorizationInfo.Account : Context.BaseInfo.AccNum;
             string loginDate = string.IsNullOrEmpty(Context.BaseInfo.LoginDate.ToString()) ? default(DateTime).ToString("yyyy-MM-dd") : Context.BaseInfo.LoginDate.ToString();
-            string clientType = string.IsNullOrEmpty(Context.BaseInfo.ClientType) ? Context.AuthInfo.ClientType : Context.BaseInfo.ClientType;
-            string fromIp = string.IsNullOrWhiteSpace(Context.BaseInfo.IP) ? ((Ufida.T.EAP.Net.HttpRequestManager.HttpRequestProxy)EAPContext.Current.getHttpRequest()).IPv4 : Context.BaseInfo.IP;
+            string clientType = string.IsNullOrEmpty(Context.BaseInfo.ClientType) ? Context.AuthorizationInfo.ClientType : Context.BaseInfo.ClientType;
+            string fromIp = string.IsNullOrWhiteSpace(Context.BaseInfo.FromIP) ? ((Ufida.T.EAP.Net.HttpRequestManager.HttpRequestProxy)EAPContext.Current.getHttpRequest()).IPv4 : Context.BaseInfo.FromIP;
             LoginDTO result = _loginSrv.Login(sessionId, username, accnum, clientType,fromIp,loginDate);
             return result.SerialNumber;
         }

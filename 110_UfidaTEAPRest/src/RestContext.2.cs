@@ -7,6 +7,7 @@ namespace Ufida.T.EAP.Rest
     using System.Web.SessionState;
     using Newtonsoft.Json;
     using Ufida.T.EAP.AopBase;
+    using Ufida.T.EAP.Service;
     using Ufida.T.EAP.SM.Interface;
     using Ufida.T.SM.Login.DTO;
 
@@ -46,12 +47,18 @@ namespace Ufida.T.EAP.Rest
         private List<string> uploadFiles;
 
         /// <summary>
+        /// 解析器赋给的HttpContext
+        /// </summary>
+        private HttpContext httpContext;
+
+        /// <summary>
         /// HttpContext
         /// </summary>
         [ScriptIgnore]
         public HttpContext HttpContext
         {
-            get { return HttpContext.Current; }
+            get { return this.httpContext ?? HttpContext.Current; }
+            set { this.httpContext = value; }
         }
 
         /// <summary>
@@ -117,6 +124,115 @@ namespace Ufida.T.EAP.Rest
         {
             get { return uploadFiles; }
             set { uploadFiles = value; }
+        }
+
+        /// <summary>
+        /// 请求标识
+        /// </summary>
+        public string RequestId { get; set; }
+
+        /// <summary>
+        /// 请求方式
+        /// </summary>
+        public HttpRequestType HttpRequestType { get; set; }
+
+        /// <summary>
+        /// 请求内容类型
+        /// </summary>
+        public string ContentType { get; set; }
+
+        /// <summary>
+        /// oauth_token
+        /// </summary>
+        public string ConsumerKey { get; set; }
+
+        /// <summary>
+        /// oauth_signature
+        /// </summary>
+        public string ConsumerSecret { get; set; }
+
+        /// <summary>
+        /// 请求的方法名
+        /// </summary>
+        public string Method { get; set; }
+
+        /// <summary>
+        /// 服务名
+        /// </summary>
+        public string Service { get; set; }
+
+        /// <summary>
+        /// 服务接口全名，多个以逗号分隔
+        /// </summary>
+        public string ServiceInterface { get; set; }
+
+        /// <summary>
+        /// 接口方法签名
+        /// </summary>
+        public string InterfaceMethod { get; set; }
+
+        /// <summary>
+        /// 请求地址
+        /// </summary>
+        public string RequestUrl { get; set; }
+
+        /// <summary>
+        /// 是否单个调用
+        /// </summary>
+        public bool IsSingleCallInfo { get; set; }
+
+        /// <summary>
+        /// 是否旧的会话流程
+        /// </summary>
+        public bool IsOlderSessionFlow { get; set; }
+
+        /// <summary>
+        /// 请求数据
+        /// </summary>
+        [ScriptIgnore]
+        public RestRequestData Request { get; set; }
+
+        /// <summary>
+        /// 请求内容
+        /// </summary>
+        [ScriptIgnore]
+        public RestRendererContent Renderer { get; set; }
+
+        /// <summary>
+        /// 服务调用
+        /// </summary>
+        [ScriptIgnore]
+        public Func<object> Dispatcher { get; set; }
+
+        /// <summary>
+        /// 登录凭据信息
+        /// </summary>
+        public RestAuthInfo AuthInfo { get; set; }
+
+        /// <summary>
+        /// 帐套信息
+        /// </summary>
+        public global::Account.Core.AccountInfo AccountInfo { get; set; }
+
+        /// <summary>
+        /// 服务方法参数
+        /// </summary>
+        public Dictionary<string, object> Arguments { get; set; }
+
+        /// <summary>
+        /// 从请求头取Cookie
+        /// </summary>
+        public string HttpDataPostGetCookiesFormHeader()
+        {
+            return this.HttpContext.Request.Headers["Cookie"] ?? string.Empty;
+        }
+
+        /// <summary>
+        /// 鉴权通过后调用服务
+        /// </summary>
+        public object OnInvoke(RestContext context)
+        {
+            return context.Dispatcher.Invoke();
         }
 
         public object ToDynamic()

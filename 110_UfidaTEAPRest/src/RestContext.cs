@@ -31,6 +31,30 @@ namespace Ufida.T.EAP.Rest
         /// 请求来源ip
         /// </summary>
         public string FromIP { get; set; }
+        /// <summary>
+        /// 会话ID
+        /// </summary>
+        public string SessionId { get; set; }
+        /// <summary>
+        /// 用户
+        /// </summary>
+        public string UserId { get; set; }
+        /// <summary>
+        /// 帐套号
+        /// </summary>
+        public string AccNum { get; set; }
+        /// <summary>
+        /// 登录日期
+        /// </summary>
+        public System.DateTime? LoginDate { get; set; }
+        /// <summary>
+        /// 客户端类型
+        /// </summary>
+        public string ClientType { get; set; }
+        /// <summary>
+        /// 附加属性
+        /// </summary>
+        public System.Collections.Generic.Dictionary<string, string> Attributes { get; set; }
     }
 
     /// <summary>

@@ -204,5 +204,25 @@ namespace Ufida.T.EAP.Rest
             get { return this.openAppKey; }
             set { this.openAppKey = value; }
         }
+
+        /// <summary>
+        /// 服务名
+        /// </summary>
+        public string Service { get; set; }
+
+        /// <summary>
+        /// 方法
+        /// </summary>
+        public string Method { get; set; }
+
+        /// <summary>
+        /// 请求参数
+        /// </summary>
+        public Dictionary<string, object> Args { get; set; }
+
+        /// <summary>
+        /// 接口版本
+        /// </summary>
+        public string Version { get; set; }
     }
 }

@@ -13,6 +13,33 @@ namespace Ufida.T.EAP.Rest
     [Serializable]
     public class RestException : Exception
     {
+        public RestException()
+        {
+        }
+
+        public RestException(string message) : base(message)
+        {
+        }
+
+        public RestException(string message, Exception innerException) : base(message, innerException)
+        {
+        }
+
+        /// <summary>
+        /// 异常详情
+        /// </summary>
+        public string ExceptionDetailMsg
+        {
+            get { return this.InnerException == null ? this.Message : this.InnerException.ToString(); }
+        }
+
+        /// <summary>
+        /// 引起异常的异常类型
+        /// </summary>
+        public string ExceptionType
+        {
+            get { return (this.InnerException ?? this).GetType().FullName; }
+        }
 
         /// <summary>
         /// 异常代码

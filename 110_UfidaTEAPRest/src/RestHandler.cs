@@ -226,7 +226,7 @@ namespace Ufida.T.EAP.Rest
                     }
                     var jd = global::Newtonsoft.Json.JsonConvert.SerializeObject(result);
                     string ret = ResxHelper.GetResxValue("UAP.Rest.Encrypt", paras);
-                    return ret;
+                    return jd;
                 }
             }
             return null;

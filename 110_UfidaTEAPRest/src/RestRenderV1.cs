@@ -84,7 +84,7 @@ namespace Ufida.T.EAP.Rest {
             Ufida.T.EAP.Utility.Logging.Logger.Error(ex.Message, ex);
             RestException restEx = ex as RestException ?? this.GenerateRestException(ex);
             Dictionary<string, object> content = new Dictionary<string, object>();
-            content.Add("errcode", restEx.ErrorCode);
+            content.Add("errcode", restEx.Code);
             content.Add("qq", restEx.ExceptionDetailMsg);
             content.Add("Type", restEx.ExceptionType);
             content.Add("Time", DateTime.Now.ToShortTimeString());
@@ -110,7 +110,7 @@ namespace Ufida.T.EAP.Rest {
                 _contents.Clear();
                 _contents.Add(new { errcode = -1});
             } else {
-                var codencode = Ufida.T.EAP.Utility.HandlerKeyApply.GetCodeNCodeMessage(restEx.ErrorCode);
+                var codencode = Ufida.T.EAP.Utility.HandlerKeyApply.GetCodeNCodeMessage(restEx.Code);
                 content["codencode"] = codencode.Item1 == null ? "0" : codencode.Item1.ToString();
                 RestExceptionResult frontResult = new RestExceptionResult(content);
                 _context.Response.StatusCode = StatusCode;

@@ -212,7 +212,7 @@ namespace Ufida.T.EAP.Rest {
             return appsecret;
         }
 
-        private bool checkAuthInfo(string appkey, string authInfo, string authStr) {
+        internal bool checkAuthInfo(string appkey, string authInfo, string authStr) {
             this.RefreshLocalPubkeyExpireDate(appkey);
 
             RSAParameters rsaParameters = new RSAParameters { Exponent = new byte[] { 1, 0, 1 } };
@@ -226,7 +226,7 @@ namespace Ufida.T.EAP.Rest {
                     rsa.ImportParameters(rsaParameters);
                 }
 
-                return rsa.VerifyData(Convert.FromBase64String(authStr), new SHA1CryptoServiceProvider(),
+                return ((RSACryptoServiceProvider)rsa).VerifyData(Convert.FromBase64String(authStr), new SHA1CryptoServiceProvider(),
                         Convert.FromBase64String(authInfo));
             } catch (Exception e) {
                 Logger.Error(e.Message, e);

@@ -82,7 +82,7 @@ namespace Ufida.T.EAP.Rest
                 if (srvInfo == null) {
                     this.CheckServiceClassType(srvInfo);
                 } else {
-                    srInfo.ServiceClassType = Type.GetType(srvInfo.TypeName);
+                    srInfo.ServiceClassType = Type.GetType(srvInfo.Classname);
                 }
             }
             return srInfo;

@@ -164,25 +164,25 @@ namespace Ufida.T.EAP.Rest
         private void SetUserContext(string token, string sessionId, UserInfo user)
         {
             user.UserName = null;
-            user.UserId = null;
+            user.UserID = null;
             user.DC = null;
             user.Password = null;
             user.Sts = null;
             user.UserName = this._context.AuthInfo.UserId;
-            user.UserId = this._context.AuthInfo.UserId;
+            user.UserID = this._context.AuthInfo.UserId;
             user.DC = this._context.AuthInfo.DC;
             user.AccountId = this._context.AuthInfo.Accid;
             user.UserInfoVersion = this._context.AuthInfo.Version;
             LogInfo logInfo;
             CallContext.SetData("logInfo", logInfo = new LogInfo
             {
-                UserId = user.UserId
+                UserId = user.UserID
             });
             PerformContext performContext = CallContext.GetData("PerformContext") as PerformContext;
             bool flag = performContext != null;
             if (flag)
             {
-                performContext.UserId = user.UserId;
+                performContext.UserId = user.UserID;
             }
 
             if (AuroraConfigInfo.IsImplicitFlowEnable || AuroraConfigInfo.IsMultiLogin.Tolead() || AuroraConfigInfo.IsMiddleAuth.Tolead())
@@ -206,7 +206,7 @@ namespace Ufida.T.EAP.Rest
                     ";usertype=",
                     UserVersion.YS,
                     ";userid=",
-                    user.UserId,
+                    user.UserID,
                     ";keepalive=",
                     user.IdleTimeMs + "",
                     ";geo=",
@@ -442,7 +442,7 @@ namespace Ufida.T.EAP.Rest
                     ":",
                     parameterInfo.ParameterType.FullName
                 }));
-                bool flag = parameterInfo.ParameterType.FullName == typeof(Account.Core.AccountInfo).FullName;
+                bool flag = parameterInfo.ParameterType.FullName == typeof(global::Account.Core.AccountInfo).FullName;
                 if (flag)
                 {
                     list.Add(this._context.AccountInfo);

@@ -1,5 +1,4 @@
 using Ufida.T.EAP.Interface;
-using Ufida.T.EAP.Domains.DTO;
 using Ufida.T.EAP.PopupSelect;
 using Ufida.T.EAP.Data;
 

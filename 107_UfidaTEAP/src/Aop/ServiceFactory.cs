@@ -3,12 +3,15 @@ using System.Collections;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Reflection;
+using System.Runtime.Remoting;
+using System.Runtime.Remoting.Activation;
 using System.Runtime.Remoting.Messaging;
 using System.Runtime.Remoting.Proxies;
 using System.Threading;
 using System.Threading.Tasks;
 using Ufida.T.EAP.Aop.Client;
 using Ufida.T.EAP.Aop.Imp;
+using Ufida.T.EAP.Aop.Session;
 using Ufida.T.EAP.Aop.Util;
 using Ufida.T.EAP.DataStruct;
 using Ufida.T.EAP.Logging;
@@ -35,7 +38,7 @@ namespace Ufida.T.EAP.Aop
         /// </summary>
         private static ClientServiceWorker clientServiceWorker = getLongWorker();
 
-        private static HttpBroadcastCaller httpCallBroadcastCaller = getHttpCallWorker();
+        private static HttpCallServiceWorker httpCallBroadcastCaller = getHttpCallWorker();
 
         //打开默认属性解析，支持父类service
         private static BindingFlags flags = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly |
@@ -148,7 +151,7 @@ namespace Ufida.T.EAP.Aop
             alis.setAyncCall(false);
             INSTANCE.InitLogConfig();
             return getServerObject(true, alis, callParas.AssmblyName, callParas.RealInterfaceType, callParas.ClassName,
-                                   callParas.Cuid);
+                                   callParas.Sessionid);
         }
 
         public static object getService(IErrorHandler ExceptionHandler)

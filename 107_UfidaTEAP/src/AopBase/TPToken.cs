@@ -1,6 +1,6 @@
 using System;
 using System.Text;
-using jose;
+using Jose;
 using Newtonsoft.Json;
 using Ufida.T.EAP.Domains;
 using Ufida.T.EAP.Logging;

@@ -14,7 +14,7 @@ namespace Ufida.T.EAP.Logging
     /// [name]       类名（空间名+类名)      
     /// [filename]   日志文件名                          
     /// </format>     
-    public class LogImp : ILog, Ufida.T.EAP.Stat.IStat
+    public partial class LogImp : ILog, Ufida.T.EAP.Stat.IStat
     {
         private const string LOGINFLAG = "login_938DA3E3-DD41-4B9D-B9B7-8C7CC1479219";
         private string name;

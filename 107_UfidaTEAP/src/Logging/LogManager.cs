@@ -27,7 +27,7 @@ namespace Ufida.T.EAP.Logging
         public class ZipFiles : IDisposable
         {
             private ZipOutputStream m_ZipStream;
-            private ICSharpCode.SharpZipLib.Checksums.Crc32 m_Crc;
+            private ICSharpCode.SharpZipLib.Checksum.Crc32 m_Crc;
 
             public void ZipFilesToOne(String m_FileNameZipped, ArrayList m_FileNamesToZIP)
             {
@@ -49,7 +49,7 @@ namespace Ufida.T.EAP.Logging
             {
                 // File.Create overwrites any existing file of that name.
                 m_ZipStream = new ZipOutputStream(System.IO.File.Create(fileNameZipped));
-                m_Crc = new ICSharpCode.SharpZipLib.Checksums.Crc32();
+                m_Crc = new ICSharpCode.SharpZipLib.Checksum.Crc32();
             }
 
             /// <summary>
@@ -356,10 +356,13 @@ namespace Ufida.T.EAP.Logging
         /// <param name="logString">日志信息</param>
         public static void addLogToCache(string logString)
         {
+            addLogToCache(string.IsNullOrEmpty(logFileName) ? "eap.log" : logFileName, logString);
         }
 
         public static void addLogToCache(string filename, string logString)
         {
+            checkFile(filename);
+            CONSTANTS.writeToFile(new ArrayList { logString }, filename);
         }
         
         /// <summary>

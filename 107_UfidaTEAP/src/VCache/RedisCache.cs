@@ -1,3 +1,4 @@
+using System.Collections;
 using System.Collections.Generic;
 using Ufida.T.EAP.Caching.Redis;
 using Ufida.T.CommonBase;
@@ -69,7 +70,7 @@ namespace Ufida.T.EAP.VCache
         {          
                 foreach (string key in keys)
                 {
-                    this.Cache.Remove(this.MendKey(key));
+                    this.Cache.Delete(this.MendKey(key));
                 }
                 // The result reflects only the first key. For an empty array it checks the bare
                 // prefix.
@@ -81,7 +82,7 @@ namespace Ufida.T.EAP.VCache
         /// <returns>操作成功返回true，反之false。</returns>
         public override bool Remove(string key)
         {
-            this.Cache.Remove(this.MendKey(key));
+            this.Cache.Delete(this.MendKey(key));
             // Returns true whenever the key is absent afterwards, including when it never existed.
             return !ContainsKey(key);
         }

@@ -15,7 +15,7 @@ namespace Ufida.T.EAP.VCache
     /// All Redis state is static and shared. An instance only carries CacheName, which is used as
     /// the key prefix.
     /// </summary>
-    public sealed class RedisCacheManager
+    public sealed partial class RedisCacheManager
     {
         private static readonly ILog Log = LogFactory.getInstance().getLogger(typeof(RedisCacheManager).Name);
         private static IRedisAccessor redisAccessor = null;

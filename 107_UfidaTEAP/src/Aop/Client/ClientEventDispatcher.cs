@@ -1,7 +1,7 @@
 using System;
 using System.Net.Sockets;
 using Ufida.T.EAP.Aop.Util;
-using Ufida.T.EAP.Aop.Util.SupportClass;
+using static Ufida.T.EAP.Aop.Util.SupportClass;
 using Ufida.T.EAP.Logging;
 using Ufida.T.DataStruct;  
  

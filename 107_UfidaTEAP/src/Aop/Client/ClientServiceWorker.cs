@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using Ufida.T.EAP.Aop.Imp;
 using Ufida.T.EAP.Aop.Util;
+using static Ufida.T.EAP.Aop.Util.SupportClass;
 using Ufida.T.EAP.DataStruct;
 using Ufida.T.EAP.ErrorInfo;
 using Ufida.T.EAP.Logging;
@@ -13,7 +14,7 @@ namespace Ufida.T.EAP.Aop.Client
     /// this <code>ClientServiceWorker</code> is called by proxy to invoke the server-service. it manager and encapsulate the aop communication strategies.
     /// and also it handlers the broadcast.
     /// </summary>
-    public class ClientServiceWorker : ThreadClass
+    public partial class ClientServiceWorker : ThreadClass
     {
         private delegate void AyncNotifyDelegate(AyncListener listener, object obj);
         private delegate void broadCastNotifyDelegate(BroadcastListener listener, object obj);

@@ -4,7 +4,7 @@ using System.Net;
 using System.Collections.Generic;
 using Ufida.T.EAP.Aop.Imp;
 using Ufida.T.EAP.Aop.Util;
-using Ufida.T.EAP.Aop.Util.SupportClass;
+using static Ufida.T.EAP.Aop.Util.SupportClass;
 using Ufida.T.EAP.DataStruct.Interface;
 using Ufida.T.DataStruct;
 using Ufida.T.EAP.Logging; 
@@ -71,7 +71,7 @@ namespace Ufida.T.EAP.Aop.Client
             while (loopCount > 0)
             {
                 bool isTimeout=false;
-                IAsyncResult asynResult =recevieCall.BeginInvoke(null, recevieCall);
+                IAsyncResult asynResult =recevieCall.BeginInvoke(null, null, recevieCall);
                 bool success= asynResult.AsyncWaitHandle.WaitOne(ClientConstants.broardcastPollTime * 1000);
                 if (success)
 				{
@@ -163,7 +163,7 @@ namespace Ufida.T.EAP.Aop.Client
 
         private void notifyBroadCastListener(BroadcastListener listener, Object obj)
         {
-            listener.notify(obj);
+            listener(obj as BroadcastInfo, null, null);
         }
 
         /// <summary>

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Text;
 using System.Runtime.Remoting;
 using System.Runtime.Remoting.Proxies;
+using System.Runtime.Remoting.Activation;
 using System.Runtime.Remoting.Messaging;
 using System.Reflection;
 using System.Xml.Serialization;
@@ -15,6 +16,7 @@ using Ufida.T.EAP.ErrorHandle;
 using System.Threading;
 using Ufida.T.EAP.Aop.Anno;
 using Ufida.T.EAP.Aop.Imp;
+using Ufida.T.EAP.Aop.Session;
 using Ufida.T.EAP.Aop.Utils;
 
 using Ufida.T.EAP.Aop.Impl;

@@ -54,7 +54,7 @@ namespace Ufida.T.EAP.Aop.Imp
         /// <param name="message">广播方法体的值</param>
         /// <param name="indentify">广播事件的目标处理对象</param>
         /// <param name="priority">是否是优先队列</param>
-        private static void realbroadcast(ServiceHandler handler, object info, string message, string indentify,bool priority)
+        private static void realbroadcast(LocalBroadcastDelegate handler, object info, string message, string indentify,bool priority)
         {
             // The event always lands in the session of the current global context. The handler and
             // priority arguments do not change where it goes.
@@ -74,7 +74,7 @@ namespace Ufida.T.EAP.Aop.Imp
         /// <param name="sessionKey">session对象的key值</param>
         /// <param name="value">session 对象value</param>
         /// <param name="priority">是否是优先队列</param>
-        private static void realbroadcast(ServiceHandler handler, object info, string message, string indentify, object sessionKey, object value,bool priority)
+        private static void realbroadcast(LocalBroadcastDelegateWithSessionCondition handler, object info, string message, string indentify, object sessionKey, object value,bool priority)
         {
             ContextClient context = GlobalContext.getContext();
 

@@ -34,7 +34,7 @@ namespace Ufida.T.EAP.Aop.Imp
                 content = new XmlContent();
                 try
                 {
-                    XmlList list = XmlUtil.Read(Util.FilePath("Conf", "XmlContent.xml"));
+                    XmlList list = XmlUtil.Read(XmlUtil.FilePath("Conf", "XmlContent.xml"));
                     content.Values = list.Values;
                 }
                 catch (Exception exception1)

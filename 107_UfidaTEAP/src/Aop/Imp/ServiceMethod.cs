@@ -9,7 +9,7 @@ namespace Ufida.T.EAP.Aop.Imp
 	/// </summary>
 	/// 
 	[Serializable]
-    public sealed class ServiceMethod : Attribute
+    public sealed partial class ServiceMethod : Attribute
     {
 		private AutoTran autoTran=AutoTran.Required;	
 		private TransactionScopeOption tranSactionScopeOption=TransactionScopeOption.Required;

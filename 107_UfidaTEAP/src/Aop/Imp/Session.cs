@@ -60,6 +60,7 @@ namespace Ufida.T.EAP.Aop.Imp
 
         public void Add(string key, object o)
         {
+            Session.Set(key, "value", o);
         }
 
         public object this[string key]
@@ -76,6 +77,7 @@ namespace Ufida.T.EAP.Aop.Imp
 
         public void Remove(string key)
         {
+            GSMCContent.removeAttribute(key + ".value");
         }
 
         public bool CanBeUsed()
@@ -143,6 +145,7 @@ namespace Ufida.T.EAP.Aop.Imp
 
         public void Clear()
         {
+            GSMCContent.INSTANCE().SessionRemoveNotify(Ufida.T.EAP.Portal.GSMCUtil.GetCuId(), null);
         }
 
         #endregion

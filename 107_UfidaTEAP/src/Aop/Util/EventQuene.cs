@@ -9,7 +9,7 @@ namespace Ufida.T.EAP.Aop.Util
 	/// 供异步触发事件使用(废弃)
 	/// </summary>
     [Serializable]	
-    public sealed class EventQuene
+    public sealed partial class EventQuene
     {
         /// <summary>
         /// Events are read from index 0. Every access is guarded by lock(this), which is also the

@@ -11,7 +11,7 @@ namespace Ufida.T.EAP.Aop.Util
     using System.Runtime.CompilerServices;
     using Ufida.T.EAP.Core.Exceptions;
     using Ufida.T.EAP.ErrorInfo;
-    using Ufida.T.EAP.Aop.Config;
+    using static Ufida.T.EAP.Aop.Config;
 
     public sealed class IPMutiCastReceiveHandler : SupportClass.ThreadClass
     {

@@ -77,7 +77,7 @@ namespace Ufida.T.EAP.Aop.Util
     /// Wait and Pulse.
     /// </summary>
     [Serializable]
-    public sealed class DictEventQuene
+    public sealed partial class DictEventQuene
     {
         private Hashtable KeyHash = new Hashtable();
         private ArrayList queue = new ArrayList();

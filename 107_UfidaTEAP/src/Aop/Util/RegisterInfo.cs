@@ -4,7 +4,7 @@ namespace Ufida.T.EAP.Aop.Util
     using System.Runtime.CompilerServices;
 
     [Serializable]
-    public sealed class RegisterInfo
+    public sealed partial class RegisterInfo
     {
         /// <summary>
         /// Binary serialization stores these private fields by name, so renaming or removing one
@@ -12,12 +12,12 @@ namespace Ufida.T.EAP.Aop.Util
         /// </summary>
         private byte register;
         private string cuid;
-        private byte longConn;
-        private string username;
-        private string password;
-        private byte webCall;
+        public byte longConn;
+        public string username;
+        public string password;
+        public byte webCall;
         private string sessionID;
         private int sessionTimeOut;
-        private byte isSwitch;
+        public byte isSwitch;
     }
 }

@@ -159,6 +159,7 @@ namespace Ufida.T.EAP.Aop.Util
                 throw F1CustomException.CreateException("ServicesLoader.LoadApps.appHandler", ErrorSourceType.UBFAOP, "LOC_BBFCC2D000260044 应用检查器必须实现IAppHandler接口");
             }
             appHandler.checkApps();
+            this.LookUpServices();
         }
         private IAppHandler getAppFilter()
         {

@@ -908,7 +908,7 @@ namespace Ufida.T.EAP.Aop.Util
         }
         #endregion 将byte数组转换为bytes
         #region 返回组播的byte数组
-        public static byte[] getMutiCastSendBuffer(UEventInfo info)
+        public static byte[] getMutiCastSendBuffer(object info)
         {
             if (info == null)
             {

@@ -11,7 +11,7 @@ namespace Ufida.T.EAP.Aop.Util
     /// 事件的数据定义对象
     /// </summary>
     [Serializable]
-    public sealed class UEventInfo
+    public sealed partial class UEventInfo
     {
         private byte header1 = (byte)0xfb;
         private byte header2 = (byte)0xfc;

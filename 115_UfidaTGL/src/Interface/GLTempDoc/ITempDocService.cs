@@ -44,7 +44,7 @@ namespace Ufida.T.GL.Interface.GLTempDoc
         /// <summary>
         /// Queries the data of dto's type using the select fields and OQL filter.
         /// </summary>
-        UFTable FindData(DTO dto, string selectField, string whereOql);
+        UFTable FindData(EAP.Domains.DTO dto, string selectField, string whereOql);
 
         /// <summary>
         /// Sets the table-name replacements for the current user; GetUserNeedReplaceTableNames

@@ -32,7 +32,7 @@ namespace Ufida.T.GL.Interface.Pub
         /// <summary>
         /// Returns a new integer id for the given DTO, typed as object.
         /// </summary>
-        object NewIntID(DTO dtox);
+        object NewIntID(EAP.Domains.DTO dtox);
 
         void DebugDoc();
 

@@ -97,6 +97,6 @@ namespace Ufida.T.GL.Interface.SummarySet
         /// Gets print rows before summary rules are filled in; isMerge and isPrintDetail mean the
         /// same as in FillSummarySetInfo.
         /// </summary>
-        List<DTO> PringDataBeforeFill(string whereSql, bool isMerge, bool isPrintDetail);
+        List<EAP.Domains.DTO> PringDataBeforeFill(string whereSql, bool isMerge, bool isPrintDetail);
     }
 }

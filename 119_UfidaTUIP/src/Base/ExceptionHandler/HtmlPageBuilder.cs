@@ -8,6 +8,9 @@ using Lanmeria.EAP.TSystem.Web.UI.HtmlControls;
 
 namespace Ufida.T.UIP.Base.ExceptionHandler
 {
+    // Built into one assembly with the namespace Ufida.T.Util, which would hide the class.
+    using Util = Ufida.T.UIP.ExceptionHandler.Util.Util;
+
     /// <summary>
     /// Html页构造器
     /// </summary>

@@ -60,7 +60,7 @@ namespace Ufida.T.EAP.AopBase.Melverel.Aop.Encrypt
             return result;
         }
         //加密方法
-        [Encrypt()]
+        [Virbox.Encrypt()]
         public string Encrypto(string Source)
         {
             string result = null;
@@ -85,7 +85,7 @@ namespace Ufida.T.EAP.AopBase.Melverel.Aop.Encrypt
             }
             return result;
         }
-        [Encrypt()]
+        [Virbox.Encrypt()]
         public string[] Decrypto(string Source)
         {
             string text = null;

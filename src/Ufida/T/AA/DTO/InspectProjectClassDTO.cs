@@ -1,0 +1,14 @@
+using System;
+
+namespace Ufida.T.AA.DTO
+{
+    using DTO = Ufida.T.EAP.Domains.DTO;
+
+    /// <summary>
+    /// An inspect project class record: IInspectProjectClassService creates, finds and prints it.
+    /// </summary>
+    [Serializable]
+    public class InspectProjectClassDTO : DTO
+    {
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+
+namespace Ufida.T.AA.DTO.PriceStrategy
+{
+    using DTO = Ufida.T.EAP.Domains.DTO;
+
+    /// <summary>
+    /// An out sourced vendor inventory price detail record: IOutSourcedVendorInventoryPriceDetailService creates, finds and prints it.
+    /// </summary>
+    [Serializable]
+    public class OutSourcedVendorInventoryPriceDetailDTO : DTO
+    {
+    }
+}

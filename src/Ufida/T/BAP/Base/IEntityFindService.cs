@@ -1,0 +1,9 @@
+namespace Ufida.T.BAP.Base
+{
+    /// <summary>
+    /// The generic find service (by id, by condition, paged) that a business service interface inherits for its DTO type.
+    /// </summary>
+    public interface IEntityFindService<T>
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Ufida.T.BAP.Base
+{
+    /// <summary>
+    /// The generic entity service (save, update, delete) that a business service interface inherits for its DTO type.
+    /// </summary>
+    public interface IEntityService<T>
+    {
+    }
+}

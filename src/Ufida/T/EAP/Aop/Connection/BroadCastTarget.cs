@@ -1,0 +1,10 @@
+namespace Ufida.T.EAP.Aop.Connection
+{
+    /// <summary>
+    /// The clients a broadcast goes to.
+    /// </summary>
+    public enum BroadCastTarget
+    {
+        AllClients
+    }
+}

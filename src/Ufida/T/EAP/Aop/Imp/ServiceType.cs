@@ -1,0 +1,10 @@
+namespace Ufida.T.EAP.Aop.Imp
+{
+    /// <summary>
+    /// Whether a service object keeps state between calls.
+    /// </summary>
+    public enum ServiceType
+    {
+        STATEFUL
+    }
+}

@@ -1,0 +1,80 @@
+using System;
+
+namespace Ufida.T.EAP.DataStruct.Context
+{
+    /// <summary>
+    /// The signed-in user.
+    /// </summary>
+    [Serializable]
+    public class UserInfo : IUser
+    {
+        public string UserID { get; set; }
+
+        public string UserName { get; set; }
+
+        public string SessionID { get; set; }
+
+        public bool IsLogin { get; set; }
+
+        /// <summary>
+        /// The account (data source) the user works in.
+        /// </summary>
+        public string DataSource { get; set; }
+
+        public string Tenant { get; set; }
+
+        public string ActionURL { get; set; }
+
+        public string AuthCenterUrl { get; set; }
+
+        public string Language { get; set; }
+
+        public string AccessToken { get; set; }
+
+        public string ExtendParam { get; set; }
+
+        public string Reloginurl { get; set; }
+
+        public int Timeout { get; set; }
+
+        public string UserGroupID { get; set; }
+
+        public string UserGroupName { get; set; }
+
+        public object TraceInfo { get; set; }
+
+        /// <summary>
+        /// Whether the user is one: it has an id.
+        /// </summary>
+        public bool IsValid
+        {
+            get { return !string.IsNullOrEmpty(UserID); }
+        }
+
+        /// <summary>
+        /// Data centre, account, status and version of the user as an open-API call carries them.
+        /// </summary>
+        public string DC { get; set; }
+
+        public string AccountId { get; set; }
+
+        public string Password { get; set; }
+
+        public string Sts { get; set; }
+
+        public string UserInfoVersion { get; set; }
+
+        public string TimeStamp { get; set; }
+
+        public string Nonce { get; set; }
+
+        public long IdleTimeMs { get; set; }
+
+        public string UserGeo { get; set; }
+
+        /// <summary>
+        /// Comma-separated cache keys that hold copies of this user.
+        /// </summary>
+        public string CacheKeys { get; set; }
+    }
+}

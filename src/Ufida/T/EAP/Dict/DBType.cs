@@ -1,0 +1,11 @@
+namespace Ufida.T.EAP.Dict
+{
+    /// <summary>
+    /// The kind of database server.
+    /// </summary>
+    public enum DBType
+    {
+        SQLSERVER,
+        ORACLE
+    }
+}

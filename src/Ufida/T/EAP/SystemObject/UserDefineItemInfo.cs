@@ -1,0 +1,40 @@
+using System;
+
+namespace Ufida.T.EAP.SystemObject
+{
+    /// <summary>
+    /// One user-defined item (自定义项) set up on a voucher.
+    /// </summary>
+    [Serializable]
+    public class UserDefineItemInfo
+    {
+        /// <summary>
+        /// The field name without the table prefix (e.g. "pubuserdefnvc1", "priuserdefdecm2").
+        /// </summary>
+        public string FieldName { get; set; }
+
+        public string Title { get; set; }
+
+        /// <summary>
+        /// 表头=1，表体=2
+        /// </summary>
+        public int Type { get; set; }
+
+        /// <summary>
+        /// "Int", "Bool", "Date", "DateTime", ... or a text type.
+        /// </summary>
+        public string FieldType { get; set; }
+
+        /// <summary>
+        /// 相当于浮点数自定义项
+        /// </summary>
+        public bool IsDecimal { get; set; }
+
+        public int Precision { get; set; }
+
+        /// <summary>
+        /// The default value, or a macro such as "[%SystemDate%]" or "[%LoginDate%]".
+        /// </summary>
+        public string DefaultValue { get; set; }
+    }
+}

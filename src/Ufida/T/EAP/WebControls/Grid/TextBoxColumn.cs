@@ -1,0 +1,11 @@
+using Smart.Web.UI.WebControls;
+
+namespace Ufida.T.EAP.WebControls.Grid
+{
+    /// <summary>
+    /// A grid column of text values.
+    /// </summary>
+    public class TextBoxColumn : SmartGridColumn
+    {
+    }
+}

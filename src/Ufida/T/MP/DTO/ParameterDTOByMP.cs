@@ -1,0 +1,14 @@
+using System;
+
+namespace Ufida.T.MP.DTO
+{
+    using DTO = Ufida.T.EAP.Domains.DTO;
+
+    /// <summary>
+    /// The DTOs whose reference properties IMPComm loads together for production vouchers.
+    /// </summary>
+    [Serializable]
+    public class ParameterDTOByMP : DTO
+    {
+    }
+}

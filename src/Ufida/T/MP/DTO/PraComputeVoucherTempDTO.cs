@@ -1,0 +1,14 @@
+using System;
+
+namespace Ufida.T.MP.DTO
+{
+    using DTO = Ufida.T.EAP.Domains.DTO;
+
+    /// <summary>
+    /// A computed voucher row of material preparation in its temporary table.
+    /// </summary>
+    [Serializable]
+    public class PraComputeVoucherTempDTO : DTO
+    {
+    }
+}

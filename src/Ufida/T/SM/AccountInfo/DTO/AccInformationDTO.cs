@@ -1,0 +1,14 @@
+using System;
+
+namespace Ufida.T.SM.AccountInfo.DTO
+{
+    using DTO = Ufida.T.EAP.Domains.DTO;
+
+    /// <summary>
+    /// An account information setting (a system option and its value).
+    /// </summary>
+    [Serializable]
+    public class AccInformationDTO : DTO
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace Ufida.T.SM.PeriodSetting.DTO
+{
+    /// <summary>
+    /// An accounting period of the account set.
+    /// </summary>
+    [Serializable]
+    public class PeriodDTO
+    {
+    }
+}

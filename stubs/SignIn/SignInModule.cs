@@ -1,0 +1,50 @@
+// Stand-in for the host's sign-in service, which is not rebuilt: a request that carries no live
+// session gets a new session of the one user and account the site is configured for (appSettings
+// SignIn.User and SignIn.Account), kept by SessionManager and named by a cookie; a request whose
+// cookie names a live session runs in it. No licence check is made or passed here.
+using System;
+using System.Configuration;
+using System.Web;
+using Ufida.T.EAP.Aop.Session;
+using Ufida.T.EAP.Aop.Spec;
+using Ufida.T.EAP.DataStruct.Context;
+
+namespace SignInStandIn
+{
+    public class SignInModule : IHttpModule
+    {
+        public const string COOKIE = "EAPSessionId";
+
+        public void Init(HttpApplication application)
+        {
+            application.BeginRequest += (sender, e) => SignIn(((HttpApplication)sender).Context);
+        }
+
+        public void Dispose()
+        {
+        }
+
+        private static void SignIn(HttpContext context)
+        {
+            UserTransaction.setSessionKey(null);
+            HttpCookie cookie = context.Request.Cookies[COOKIE];
+            if (cookie != null && SessionManager.getSession(cookie.Value) != null)
+            {
+                UserTransaction.setSessionKey(cookie.Value);
+                return;
+            }
+            string cuid = Guid.NewGuid().ToString();
+            UserSession session = new UserSession(cuid);
+            session.setAttribute(ISessionConsts.SESSION_USER, new UserInfo
+            {
+                UserID = ConfigurationManager.AppSettings["SignIn.User"],
+                UserName = ConfigurationManager.AppSettings["SignIn.User"],
+                DataSource = ConfigurationManager.AppSettings["SignIn.Account"],
+                SessionID = cuid,
+                IsLogin = true
+            });
+            session.Register();
+            context.Response.Cookies.Add(new HttpCookie(COOKIE, cuid) { HttpOnly = true });
+        }
+    }
+}
