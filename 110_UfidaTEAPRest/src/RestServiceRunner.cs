@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.Remoting.Messaging;
+using CallContext = System.Runtime.Remoting.Messaging.CallContext;
 using System.Web;
 using Ufida.T.SM.Login.Interface;
 using Ufida.T.EAP.Utility;
