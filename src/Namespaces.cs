@@ -2,6 +2,37 @@
 // A using directive needs its namespace to exist; these declare it and nothing else. Once a
 // class is written into one of them, its line here may go.
 
+// 103_UfidaTSMSMWebControls
+namespace Ufida.T.EAP.Portal.DTO { }
+
+// 109_UfidaTEAPPrintInterface
+namespace Ufida.T.EAP.Domains.Services { }
+
+// 118_UfidaTSMLoginService
+namespace Ufida.T.EAP.CollectionBase.Generic { }
+namespace Ufida.T.EAP.DataAccess { }
+namespace Ufida.T.EAP.DataBase { }
+namespace Ufida.T.EAP.SNRLog { }
+namespace Ufida.T.EAP.SNRLog.BS { }
+namespace Ufida.T.EAP.SNRLog.Collector { }
+namespace Ufida.T.Security.DataAccess { }
+namespace Ufida.T.SM.DataAccess { }
+namespace Ufida.T.SM.Login.BE { }
+
+// 117_UfidaTMEDTO
+namespace Ufida.T.EAP.Utils { }
+
+// 099_UfidaTSM
+namespace Ufida.T.EAP.Core.Enum { }
+namespace Ufida.T.EAP.DataAccess.Exceptions { }
+namespace Ufida.T.EAP.PrintSetting.DTO { }
+namespace Ufida.T.EAP.Properties { }
+namespace Ufida.T.EAP.Services.Fcs.Interface { }
+namespace Ufida.T.EAP.Services.Interface { }
+namespace Ufida.T.EAP.XDM.Common.Resources { }
+namespace Ufida.T.EAP.XDM.Common.Util { }
+namespace Ufida.T.SM.Provider.ExternalAccount { }
+
 // 115_UfidaTGL
 namespace Ufida.T.AA.FI.FAP.DTO { }
 namespace Ufida.T.CodingRuleObj.DTO { }

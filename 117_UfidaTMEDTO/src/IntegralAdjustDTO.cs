@@ -10,7 +10,7 @@ namespace Ufida.T.ME.DTO {
     /// adjustment that was never set reads as 0.
     /// </summary>
     [Serializable]
-	public class IntegralAdjustDTO : DTO {
+	public class IntegralAdjustDTO : EAP.Domains.DTO {
 		#region Costructors
 		#endregion
 		#region Properties

@@ -10,7 +10,7 @@ namespace Ufida.T.ME.DTO {
     /// the points used, each nullable so that "unknown" stays apart from 0.
     /// </summary>
     [Serializable]
-	public class IntegralClearDTO : DTO {
+	public class IntegralClearDTO : EAP.Domains.DTO {
 		#region Costructors
 		#endregion
 		#region Properties

@@ -16,7 +16,7 @@ namespace Ufida.T.ME.DTO {
 	/// object.
 	/// </summary>
 	[Serializable]
-	public class ProjectStorageVoucherDTO : DTO {
+	public class ProjectStorageVoucherDTO : EAP.Domains.DTO {
 		#region Costructors
 
 		#endregion

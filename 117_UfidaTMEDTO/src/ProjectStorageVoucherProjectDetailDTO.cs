@@ -10,7 +10,7 @@ namespace Ufida.T.ME.DTO {
 	/// commission; its Clone makes a deep copy of the nested objects.
 	/// </summary>
 	[Serializable]
-	public class ProjectStorageVoucherProjectDetailDTO : DTO {
+	public class ProjectStorageVoucherProjectDetailDTO : EAP.Domains.DTO {
 		#region Costructors
 
         public ProjectStorageVoucherProjectDetailDTO() {

@@ -7,6 +7,9 @@ using System.Net.Sockets;
 using System.Threading;
 using Xunit;
 
+// Tests share System.Web's static state (HttpContext, configuration): one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Enterprise.Tests
 {
     /// <summary>
@@ -16,6 +19,7 @@ namespace Enterprise.Tests
     {
         private readonly Process process;
         public readonly HttpClient Client;
+        public readonly string Root;
 
         public Site()
         {
@@ -24,6 +28,7 @@ namespace Enterprise.Tests
             {
                 root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
             }
+            Root = root;
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;

@@ -7,6 +7,7 @@ using Ufida.T.SM.AccountInfo.DTO;
 using Ufida.T.SM.DTO;
 using Ufida.T.SM.DTO.AccountInfo;
 using Ufida.T.SM.PeriodSetting.DTO;
+using PeriodDTO = Ufida.T.SM.PeriodSetting.DTO.PeriodDTO;
 using Lanmeria.TP.EAP.Cloud.DTO;
 using Ufida.T.SM.MessageTransfer.Interface;
 using System;

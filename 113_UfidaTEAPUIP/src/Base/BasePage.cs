@@ -230,7 +230,7 @@ namespace Ufida.T.EAP.UIP.Base
         private static bool IsWebServer() 
         {
             bool flag = false;
-            if ((string)CallContext.GetData("c_u_i_d") != null)
+            if ((string)System.Runtime.Remoting.Messaging.CallContext.GetData("c_u_i_d") != null)
             {
                 return false;
             }

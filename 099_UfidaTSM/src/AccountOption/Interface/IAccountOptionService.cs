@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using Ufida.T.EAP.Data;
 using Ufida.T.EAP.DataStruct.Context;
 using Ufida.T.SM.AccountInfo.DTO;

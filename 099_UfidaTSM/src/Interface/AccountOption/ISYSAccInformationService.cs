@@ -1,8 +1,8 @@
 using System.Collections.Generic;
-using ST = Ufida.T.SM.AccountInfo.DTO;
 
 namespace Ufida.T.SM.Interface.AccountOption
 {
+    using ST = Ufida.T.SM.AccountInfo.DTO;
     /// <summary>
     /// Account information options.
     /// </summary>

@@ -1,9 +1,9 @@
 using System.Collections.Generic;
 using Ufida.T.SM.ExtendDTO;
-using ST = Ufida.T.SM.AccountInfo.DTO;
 
 namespace Ufida.T.SM.Interface.Config
 {
+    using ST = Ufida.T.SM.AccountInfo.DTO;
     /// <summary>
     /// Account setup configuration.
     /// </summary>

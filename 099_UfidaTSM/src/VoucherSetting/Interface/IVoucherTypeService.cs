@@ -7,7 +7,7 @@ using Ufida.T.EAP.Core.Enum;
 using Ufida.T.EAP.Data;
 using Ufida.T.EAP.DataStruct.Context;
 using Ufida.T.EAP.Domains;
-using Ufida.T.EAP.DTO;
+// using Ufida.T.EAP.DTO; nothing here uses it, and in the one-assembly build that namespace would hide the class Ufida.T.EAP.Domains.DTO
 using Ufida.T.EAP.Services.Fcs.Interface;
 using Ufida.T.EAP.Services.Interface;
 using Ufida.T.SM.Domain;

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 
 namespace Ufida.T.EAP.Domains
 {
@@ -6,8 +7,15 @@ namespace Ufida.T.EAP.Domains
     /// The base data-transfer object that business DTOs are passed as (e.g. a voucher handed to the GL AI invoice service).
     /// </summary>
     [Serializable]
-    public class DTO
+    public class DTO : ICloneable
     {
+        public object ID { get; set; }
+
+        /// <summary>
+        /// The row version the DTO was read with.
+        /// </summary>
+        public string Ts { get; set; }
+
         public string Code { get; set; }
 
         public string Name { get; set; }
@@ -20,6 +28,95 @@ namespace Ufida.T.EAP.Domains
             System.Reflection.PropertyInfo property = GetType().GetProperty(name);
             object value = property == null ? null : property.GetValue(this, null);
             return value == null ? null : value.ToString();
+        }
+
+        /// <summary>
+        /// While true, the setters record the names of the properties they change in ChangedProperty.
+        /// </summary>
+        public bool RecordChange { get; set; } = true;
+
+        /// <summary>
+        /// While true, a property set to null is recorded as changed too; otherwise that change is dropped.
+        /// </summary>
+        public bool RecordDynamicNullValue { get; set; }
+
+        /// <summary>
+        /// The names of the changed properties, each once, in the order they first changed.
+        /// </summary>
+        public ArrayList ChangedProperty { get; set; } = new ArrayList();
+
+        /// <summary>
+        /// Properties beyond the declared ones: each key at the same index as its value.
+        /// </summary>
+        public ArrayList DynamicPropertyKeys { get; set; } = new ArrayList();
+
+        public ArrayList DynamicPropertyValues { get; set; } = new ArrayList();
+
+        /// <summary>
+        /// Sets the declared property of the name, else the dynamic property of the name (added
+        /// when new).
+        /// </summary>
+        public void SetFieldValue(string name, object value)
+        {
+            System.Reflection.PropertyInfo property = GetType().GetProperty(name);
+            if (property != null && property.CanWrite)
+            {
+                property.SetValue(this, value, null);
+                return;
+            }
+            int index = DynamicPropertyKeys.IndexOf(name);
+            if (index < 0)
+            {
+                DynamicPropertyKeys.Add(name);
+                DynamicPropertyValues.Add(value);
+            }
+            else
+            {
+                DynamicPropertyValues[index] = value;
+            }
+        }
+
+        /// <summary>
+        /// The declared or dynamic property of the name, or null when the DTO has none.
+        /// </summary>
+        public object GetFieldValue(string name)
+        {
+            System.Reflection.PropertyInfo property = GetType().GetProperty(name);
+            if (property != null)
+            {
+                return property.GetValue(this, null);
+            }
+            int index = DynamicPropertyKeys.IndexOf(name);
+            return index < 0 ? null : DynamicPropertyValues[index];
+        }
+
+        /// <summary>
+        /// Called by a setter with the value it is about to overwrite and the new one: records the
+        /// property as changed when the value differs.
+        /// </summary>
+        protected void ToChanged(string propertyName, object oldValue, object newValue)
+        {
+            if (!RecordChange || Equals(oldValue, newValue) || (newValue == null && !RecordDynamicNullValue))
+            {
+                return;
+            }
+            if (!ChangedProperty.Contains(propertyName))
+            {
+                ChangedProperty.Add(propertyName);
+            }
+        }
+
+        /// <summary>
+        /// A copy of the fields, with change and dynamic-property lists of its own. DTOs that hold
+        /// related DTOs override it to copy those too.
+        /// </summary>
+        public virtual object Clone()
+        {
+            DTO copy = (DTO)MemberwiseClone();
+            copy.ChangedProperty = new ArrayList(ChangedProperty);
+            copy.DynamicPropertyKeys = new ArrayList(DynamicPropertyKeys);
+            copy.DynamicPropertyValues = new ArrayList(DynamicPropertyValues);
+            return copy;
         }
     }
 }

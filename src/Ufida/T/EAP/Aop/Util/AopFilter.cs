@@ -14,11 +14,12 @@ namespace Ufida.T.EAP.Aop.Util
 
         /// <summary>
         /// Whether the type is a service interface of the framework (it names its class with a
-        /// Config attribute).
+        /// Config attribute). A proxy made without an interface (getService()) has none yet: it
+        /// serves whichever service its caller casts it to.
         /// </summary>
         public static bool IsAopClass(Type type)
         {
-            return type != null && type.IsDefined(typeof(Config), true);
+            return type == null || type.IsDefined(typeof(Config), true);
         }
     }
 }

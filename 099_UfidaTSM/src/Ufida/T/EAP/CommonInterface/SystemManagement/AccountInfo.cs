@@ -577,7 +577,7 @@ namespace Ufida.T.EAP.CommonInterface.SystemManagement
         /// 获取账套基础信息操作程序 R6
         /// </summary>
         /// <returns></returns>
-        Action<SM.DTO.AccountInfo.AccBaseInfoOperatorContext> BaseInfoOperators();
+        Action<Ufida.T.SM.DTO.AccountInfo.AccBaseInfoOperatorContext> BaseInfoOperators();
         #endregion
 
     }

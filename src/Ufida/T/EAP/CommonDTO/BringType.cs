@@ -1,0 +1,9 @@
+namespace Ufida.T.EAP.CommonDTO
+{
+    /// <summary>
+    /// The kind of operation an operation-log entry records (IOperationLogService.AddLog).
+    /// </summary>
+    public enum BringType
+    {
+    }
+}

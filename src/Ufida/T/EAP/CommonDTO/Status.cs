@@ -1,0 +1,9 @@
+namespace Ufida.T.EAP.CommonDTO
+{
+    /// <summary>
+    /// The outcome an operation-log entry records (IOperationLogService.AddLog).
+    /// </summary>
+    public enum Status
+    {
+    }
+}

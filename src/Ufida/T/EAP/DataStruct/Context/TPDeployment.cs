@@ -1,0 +1,15 @@
+namespace Ufida.T.EAP.DataStruct.Context
+{
+    /// <summary>
+    /// How the product is deployed.
+    /// </summary>
+    public static class TPDeployment
+    {
+        /// <summary>
+        /// The kind of deployment (ISystemRunTime.GetDeploymentType).
+        /// </summary>
+        public enum DeploymentType
+        {
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace Ufida.T.SM.DTO
+{
+    /// <summary>
+    /// What a middleware registered for saving account options is handed.
+    /// </summary>
+    [Serializable]
+    public class SetAccMiddlewareContext
+    {
+    }
+}
