@@ -13,6 +13,7 @@ using Ufida.T.EAP.Logging;
 using Ufida.T.SM.Login.Interface;
 using System.Web.Http;
 using System.Runtime.Remoting.Messaging;
+using CallContext = System.Runtime.Remoting.Messaging.CallContext;
 using System.Web.Http.Controllers;
 using System.Web.Http.Dispatcher;
 using System.Web.Http.Hosting;

@@ -7,5 +7,23 @@ namespace AjaxPro
     [AttributeUsage(AttributeTargets.Method, AllowMultiple = false)]
     public class AjaxMethodAttribute : Attribute
     {
+        private HttpSessionStateRequirement requireSessionState = HttpSessionStateRequirement.None;
+
+        public AjaxMethodAttribute()
+        {
+        }
+
+        public AjaxMethodAttribute(HttpSessionStateRequirement requireSessionState)
+        {
+            this.requireSessionState = requireSessionState;
+        }
+
+        /// <summary>
+        /// The ASP.NET session the method needs; without one named, the call runs without it.
+        /// </summary>
+        public HttpSessionStateRequirement RequireSessionState
+        {
+            get { return requireSessionState; }
+        }
     }
 }

@@ -10,5 +10,13 @@ namespace AjaxPro
         {
             get { return "[" + string.Join(",", this.Select(item => item == null ? "null" : item.Value)) + "]"; }
         }
+
+        /// <summary>
+        /// The JSON text, as the methods that take a posted value as object read it.
+        /// </summary>
+        public override string ToString()
+        {
+            return Value;
+        }
     }
 }

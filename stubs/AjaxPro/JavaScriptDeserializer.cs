@@ -1,5 +1,6 @@
 // The AjaxPro replacement (stubs/AjaxPro): reads JSON text into .NET values, or into the
 // JavaScriptObject tree when that is the type asked for.
+using System;
 using System.IO;
 using System.Linq;
 using Newtonsoft.Json;
@@ -20,6 +21,33 @@ namespace AjaxPro
                 }
             }
             return JsonConvert.DeserializeObject<T>(json);
+        }
+
+        public static object DeserializeFromJson(string json, Type type)
+        {
+            using (JsonTextReader reader = new JsonTextReader(new StringReader(json)) { DateParseHandling = DateParseHandling.None })
+            {
+                return ToType(JToken.ReadFrom(reader), type);
+            }
+        }
+
+        /// <summary>
+        /// The value of a JSON token as the type asked for: the JavaScriptObject tree for those
+        /// types; for object, a string, number or boolean as itself and an object or array as its
+        /// JavaScriptObject tree.
+        /// </summary>
+        internal static object ToType(JToken token, Type type)
+        {
+            if (typeof(IJavaScriptObject).IsAssignableFrom(type))
+            {
+                return ToJavaScriptObject(token);
+            }
+            if (type == typeof(object))
+            {
+                JValue value = token as JValue;
+                return value != null ? value.Value : ToJavaScriptObject(token);
+            }
+            return token.ToObject(type, JsonSerializer.Create(JavaScriptSerializer.Settings));
         }
 
         private static IJavaScriptObject ToJavaScriptObject(JToken token)

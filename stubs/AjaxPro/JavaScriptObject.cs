@@ -38,5 +38,13 @@ namespace AjaxPro
                 return "{" + string.Join(",", members.Select(m => JsonConvert.ToString(m.Key) + ":" + (m.Value == null ? "null" : m.Value.Value))) + "}";
             }
         }
+
+        /// <summary>
+        /// The JSON text, as the methods that take a posted value as object read it.
+        /// </summary>
+        public override string ToString()
+        {
+            return Value;
+        }
     }
 }

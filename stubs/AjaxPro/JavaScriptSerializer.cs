@@ -5,9 +5,18 @@ namespace AjaxPro
 {
     public static class JavaScriptSerializer
     {
+        /// <summary>
+        /// Json.NET's settings for the values of the site: DataTables and DataSets as the
+        /// browser's grids read them.
+        /// </summary>
+        internal static readonly JsonSerializerSettings Settings = new JsonSerializerSettings
+        {
+            Converters = { new DataTableConverter() }
+        };
+
         public static string Serialize(object o)
         {
-            return JsonConvert.SerializeObject(o);
+            return JsonConvert.SerializeObject(o, Settings);
         }
 
         /// <summary>

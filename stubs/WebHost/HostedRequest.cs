@@ -58,6 +58,15 @@ namespace WebHost
         public override string GetHttpVerbName() { return verb; }
         public override string GetHttpVersion() { return protocol; }
         public override string GetRemoteAddress() { return remoteAddress; }
+
+        /// <summary>
+        /// The answer is collected whole and framed by HttpListener, so ASP.NET must not chunk it:
+        /// Mono's HttpResponse chunks an HTTP/1.1 answer that is flushed early unless the gateway is CGI.
+        /// </summary>
+        public override string GetServerVariable(string name)
+        {
+            return name == "GATEWAY_INTERFACE" ? "CGI/1.1" : base.GetServerVariable(name);
+        }
         public override int GetRemotePort() { return 0; }
         public override string GetLocalAddress() { return "127.0.0.1"; }
         public override int GetLocalPort() { return localPort; }

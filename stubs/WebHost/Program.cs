@@ -1,11 +1,15 @@
 // Stand-in for IIS, which cannot run here: a small Mono program that serves the repository root
 // as the web site on http://127.0.0.1:<Port>/ through System.Web.Hosting. Each request (method,
 // headers, query and body) is handed to ASP.NET in the site's application domain by
-// HostedRequest, and the answer is written back unchanged.
+// HostedRequest, and the answer is written back unchanged. The site is served as the product
+// installs it, <install>/website beside <install>/Appserver: from a folder made at start (per
+// port, under the temp folder) holding "website", a link to the repository root, and "Appserver",
+// a link to the repository's Appserver folder.
 using System;
 using System.Configuration;
 using System.IO;
 using System.Net;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Web.Hosting;
 
@@ -20,7 +24,7 @@ namespace WebHost
         public static int Main(string[] args)
         {
             string port = args.Length > 0 ? args[0] : ConfigurationManager.AppSettings["Port"] ?? "8080";
-            root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ".."));
+            root = Layout(Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..")), port);
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
             listener.Start();
@@ -31,6 +35,33 @@ namespace WebHost
                 ThreadPool.QueueUserWorkItem(delegate { Serve(context); });
             }
         }
+
+        /// <summary>
+        /// Makes the install's folder for the port and returns its website folder.
+        /// </summary>
+        private static string Layout(string repository, string port)
+        {
+            string install = Path.Combine(Path.GetTempPath(), "enterprise-site-" + port);
+            Directory.CreateDirectory(install);
+            Link(repository, Path.Combine(install, "website"));
+            Link(Path.Combine(repository, "Appserver"), Path.Combine(install, "Appserver"));
+            return Path.Combine(install, "website");
+        }
+
+        private static void Link(string target, string link)
+        {
+            unlink(link);
+            if (symlink(target, link) != 0)
+            {
+                throw new IOException("Cannot link " + link + " to " + target);
+            }
+        }
+
+        [DllImport("libc")]
+        private static extern int symlink(string target, string link);
+
+        [DllImport("libc")]
+        private static extern int unlink(string path);
 
         private static Host GetHost(bool renew)
         {

@@ -54,7 +54,7 @@ namespace Ufida.T.EAP.AopBase
         /// A configured DsName replaces the dsName argument. Tokens expire one day after creation,
         /// in local time.
         /// </summary>
-        public static string Create(string userId, string dsName, string cuid,DateTime loginDate,DTO currentOrg)
+        public static string Create(string userId, string dsName, string cuid,DateTime loginDate,Domains.DTO currentOrg)
         {
           bool isBackUser = false;
 

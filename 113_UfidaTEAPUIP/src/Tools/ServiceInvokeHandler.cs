@@ -12,7 +12,7 @@ namespace Ufida.T.EAP.UIP.Tools
     /// One recorded service call; arguments and return values are stored as JSON text, so the
     /// record can be serialized and read back without the original types.
     /// </summary>
-    public class ServiceCallMessageDTO : DTO
+    public class ServiceCallMessageDTO : Domains.DTO
     {
         #region Fields
 

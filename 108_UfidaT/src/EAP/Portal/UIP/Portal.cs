@@ -41,7 +41,7 @@ using Ufida.T.EAP.DataStruct.Exceptions;
 using Ufida.T.EAP.Message.Interface;
 using Ufida.T.EAP.Message.DTO;
 using Ufida.T.EAP.Message.Utils;
-using Ufida.T.EAP.DataStruct.Context.TPDeployment;
+using static Ufida.T.EAP.DataStruct.Context.TPDeployment;
 using Lanmeria.TP.EAP.Cloud.Interface;
 using System.Collections.Concurrent;
 using Ufida.T.EAP.AppCrypto.Interface;
@@ -96,10 +96,13 @@ using Ufida.T.IP.Utils;
 using Ufida.T.SM.Utility.Business;
 using Ufida.T.SM.Utility;
 using Ufida.T.EAP.Portal.Init;
-using Ufida.T.EAP.DTO.Interface;
+// using Ufida.T.EAP.DTO.Interface; nothing here uses it, and in the one-assembly build that namespace would hide the class Ufida.T.EAP.Domains.DTO
 using Ufida.T.EAP.TPTask.Interface;
 using Ufida.T.EAP.TPTask.DTO;
 using Ufida.T.SM.Utility.Bill.DTO;
+using Ufida.T.EAP.Aop; // ServiceFactory, named here unqualified
+using Ufida.T.EAP.App; // AppSys, LicenseMode, named here unqualified
+using Ufida.T.EAP.Portal.Interface; // LoginUserInfo, named here unqualified
 
 namespace Ufida.T.EAP.Portal.UIP
 {

@@ -1,7 +1,7 @@
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
-using Ufida.T.EAP.Dictionary.Interface;
+// using Ufida.T.EAP.Dictionary.Interface; nothing here uses it, and in the one-assembly build that namespace would hide Dictionary<,> in Ufida.T.EAP.*
 using Ufida.T.EAP.Utils;
 using Ufida.T.SM.Login.UIP;
 

@@ -28,6 +28,14 @@ namespace Ufida.T.EAP.Aop
         /// </summary>
         private static readonly Hashtable _CPOOL = Hashtable.Synchronized(new Hashtable());
 
+        /// <summary>
+        /// The service of interface I, as getService&lt;I&gt; gives it (the portal's spelling).
+        /// </summary>
+        public static I GetService<I>() where I : class
+        {
+            return getService<I>();
+        }
+
         public partial class DynamicCallLocalProxyImpl
         {
             private AyncListener listener;
@@ -152,11 +160,20 @@ namespace Ufida.T.EAP.Aop
                     localCall.TypeName = implementation;
                     localCall.CustomCallContexts = CustomCallContexts;
                 }
+                // The call runs under the proxy's cuid; the caller's thread gets its own back.
+                string callerCuid = AyncListener.currentCuid;
                 if (this.cuid != null)
                 {
                     AyncListener.currentCuid = this.cuid;
                 }
-                return localCall.NormalInvoke(method, args, true);
+                try
+                {
+                    return localCall.NormalInvoke(method, args, true);
+                }
+                finally
+                {
+                    AyncListener.currentCuid = callerCuid;
+                }
             }
 
             private string ServiceName(MethodInfo method)

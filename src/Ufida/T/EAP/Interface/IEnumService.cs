@@ -11,7 +11,7 @@ namespace Ufida.T.EAP.Interface
     {
         IList ConcreteExportData(string voucherName, string condition);
 
-        void ConcreteImportData(string voucherName, DTO dto);
+        void ConcreteImportData(string voucherName, Domains.DTO dto);
 
         TableInfo GetEnumMetaData(string name);
     }

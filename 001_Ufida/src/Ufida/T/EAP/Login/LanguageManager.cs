@@ -9,7 +9,7 @@ using AjaxPro;
 using Ufida.T.EAP.Aop;
 using Ufida.T.EAP.Privilege.Interface;
 using Ufida.T.EAP.Privilege.DTO;
-using Ufida.T.EAP.DTO.Interface;
+// using Ufida.T.EAP.DTO.Interface; nothing here uses it, and in the one-assembly build that namespace would hide the class Ufida.T.EAP.Domains.DTO
 using Ufida.T.EAP.Util;
 using Ufida.T.UIP.Sm.Cache;
 using Ufida.T.EAP.IDesktop.DTO;

@@ -24,6 +24,11 @@ namespace Lanmeria.EAP.TSystem.Web.UI
             get { return this.styles[key]; }
         }
 
+        public void Add(string key, string value)
+        {
+            this.styles.Add(key, value);
+        }
+
         public static implicit operator CssStyleCollection(System.Web.UI.CssStyleCollection styles)
         {
             return styles == null ? null : new CssStyleCollection(styles);

@@ -4,8 +4,9 @@ using System.Web;
 namespace Ufida.T.EAP.Aop.Session
 {
     /// <summary>
-    /// The key of the session the current call runs in: of the web request when there is one,
-    /// else of the logical call context (the thread and the work it starts).
+    /// The key of the session the current call runs in: the one the call context names under
+    /// "c_u_i_d" (a Web API call, or work run for a session), else of the web request when there
+    /// is one, else of the logical call context (the thread and the work it starts).
     /// </summary>
     public sealed class UserTransaction
     {
@@ -20,6 +21,11 @@ namespace Ufida.T.EAP.Aop.Session
         /// </summary>
         public static object getSessionKey(string cuid)
         {
+            object named = CallContext.GetData("c_u_i_d");
+            if (named != null)
+            {
+                return named;
+            }
             HttpContext http = HttpContext.Current;
             if (http != null && http.Items.Contains(SESSION_KEY))
             {

@@ -10,6 +10,8 @@ namespace Ufida.T.EAP.DataStruct.Context
         /// </summary>
         public enum DeploymentType
         {
+            Direct,
+            Cloud,
         }
     }
 }

@@ -2,9 +2,10 @@ namespace Lanmeria.EAP.TSystem.Web.UI.WebControls
 {
     /// <summary>
     /// The web control of the Lanmeria.EAP.TSystem web-control namespace: ASP.NET's own web
-    /// control, whose rendering steps take this namespace's writer and tag.
+    /// control (through the namespace's Control), whose rendering steps take this namespace's
+    /// writer and tag.
     /// </summary>
-    public class WebControl : System.Web.UI.WebControls.WebControl
+    public class WebControl : Control
     {
         protected new virtual HtmlTextWriterTag TagKey
         {

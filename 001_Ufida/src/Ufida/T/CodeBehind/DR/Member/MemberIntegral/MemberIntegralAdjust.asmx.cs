@@ -22,7 +22,7 @@ using Ufida.T.EAP.AopBase;
 using Ufida.T.UIP.AMWL.Base;
 using Ufida.T.CB.Fun;
 using Ufida.T.UFO.BCF.Util;
-using Ufida.T.EAP.DTO.Interface;
+// using Ufida.T.EAP.DTO.Interface; nothing here uses it, and in the one-assembly build that namespace would hide the class Ufida.T.EAP.Domains.DTO
 using Ufida.T.EAP.UIP.WebComponents.Dialog;
 using Ufida.T.EAP.UIP.WebComponents.Prompt;
 using Ufida.T.SCM.Base.Messages;

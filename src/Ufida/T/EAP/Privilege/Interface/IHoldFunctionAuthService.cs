@@ -1,0 +1,31 @@
+using Ufida.T.SM.Interface;
+
+namespace Ufida.T.EAP.Privilege.Interface
+{
+    /// <summary>
+    /// The function authorisations the account holds (auth codes of the cloud products) and the
+    /// signed-in user's rights on them.
+    /// </summary>
+    public interface IHoldFunctionAuthService
+    {
+        bool HasAuthCodeByIdentify(string authCode, string identify);
+
+        bool ContainsXCRM();
+
+        bool ContainMallRegisterAuthCode();
+
+        bool ContainRegisterAuthCode();
+
+        bool ContainsChannelAuthCode();
+
+        bool ContainsLinkAuthCode();
+
+        string CspNoIdentifyValue();
+
+        ILogining GetLogining();
+
+        bool IsAdminUser();
+
+        bool HasMemuCodeRead(string menuCode);
+    }
+}

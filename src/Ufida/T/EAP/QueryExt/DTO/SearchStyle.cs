@@ -1,0 +1,13 @@
+namespace Ufida.T.EAP.QueryExt.DTO
+{
+    /// <summary>
+    /// 查询方式
+    /// </summary>
+    public enum SearchStyle
+    {
+        Simple,
+        Condition,
+        AdvanceSearch,
+        SimpleSearch
+    }
+}
