@@ -117,9 +117,6 @@ namespace Ufida.T.Util.Pool { }
 namespace com.ufida.web.action { }
 
 // 001_Ufida
-namespace Ufida.T.AA.DR.Interface { }
-namespace Ufida.T.AA.FI.Interface { }
-namespace Ufida.T.BAP.Web.PageStaticize { }
 namespace Ufida.T.Busi.AA.Services { }
 namespace Ufida.T.Busi.Common.BusiRefer { }
 namespace Ufida.T.Busi.PubDocWF.Domain.Voucher { }
@@ -163,12 +160,10 @@ namespace Ufida.T.FI.BudgetCommon.Service { }
 namespace Ufida.T.FI.BudgetCommon.Util { }
 namespace Ufida.T.FI.BudgetInterface { }
 namespace Ufida.T.FI.BudgetInterface.DTO { }
-namespace Ufida.T.ME.Interface { }
 namespace Ufida.T.MP.Check { }
 namespace Ufida.T.MP.Common { }
 namespace Ufida.T.MP.DTO.Report { }
 namespace Ufida.T.MP.Interface.ApportionmentRule { }
-namespace Ufida.T.RE.Interface { }
 namespace Ufida.T.SCM.Base.Messages { }
 namespace Ufida.T.SCM.BillProcess.WebComponents.Toolbar { }
 namespace Ufida.T.SCM.InterfaceSettings.Logic { }
@@ -195,7 +190,6 @@ namespace Ufida.T.SM.DTO.DataPermission { }
 namespace Ufida.T.SM.DTO.UserDefineItem { }
 namespace Ufida.T.SM.Interface.DataPermission { }
 namespace Ufida.T.SM.Interface.UserDefineItem { }
-namespace Ufida.T.ST.Report.Interface { }
 namespace Ufida.T.StandardLogin.UIP { }
 namespace Ufida.T.TM.DTO { }
 namespace Ufida.T.TM.DTO.CM.Business { }

@@ -35,6 +35,14 @@ namespace Lanmeria.TP.Web.Http
     /// </summary>
     public abstract class TApiControllerBase : ApiController
     {
+        /// <summary>
+        /// The ASP.NET session of the request (the site's Web API routes give requests one).
+        /// </summary>
+        protected System.Web.SessionState.HttpSessionState Session
+        {
+            get { return System.Web.HttpContext.Current == null ? null : System.Web.HttpContext.Current.Session; }
+        }
+
         public override Task<HttpResponseMessage> ExecuteAsync(HttpControllerContext controllerContext, CancellationToken cancellationToken)
         {
             return base.ExecuteAsync(controllerContext, cancellationToken);

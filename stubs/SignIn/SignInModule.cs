@@ -41,6 +41,7 @@ namespace SignInStandIn
                 UserName = ConfigurationManager.AppSettings["SignIn.User"],
                 DataSource = ConfigurationManager.AppSettings["SignIn.Account"],
                 SessionID = cuid,
+                LoginDate = DateTime.Today,
                 IsLogin = true
             });
             session.Register();

@@ -95,6 +95,11 @@ namespace Ufida.T.SM.Interface
         void RecordAction(string actionId, string username, string accountnum);
 
         /// <summary>
+        /// Counts a visit of the site's page (a buried point of the portal).
+        /// </summary>
+        object AddSiteVisitCountLog(int id, string value);
+
+        /// <summary>
         /// System-level action with no client type.
         /// </summary>
         void RecordSystemAction(string actionId, UserInfo userInfo, int val);

@@ -5,5 +5,9 @@ namespace Ufida.T.BAP.Base
     /// </summary>
     public interface IEntityFindService<T>
     {
+        /// <summary>
+        /// The DTOs (with the listed fields) that meet the condition.
+        /// </summary>
+        System.Collections.IList FindList(string selectFields, string condition);
     }
 }

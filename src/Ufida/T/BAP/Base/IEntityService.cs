@@ -5,5 +5,9 @@ namespace Ufida.T.BAP.Base
     /// </summary>
     public interface IEntityService<T>
     {
+        /// <summary>
+        /// A new DTO with its initial values.
+        /// </summary>
+        T GetInstance(object args);
     }
 }

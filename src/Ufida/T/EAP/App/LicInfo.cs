@@ -13,7 +13,26 @@ namespace Ufida.T.EAP.App
         {
             Mode = (byte)LicenseMode.Free;
             ProductIDs = new string[0];
+            Functions = new string[0];
         }
+
+        /// <summary>
+        /// Whether the licence opens the function.
+        /// </summary>
+        public bool HasFunction(string function)
+        {
+            return Array.IndexOf(Functions, function) >= 0;
+        }
+
+        /// <summary>
+        /// The functions the licence opens.
+        /// </summary>
+        public string[] Functions { get; set; }
+
+        /// <summary>
+        /// The edition (2 flagship, 3 flagship enterprise).
+        /// </summary>
+        public int Edition { get; set; }
 
         /// <summary>
         /// Whether the licence was imported from a file rather than registered online.

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
 
 namespace Ufida.T.EAP.Data
 {
@@ -9,6 +11,55 @@ namespace Ufida.T.EAP.Data
     public class UFTable
     {
         private System.Data.DataTable dataTable;
+
+        public UFTable()
+        {
+        }
+
+        public UFTable(DataTable table)
+        {
+            dataTable = table;
+        }
+
+        /// <summary>
+        /// Whether the table's constraints are checked as rows change.
+        /// </summary>
+        public bool EnforceConstraints
+        {
+            get { return dataTable == null || dataTable.DataSet == null || dataTable.DataSet.EnforceConstraints; }
+            set
+            {
+                if (dataTable != null)
+                {
+                    if (dataTable.DataSet == null)
+                    {
+                        new DataSet().Tables.Add(dataTable);
+                    }
+                    dataTable.DataSet.EnforceConstraints = value;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Each row as column name to its value as text ("" for none).
+        /// </summary>
+        public List<Dictionary<string, string>> ToList()
+        {
+            List<Dictionary<string, string>> rows = new List<Dictionary<string, string>>();
+            if (dataTable != null)
+            {
+                foreach (DataRow row in dataTable.Rows)
+                {
+                    Dictionary<string, string> values = new Dictionary<string, string>();
+                    foreach (DataColumn column in dataTable.Columns)
+                    {
+                        values[column.ColumnName] = Convert.ToString(row[column]);
+                    }
+                    rows.Add(values);
+                }
+            }
+            return rows;
+        }
 
         public System.Data.DataTable DataTable
         {

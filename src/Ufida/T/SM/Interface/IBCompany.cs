@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Data;
 
 namespace Ufida.T.SM.Interface
@@ -12,5 +13,10 @@ namespace Ufida.T.SM.Interface
         /// columns); no rows without one.
         /// </summary>
         DataTable GetCloudOrderInfo(string identify, string registerNumber);
+
+        /// <summary>
+        /// The clauses of the user's cloud order (signflag, havenewversion, …).
+        /// </summary>
+        List<Dictionary<string, object>> GetClauseByUserId(string userName);
     }
 }

@@ -1,3 +1,5 @@
+using System.Data;
+
 namespace Ufida.T.SM.Interface
 {
     /// <summary>
@@ -9,5 +11,10 @@ namespace Ufida.T.SM.Interface
         /// Whether menus are kept per tenant, given the account's ENABLETENANT setting.
         /// </summary>
         bool EnableTenant(bool enabled);
+
+        /// <summary>
+        /// The account's business rights: one row a function (column fun_seccode).
+        /// </summary>
+        DataTable GetBusinessRight();
     }
 }

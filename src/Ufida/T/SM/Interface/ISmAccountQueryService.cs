@@ -8,5 +8,7 @@ namespace Ufida.T.SM.Interface
     public interface ISmAccountQueryService
     {
         SmAccountDTO GetAccount(string account);
+
+        bool IsUserInRole(string account, string userId, string role);
     }
 }

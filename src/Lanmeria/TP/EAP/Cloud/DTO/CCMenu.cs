@@ -8,5 +8,21 @@ namespace Lanmeria.TP.EAP.Cloud.DTO
     [Serializable]
     public class CCMenu
     {
+        public string menuNo { get; set; }
+
+        public string code { get; set; }
+
+        public string menuCode { get; set; }
+
+        public string parentMenuCode { get; set; }
+
+        public string text { get; set; }
+
+        public string url { get; set; }
+
+        /// <summary>
+        /// The user who created the menu; null for the shop's own menus.
+        /// </summary>
+        public string menuUserId { get; set; }
     }
 }

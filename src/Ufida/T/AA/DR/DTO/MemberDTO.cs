@@ -11,5 +11,10 @@ namespace Ufida.T.AA.DR.DTO
     public class MemberDTO : DTO
     {
         public MemberTypeDTO MemberType { get; set; }
+
+        /// <summary>
+        /// 会员卡号
+        /// </summary>
+        public string CardCode { get; set; }
     }
 }

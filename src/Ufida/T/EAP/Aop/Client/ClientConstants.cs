@@ -35,6 +35,19 @@ namespace Ufida.T.EAP.Aop.Client
         }
 
         /// <summary>
+        /// The stamp that script URLs carry so browsers fetch them again: the time the site
+        /// first asked for it.
+        /// </summary>
+        public static string GetTS()
+        {
+            if (ts == null)
+            {
+                ts = System.DateTime.Now.ToString("yyyyMMddHHmmss");
+            }
+            return ts;
+        }
+
+        /// <summary>
         /// A number of the build information (its setting), 0 when unset.
         /// </summary>
         public static int GetBuildInfoNo(string name)

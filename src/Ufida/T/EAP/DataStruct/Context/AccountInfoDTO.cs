@@ -6,7 +6,7 @@ namespace Ufida.T.EAP.DataStruct.Context
     /// An account-set characteristic (subsystem code, name and value) read and updated through AccountInfo.
     /// </summary>
     [Serializable]
-    public class AccountInfoDTO
+    public class AccountInfoDTO : Ufida.T.EAP.Domains.DTO
     {
     }
 }

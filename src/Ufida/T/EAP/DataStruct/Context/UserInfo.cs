@@ -12,6 +12,16 @@ namespace Ufida.T.EAP.DataStruct.Context
 
         public string UserName { get; set; }
 
+        /// <summary>
+        /// The user's type, as the pages show it.
+        /// </summary>
+        public string UserType { get; set; }
+
+        /// <summary>
+        /// The business date the user signed in with.
+        /// </summary>
+        public DateTime LoginDate { get; set; }
+
         public string SessionID { get; set; }
 
         public bool IsLogin { get; set; }

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace Ufida.T.EAP.Portal.Interface
 {
     /// <summary>
@@ -9,5 +11,10 @@ namespace Ufida.T.EAP.Portal.Interface
         /// Whether the menu of the code is shown enabled under the account's application state.
         /// </summary>
         bool CheckMenuVisibilityByCode(string code);
+
+        /// <summary>
+        /// The portal's setup values of the section (name to value).
+        /// </summary>
+        Dictionary<string, string> GetPortalSetupConfig(string section);
     }
 }

@@ -27,5 +27,10 @@ namespace Ufida.T.EAP.Privilege.Interface
         bool IsAdminUser();
 
         bool HasMemuCodeRead(string menuCode);
+
+        /// <summary>
+        /// 操作员在该菜单下是否有该功能的权限
+        /// </summary>
+        bool IsHasAuth(string userId, string menuCode, string functionName);
     }
 }

@@ -8,7 +8,8 @@ namespace Ufida.T.SM.AccountInfo.DTO
     /// An account information setting (a system option and its value).
     /// </summary>
     [Serializable]
-    public class AccInformationDTO : DTO
+    public class AccInformationDTO : Ufida.T.EAP.DataStruct.Context.AccountInfoDTO
     {
+        public string Value { get; set; }
     }
 }

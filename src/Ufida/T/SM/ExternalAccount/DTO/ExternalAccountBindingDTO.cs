@@ -8,5 +8,12 @@ namespace Ufida.T.SM.ExternalAccount.DTO
     [Serializable]
     public class ExternalAccountBindingDTO
     {
+        public string AccountName { get; set; }
+
+        public ExternalAccountType ExternalAccountType { get; set; }
+
+        public string ExternalUserID { get; set; }
+
+        public string ExternalAccountNum { get; set; }
     }
 }

@@ -1,5 +1,6 @@
 namespace Ufida.T.SM.Login.UIP
 {
+    using Ufida.T.EAP.DataStruct.Context;
     using Ufida.T.SM.Login.Interface;
 
     /// <summary>
@@ -8,6 +9,15 @@ namespace Ufida.T.SM.Login.UIP
     /// </summary>
     public class TokenService : ITokenModifier, ITokenAccountModifier
     {
+        /// <summary>
+        /// The token the current session signed in with; null without one.
+        /// </summary>
+        public static string GetToken()
+        {
+            UserInfo user = TPContext.Current.User;
+            return user == null ? null : user.AccessToken;
+        }
+
         public string Token(string methodParameter)
         {
             return null;
