@@ -205,29 +205,20 @@ namespace Ufida.T.UIP.Inner.DataStruct { }
 namespace Ufida.T.UIP.Sm.Cache { }
 
 // 108_UfidaT
-namespace Lanmeria.TP.EAP.Cloud.Interface { }
 namespace Lanmeria.TP.EAP.Dudu.Interface { }
 namespace Lanmeria.TP.Web.Http.ContentFormatters { }
 namespace Lanmeria.TP.Web.Http.Headers { }
 namespace Lanmeria.TP.Web.Http.Serialization { }
-namespace UFIDA.U9.Base.Session { }
 namespace Ufida.T.B2BMall.Interface.ShortMessage { }
-namespace Ufida.T.B2BMall.Interface { }
 namespace Ufida.T.DI.UIP { }
 namespace Ufida.T.EAP.Act.Interface { }
 namespace Ufida.T.EAP.AppCrypto.Interface { }
 namespace Ufida.T.EAP.CloudAuthentication.Interface { }
 namespace Ufida.T.EAP.DataStruct.Exceptions { }
 namespace Ufida.T.EAP.GZQ.DTO.Login { }
-namespace Ufida.T.EAP.GZQ.Interface { }
 namespace Ufida.T.EAP.GZQ.UIP.AjaxService.LoginService { }
-namespace Ufida.T.EAP.GZQ.UIP { }
 namespace Ufida.T.EAP.GZQCommon.Dto { }
 namespace Ufida.T.EAP.GZQCommon.Interface { }
-namespace Ufida.T.EAP.GZQCommon { }
-namespace Ufida.T.EAP.IDesktop.IDesktopDTO { }
-namespace Ufida.T.EAP.IDesktop.IDesktopInterface { }
-namespace Ufida.T.EAP.IDesktop.Interface { }
 namespace Ufida.T.EAP.IDesktop.InterfaceImpl.PluginSync { }
 namespace Ufida.T.EAP.IDesktop.UIP.Provider.DesktopBottomProvider { }
 namespace Ufida.T.EAP.IDesktop.UIP.Provider.DesktopInitLoad { }
@@ -241,13 +232,9 @@ namespace Ufida.T.EAP.Linker.DTO { }
 namespace Ufida.T.EAP.Message.Utils { }
 namespace Ufida.T.EAP.NetJoin.Interface { }
 namespace Ufida.T.EAP.NetJoin.Libs { }
-namespace Ufida.T.EAP.Portal.DAC { }
-namespace Ufida.T.EAP.Portal.Init { }
 namespace Ufida.T.EAP.Portal.Interface.ModulePrivilege { }
 namespace Ufida.T.EAP.TPTask.DTO { }
 namespace Ufida.T.EAP.TPTask.Interface { }
-namespace Ufida.T.EAP.Utils.SSO.DTO { }
-namespace Ufida.T.EAP.Utils.SSO { }
 namespace Ufida.T.IP.Utils { }
 namespace Ufida.T.MB.Interface { }
 namespace Ufida.T.PRT.Interface { }
@@ -265,5 +252,4 @@ namespace Ufida.T.SM.Utility.Business { }
 namespace Ufida.T.TUFO.FormReport.Interface { }
 namespace Ufida.T.TUFO.Utility.Interface { }
 namespace Ufida.T.TUFO.Utility { }
-namespace Ufida.T.Util.ObjectUtil { }
 namespace uerp.eap.com.permission.ProcessTask.Interface { }

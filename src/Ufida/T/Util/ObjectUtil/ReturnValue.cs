@@ -1,11 +1,9 @@
-using System;
-
 namespace Ufida.T.Util.ObjectUtil
 {
     /// <summary>
-    /// The answer of a Web API action: its data, whether it succeeded and a message.
+    /// The answer of a Web API action: its data, whether it succeeded and a message. (Not
+    /// [Serializable]: Web API's JSON would then write its fields, not its properties.)
     /// </summary>
-    [Serializable]
     public class ReturnValue
     {
         public ReturnValue(object data, bool success = true, string message = null)
