@@ -2,6 +2,21 @@
 // A using directive needs its namespace to exist; these declare it and nothing else. Once a
 // class is written into one of them, its line here may go.
 
+// 092_LanmeriaTPEAPCloudBE
+namespace Ufida.T.EAP.MID.DBOperate { }
+
+// 093_LanmeriaTPEAPCloudBP
+namespace Lanmeria.ERP.Tools.Security { }
+namespace Ufida.T.DBManager { }
+namespace Ufida.T.EAP.BE { }
+namespace Ufida.T.EAP.DataStruct.Deploy.Ip { }
+namespace Ufida.T.EAP.RedisMessage { }
+namespace Ufida.T.EAP.RedisMessage.Interface { }
+namespace Ufida.T.EAP.RedisMessage.Subscribers { }
+namespace Ufida.T.Kernel.Framework { }
+namespace Ufida.T.Kernel.OEM { }
+namespace Ufida.T.PrivilegeInterface { }
+
 // 103_UfidaTSMSMWebControls
 namespace Ufida.T.EAP.Portal.DTO { }
 
@@ -78,7 +93,6 @@ namespace Ufida.T.EAP.Cloud.Interface { }
 namespace Ufida.T.EAP.MDF { }
 namespace Ufida.T.EAP.MessageCenter.Interface { }
 namespace Ufida.T.EAP.Messaging { }
-namespace Ufida.T.EAP.Mutex.Interface { }
 namespace Ufida.T.EAP.Runtime.ModelMetadata.Interface { }
 namespace Ufida.T.Server.Ext { }
 namespace Ufida.T.SM.Interface { }
@@ -253,3 +267,118 @@ namespace Ufida.T.TUFO.FormReport.Interface { }
 namespace Ufida.T.TUFO.Utility.Interface { }
 namespace Ufida.T.TUFO.Utility { }
 namespace uerp.eap.com.permission.ProcessTask.Interface { }
+
+// 084_LanmeriaEAPDALDAVELUIPSM
+namespace Ufida.T.EAP.Query.DTO { }
+namespace Ufida.T.EAP.Query.Interface { }
+namespace Ufida.T.EAP.Voucher.WebController { }
+namespace Ufida.T.SM.Tools { }
+
+// 104_UfidaTAADRUIP
+namespace Ufida.T.AA.DR.BI { }
+namespace Ufida.T.AA.DR.DataImport { }
+namespace Ufida.T.AA.DR.Enums { }
+namespace Ufida.T.AA.DR.Integral { }
+namespace Ufida.T.AA.DR.Storage { }
+namespace Ufida.T.AA.UIP.Util { }
+namespace Ufida.T.BAP.Web.ApplicationCenter { }
+namespace Ufida.T.BAP.Web.BaseInfo.HTMLInterface { }
+namespace Ufida.T.CodingRule { }
+namespace Ufida.T.DocumentManager { }
+namespace Ufida.T.EAP.ColumnSet.Interface { }
+namespace Ufida.T.EAP.Domains.Filter { }
+namespace Ufida.T.EAP.Log { }
+namespace Ufida.T.EAP.QueryExt.WebController { }
+namespace Ufida.T.EAP.SearchControl { }
+namespace Ufida.T.EAP.SearchControl.BaseUtil { }
+namespace Ufida.T.EAP.SearchControl.DTO { }
+namespace Ufida.T.EAP.SearchControl.Dialog { }
+namespace Ufida.T.EAP.SearchControl.Util { }
+namespace Ufida.T.EAP.Sqlstd { }
+namespace Ufida.T.EAP.SystemModel { }
+namespace Ufida.T.EAP.SystemObject.DataBinder { }
+namespace Ufida.T.EAP.SystemObject.Function { }
+namespace Ufida.T.EAP.SystemObject.KeyWord { }
+namespace Ufida.T.EAP.SystemObject.MenuItem { }
+namespace Ufida.T.EAP.SystemObject.Window { }
+namespace Ufida.T.EAP.Util.Security { }
+namespace Ufida.T.EAP.Voucher.Interface.Template { }
+namespace Ufida.T.EAP.Voucher.WebComponent { }
+namespace Ufida.T.EAP.Voucher.WebComponent.Component { }
+namespace Ufida.T.Schedule.UIP { }
+namespace Ufida.T.SM.AccountInfo.Interface { }
+namespace Ufida.T.UIP.AccessControl { }
+namespace Ufida.T.UIP.Auth { }
+namespace Ufida.T.UIP.Auth.SchemeUtil { }
+namespace Ufida.T.UIP.DocSchemeShare { }
+namespace Ufida.T.UIP.Events { }
+namespace Ufida.T.UIP.Query { }
+namespace Ufida.T.UIP.Resource { }
+namespace Ufida.T.UIP.Security { }
+namespace Ufida.T.UIP.ViewPlan { }
+namespace Ufida.T.UIP.Web.Module { }
+
+// 120_UfidaTWLUIP
+namespace Nigan.Core { }
+namespace Ufida.T.BAP.Base.BillCodingRule { }
+namespace Ufida.T.BAP.Base.QueryUtil { }
+namespace Ufida.T.BAP.Web.Base.QueryParam { }
+namespace Ufida.T.BAP.Web.ImportExport.ImportHelper { }
+namespace Ufida.T.BAP.Web.Login { }
+namespace Ufida.T.BAP.Web.Query.Parameter { }
+namespace Ufida.T.BAP.Web.Voucher.VoucherMaintain { }
+namespace Ufida.T.BAP.Web.Widgets.Base { }
+namespace Ufida.T.BAP.Web.Widgets.Button { }
+namespace Ufida.T.BAP.Web.Widgets.LabelControl { }
+namespace Ufida.T.BAP.Web.Widgets.SuperGrid { }
+namespace Ufida.T.BAP.Web.Widgets.Tab { }
+namespace Ufida.T.BD.SUPPLYCHAIN.DTO { }
+namespace Ufida.T.Component.EAPExcel { }
+namespace Ufida.T.Component.EAPExcel.IService { }
+namespace Ufida.T.DataImport.Support.WebComponents { }
+namespace Ufida.T.EAP.Aop.Attributes { }
+namespace Ufida.T.EAP.Aop.DynamicProxy { }
+namespace Ufida.T.EAP.DTS.Interface { }
+namespace Ufida.T.EAP.Data.Query { }
+namespace Ufida.T.EAP.DataEntity { }
+namespace Ufida.T.EAP.DataStruct.CPMetaInfo { }
+namespace Ufida.T.EAP.DataStruct.CPMetaInfo.CPImpl { }
+namespace Ufida.T.EAP.DataStruct.Persist { }
+namespace Ufida.T.EAP.Feature { }
+namespace Ufida.T.EAP.Framework.Context { }
+namespace Ufida.T.EAP.Query.Data { }
+namespace Ufida.T.EAP.Query.DataSource { }
+namespace Ufida.T.EAP.Query.DataSource.Data { }
+namespace Ufida.T.EAP.Query.Expr { }
+namespace Ufida.T.EAP.Query.Net { }
+namespace Ufida.T.EAP.Query.Reflection { }
+namespace Ufida.T.EAP.Query.Service { }
+namespace Ufida.T.EAP.Query.Service.Impl { }
+namespace Ufida.T.EAP.Query.Template { }
+namespace Ufida.T.EAP.Query.Util { }
+namespace Ufida.T.EAP.Query.Util.Attribute { }
+namespace Ufida.T.EAP.QueryExt.Util { }
+namespace Ufida.T.EAP.Voucher.WebComponent.Voucher { }
+namespace Ufida.T.GR.DTO { }
+namespace Ufida.T.GaltaLor.SRC.UIP.Common { }
+namespace Ufida.T.IA.PU.DTO { }
+namespace Ufida.T.SCM.Base.Import { }
+namespace Ufida.T.SCM.Base.UIP { }
+namespace Ufida.T.SCMToolKit.Common { }
+namespace Ufida.T.SM.AuditingProcess.Interface { }
+namespace Ufida.T.SM.IAppSetting { }
+namespace Ufida.T.SM.TenantUpgrade.Interface { }
+namespace Ufida.T.SM.User.DTO { }
+namespace Ufida.T.Util.Log { }
+namespace Ufida.T.WL.DAL.DAO { }
+namespace Ufida.T.WL.UIP.Server.Dal { }
+namespace Ufida.T.WL.UIP.Server.SearchPlan.Others { }
+
+// 086_LanmeriaTMiniProgramBP
+namespace Ufida.T.EAP.DataStruct.Expression { }
+namespace Ufida.T.EAP.DBLayer.HQL { }
+namespace Ufida.T.EAP.FileHandle.Interface { }
+
+// 088_LanmeriaTMiniProgramService
+namespace Ufida.T.EAP.DataStruct.Metadata { }
+namespace Ufida.T.SCM.Base.Context { }

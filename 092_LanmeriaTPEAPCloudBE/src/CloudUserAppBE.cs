@@ -18,7 +18,7 @@ namespace Lanmeria.TP.EAP.Cloud.BE
     /// Reads and writes rows of Eap_CloudUserApp, which map a local user or person to a cloud
     /// account, its encrypted token and its bind state, for one data source.
     /// </summary>
-    public class CloudUserAppBE
+    public partial class CloudUserAppBE
     {
 
         private ILog logSvc = LogManager.GetLogger("CloudAppLog.log", "CloudService");

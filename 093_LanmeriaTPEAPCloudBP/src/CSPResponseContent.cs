@@ -5,7 +5,7 @@ namespace Lanmeria.TP.EAP.Cloud.BP {
     /// Parsed reply: raw text, key/value table, success flag and error code, all set once by the
     /// constructor.
     /// </summary>
-    public class CSPResponseContent {
+    public partial class CSPResponseContent {
         private string _strResult;
         private Hashtable _hbResult;
         private bool _isSuccess;

@@ -14,6 +14,7 @@ using Ufida.T.Kernel;
 using Ufida.T.EAP.Cache.CacheIntf;
 using Ufida.T.EAP.Cache.Client;
 using Lanmeria.TP.EAP.Cloud.LOG;
+using AccountStruct = Ufida.T.EAP.DataStruct.Context.AccountStruct; // the account CloudAppUtility.GetAccountStruct gives
 
 namespace Lanmeria.TP.EAP.Cloud.BP
 {

@@ -1,5 +1,5 @@
 using Lanmeria.TP.EAP.Cloud.DTO;
-using Lanmeria.Ufida.Security.Des;
+// using Lanmeria.Ufida.Security.Des; in the one-assembly build that namespace would hide Ufida.T for all code under Lanmeria, so DesKey stands in Ufida.T.EAP.DataStruct.Security (imported below)
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -168,7 +168,7 @@ namespace Lanmeria.TP.EAP.Cloud.BP
                 {
                     break;
                 }
-                columns = columns.Substring(0, columns.Length - vs1[j].Length);
+                columns = columns.Substring(0, columns.Length - vs1[j].Length - 1);
             }
             return columns;
         }

@@ -37,7 +37,7 @@ using Ufida.T.EAP.QueryExt.WebController;
 using Ufida.T.SM.DTO;
 using Ufida.T.SM.AccountInfo.DTO;
 using Ufida.T.SM.AccountInfo.Interface;
-using Ufida.T.SM.Enum;
+// using Ufida.T.SM.Enum; nothing here uses it, and in the one-assembly build that namespace would hide System.Enum in Ufida.T.SM.*
 using Ufida.T.SM.AccountOption.Interface;
 
 namespace Ufida.T.AA.DR.UIP

@@ -10,7 +10,7 @@ using Ufida.T.DocumentManager;
 
 using Ufida.T.EAP.Aop;
 using Ufida.T.EAP.Domains;
-using Ufida.T.EAP.DTO;
+// using Ufida.T.EAP.DTO; nothing here uses it, and in the one-assembly build that namespace would hide the class Ufida.T.EAP.Domains.DTO
 using Ufida.T.EAP.Query;
 using Ufida.T.EAP.Interface;
 using Ufida.T.EAP.SystemObject;

@@ -12,7 +12,7 @@ using Ufida.T.SM.DTO;
 using Ufida.T.EAP.Data;
 
 using Ufida.T.EAP.Aop;
-using Ufida.T.EAP.DTO.Interface;
+// using Ufida.T.EAP.DTO.Interface; nothing here uses it, and in the one-assembly build that namespace would hide the class Ufida.T.EAP.Domains.DTO
 using Ufida.T.BAP.Web.BaseInfo.Card;
 using AjaxPro;
 using Ufida.T.BAP.Web.Base.Attribute;

@@ -5,7 +5,7 @@ using Ufida.T.AA.DR.Interface;
 using Ufida.T.AA.DR.DTO;
 using Ufida.T.BAP.Web.Base;
 using Ufida.T.BAP.Web.Base.Attribute;
-using Ufida.T.EAP.DTO.Interface;
+// using Ufida.T.EAP.DTO.Interface; nothing here uses it, and in the one-assembly build that namespace would hide the class Ufida.T.EAP.Domains.DTO
 
 namespace Ufida.T.AA.DR.UIP
 {

@@ -28,7 +28,7 @@ using Ufida.T.EAP.Aop;
 using Ufida.T.EAP.CommonInterface.SystemManagement;
 using Ufida.T.EAP.Core;
 using Ufida.T.EAP.DataStruct.Context;
-using Ufida.T.EAP.DTO.Interface;
+// using Ufida.T.EAP.DTO.Interface; nothing here uses it, and in the one-assembly build that namespace would hide the class Ufida.T.EAP.Domains.DTO
 using Ufida.T.EAP.ErrorInfo;
 using Ufida.T.EAP.Interface;
 using Ufida.T.EAP.Privilege.Interface;

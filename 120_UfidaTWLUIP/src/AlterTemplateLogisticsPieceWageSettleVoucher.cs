@@ -11,6 +11,8 @@ using Ufida.T.EAP.SystemObject;
 using Ufida.T.EAP.SystemObject.MelverelGrid;
 using Ufida.T.WL.DTO;
 using Ufida.T.WL.Interface;
+using TableColumnInfo = Ufida.T.EAP.SystemObject.MelverelGrid.TableColumnInfo;
+using TableInfo = Ufida.T.EAP.SystemObject.MelverelGrid.TableInfo;
 
 namespace Ufida.T.WL.UIP
 {

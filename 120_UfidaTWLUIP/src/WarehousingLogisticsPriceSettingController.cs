@@ -38,6 +38,7 @@ using Ufida.T.EAP.Voucher.WebComponent;
 using Ufida.T.GaltaLor.SRC.UIP.Common;
 using System.Linq.Expressions;
 using Ufida.T.EAP.QueryExt.Util;
+using AjaxAction = Ufida.T.BAP.Web.Base.AjaxAction;
 
 namespace Ufida.T.WL.UIP
 {

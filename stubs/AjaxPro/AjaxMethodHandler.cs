@@ -58,7 +58,9 @@ namespace AjaxPro
                 throw new MissingMethodException(type.FullName, methodName);
             }
             JObject args = new JObject();
-            string body = new StreamReader(context.Request.InputStream, Encoding.UTF8).ReadToEnd();
+            // A form post (an upload) carries files, not arguments: the method reads Request.Files.
+            string body = context.Request.ContentType.StartsWith("multipart/form-data", StringComparison.OrdinalIgnoreCase)
+                ? string.Empty : new StreamReader(context.Request.InputStream, Encoding.UTF8).ReadToEnd();
             if (body.Trim().Length > 0)
             {
                 using (JsonTextReader reader = new JsonTextReader(new StringReader(body)) { DateParseHandling = DateParseHandling.None })

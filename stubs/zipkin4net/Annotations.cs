@@ -20,6 +20,16 @@ namespace zipkin4net
             return new EventAnnotation("cs");
         }
 
+        public static IAnnotation Rpc(string name)
+        {
+            return new Rpc(name);
+        }
+
+        public static IAnnotation ServiceName(string serviceName)
+        {
+            return new ServiceName(serviceName);
+        }
+
         public static IAnnotation Tag(string key, string value)
         {
             return BinaryAnnotation.Create(key, value, null);

@@ -1,9 +1,11 @@
 // Stand-in for zipkin4net's Trace (no registry serves zipkin4net): a trace id with its current
-// span, the trace of the current logical call, and children made by Clone.
+// span, the trace of the current logical call, and children made by Clone or Child. Record adds
+// an annotation to the current span and hands it to the registered tracers (TraceManager).
 using System;
 using System.Net;
 using System.Runtime.Remoting.Messaging;
 using System.Threading;
+using zipkin4net.Annotation;
 
 namespace zipkin4net
 {
@@ -24,6 +26,16 @@ namespace zipkin4net
         }
 
         /// <summary>
+        /// A trace of the id given, sampled at TraceManager.SamplingRate.
+        /// </summary>
+        public static Trace Create(long traceId, long? parentSpanId)
+        {
+            Trace trace = new Trace(null, traceId, parentSpanId);
+            trace.Sampled = TraceManager.Sample();
+            return trace;
+        }
+
+        /// <summary>
         /// The trace of the current logical call, or null.
         /// </summary>
         public static Trace Current
@@ -35,6 +47,11 @@ namespace zipkin4net
         public long TraceId { get; private set; }
 
         public Span CurentSpan { get; private set; }
+
+        public Span CurrentSpan
+        {
+            get { return CurentSpan; }
+        }
 
         public bool Sampled { get; set; }
 
@@ -51,6 +68,20 @@ namespace zipkin4net
             child.Sampled = Sampled;
             child.DefaultEndPoint = DefaultEndPoint;
             return child;
+        }
+
+        public Trace Child()
+        {
+            return Clone();
+        }
+
+        public void Record(IAnnotation annotation)
+        {
+            CurentSpan.AddAnnotation(annotation, DateTime.Now);
+            if (Sampled)
+            {
+                TraceManager.Dispatch(CurentSpan, annotation);
+            }
         }
 
         /// <summary>

@@ -9,6 +9,7 @@ using Xunit;
 
 // Tests share System.Web's static state (HttpContext, configuration): one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
+[assembly: Enterprise.Tests.NoRequestAfterTest]
 
 namespace Enterprise.Tests
 {
@@ -52,6 +53,29 @@ namespace Enterprise.Tests
         {
             Client.Dispose();
             process.Kill();
+        }
+    }
+
+    /// <summary>
+    /// Each test starts with no request and with the test domain's own configuration: System.Web,
+    /// once used, puts its web configuration in place of it, which a test's domain can't read.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Assembly)]
+    public sealed class NoRequestAfterTestAttribute : Xunit.Sdk.BeforeAfterTestAttribute
+    {
+        private static readonly System.Reflection.FieldInfo configSystem = typeof(System.Configuration.ConfigurationManager)
+            .GetField("configSystem", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
+        private static readonly object original = configSystem.GetValue(null);
+
+        public override void Before(System.Reflection.MethodInfo methodUnderTest)
+        {
+            configSystem.SetValue(null, original);
+        }
+
+        public override void After(System.Reflection.MethodInfo methodUnderTest)
+        {
+            System.Web.HttpContext.Current = null;
+            configSystem.SetValue(null, original);
         }
     }
 

@@ -88,7 +88,7 @@ namespace Lanmeria.T.EAP.MicroService.MessageSubscribe.Host
         {
             // Log files go under a logs folder beside the service binaries, not the working
             // directory, which for a service is not the install folder.
-            string appPath = AppDomain.CurrentDomain.SetupInformation.ApplicationBase + "logs\\";
+            string appPath = System.IO.Path.Combine(AppDomain.CurrentDomain.SetupInformation.ApplicationBase, "logs") + System.IO.Path.DirectorySeparatorChar;
             string outputTemplate = "[{Timestamp:HH:mm:ss.FFF} {Level}] {Message} ({SourceContext:l}){NewLine}{Exception}";
             // Nothing below Warning reaches the console or the file, even though the minimum level
             // is Verbose.

@@ -15,7 +15,7 @@ using Ufida.T.EAP.Aop;
 using Ufida.T.EAP.Dal;
 using Ufida.T.EAP.DataStruct.Expression;
 using Ufida.T.EAP.Domains;
-using Ufida.T.EAP.DTO.Interface;
+// using Ufida.T.EAP.DTO.Interface; nothing here uses it, and in the one-assembly build that namespace would hide the class Ufida.T.EAP.Domains.DTO
 using Ufida.T.EAP.FileHandle.Interface;
 using Ufida.T.EAP.Interface;
 using Ufida.T.EAP.Logging;

@@ -116,12 +116,12 @@ namespace Lanmeria.T.MiniProgram.BP.ViewModelData
             {
                 if (dateInfo.BeginDate != null && DateTime.TryParse(dateInfo.BeginDate, out DateTime commomDate))
                 {
-                    logMgr.Warn($"{nameof(FindData)}-RequestInfo-{nameof(RequestBase.DateInfo)}-{nameof(DateInfo.BeginDate)}:{dateInfo.BeginDate}");
+                    logMgr.Warn($"{nameof(FindData)}-RequestInfo-{nameof(MiniProgramViewModelDataRequest.DateInfo)}-{nameof(DateInfo.BeginDate)}:{dateInfo.BeginDate}");
                     findCondition.AppendLine($" AND QueryPriceDTO.voucherdate >= '{commomDate}' ");
                 }
                 if (dateInfo.EndDate != null && DateTime.TryParse(dateInfo.EndDate, out commomDate))
                 {
-                    logMgr.Warn($"{nameof(FindData)}-RequestInfo-{nameof(RequestBase.DateInfo)}-{nameof(DateInfo.EndDate)}:{dateInfo.EndDate}");
+                    logMgr.Warn($"{nameof(FindData)}-RequestInfo-{nameof(MiniProgramViewModelDataRequest.DateInfo)}-{nameof(DateInfo.EndDate)}:{dateInfo.EndDate}");
                     findCondition.AppendLine($" AND QueryPriceDTO.voucherdate <= '{commomDate}' ");
                 }
             }

@@ -22,6 +22,7 @@ using Ufida.T.SCM.Base;
 using Ufida.T.SCM.DTO;
 using Ufida.T.ST.DTO;
 using Ufida.T.ST.Interface;
+using EnumItem = Ufida.T.EAP.Domains.EnumItem;
 namespace Lanmeria.T.MiniProgram.BP.ViewModelData
 {
     /// <summary>

@@ -21,6 +21,8 @@ using Ufida.T.SA.DTO;
 using Ufida.T.SA.Interface;
 using Ufida.T.SCM.Base;
 using Ufida.T.SCM.DTO;
+using ExecuteState = Lanmeria.T.MiniProgram.Model.Response.ExecuteState;
+using VoucherExecuteState = Lanmeria.T.MiniProgram.Model.Response.VoucherExecuteState;
 
 namespace Lanmeria.T.MiniProgram.BP.ViewModelData
 {

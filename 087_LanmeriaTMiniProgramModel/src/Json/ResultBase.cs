@@ -10,7 +10,8 @@ namespace Lanmeria.T.MiniProgram.Model.Json
     public enum ResultCode
     {
         Sucess = 0,
-        Error = 1
+        Error = 1,
+        Exception = 2
     }
 
     /// <summary>

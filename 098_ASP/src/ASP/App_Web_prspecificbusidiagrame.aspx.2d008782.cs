@@ -234,7 +234,7 @@ namespace ASP {
             this.AddWrappedFileDependencies(@__fileDependencies);
             // Request validation is off for this page, so posted and query values reach the code
             // unchecked.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
+            // this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled; Mono's System.Web has no such member, and web.config's <pages validateRequest="false"> turns request validation off already
         }
         
         [global::System.Diagnostics.DebuggerNonUserCode()]

@@ -13,7 +13,7 @@ using Ufida.T.SM.Interface;
 using Ufida.T.EAP.Domains;
 using Ufida.T.EAP.DataStruct;
 using Ufida.T.EAP.ErrorInfo;
-using Ufida.T.EAP.DTO.Interface;
+// using Ufida.T.EAP.DTO.Interface; nothing here uses it, and in the one-assembly build that namespace would hide the class Ufida.T.EAP.Domains.DTO
 using Ufida.T.EAP.Privilege.Interface;
 using Ufida.T.AA.DR.DTO;
 using System.Collections;

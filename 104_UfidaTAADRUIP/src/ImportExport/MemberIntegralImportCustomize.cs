@@ -6,7 +6,7 @@ using Ufida.T.EAP.Account.Interface;
 using Ufida.T.EAP.DataStruct.Context;
 using Ufida.T.EAP.Domains;
 using Ufida.T.EAP.DataStruct;
-using Ufida.T.EAP.DTO.Interface;
+// using Ufida.T.EAP.DTO.Interface; nothing here uses it, and in the one-assembly build that namespace would hide the class Ufida.T.EAP.Domains.DTO
 using Ufida.T.AA.DR.DTO;
 using Ufida.T.EAP.ErrorInfo;
 using Ufida.T.AA.DR.Interface;

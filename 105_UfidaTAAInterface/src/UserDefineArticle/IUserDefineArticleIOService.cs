@@ -7,6 +7,7 @@ using Ufida.T.EAP.SystemObject.MelverelGrid;
 namespace Ufida.T.AA.Interface.UserDefineArticle
 {
     using DTO = Ufida.T.EAP.Domains.DTO;
+    using TableInfo = Ufida.T.EAP.SystemObject.MelverelGrid.TableInfo;
 
     /// <summary>
     /// ② 业务接口，完成对数据的基本操作

@@ -417,7 +417,7 @@ namespace Ufida.T.EAP.Aop
                 else
                 {
                     // The value comes from the shared static worker, not from this call.
-                    return new ReturnMessage(clientServiceWorker.result, null, 0, null, methodMessage);
+                    return new ReturnMessage(clientServiceWorker.result, methodMessage.Args, methodMessage.ArgCount, null, methodMessage);
                 }
 
                 //根据调用类型，返回服务代理类型或void.

@@ -269,6 +269,7 @@ namespace Ufida.T.EAP.VCache
                     switch (cacheType)
                     {
                         case CacheType.HashtableCache:
+                        case CacheType.Session:
                             cache = new HashtableCache(cacheName);
                             break;
 

@@ -27,7 +27,7 @@ namespace Lanmeria.T.EAP.MicroService.MessageSubscribe.Host.Services
                 _logger.LogWarning("ZipkinTracer 执行了");
                 // A rate of 1.0 records every trace, not a sample.
                 TraceManager.SamplingRate = 1.0f;
-                TraceManager.RegisterTracer(new ZipkinTracer(new HttpZipkinSender("http://tracing-analysis-dc-bj.aliyuncs.com/adapt_YOUR_TRACING_TOKEN", "application/json"), new JSONSpanSerializer(), null));
+                TraceManager.RegisterTracer(new ZipkinTracer(new HttpZipkinSender(System.Configuration.ConfigurationManager.AppSettings["zipkinUrl"], "application/json"), new JSONSpanSerializer(), null));
                 // The tracer must be registered before Start so spans have somewhere to go.
                 TraceManager.Start(_logger);
                 _logger.LogWarning("ZipkinTracer 已启动");

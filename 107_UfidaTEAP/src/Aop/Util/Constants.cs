@@ -8,7 +8,7 @@ namespace Ufida.T.EAP.Aop.Util
     using System.Web;
     using Ufida.T.EAP.Scheduling;
 
-    public sealed class Constants
+    public sealed partial class Constants
     {
         private static string baseFilePath;
         public static bool CallInWebServer = true;

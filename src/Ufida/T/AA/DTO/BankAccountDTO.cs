@@ -10,5 +10,8 @@ namespace Ufida.T.AA.DTO
     [Serializable]
     public class BankAccountDTO : DTO
     {
+        public object Idcurrency { get; set; }
+
+        public CurrencyDTO Currency { get; set; }
     }
 }

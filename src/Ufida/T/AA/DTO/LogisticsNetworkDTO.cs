@@ -10,5 +10,9 @@ namespace Ufida.T.AA.DTO
     [Serializable]
     public class LogisticsNetworkDTO : DTO
     {
+        /// <summary>
+        /// The carrier (物流公司) the network belongs to.
+        /// </summary>
+        public string IdLogisticsCampany { get; set; }
     }
 }

@@ -8,5 +8,11 @@ namespace Ufida.T.AA.DTO
     [Serializable]
     public class PartnerAddressDTO
     {
+        /// <summary>
+        /// 联系人, 手机
+        /// </summary>
+        public string Contact { get; set; }
+
+        public string MobilePhone { get; set; }
     }
 }

@@ -9,7 +9,7 @@ namespace Ufida.T.BAP.Base
     {
         private static readonly BusinessContext current = new BusinessContext();
 
-        private BusinessContext()
+        public BusinessContext()
         {
         }
 
@@ -21,6 +21,16 @@ namespace Ufida.T.BAP.Base
         public UserInfo UserInfo
         {
             get { return TPContext.Current.User; }
+        }
+
+        private readonly AuditProcessTable auditProcessTable = new AuditProcessTable();
+
+        /// <summary>
+        /// 单据(按菜单编码, 如 "SA01")是否启用了审批流
+        /// </summary>
+        public AuditProcessTable AuditProcessTable
+        {
+            get { return auditProcessTable; }
         }
     }
 }

@@ -9,6 +9,11 @@ namespace Ufida.T.EAP.Cache
     public static class CacheManager
     {
         /// <summary>
+        /// The name of the entities' metadata cache (CacheManagerBase).
+        /// </summary>
+        public const string CACHE_METADATA = "Metadata";
+
+        /// <summary>
         /// 会话库（0号库）不可用
         /// </summary>
         public static bool RedisInvalid

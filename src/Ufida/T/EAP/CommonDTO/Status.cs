@@ -5,5 +5,6 @@ namespace Ufida.T.EAP.CommonDTO
     /// </summary>
     public enum Status
     {
+        SUCCESS
     }
 }

@@ -6,7 +6,7 @@ namespace Ufida.T.EAP.Data
     /// A table of rows that a service returns (template title lists, query results).
     /// </summary>
     [Serializable]
-    public class UFDataTable
+    public class UFDataTable : System.Collections.Generic.List<UFDataRow>
     {
     }
 }

@@ -74,5 +74,13 @@ namespace Ufida.T.EAP.Data
         {
             get { return dataTable == null ? 0 : dataTable.Rows.Count; }
         }
+
+        /// <summary>
+        /// The row at the index.
+        /// </summary>
+        public DataRow this[int index]
+        {
+            get { return dataTable.Rows[index]; }
+        }
     }
 }

@@ -77,6 +77,65 @@ namespace Ufida.T.EAP.Domains
         }
 
         /// <summary>
+        /// Whether the DTO is new, changed or to be deleted: what saving it does.
+        /// </summary>
+        public DTOStatus Status { get; set; }
+
+        /// <summary>
+        /// Sets the dynamic property of the name (added when new), even where a declared property
+        /// has that name.
+        /// </summary>
+        public void SetDynamicFieldValue(string name, object value)
+        {
+            int index = DynamicPropertyKeys.IndexOf(name);
+            if (index < 0)
+            {
+                DynamicPropertyKeys.Add(name);
+                DynamicPropertyValues.Add(value);
+            }
+            else
+            {
+                DynamicPropertyValues[index] = value;
+            }
+        }
+
+        /// <summary>
+        /// The dynamic property of the name, or null when the DTO has none.
+        /// </summary>
+        public object GetDynamicFieldValue(string name)
+        {
+            int index = DynamicPropertyKeys.IndexOf(name);
+            return index < 0 ? null : DynamicPropertyValues[index];
+        }
+
+        /// <summary>
+        /// The name of the DTO a weak-typed DTO stands for: its fields are all dynamic properties.
+        /// </summary>
+        public string WeakTypeDtoName { get; set; }
+
+        public bool IsWeakType
+        {
+            get { return !string.IsNullOrEmpty(WeakTypeDtoName); }
+        }
+
+        /// <summary>
+        /// Loads the dynamic properties kept as a JSON object in the named text field (e.g.
+        /// DynPropertyString = {"enabletranslate":"1"}).
+        /// </summary>
+        public void LoadDynPropertyFromField(string fieldName)
+        {
+            string text = GetFieldValue(fieldName) as string;
+            if (string.IsNullOrWhiteSpace(text))
+            {
+                return;
+            }
+            foreach (System.Collections.Generic.KeyValuePair<string, Newtonsoft.Json.Linq.JToken> property in Newtonsoft.Json.Linq.JObject.Parse(text))
+            {
+                SetDynamicFieldValue(property.Key, property.Value is Newtonsoft.Json.Linq.JValue ? ((Newtonsoft.Json.Linq.JValue)property.Value).Value : property.Value.ToString());
+            }
+        }
+
+        /// <summary>
         /// The declared or dynamic property of the name, or null when the DTO has none.
         /// </summary>
         public object GetFieldValue(string name)

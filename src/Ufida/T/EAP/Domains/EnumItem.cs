@@ -16,5 +16,24 @@ namespace Ufida.T.EAP.Domains
         public string byname;
 
         public string bycode;
+
+        /// <summary>
+        /// The item's id, the value that tables referring to the enumeration store.
+        /// </summary>
+        public string Id { get; set; }
+
+        public string Code { get; set; }
+
+        public string Name { get; set; }
+
+        /// <summary>
+        /// The item's place in the enumeration's order.
+        /// </summary>
+        public int Position { get; set; }
+
+        /// <summary>
+        /// Whether the item is for general use (of a user-defined enumeration such as brands).
+        /// </summary>
+        public bool CustomUse { get; set; }
     }
 }

@@ -12,5 +12,13 @@ namespace Ufida.T.EAP.Domains
         public string name;
 
         public IList<EnumItem> items = new List<EnumItem>();
+
+        /// <summary>
+        /// The enumeration's items, in order.
+        /// </summary>
+        public IList<EnumItem> Items
+        {
+            get { return items; }
+        }
     }
 }

@@ -9,5 +9,10 @@ namespace Ufida.T.EAP.ErrorInfo
     public class MutexException : Exception
     {
         public string MutexMessage { get; set; }
+
+        /// <summary>
+        /// The message of the mutex check that refused the operation.
+        /// </summary>
+        public Ufida.T.EAP.Services.ServerBase.MutexMsgInfo MutexMsg { get; set; }
     }
 }

@@ -14,5 +14,33 @@ namespace Ufida.T.EAP.Interface
         void ConcreteImportData(string voucherName, Domains.DTO dto);
 
         TableInfo GetEnumMetaData(string name);
+
+        /// <summary>
+        /// The item of the enumeration with this code, in the current account or in the named
+        /// data source.
+        /// </summary>
+        EnumItem getEnumValue(string enumName, string code);
+
+        EnumItem getEnumValue(string dataSource, string enumName, string code);
+
+        /// <summary>
+        /// The enumeration item with this id (e.g. "189"); null when there is none.
+        /// </summary>
+        EnumItem getEnumItem(string id);
+
+        /// <summary>
+        /// The item of the enumeration with this code; null when there is none.
+        /// </summary>
+        EnumItem GetEnumItembyCode(string enumName, string code);
+
+        /// <summary>
+        /// The enumeration of the name with its items.
+        /// </summary>
+        EnumObj getEnumByName(string enumName);
+
+        /// <summary>
+        /// The items of the named enumeration (e.g. "DeliveryStyle"), in their order.
+        /// </summary>
+        EnumItem[] getEnumValuesByName(string enumName);
     }
 }

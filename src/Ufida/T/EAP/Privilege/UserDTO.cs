@@ -8,5 +8,11 @@ namespace Ufida.T.EAP.Privilege
     [Serializable]
     public class UserDTO : Ufida.T.EAP.Domains.DTO
     {
+        /// <summary>
+        /// The marketing organisation the user works in ("1" for the head office).
+        /// </summary>
+        public object IdMarketingOrgan { get; set; }
+
+        public Ufida.T.AA.DTO.MarketingOrganDTO MarketingOrganDTO { get; set; }
     }
 }

@@ -16,6 +16,16 @@ namespace Ufida.T.EAP.SystemObject
         public string Title { get; set; }
 
         /// <summary>
+        /// The title the item had before the account renamed it.
+        /// </summary>
+        public string OriginalTitle { get; set; }
+
+        /// <summary>
+        /// Whether the account uses the item.
+        /// </summary>
+        public bool beUsed { get; set; }
+
+        /// <summary>
         /// 表头=1，表体=2
         /// </summary>
         public int Type { get; set; }

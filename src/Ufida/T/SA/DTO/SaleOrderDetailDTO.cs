@@ -1,14 +1,28 @@
 using System;
+using Ufida.T.SCM.DTO;
 
 namespace Ufida.T.SA.DTO
 {
-    using DTO = Ufida.T.EAP.Domains.DTO;
-
     /// <summary>
     /// One line of a sale order: IB2BStock.SaveInventoryOfNeedSyncEmptyWarehouseStock takes them.
     /// </summary>
     [Serializable]
-    public class SaleOrderDetailDTO : DTO
+    public class SaleOrderDetailDTO : SCMVoucherDetailBaseDTO
     {
+        /// <summary>
+        /// 原币折后单价, 原币含税单价, 原币折后金额, 原币含税金额
+        /// </summary>
+        public decimal? OrigDiscountPrice { get; set; }
+
+        public decimal? OrigTaxPrice { get; set; }
+
+        public decimal? OrigDiscountAmount { get; set; }
+
+        public decimal? OrigTaxAmount { get; set; }
+
+        /// <summary>
+        /// 已执行数量 (已出库/已发货)
+        /// </summary>
+        public decimal? ExecutedQuantity { get; set; }
     }
 }

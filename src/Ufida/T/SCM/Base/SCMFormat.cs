@@ -13,6 +13,9 @@ namespace Ufida.T.SCM.Base
     {
         private const int QuantityPrecision = 2;
         private const int AmountPrecision = 2;
+        private const int PricePrecision = 2;
+        private const int TaxRatePrecision = 2;
+        private const int ExchangeRatePrecision = 2;
 
         /// <summary>
         /// 数量按数量精度取舍，并控制有效小数位：只显示有效的小数（12.50 显示为 12.5）
@@ -23,12 +26,78 @@ namespace Ufida.T.SCM.Base
             return value.ToString("0." + new string('#', QuantityPrecision), CultureInfo.InvariantCulture);
         }
 
+        public static string FormatQuantityIsControlQuantityValidDecimal(this decimal quantity)
+        {
+            return FormatQuantityIsControlQuantityValidDecimal((decimal?)quantity);
+        }
+
         /// <summary>
         /// 金额按金额精度取舍
         /// </summary>
         public static decimal FormatAmount(decimal? amount)
         {
             return Math.Round(amount.GetValueOrDefault(), AmountPrecision, MidpointRounding.AwayFromZero);
+        }
+
+        public static decimal FormatAmount(this decimal amount)
+        {
+            return FormatAmount((decimal?)amount);
+        }
+
+        /// <summary>
+        /// 单价按单价精度取舍
+        /// </summary>
+        public static decimal FormatPrice(decimal? price)
+        {
+            return FormatDecimal(price.GetValueOrDefault(), PricePrecision);
+        }
+
+        /// <summary>
+        /// 单价按单价精度取舍，并只显示有效的小数（12.50 显示为 12.5）
+        /// </summary>
+        public static string FormatPriceIsControlPriceValidDecimal(this decimal? price)
+        {
+            return FormatPrice(price).ToString("0." + new string('#', PricePrecision), CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// 数量按数量精度取舍
+        /// </summary>
+        public static decimal FormatQuantity(decimal? quantity)
+        {
+            return FormatDecimal(quantity.GetValueOrDefault(), QuantityPrecision);
+        }
+
+        /// <summary>
+        /// 税率按税率精度取舍
+        /// </summary>
+        public static decimal FormatTaxRate(decimal? taxRate)
+        {
+            return FormatDecimal(taxRate.GetValueOrDefault(), TaxRatePrecision);
+        }
+
+        /// <summary>
+        /// 换算率按换算率精度取舍
+        /// </summary>
+        public static decimal FormatUnitExchangeRate(decimal? exchangeRate)
+        {
+            return FormatDecimal(exchangeRate.GetValueOrDefault(), ExchangeRatePrecision);
+        }
+
+        /// <summary>
+        /// 按给定的小数位数四舍五入
+        /// </summary>
+        public static decimal FormatDecimal(decimal value, int precision)
+        {
+            return Math.Round(value, precision, MidpointRounding.AwayFromZero);
+        }
+
+        /// <summary>
+        /// 日期显示为 年-月-日（2024-01-31）
+        /// </summary>
+        public static string FormatDate(this DateTime date)
+        {
+            return date.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
         }
     }
 }

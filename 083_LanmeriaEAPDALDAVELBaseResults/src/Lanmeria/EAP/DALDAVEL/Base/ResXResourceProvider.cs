@@ -28,9 +28,8 @@ namespace Lanmeria.EAP.DALDAVEL.Base
 
         private static Assembly GetAssembly()
         {
-            // Loads the global resources assembly once and reuses it; a load failure throws on
-            // each call.
-            return LazyInitializer.EnsureInitialized(ref _assembly, () => Assembly.Load("App_GlobalResources"));
+            // The global resources are embedded in this assembly, as Resources.<class key>.
+            return LazyInitializer.EnsureInitialized(ref _assembly, () => typeof(ResXResourceProvider).Assembly);
         }
     }
 }

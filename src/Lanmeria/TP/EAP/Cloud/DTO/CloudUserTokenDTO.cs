@@ -8,5 +8,22 @@ namespace Lanmeria.TP.EAP.Cloud.DTO
     [Serializable]
     public class CloudUserTokenDTO
     {
+        public string cloudUserId { get; set; }
+
+        public string cloudUserName { get; set; }
+
+        public string cloudAccessToken { get; set; }
+
+        /// <summary>
+        /// When the token expires, in seconds since 1970-01-01 (UTC).
+        /// </summary>
+        public long expiredTime { get; set; }
+
+        public bool isAdministrator { get; set; }
+
+        /// <summary>
+        /// The state of the cloud organisation the user is in.
+        /// </summary>
+        public CloudAppStateEnum state { get; set; }
     }
 }

@@ -9,8 +9,23 @@ namespace Ufida.T.BAP.Web.ImportExport
     /// </summary>
     public abstract class BaseIOData
     {
-        public abstract IList ConcreteExportData(string voucherName, string condition);
+        /// <summary>
+        /// The rows the export writes out; none unless the subclass exports.
+        /// </summary>
+        public virtual IList ConcreteExportData(string voucherName, string condition)
+        {
+            return new ArrayList();
+        }
 
         public abstract void ConcreteImportData(string voucherName, DTO dto);
+
+        /// <summary>
+        /// Saves an imported DTO that is to overwrite the record already there; as a new one
+        /// unless the subclass overwrites.
+        /// </summary>
+        public virtual void ConcreteImportDataWithOverRecords(string voucherName, DTO dto)
+        {
+            ConcreteImportData(voucherName, dto);
+        }
     }
 }

@@ -10,6 +10,6 @@ namespace Ufida.T.BAP.Web.ImportExport
     {
         VoucherInfo AlterTemplate(string voucherName);
 
-        TableInfo AlterTemplateMetaData(string name);
+        Ufida.T.EAP.SystemObject.MelverelGrid.TableInfo AlterTemplateMetaData(string name);
     }
 }

@@ -8,5 +8,21 @@ namespace Ufida.T.EAP.DataStruct.Context
     [Serializable]
     public class AccountStruct
     {
+        public string AccountID { get; set; }
+
+        /// <summary>
+        /// The subscriber (tenant) of the cloud the account belongs to.
+        /// </summary>
+        public string SubscriberID { get; set; }
+
+        /// <summary>
+        /// The cloud organisation the account is bound to; empty when none.
+        /// </summary>
+        public string CloudOrganizationID { get; set; }
+
+        /// <summary>
+        /// The state of the account's cloud apps (1: opened).
+        /// </summary>
+        public int OpenCloudAppState { get; set; }
     }
 }

@@ -8,5 +8,9 @@ namespace Ufida.T.EAP.DataStruct.Context
     [Serializable]
     public class ProductBuildInfo
     {
+        /// <summary>
+        /// The product's version type.
+        /// </summary>
+        public VersionTypeEnum VersionType { get; set; }
     }
 }

@@ -12,6 +12,7 @@ namespace Ufida.T.EAP.DataStruct.Context
         {
             Direct,
             Cloud,
+            LANMERIACLOUD,
         }
     }
 }

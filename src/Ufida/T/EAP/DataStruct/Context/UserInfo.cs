@@ -10,6 +10,16 @@ namespace Ufida.T.EAP.DataStruct.Context
     {
         public string UserID { get; set; }
 
+        /// <summary>
+        /// The user's record id.
+        /// </summary>
+        public object ID { get; set; }
+
+        /// <summary>
+        /// The state of the account's cloud apps (1: opened).
+        /// </summary>
+        public int OpenCloudAppState { get; set; }
+
         public string UserName { get; set; }
 
         /// <summary>
@@ -31,7 +41,22 @@ namespace Ufida.T.EAP.DataStruct.Context
         /// </summary>
         public string DataSource { get; set; }
 
+        /// <summary>
+        /// The account's number (账套号), e.g. "001".
+        /// </summary>
+        public string AccountNum { get; set; }
+
+        /// <summary>
+        /// The cloud organisation of the account.
+        /// </summary>
+        public string OrgId { get; set; }
+
         public string Tenant { get; set; }
+
+        /// <summary>
+        /// The tenant of a cloud-licensed account; empty for an account licensed on site.
+        /// </summary>
+        public string TenantId { get; set; }
 
         public string ActionURL { get; set; }
 
@@ -40,6 +65,11 @@ namespace Ufida.T.EAP.DataStruct.Context
         public string Language { get; set; }
 
         public string AccessToken { get; set; }
+
+        /// <summary>
+        /// The user's id on the cloud; empty when the user is no cloud user.
+        /// </summary>
+        public string CloudUserId { get; set; }
 
         public string ExtendParam { get; set; }
 
@@ -52,6 +82,11 @@ namespace Ufida.T.EAP.DataStruct.Context
         public string UserGroupName { get; set; }
 
         public object TraceInfo { get; set; }
+
+        /// <summary>
+        /// Whether the period of the login date is closed (结账): its data may then only be read.
+        /// </summary>
+        public bool IsPeriodOver { get; set; }
 
         /// <summary>
         /// Whether the user is one: it has an id.

@@ -32,5 +32,10 @@ namespace Ufida.T.EAP.Privilege.Interface
         /// 操作员在该菜单下是否有该功能的权限
         /// </summary>
         bool IsHasAuth(string userId, string menuCode, string functionName);
+
+        /// <summary>
+        /// Whether the user holds the right to the function of the menu.
+        /// </summary>
+        bool IsHasHoldFunctionAuth(string userId, string menuCode, string functionName);
     }
 }

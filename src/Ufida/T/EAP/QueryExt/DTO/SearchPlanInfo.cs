@@ -8,5 +8,15 @@ namespace Ufida.T.EAP.QueryExt.DTO
     [Serializable]
     public class SearchPlanInfo
     {
+        private SearchPlanItemCollection searchPlanItems = new SearchPlanItemCollection();
+
+        /// <summary>
+        /// The plan's conditions, one a field.
+        /// </summary>
+        public SearchPlanItemCollection SearchPlanItems
+        {
+            get { return searchPlanItems; }
+            set { searchPlanItems = value ?? new SearchPlanItemCollection(); }
+        }
     }
 }

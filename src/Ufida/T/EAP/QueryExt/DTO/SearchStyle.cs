@@ -8,6 +8,7 @@ namespace Ufida.T.EAP.QueryExt.DTO
         Simple,
         Condition,
         AdvanceSearch,
-        SimpleSearch
+        SimpleSearch,
+        Advanced
     }
 }

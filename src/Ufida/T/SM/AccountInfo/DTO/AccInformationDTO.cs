@@ -11,5 +11,11 @@ namespace Ufida.T.SM.AccountInfo.DTO
     public class AccInformationDTO : Ufida.T.EAP.DataStruct.Context.AccountInfoDTO
     {
         public string Value { get; set; }
+
+        /// <summary>
+        /// 启用期间: the period a function (e.g. WarehousingLogisticsWage) was enabled in; null
+        /// while it is not enabled.
+        /// </summary>
+        public Ufida.T.SM.PeriodSetting.DTO.PeriodDTO EnablePeriod { get; set; }
     }
 }

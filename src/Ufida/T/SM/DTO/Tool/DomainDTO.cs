@@ -8,5 +8,20 @@ namespace Ufida.T.SM.DTO.Tool
     [Serializable]
     public class DomainDTO
     {
+        /// <summary>
+        /// The channel that serves the domain.
+        /// </summary>
+        public enum DomainType
+        {
+            IGNITE
+        }
+
+        public string UserName { get; set; }
+
+        public string Password { get; set; }
+
+        public string Domain { get; set; }
+
+        public DomainType Type { get; set; }
     }
 }

@@ -8,5 +8,9 @@ namespace Ufida.T.SM.PeriodSetting.DTO
     [Serializable]
     public class PeriodDTO
     {
+        /// <summary>
+        /// The first day of the period.
+        /// </summary>
+        public DateTime BeginDate { get; set; }
     }
 }

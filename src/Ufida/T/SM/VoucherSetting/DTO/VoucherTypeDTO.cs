@@ -6,7 +6,16 @@ namespace Ufida.T.SM.VoucherSetting.DTO
     /// A voucher type setting (the kind of document a voucher is).
     /// </summary>
     [Serializable]
-    public class VoucherTypeDTO
+    public class VoucherTypeDTO : Ufida.T.EAP.Domains.DTO
     {
+        /// <summary>
+        /// The name of the voucher (its template) the type is.
+        /// </summary>
+        public string VoucherName { get; set; }
+
+        /// <summary>
+        /// Whether the type is a user-designed (custom) voucher.
+        /// </summary>
+        public bool IsDevVch { get; set; }
     }
 }

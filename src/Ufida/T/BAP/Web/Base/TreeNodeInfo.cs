@@ -1,0 +1,18 @@
+using System;
+
+namespace Ufida.T.BAP.Web.Base
+{
+    /// <summary>
+    /// A node of the class tree beside a list: its text, the value a click sends and whether it has
+    /// children.
+    /// </summary>
+    [Serializable]
+    public class TreeNodeInfo
+    {
+        public string Text { get; set; }
+
+        public string Value { get; set; }
+
+        public bool IsLeaf { get; set; }
+    }
+}

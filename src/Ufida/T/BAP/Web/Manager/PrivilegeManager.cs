@@ -1,0 +1,36 @@
+using Ufida.T.EAP.Aop;
+using Ufida.T.EAP.DataStruct.Context;
+using Ufida.T.EAP.Privilege.Interface;
+
+namespace Ufida.T.BAP.Web.Manager
+{
+    /// <summary>
+    /// The current user's rights on a page's function (its menu code), as the privilege service
+    /// holds them.
+    /// </summary>
+    public class PrivilegeManager
+    {
+        public PrivilegeManager()
+        {
+        }
+
+        public PrivilegeManager(string menuCode)
+        {
+            MenuCode = menuCode;
+        }
+
+        /// <summary>
+        /// The menu (business) code of the page, e.g. "WL30".
+        /// </summary>
+        public string MenuCode { get; set; }
+
+        /// <summary>
+        /// Whether the user may do the operation (Add, Edit, Delete, ...) on the page's function.
+        /// </summary>
+        public bool HasPrivilegeByOperation(string operation)
+        {
+            IHoldFunctionAuthService service = ServiceFactory.getService() as IHoldFunctionAuthService;
+            return service.IsHasAuth(TPContext.Current.User.UserID, MenuCode, operation);
+        }
+    }
+}

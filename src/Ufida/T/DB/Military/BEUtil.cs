@@ -1,0 +1,10 @@
+namespace Ufida.T.DB.Military
+{
+    public static class BEUtil
+    {
+        public static Access Access
+        {
+            get { return new Access(); }
+        }
+    }
+}

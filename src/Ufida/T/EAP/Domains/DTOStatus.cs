@@ -1,0 +1,30 @@
+namespace Ufida.T.EAP.Domains
+{
+    /// <summary>
+    /// What saving a DTO does with it. The callers name the new and the changed state each in
+    /// more than one way; those names are the same state.
+    /// </summary>
+    public enum DTOStatus
+    {
+        /// <summary>
+        /// Read and not changed.
+        /// </summary>
+        Unchanged = 0,
+        Unchaged = Unchanged,
+        /// <summary>
+        /// New: saving creates it.
+        /// </summary>
+        New = 1,
+        Added = New,
+        AddNew = New,
+        /// <summary>
+        /// Changed: saving updates it.
+        /// </summary>
+        Modified = 2,
+        Updated = Modified,
+        /// <summary>
+        /// Saving deletes it.
+        /// </summary>
+        Deleted = 3
+    }
+}

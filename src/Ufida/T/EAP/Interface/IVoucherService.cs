@@ -1,0 +1,25 @@
+using Ufida.T.EAP.SystemObject;
+
+namespace Ufida.T.EAP.Interface
+{
+    /// <summary>
+    /// 单据模板服务
+    /// </summary>
+    public interface IVoucherService
+    {
+        /// <summary>
+        /// 单据(或档案)名称的模板：表头控件和表体各表
+        /// </summary>
+        VoucherInfo getVoucherInfo(string voucherName);
+
+        /// <summary>
+        /// The table (detail grid) of the voucher's template.
+        /// </summary>
+        TableInfo GetTableInfo(string voucherName, string tableName);
+
+        /// <summary>
+        /// Shows or hides the system field of the voucher's template.
+        /// </summary>
+        void SetShowSysField(string voucherName, string fieldName, bool show);
+    }
+}

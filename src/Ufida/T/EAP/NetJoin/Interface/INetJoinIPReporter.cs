@@ -1,0 +1,13 @@
+namespace Ufida.T.EAP.NetJoin.Interface
+{
+    /// <summary>
+    /// 网络连接服务
+    /// </summary>
+    public interface INetJoinIPReporter
+    {
+        /// <summary>
+        /// 网络状态检测: 是否连得上外网
+        /// </summary>
+        bool CheckNetWork();
+    }
+}

@@ -1,0 +1,94 @@
+using System;
+
+namespace Ufida.T.EAP.SystemObject
+{
+    /// <summary>
+    /// A control of a voucher's header with its label. Settings the template has no property for
+    /// (ReadOnly, AllowAdd, onkeyup, FormatTitle, ...) are kept as its field values.
+    /// </summary>
+    [Serializable]
+    public class LabelControlInfo : Ufida.T.EAP.Domains.DTO
+    {
+        public LabelControlInfo()
+        {
+            Visible = true;
+            AllowNone = true;
+        }
+
+        public string ControlID { get; set; }
+
+        /// <summary>
+        /// The DTO field the control shows.
+        /// </summary>
+        public string FieldName { get; set; }
+
+        /// <summary>
+        /// The field's type: Bool, Date, DateTime, Decimal, DTO, Enum, ID, Image, String,
+        /// TimeStamp, Int, Double or Byte.
+        /// </summary>
+        public string FieldType { get; set; }
+
+        /// <summary>
+        /// Whether the field is a user-defined item.
+        /// </summary>
+        public bool AllowUserDef { get; set; }
+
+        /// <summary>
+        /// The reference field whose DTO this field shows a field of (e.g. Partner for
+        /// Partner.Name); empty for a field of its own.
+        /// </summary>
+        public string RefLinkField { get; set; }
+
+        /// <summary>
+        /// The field's further settings as a JSON object (LoadDynPropertyFromField).
+        /// </summary>
+        public string DynPropertyString { get; set; }
+
+        /// <summary>
+        /// The DTO class a reference control refers to.
+        /// </summary>
+        public string RefDTOName { get; set; }
+
+        public string Title { get; set; }
+
+        public bool Visible { get; set; }
+
+        /// <summary>
+        /// Whether the control may be left empty; false makes it required.
+        /// </summary>
+        public bool AllowNone { get; set; }
+
+        public int MaxLength { get; set; }
+
+        /// <summary>
+        /// The enumeration an enumeration control offers.
+        /// </summary>
+        public string EnumName { get; set; }
+
+        /// <summary>
+        /// Whether the control is a system field shown on request.
+        /// </summary>
+        public bool ShowSysField { get; set; }
+
+        /// <summary>
+        /// The control's place in the header's order.
+        /// </summary>
+        public int CtlIndex { get; set; }
+
+        /// <summary>
+        /// Whether the control is written into the import/export template, and the condition of
+        /// the values the template offers for it.
+        /// </summary>
+        public bool IsExportTemplate { get; set; }
+
+        public string ExportCondition { get; set; }
+
+        /// <summary>
+        /// The conditions a reference control adds to its drop-down list and to its reference
+        /// dialog.
+        /// </summary>
+        public string DropDownWhere { get; set; }
+
+        public string RefWhere { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Ufida.T.Kernel
+{
+    /// <summary>
+    /// The names of the values the dongle holds.
+    /// </summary>
+    public static class DuckConst
+    {
+        public const string DogNum = "DogNum";
+    }
+}

@@ -1,0 +1,30 @@
+using System;
+
+namespace Ufida.T.XT.DTO
+{
+    using DTO = Ufida.T.EAP.Domains.DTO;
+
+    /// <summary>
+    /// One line of a bid-winning order (中标单): what a vendor won of a request for quotations.
+    /// </summary>
+    [Serializable]
+    public class BidWinningOrderDetailDTO : DTO
+    {
+        public decimal? Quantity { get; set; }
+
+        public decimal? TaxRate { get; set; }
+
+        public decimal? OrigDiscountPrice { get; set; }
+
+        public decimal? OrigTaxPrice { get; set; }
+
+        public decimal? OrigDiscountAmount { get; set; }
+
+        /// <summary>
+        /// 原币税额
+        /// </summary>
+        public decimal? OrigTax { get; set; }
+
+        public decimal? OrigTaxAmount { get; set; }
+    }
+}
