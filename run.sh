@@ -1,6 +1,8 @@
 #!/usr/bin/env bash
 # ./run.sh test         installs what the machine lacks, builds, and runs all tests
 # ./run.sh start [port] builds (incrementally) and starts the site, printing its URL
+# ./run.sh service      builds and runs the message-subscribe service (085) under mono-service,
+#                       beside the stand-ins of the services it calls (stubs/MessageServices)
 set -e
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
@@ -24,8 +26,13 @@ case "$1" in
         shift
         exec mono bin/WebHost.exe "$@"
         ;;
+    service)
+        mono bin/MessageServices.exe & trap "kill $!" EXIT
+        cd 085_LanmeriaTEAPMicroServiceMessageS/bin
+        mono-service --no-daemon -l:/tmp/messagesubscribe.lock Lanmeria.T.EAP.MicroService.MessageSubscribe.Host.exe
+        ;;
     *)
-        echo "use: ./run.sh test | ./run.sh start [port]" >&2
+        echo "use: ./run.sh test | ./run.sh start [port] | ./run.sh service" >&2
         exit 2
         ;;
 esac

@@ -263,7 +263,6 @@ namespace Ufida.T.SM.SecurityStrategy.EnumTypes { }
 namespace Ufida.T.SM.SecurityStrategy { }
 namespace Ufida.T.SM.Utility.Bill.DTO { }
 namespace Ufida.T.SM.Utility.Business { }
-namespace Ufida.T.TUFO.FormReport.Interface { }
 namespace Ufida.T.TUFO.Utility.Interface { }
 namespace Ufida.T.TUFO.Utility { }
 namespace uerp.eap.com.permission.ProcessTask.Interface { }
@@ -382,3 +381,22 @@ namespace Ufida.T.EAP.FileHandle.Interface { }
 // 088_LanmeriaTMiniProgramService
 namespace Ufida.T.EAP.DataStruct.Metadata { }
 namespace Ufida.T.SCM.Base.Context { }
+
+// 031_part
+namespace Ufida.T.BAP.Web.Com { }
+namespace Ufida.T.DI.BE { }
+namespace Ufida.T.DI.UIP.WebCore { }
+namespace Ufida.T.EAP.Compress { }
+namespace Ufida.T.EAP.WebOA { }
+
+// 094_Lanmeria
+namespace Lanmeria.TP.EAP.YXY.Interface.Service { }
+namespace Ufida.T.EAP.Basemethod.Service.Provider { }
+namespace Ufida.T.EAP.StorageStruct { }
+
+// 017_part
+namespace Ufida.T.EAP.PrivilegeDTO { }
+
+// 036_part
+namespace Ufida.T.TUFO.FormReport.BPO { }
+namespace UFIDA.U8.Portal.HomePage.Portlet { }

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="True" CodeFile="ControlPage.aspx.cs" ValidateRequest="False" EnableEventValidation="false" Inherits="SM_Privilege_ControlPage" %>
+<%@ Page Language="C#" AutoEventWireup="True" CodeBehind="ControlPage.aspx.cs" ValidateRequest="False" EnableEventValidation="false" Inherits="SM_Privilege_ControlPage" %>
 
 <%@ Import Namespace="System.Data" %>
 <%@ Import Namespace="System.Linq" %>
@@ -9,8 +9,10 @@
 <%@ Import Namespace="Ufida.T.EAP.DataStruct.Context" %>
 <%@ Import Namespace="Ufida.T.EAP.ZalleLix.UI" %>
 <%@ Import Namespace="Ufida.T.EAP.CommonDTO" %>
-<%@ Import Namespace="Ufida.T.EAP.CommonInterface.System" %>
-<%@ Import Namespace="Ufida.T.EAP.CommonDTO.System" %>
+<%-- No type in this build stands in Ufida.T.EAP.CommonInterface.System, and the page uses none:
+<%@ Import Namespace="Ufida.T.EAP.CommonInterface.System" %> --%>
+<%-- Likewise Ufida.T.EAP.CommonDTO.System:
+<%@ Import Namespace="Ufida.T.EAP.CommonDTO.System" %> --%>
 <%@ Import Namespace="Ufida.T.EAP.Privilege.DTO" %>
 <%@ Import Namespace="Ufida.T.SM.AccountOption.Interface" %>
 <%@ Import Namespace="AjaxPro" %>

@@ -28,6 +28,7 @@ using Ufida.T.EAP.CommonDTO;
 using Ufida.T.SM.CommonInterface;
 using Ufida.T.EAP.Privilege.Interface;
 using Ufida.T.EAP.ErrorInfo;
+using UserDTO = Ufida.T.EAP.Privilege.UserDTO;
 
 
 public partial class SM_Privilege_ControlPage : Ufida.T.EAP.PrivilegePageBase

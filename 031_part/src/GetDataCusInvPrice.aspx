@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="GetDataCusInvPrice.aspx.cs" Inherits="BaseInfo_PriceStrategy_GetDataCusInvPrice" EnableEventValidation="false" ValidateRequestMode="Disabled" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="GetDataCusInvPrice.aspx.cs" Inherits="BaseInfo_PriceStrategy_GetDataCusInvPrice" EnableEventValidation="false" ValidateRequestMode="Disabled" %>
 
 <!DOCTYPE html>
 <html>

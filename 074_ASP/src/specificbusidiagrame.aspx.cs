@@ -12,6 +12,7 @@ using Ufida.T.SM.AccountInfo.DTO;
 using Ufida.T.EAP.Portal.Interface;
 using Ufida.T.EAP.Portal.DTO;
 using Ufida.T.EAP.CommonInterface.SystemManagement;
+using AccountInfo = Ufida.T.EAP.CommonInterface.SystemManagement.AccountInfo; // the account-info service, not the class Ufida.T.EAP.DataStruct.Context.AccountInfo
 using Ufida.T.EAP.DataStruct.SystemVo;
 
 [AjaxPro.AjaxNamespace("_SpecificBusiDiagrame")]

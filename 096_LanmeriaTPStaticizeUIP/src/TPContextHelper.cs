@@ -1,6 +1,8 @@
 using System;
 using System.Runtime.Remoting.Messaging;
 using Ufida.T.EAP.DataStruct.Context;
+// The remoting call context, not the one of Ufida.T.EAP.DataStruct.Context.
+using CallContext = System.Runtime.Remoting.Messaging.CallContext;
 
 namespace Lanmeria.TP.Staticize.UIP
 {

@@ -222,7 +222,7 @@ namespace ASP
             this.AddWrappedFileDependencies(__fileDependencies);
             // Request validation is switched off for the whole page, so posted or query values
             // reach the page code without ASP.NET's markup check.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
+            // this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled; Mono's System.Web has no such member, and web.config's <pages validateRequest="false"> turns request validation off already
         }
         
         /// <summary>

@@ -10,5 +10,9 @@ namespace Ufida.T.AA.DTO
     [Serializable]
     public class MarketingOrganDTO : DTO
     {
+        /// <summary>
+        /// 是否总部
+        /// </summary>
+        public bool IsHeaderQuaters { get; set; }
     }
 }

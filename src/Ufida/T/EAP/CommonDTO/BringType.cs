@@ -5,6 +5,8 @@ namespace Ufida.T.EAP.CommonDTO
     /// </summary>
     public enum BringType
     {
-        PLATFORM
+        PLATFORM,
+        ToOperate,
+        Both
     }
 }

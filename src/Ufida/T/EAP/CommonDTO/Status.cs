@@ -5,6 +5,8 @@ namespace Ufida.T.EAP.CommonDTO
     /// </summary>
     public enum Status
     {
-        SUCCESS
+        SUCCESS,
+        AddState,
+        Both
     }
 }

@@ -14,5 +14,10 @@ namespace Ufida.T.EAP.Privilege
         public object IdMarketingOrgan { get; set; }
 
         public Ufida.T.AA.DTO.MarketingOrganDTO MarketingOrganDTO { get; set; }
+
+        /// <summary>
+        /// 是否总部（角色）
+        /// </summary>
+        public bool IsHeadQuarters { get; set; }
     }
 }

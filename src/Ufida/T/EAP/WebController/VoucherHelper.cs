@@ -13,5 +13,13 @@ namespace Ufida.T.EAP.WebController
         public static void ResetVoucher(string voucherName)
         {
         }
+
+        /// <summary>
+        /// Drops the page-side copies of the templates the user's rights shaped, after the user's
+        /// authorisation changed. As with ResetVoucher, the pages keep none.
+        /// </summary>
+        public static void ResetVoucherByUserID(string userId)
+        {
+        }
     }
 }

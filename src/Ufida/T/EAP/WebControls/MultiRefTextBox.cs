@@ -1,3 +1,4 @@
+using System.Web.UI;
 using System.Web.UI.WebControls;
 
 namespace Ufida.T.EAP.WebControls
@@ -17,5 +18,27 @@ namespace Ufida.T.EAP.WebControls
         /// The condition of the entries the reference dialog lists.
         /// </summary>
         public string RefWhere { get; set; }
+
+        /// <summary>
+        /// The reference data source the entries are read from (e.g. "PartnerClassDTOOnlyTree").
+        /// </summary>
+        public string RefDataSource { get; set; }
+
+        /// <summary>
+        /// The client script function called when an entry is clicked in the reference.
+        /// </summary>
+        public string OnRefClicked { get; set; }
+
+        /// <summary>
+        /// The settings go to the page as attributes of the box, where the client script reads them.
+        /// </summary>
+        protected override void AddAttributesToRender(HtmlTextWriter writer)
+        {
+            base.AddAttributesToRender(writer);
+            RefComboBox.AddSetting(writer, "refwhere", RefWhere);
+            RefComboBox.AddSetting(writer, "dropdownwhere", DropDownWhere);
+            RefComboBox.AddSetting(writer, "refdatasource", RefDataSource);
+            RefComboBox.AddSetting(writer, "onrefclicked", OnRefClicked);
+        }
     }
 }

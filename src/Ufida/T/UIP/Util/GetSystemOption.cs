@@ -18,5 +18,25 @@ namespace Ufida.T.UIP.Util
             AccInformationDTO option = (ServiceFactory.getService() as IAccountOptionService).GetAccountInfo("SM", "AccountTransfer");
             return option != null && option.Value == "1";
         }
+
+        /// <summary>
+        /// Whether the account sorts its partners into classes (account option AA/PartnerClassified
+        /// is "1"); the class pickers are offered only then.
+        /// </summary>
+        public static bool HasPartnerClassified()
+        {
+            AccInformationDTO option = (ServiceFactory.getService() as IAccountOptionService).GetAccountInfo("AA", "PartnerClassified");
+            return option != null && option.Value == "1";
+        }
+
+        /// <summary>
+        /// Whether the account sorts its inventories into classes (account option
+        /// AA/InventoryClassified is "1").
+        /// </summary>
+        public static bool HasInventoryClassified()
+        {
+            AccInformationDTO option = (ServiceFactory.getService() as IAccountOptionService).GetAccountInfo("AA", "InventoryClassified");
+            return option != null && option.Value == "1";
+        }
     }
 }

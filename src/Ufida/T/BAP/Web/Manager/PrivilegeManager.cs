@@ -32,5 +32,15 @@ namespace Ufida.T.BAP.Web.Manager
             IHoldFunctionAuthService service = ServiceFactory.getService() as IHoldFunctionAuthService;
             return service.IsHasAuth(TPContext.Current.User.UserID, MenuCode, operation);
         }
+
+        /// <summary>
+        /// The condition that limits the records of the DTO (e.g. "InventoryDTO") to those the
+        /// current user holds data rights on; callers join it to theirs with " and ".
+        /// </summary>
+        public string GetDataAuthSql(string dtoName)
+        {
+            IHoldRowAuthService service = ServiceFactory.getService() as IHoldRowAuthService;
+            return service.GetDataAuthSql(dtoName);
+        }
     }
 }

@@ -11,6 +11,16 @@ namespace Ufida.T.EAP.DataStruct.Context
         public string AccountID { get; set; }
 
         /// <summary>
+        /// The account's code.
+        /// </summary>
+        public string Code { get; set; }
+
+        /// <summary>
+        /// The account's number in the system database.
+        /// </summary>
+        public int DatabaseId { get; set; }
+
+        /// <summary>
         /// The subscriber (tenant) of the cloud the account belongs to.
         /// </summary>
         public string SubscriberID { get; set; }

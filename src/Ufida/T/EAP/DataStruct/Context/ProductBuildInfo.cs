@@ -12,5 +12,10 @@ namespace Ufida.T.EAP.DataStruct.Context
         /// The product's version type.
         /// </summary>
         public VersionTypeEnum VersionType { get; set; }
+
+        /// <summary>
+        /// The special edition the product is built as.
+        /// </summary>
+        public SpecialEditionType SpecialEdition { get; set; }
     }
 }

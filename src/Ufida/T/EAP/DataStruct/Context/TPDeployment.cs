@@ -13,6 +13,8 @@ namespace Ufida.T.EAP.DataStruct.Context
             Direct,
             Cloud,
             LANMERIACLOUD,
+            SaaS,
+            TEAP_SAAS,
         }
     }
 }

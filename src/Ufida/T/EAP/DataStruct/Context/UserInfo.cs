@@ -89,6 +89,11 @@ namespace Ufida.T.EAP.DataStruct.Context
         public bool IsPeriodOver { get; set; }
 
         /// <summary>
+        /// The product version the user's account runs under.
+        /// </summary>
+        public VersionTypeEnum VersionType { get; set; }
+
+        /// <summary>
         /// Whether the user is one: it has an id.
         /// </summary>
         public bool IsValid

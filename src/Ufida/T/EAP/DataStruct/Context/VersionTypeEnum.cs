@@ -5,5 +5,19 @@ namespace Ufida.T.EAP.DataStruct.Context
     /// </summary>
     public enum VersionTypeEnum
     {
+        YYT_SAAS,
+        CWT_SAAS,
+        TPlus2,
+        TPlus1,
+        TPlus3,
+        TPlus4,
+        CWT_SCBM,
+        CWT_SCCT,
+        SAAS,
+        RT_SAAS,
+        /// <summary>
+        /// The edition the module diagram page knows by its name in lower case, "tpluspop".
+        /// </summary>
+        TPlusPOP
     }
 }

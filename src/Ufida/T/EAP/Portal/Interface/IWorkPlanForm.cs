@@ -12,5 +12,10 @@ namespace Ufida.T.EAP.Portal.Interface
         /// The forms of the module's list, one row each with its Code, Name and RequestUrl.
         /// </summary>
         UFTable GetWorkPlatFormList(string name, ListType listType);
+
+        /// <summary>
+        /// The same lists, named as the module diagram page names them.
+        /// </summary>
+        UFTable GetWorkPlatFormList(string name, WorkPlanForm.ListType listType);
     }
 }

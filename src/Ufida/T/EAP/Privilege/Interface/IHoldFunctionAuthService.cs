@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using System.Data;
+using Ufida.T.EAP.Data;
 using Ufida.T.SM.Interface;
 
 namespace Ufida.T.EAP.Privilege.Interface
@@ -37,5 +40,16 @@ namespace Ufida.T.EAP.Privilege.Interface
         /// Whether the user holds the right to the function of the menu.
         /// </summary>
         bool IsHasHoldFunctionAuth(string userId, string menuCode, string functionName);
+
+        /// <summary>
+        /// 用户（或角色）在菜单下各功能点的授权（menuCode、privilegeName、AuthState、Tag 等列）
+        /// </summary>
+        UFTable GetFunctionAuthInfo(string userId, IList<string> menuCodes);
+
+        /// <summary>
+        /// 保存授权表（OperationID、ActorID、Code、IsUserGroup、AuthState、Type、FieldType、Tag 列）；
+        /// isControlField 为 true 时为受控字段授权
+        /// </summary>
+        bool Auth(string actorId, DataTable authTable, bool isControlField);
     }
 }

@@ -12,8 +12,19 @@ namespace Ufida.T.EAP.Privilege.Interface
         string GetUserPartnerClassAuth();
 
         /// <summary>
+        /// The condition that limits the records of the DTO (its fields named with "DTOName.") to
+        /// those the current user holds rights on.
+        /// </summary>
+        string GetDataAuthSql(string dtoName);
+
+        /// <summary>
         /// Whether the user holds rights on the record of the DTO.
         /// </summary>
         bool IsHasRowObjectAuth(string userId, string dtoName, string id);
+
+        /// <summary>
+        /// 以源用户的数据授权覆盖目标用户的数据授权
+        /// </summary>
+        bool CoverDataAuth(string suserId, string tuserId);
     }
 }

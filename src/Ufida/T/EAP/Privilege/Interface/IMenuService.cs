@@ -1,4 +1,7 @@
+using System.Collections.Generic;
+using Ufida.T.EAP.Data;
 using Ufida.T.EAP.Privilege;
+using Ufida.T.EAP.Privilege.DTO;
 
 namespace Ufida.T.EAP.Privilege.Interface
 {
@@ -11,5 +14,20 @@ namespace Ufida.T.EAP.Privilege.Interface
         /// The menu of the code (not its id), or null when there is none.
         /// </summary>
         MenuDTO GetMenuNameByCode(string code);
+
+        /// <summary>
+        /// 授权变更后清空菜单缓存
+        /// </summary>
+        void ResetMenuCache();
+
+        /// <summary>
+        /// 菜单的功能点（menuCode、privilegeName、title、TabIndex、AuthType、IsHasTag 等列）
+        /// </summary>
+        UFTable FindOperationList(IList<string> menuCodes);
+
+        /// <summary>
+        /// 菜单的菜单树关系
+        /// </summary>
+        List<MenuTreeRelationDTO> GetMenuTreeRelationByMenuCode(IList<string> menuCodes);
     }
 }

@@ -1,0 +1,11 @@
+namespace Ufida.T.EAP.DataStruct.Context
+{
+    /// <summary>
+    /// The special edition a product build is (ProductBuildInfo.SpecialEdition).
+    /// </summary>
+    public enum SpecialEditionType
+    {
+        TplusCloud,
+        MobileDemo
+    }
+}

@@ -1,0 +1,16 @@
+using System.Web.UI;
+using System.Web.UI.WebControls;
+
+namespace Ufida.T.EAP.WebControls
+{
+    /// <summary>
+    /// The drop-down panel in which the combo boxes that name it (DropDownPanelID) list their
+    /// items; the client script fills and shows it.
+    /// </summary>
+    public class DropDownComboList : WebControl
+    {
+        public DropDownComboList() : base(HtmlTextWriterTag.Div)
+        {
+        }
+    }
+}

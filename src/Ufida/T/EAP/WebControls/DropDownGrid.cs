@@ -1,0 +1,16 @@
+using System.Web.UI;
+using System.Web.UI.WebControls;
+
+namespace Ufida.T.EAP.WebControls
+{
+    /// <summary>
+    /// The drop-down panel in which the reference boxes that name it (DropDownPanelID) list the
+    /// archive entries of their reference as a grid; the client script fills and shows it.
+    /// </summary>
+    public class DropDownGrid : WebControl
+    {
+        public DropDownGrid() : base(HtmlTextWriterTag.Div)
+        {
+        }
+    }
+}

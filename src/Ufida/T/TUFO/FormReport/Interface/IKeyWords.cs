@@ -1,0 +1,24 @@
+using System.Collections.Generic;
+using Ufida.T.TUFO.FormReport.DTO;
+
+namespace Ufida.T.TUFO.FormReport.Interface
+{
+    /// <summary>
+    /// 关键字服务
+    /// </summary>
+    public interface IKeyWords
+    {
+        List<ReportKeyWordsDTO> GetAllKeyWords();
+
+        List<ReportKeyWordsDTO> GetAllKeyWords(ReportSubSysDTO subSys);
+
+        /// <summary>
+        /// 模板的关键字
+        /// </summary>
+        List<ReportKeyWordsDataDTO> GetTemplateKeyWords(object templateId);
+
+        bool CreateTemplateKeyWords(List<ReportKeyWordsDataDTO> keyWords);
+
+        bool DelTemplateKeyWords(string templateId);
+    }
+}

@@ -1,0 +1,117 @@
+using System;
+using System.Collections.Generic;
+using System.Web.UI;
+using Ufida.T.EAP.Aop;
+using Ufida.T.EAP.DataStruct.Context;
+using Ufida.T.EAP.ErrorInfo;
+using Ufida.T.EAP.ZalleLix.UI;
+using Ufida.T.TUFO.FormReport.DTO;
+using Ufida.T.TUFO.FormReport.Interface;
+using Ufida.T.UIP.Base.ExceptionHandler;
+
+namespace Ufida.T.TUFO.FormReport.UIP
+{
+    /// <summary>
+    /// 报表中心页面基类: the signed-in user, the operation and subsystem the page was opened for
+    /// (OperatorType and SubSysId of the address), the FormReport resource texts and the
+    /// Templates folder the report files are built in.
+    /// </summary>
+    public abstract class FormReportControlerBase : Page
+    {
+        private OperatorType? operatorType;
+        private ReportSubSysDTO? subSys;
+
+        /// <summary>
+        /// 临时文件目录: Templates under the site root.
+        /// </summary>
+        protected string templeFileRoot = System.Web.HttpContext.Current == null
+            ? string.Empty : System.Web.HttpContext.Current.Request.MapPath("~") + "\\Templates";
+
+        /// <summary>
+        /// 初始化页面
+        /// </summary>
+        protected abstract void InitForm();
+
+        /// <summary>
+        /// The text of a key of the FormReport resource.
+        /// </summary>
+        public string GetResourceName(string key)
+        {
+            return ResourceHelper.GetResourceValue("FormReport", key);
+        }
+
+        /// <summary>
+        /// 当前登录用户; null without a session.
+        /// </summary>
+        protected UserInfo CurrentUser
+        {
+            get { return TPContext.Current.User; }
+        }
+
+        /// <summary>
+        /// 当前操作: the OperatorType of the address (any letter case); Template when it names none.
+        /// </summary>
+        protected OperatorType CurrentOperatorType
+        {
+            get
+            {
+                if (operatorType == null)
+                {
+                    OperatorType value;
+                    operatorType = Enum.TryParse(HttpGetter.GetString("OperatorType"), true, out value) ? value : OperatorType.Template;
+                }
+                return operatorType.Value;
+            }
+            set { operatorType = value; }
+        }
+
+        /// <summary>
+        /// 当前子系统: the SubSysId of the address (any letter case); REPORTSUBSYS when it names none.
+        /// </summary>
+        protected ReportSubSysDTO CurrentSubSys
+        {
+            get
+            {
+                if (subSys == null)
+                {
+                    ReportSubSysDTO value;
+                    subSys = Enum.TryParse(HttpGetter.GetString("SubSysId"), true, out value) ? value : ReportSubSysDTO.REPORTSUBSYS;
+                }
+                return subSys.Value;
+            }
+            set { subSys = value; }
+        }
+
+        /// <summary>
+        /// 会话失效处理: the session exception's handler shows its message on the page.
+        /// </summary>
+        protected void HandleException()
+        {
+            ExceptionHandlerFactory.GetExceptionHandler(new SessionException()).Handle(this.Page);
+        }
+
+        /// <summary>
+        /// 取界面上的关键字值: each keyword of the account that the request carries a value for is
+        /// set in the list (added for the id when the list lacks it); a keyword the request lacks
+        /// is added with an empty value.
+        /// </summary>
+        protected void SetKeyList(List<ReportKeyWordsDataDTO> keyList, string id)
+        {
+            IKeyWords keyWordsService = ServiceFactory.getService() as IKeyWords;
+            foreach (ReportKeyWordsDTO key in keyWordsService.GetAllKeyWords())
+            {
+                string value = HttpGetter.GetString(key.KeyName);
+                ReportKeyWordsDataDTO data = keyList.Find(k => string.Equals(k.KeyName, key.KeyName, StringComparison.OrdinalIgnoreCase));
+                if (data == null)
+                {
+                    data = new ReportKeyWordsDataDTO { ID = id, KeyName = key.KeyName, KeyValue = value, KeyDataType = ReportKeyWordsDataTypeDTO.String };
+                    keyList.Add(data);
+                }
+                else if (value.Length > 0)
+                {
+                    data.KeyValue = value;
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace xj193hskaldi2ngl
+{
+    /// <summary>
+    /// Resolves the metadata tokens of decoded instructions (held by the Inline*Instruction kinds).
+    /// </summary>
+    public interface TokenResolver
+    {
+    }
+}
