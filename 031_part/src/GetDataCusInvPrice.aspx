@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="GetDataCusInvPrice.aspx.cs" Inherits="BaseInfo_PriceStrategy_GetDataCusInvPrice" EnableEventValidation="false" ValidateRequestMode="Disabled" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="GetDataCusInvPrice.aspx.cs" Inherits="BaseInfo_PriceStrategy_GetDataCusInvPrice" EnableEventValidation="false" %>
 
 <!DOCTYPE html>
 <html>
@@ -120,7 +120,7 @@
                     </td>
                     
                     <td colspan="7">
-                        <input type="hidden" id="storeAuth" runat="server" type="hidden" />
+                        <input type="hidden" id="storeAuth" runat="server" />
                         <span id="spanCorbrand" style="color: Red; display: none;">*</span>
                     </td>
                 </tr>
