@@ -400,3 +400,11 @@ namespace Ufida.T.EAP.PrivilegeDTO { }
 // 036_part
 namespace Ufida.T.TUFO.FormReport.BPO { }
 namespace UFIDA.U8.Portal.HomePage.Portlet { }
+
+// 030_part
+namespace Ufida.T.EAP.Exceptions.Authorization { }
+namespace Ufida.T.EAP.WebComponent { }
+
+// 024_part
+namespace Ufida.T.EAP.ZalleLix.BizEntity { }
+namespace Ufida.T.EAP.ZalleLix.DBComponent { }

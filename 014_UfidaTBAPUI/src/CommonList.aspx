@@ -1,5 +1,5 @@
-<%@ Page Language="C#" CodeFile="CommonList.aspx.cs" Inherits="Ufida.T.BAP.UI.CommonList" EnableEventValidation="false" ValidateRequestMode="Disabled" %>
-<%@ Register Assembly="Ufida.T.EAP.SearchControl" Namespace="Ufida.T.EAP.SearchControl" TagPrefix="cc1" %>
+<%@ Page Language="C#" CodeBehind="CommonList.aspx.cs" Inherits="Ufida.T.BAP.UI.CommonList" EnableEventValidation="false" ValidateRequest="false" %>
+<%@ Register Assembly="Enterprise" Namespace="Ufida.T.EAP.SearchControl" TagPrefix="cc1" %>
 
 <!DOCTYPE html>
 <html lang="zh-cn">

@@ -3,7 +3,8 @@
 <%@ Import Namespace="System.Data" %>
 <%@ Import Namespace="System.Linq" %>
 <%@ Import Namespace="Ufida.T.EAP.Privilege.Interface" %>
-<%@ Import Namespace="Ufida.T.EAP.Aop" %>
+<%-- Its class Resources would hide the resource classes (Resources.Privilege) the page reads, and the page uses nothing of it:
+<%@ Import Namespace="Ufida.T.EAP.Aop" %> --%>
 <%@ Import Namespace="Ufida.T.EAP.Data" %>
 <%@ Import Namespace="Ufida.T.EAP.DataStruct" %>
 <%@ Import Namespace="Ufida.T.EAP.DataStruct.Context" %>
@@ -16,7 +17,8 @@
 <%@ Import Namespace="Ufida.T.EAP.Privilege.DTO" %>
 <%@ Import Namespace="Ufida.T.SM.AccountOption.Interface" %>
 <%@ Import Namespace="AjaxPro" %>
-<%@ Import Namespace="Ufida.T.EAP.PrivilegeDTO" %>
+<%-- Likewise Ufida.T.EAP.PrivilegeDTO:
+<%@ Import Namespace="Ufida.T.EAP.PrivilegeDTO" %> --%>
 <%@ Import Namespace="Ufida.T.EAP.Privilege" %>
 <%@ Import Namespace="Ufida.T.EAP.DataStruct" %>
 <%@ Import Namespace="Ufida.T.SM.CommonInterface" %>

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="CopyAddAuth.aspx.cs" Inherits="Ufida.T.Privilege.UI.CopyAddAuth" EnableEventValidation="false" ValidateRequestMode="Disabled" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="CopyAddAuth.aspx.cs" Inherits="Ufida.T.Privilege.UI.CopyAddAuth" EnableEventValidation="false" ValidateRequest="false" %>
 
 <!DOCTYPE html>
 <html>

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="GetDataAllowLimitSale.aspx.cs" Inherits="BaseInfo_PriceStrategy_GetDataAllowLimitSale" EnableEventValidation="false" ValidateRequestMode="Disabled" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="GetDataAllowLimitSale.aspx.cs" Inherits="BaseInfo_PriceStrategy_GetDataAllowLimitSale" EnableEventValidation="false" %>
 <%@ Import Namespace="System.Data" %>
 <%@ Import Namespace="System.Configuration" %>
 <%@ Import Namespace="System.Collections" %>
@@ -8,14 +8,14 @@
 <%@ Import Namespace="System.Web.UI.HtmlControls" %>
 <%@ Import Namespace="System.Web.UI.WebControls" %>
 <%@ Import Namespace="System.Web.UI.WebControls.WebParts" %>
-<%@ Import Namespace="Ufida.T.CodingRule.BusinessEntity" %>
-<%@ Import Namespace="Ufida.T.CodingRule.UIPlugin" %>
-<%@ Import Namespace="Ufida.T.CodingRule.UIProcess" %>
+<%-- <%@ Import Namespace="Ufida.T.CodingRule.BusinessEntity" %> nothing here uses it, and no assembly of the site holds that namespace --%>
+<%-- <%@ Import Namespace="Ufida.T.CodingRule.UIPlugin" %> nothing here uses it, and no assembly of the site holds that namespace --%>
+<%-- <%@ Import Namespace="Ufida.T.CodingRule.UIProcess" %> nothing here uses it, and no assembly of the site holds that namespace --%>
 <%@ Import Namespace="System.Xml" %>
 <%@ Import Namespace="System.Reflection" %>
-<%@ Import Namespace="Ufida.T.CodingRule.MetaData" %>
-<%@ Import Namespace="Ufida.T.CodingRule.UIProcess.Web" %>
-<%@ Import Namespace="Ufida.T.CodingRule.EntityBuilder" %>
+<%-- <%@ Import Namespace="Ufida.T.CodingRule.MetaData" %> nothing here uses it, and no assembly of the site holds that namespace --%>
+<%-- <%@ Import Namespace="Ufida.T.CodingRule.UIProcess.Web" %> nothing here uses it, and no assembly of the site holds that namespace --%>
+<%-- <%@ Import Namespace="Ufida.T.CodingRule.EntityBuilder" %> nothing here uses it, and no assembly of the site holds that namespace --%>
 <%@ Import Namespace="Ufida.T.SM.UIP" %>
 <%@ Import Namespace="Ufida.T.SM.Login" %>
 

@@ -3,8 +3,8 @@
 using System;
 using System.Web;
 using Ufida.T.AA.Interface;
-using Ufida.T.DTO.SM;
-using Ufida.T.DTO.Services;
+// using Ufida.T.DTO.SM; nothing here uses it, and in the one-assembly build that namespace would hide the class Ufida.T.EAP.Domains.DTO
+// using Ufida.T.DTO.Services; nothing here uses it, and in the one-assembly build that namespace would hide the class Ufida.T.EAP.Domains.DTO
 using Ufida.T.EAP.Aop;
 using Ufida.T.EAP.Domains;
 using Ufida.T.EAP.Exceptions;
@@ -17,7 +17,7 @@ using Ufida.T.EAP.WebController;
 using Ufida.T.UIP.Util;
 using Ufida.T.BAP.Web;
 using Ufida.T.SM.AccountOption.Interface;
-using Ufida.T.DTO.UIP;
+// using Ufida.T.DTO.UIP; nothing here uses it, and in the one-assembly build that namespace would hide the class Ufida.T.EAP.Domains.DTO
 using Ufida.T.EAP.DataStruct;
 using Ufida.T.BAP.Web.Manager;
 

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="ImportFormula.aspx.cs" Inherits="FormReport_ImportFormula" EnableEventValidation="false" ValidateRequestMode="Disabled" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="ImportFormula.aspx.cs" Inherits="FormReport_ImportFormula" EnableEventValidation="false" %>
 
 <!DOCTYPE html>
 <html>

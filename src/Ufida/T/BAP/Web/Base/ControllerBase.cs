@@ -1,5 +1,7 @@
 using System.Collections.Generic;
+using System.Text;
 using System.Web;
+using System.Web.UI;
 using AjaxPro;
 using Ufida.T.BAP.Web.Base.AjaxAction;
 using Ufida.T.EAP.Aop;
@@ -15,7 +17,7 @@ namespace Ufida.T.BAP.Web.Base
     /// Enabled, ...). A controller is an AjaxPro class: its [AjaxMethod]s are called at
     /// ajaxpro/(full name),(assembly).ashx, each call on a new instance.
     /// </summary>
-    public abstract class ControllerBase
+    public abstract class ControllerBase : IController
     {
         private readonly List<string> jsFiles = new List<string>();
         private readonly List<string> jsRender = new List<string>();
@@ -168,6 +170,58 @@ namespace Ufida.T.BAP.Web.Base
 
         protected virtual void BeforeProcessEnd()
         {
+        }
+
+        /// <summary>
+        /// Sets the page of the context up: the controller's scripts and AjaxPro proxy, then the
+        /// script object named by the controller's [ClientObject], created under the page's view
+        /// name with the client ids of the page's controls (by their keys) and the controller's
+        /// client parameters, then the controller's script statements.
+        /// </summary>
+        public virtual void Process(ControllerContext context)
+        {
+            Init(context);
+            ImportJsFile();
+            InitControl();
+            InitFunction();
+            RegisterClientEvent();
+            RegisterAjaxMethod();
+            Dictionary<string, string> param = new Dictionary<string, string>();
+            SetRegisterClientObjectParam(param);
+            BeforeProcessEnd();
+
+            Page page = context.View;
+            foreach (string path in jsFiles)
+            {
+                page.ClientScript.RegisterClientScriptInclude(typeof(ControllerBase), path, page.ResolveUrl("~/" + path));
+            }
+            StringBuilder script = new StringBuilder();
+            Attribute.ClientObjectAttribute clientObject = null;
+            for (System.Type type = GetType(); clientObject == null && type != null; type = type.BaseType)
+            {
+                clientObject = System.Attribute.GetCustomAttribute(type, typeof(Attribute.ClientObjectAttribute), false) as Attribute.ClientObjectAttribute;
+            }
+            if (clientObject != null)
+            {
+                Dictionary<string, string> controls = new Dictionary<string, string>();
+                if (context.Controls != null)
+                {
+                    foreach (KeyValuePair<string, Control> control in context.Controls)
+                    {
+                        if (control.Value != null)
+                        {
+                            controls[control.Key] = control.Value.ClientID;
+                        }
+                    }
+                }
+                script.AppendFormat("window.{0} = new {1}({2}, {3});\n", context.ViewName, clientObject.Name,
+                    Newtonsoft.Json.JsonConvert.SerializeObject(controls), Newtonsoft.Json.JsonConvert.SerializeObject(param));
+            }
+            foreach (string statement in jsRender)
+            {
+                script.AppendLine(statement);
+            }
+            page.ClientScript.RegisterStartupScript(typeof(ControllerBase), "controller", script.ToString(), true);
         }
 
         /// <summary>

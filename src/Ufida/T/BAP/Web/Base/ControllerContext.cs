@@ -1,12 +1,18 @@
+using System.Collections.Generic;
 using System.Web.UI;
 
 namespace Ufida.T.BAP.Web.Base
 {
     /// <summary>
-    /// What a page hands its controller when the controller is set up: the page (view) it drives.
+    /// What a page hands its controller when the controller is set up: the page (view) it drives,
+    /// the page's view name and its controls under the keys the page gives them.
     /// </summary>
     public class ControllerContext
     {
         public Page View { get; set; }
+
+        public string ViewName { get; set; }
+
+        public Dictionary<string, Control> Controls { get; set; }
     }
 }

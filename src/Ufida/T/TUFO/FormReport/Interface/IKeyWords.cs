@@ -17,6 +17,11 @@ namespace Ufida.T.TUFO.FormReport.Interface
         /// </summary>
         List<ReportKeyWordsDataDTO> GetTemplateKeyWords(object templateId);
 
+        /// <summary>
+        /// 报表的关键字值
+        /// </summary>
+        List<ReportKeyWordsDataDTO> GetReportKeyValue(string reportId);
+
         bool CreateTemplateKeyWords(List<ReportKeyWordsDataDTO> keyWords);
 
         bool DelTemplateKeyWords(string templateId);

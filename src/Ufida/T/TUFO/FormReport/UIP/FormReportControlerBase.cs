@@ -25,7 +25,7 @@ namespace Ufida.T.TUFO.FormReport.UIP
         /// 临时文件目录: Templates under the site root.
         /// </summary>
         protected string templeFileRoot = System.Web.HttpContext.Current == null
-            ? string.Empty : System.Web.HttpContext.Current.Request.MapPath("~") + "\\Templates";
+            ? string.Empty : System.IO.Path.Combine(System.Web.HttpContext.Current.Request.MapPath("~"), "Templates");
 
         /// <summary>
         /// 初始化页面
