@@ -408,3 +408,57 @@ namespace Ufida.T.EAP.WebComponent { }
 // 024_part
 namespace Ufida.T.EAP.ZalleLix.BizEntity { }
 namespace Ufida.T.EAP.ZalleLix.DBComponent { }
+
+// 070_UfidaTBAPUI
+namespace Ufida.T.EAP.Voucher.WebComponent.Control { }
+namespace Ufida.T.EAP.Voucher.WebComponent.Models.Interfaces { }
+
+// 009_UI
+namespace Ufida.T.EAP.DataStruct.PDM.PdmBase { }
+namespace Ufida.T.EAP.Utils.Data { }
+
+// 033_part
+namespace Ufida.T.CodeRule.Core.BaseDataDTO { }
+namespace Ufida.T.CodeRule.Interface { }
+namespace Ufida.T.CodeRule.ServiceContract.DTO { }
+namespace Ufida.T.CodeRule.ServiceContract.Interface { }
+namespace Ufida.T.EAP.BSP.AOP { }
+namespace Ufida.T.EAP.DataStruct.Mapper { }
+namespace Ufida.T.EAP.DataStruct.RuntimeInformation { }
+namespace Ufida.T.EAP.DataStruct.ServicePvd { }
+namespace Ufida.T.i6.BSP.Common.Core { }
+namespace Ufida.T.U9.UBF.PL.BO { }
+
+// 114_UfidaTEAPWF
+namespace Ufida.T.EAP.PrintCommon { }
+
+// 066_ASP
+namespace Ufida.T.CodeBehind { }
+namespace Ufida.T.CodeBehind.Controller { }
+namespace Ufida.T.CodeBehind.Model { }
+namespace Ufida.T.DB.MetaData { }
+namespace Ufida.T.EAP.PlatformFoundation.ExceptionHandling { }
+namespace Ufida.T.EAP.PlatformFoundation.WebUI.WebControls { }
+namespace Ufida.T.EAP.WebFoundation { }
+namespace Ufida.T.EAP.Print.Model { }
+namespace Ufida.T.Persistence { }
+namespace Ufida.T.Persistence.Interface { }
+namespace Ufida.T.SourceControl { }
+namespace Ufida.T.SM.IapplicationBase { }
+namespace Ufida.T.SM.BOQuery { }
+namespace Ufida.T.EAP.MetaData.App { }
+namespace Ufida.T.SM.IuObject { }
+namespace Ufida.T.SM.IuObject.Filter { }
+namespace Ufida.T.SM.IuObject.Query { }
+namespace Ufida.T.SM.BizRoleElement.ModelImp { }
+namespace Ufida.T.Print.Model { }
+namespace Ufida.T.PRM.DotNet.ControllerImp { }
+
+// 023_ASP
+namespace Ufida.T.EAP.Voucher.WebControls { }
+
+// 047_part
+namespace Ufida.T.UIP.Base.Web { }
+namespace Ufida.T.EAP.ZalleLix.Common { }
+namespace Ufida.T.EAP.ZalleLix.Json { }
+namespace Ufida.T.EAP.Print.Utils.Extension { }

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="AccountExtendRulePage.aspx.cs" Inherits="Ufida.T.SM.FC.AccountExtendRulePage" EnableEventValidation="false" ValidateRequestMode="Disabled" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="AccountExtendRulePage.aspx.cs" Inherits="Ufida.T.SM.FC.AccountExtendRulePage" EnableEventValidation="false" %>
 
 <!DOCTYPE html>
 <html>

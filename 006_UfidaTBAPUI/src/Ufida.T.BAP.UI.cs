@@ -91,7 +91,7 @@ namespace Ufida.T.BAP.UI
         {
             // If the assembly cannot be found, Assembly.Load throws at this point, so the page
             // fails before any control is used.
-            System.Reflection.Assembly assembly = System.Reflection.Assembly.Load("Ufida.T.ARAP.UIP");
+            System.Reflection.Assembly assembly = System.Reflection.Assembly.Load("Enterprise"); // the ARAP UIP classes build into the site's one assembly
             // CreateInstance returns null when the type name is not found, and the "as" cast
             // returns null when the type does not implement IController. In both cases the caller
             // receives null rather than an exception.
@@ -591,7 +591,7 @@ namespace ASP
             // the same dependencies.
             this.AddWrappedFileDependencies(global::ASP.fi_arap_arapcancel_arapcancelsetsearch_aspx.@__fileDependencies);
             // Request validation is switched off for the whole page at this point.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
+            // this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled; Mono's System.Web has no such member, and web.config's <pages validateRequest="false"> turns request validation off already
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

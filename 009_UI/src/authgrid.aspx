@@ -1,5 +1,5 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="AuthGrid.aspx.cs" Inherits="Ufida.T.Privilege.UI.AuthGridPage" EnableEventValidation="false" ValidateRequestMode="Disabled" %>
-<%@ Register Assembly="Ufida.T.EAP.Voucher.WebComponent" Namespace="Ufida.T.EAP.WebControls.Grid" TagPrefix="cc1" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="Ufida/T/Privilege/UI/AuthGrid.aspx.cs" Inherits="Ufida.T.Privilege.UI.AuthGridPage" EnableEventValidation="false" ValidateRequest="false" %>
+<%@ Register Assembly="Enterprise" Namespace="Ufida.T.EAP.WebControls.Grid" TagPrefix="cc1" %>
 <%@ Import Namespace="Ufida.T.EAP.Utils.Security" %>
 <!DOCTYPE html>
 <html>

@@ -37,7 +37,7 @@ public class TUFO_FormReport_BatchCreate_Step2 : Ufida.T.BAP.Web.Base.MelverelPa
     {
         // The controller is found by assembly and type name, so renaming either yields null here,
         // since "as" hides a failed cast.
-        System.Reflection.Assembly ass = System.Reflection.Assembly.Load("Ufida.T.BAP.Web");
+        System.Reflection.Assembly ass = System.Reflection.Assembly.Load("Enterprise"); // the BAP web classes build into the site's one assembly
         return ass.CreateInstance("Ufida.T.BAP.Web.Voucher.VoucherSearch.VoucherSearchController") as IController;
     }
 

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="ConfirmPromotionPrice.aspx.cs" Inherits="UA_CommonPage_ConfirmPromotionPrice" EnableEventValidation="false" ValidateRequestMode="Disabled" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="ConfirmPromotionPrice.aspx.cs" Inherits="UA_CommonPage_ConfirmPromotionPrice" EnableEventValidation="false" ValidateRequest="false" %>
 
 <!DOCTYPE html>
 <html>

@@ -250,7 +250,7 @@ namespace ASP
             SetStringResourcePointer(stringResource, 0);
             BuildControlTree(this);
             // Request validation is turned off for this page after the control tree is built.
-            ValidateRequestMode = ValidateRequestMode.Disabled;
+            // ValidateRequestMode = ValidateRequestMode.Disabled; Mono's System.Web has no such member, and web.config's <pages validateRequest="false"> turns request validation off already
         }
 
         public override void ProcessRequest(HttpContext context)

@@ -2737,7 +2737,7 @@ namespace ASP
             this.AddWrappedFileDependencies(ASP.sm_backuprestore_editplan_aspx.__fileDependencies);
             // Turns off request validation for this page, so posted text that contains markup
             // reaches the page's handlers unchanged.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
+            // this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled; Mono's System.Web has no such member, and web.config's <pages validateRequest="false"> turns request validation off already
         }
         
         /// <summary>

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" CodeFile="FreeitemsEnum.aspx.cs" Inherits="Ufida.T.AA.UI.FreeitemsEnum" EnableEventValidation="false" ValidateRequestMode="Disabled" %>
+<%@ Page Language="C#" CodeBehind="FreeitemsEnum.aspx.cs" Inherits="Ufida.T.AA.UI.FreeitemsEnum" EnableEventValidation="false" %>
 
 <!DOCTYPE html>
 <html>
@@ -91,3 +91,4 @@
         eval(document.getElementById('hiddenScript').innerHTML);
         return collectData();
     }
+</script>

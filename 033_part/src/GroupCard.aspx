@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" EnableViewState="true" EnableEventValidation="false" ValidateRequestMode="Disabled" CodeFile="GroupCard.aspx.cs" Inherits="SM_Privilege_GroupCard" %>
+<%@ Page Language="C#" AutoEventWireup="true" EnableViewState="true" EnableEventValidation="false" ValidateRequest="false" CodeBehind="GroupCard.aspx.cs" Inherits="SM_Privilege_GroupCard" %>
 
 <!DOCTYPE html>
 <html>

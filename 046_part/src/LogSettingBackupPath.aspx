@@ -1,4 +1,4 @@
-<%@ Page language="c#" Inherits="AC_LogSettingBackup" CodeFile="LogSettingBackupPath.aspx.cs" EnableEventValidation="false" ValidateRequestMode="Disabled" %>
+<%@ Page language="c#" Inherits="AC_LogSettingBackup" CodeBehind="LogSettingBackupPath.aspx.cs" EnableEventValidation="false" %>
 
 <!DOCTYPE html>
 <html>

@@ -1,5 +1,5 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="PUPriceQuery.aspx.cs" Inherits="Ufida.T.PU.UI.PUPriceQuery" EnableEventValidation="false" ValidateRequestMode="Disabled" %>
-<%@ Register Assembly="Ufida.T.EAP.Voucher.WebComponent" Namespace="Ufida.T.EAP.WebControls.Grid" TagPrefix="cc1" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="PUPriceQuery.aspx.cs" Inherits="Ufida.T.PU.UI.PUPriceQuery" EnableEventValidation="false" ValidateRequest="false" %>
+<%@ Register Assembly="Enterprise" Namespace="Ufida.T.EAP.WebControls.Grid" TagPrefix="cc1" %>
 
 <!DOCTYPE html>
 <html>

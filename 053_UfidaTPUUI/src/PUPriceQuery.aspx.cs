@@ -7,6 +7,7 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using Ufida.T.BAP.Base.Util;
+using Ufida.T.BAP.Util; // SessionStateManager
 using Ufida.T.EAP.Aop;
 using Ufida.T.EAP.DataStruct.Context;
 using Ufida.T.EAP.ErrorInfo;

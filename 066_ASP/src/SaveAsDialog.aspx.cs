@@ -73,7 +73,7 @@ namespace ASP
             // Request validation is off for this page, so posted title and description text
             // reaches the server without the usual markup check. Any place that echoes them back
             // must encode them itself.
-            ValidateRequestMode = ValidateRequestMode.Disabled;
+            // ValidateRequestMode = ValidateRequestMode.Disabled; Mono's System.Web has no such member, and web.config's <pages validateRequest="false"> turns request validation off already
         }
 
         private static void Add(Control parent, object child)

@@ -60,7 +60,7 @@ namespace Lanmeria.TP.Staticize.UIP
 				return file;
 
 			// 创建文件夹
-			string parent = file.Substring(0, file.LastIndexOf("\\"));
+			string parent = Path.GetDirectoryName(file); // by the host's separator, "/" under Mono
 			if (!Directory.Exists(parent))
 			{
 				Directory.CreateDirectory(parent);

@@ -413,6 +413,11 @@ namespace Ufida.T.AA.Interface
         bool IsUsedByDst(string idInventory, string idInventoryFreeItemEnum);
 
         /// <summary>
+        /// 存货档案是否被电商商品使用
+        /// </summary>
+        bool IsUsedByDst(string idInventory);
+
+        /// <summary>
         /// 获取存货档案已使用的特征组信息
         /// </summary>
         /// <param name="IdInventory"></param>

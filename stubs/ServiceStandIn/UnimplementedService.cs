@@ -39,6 +39,12 @@ namespace ServiceStandIn
             {
                 return Activator.CreateInstance(type);
             }
+            ConstructorInfo table = type.GetConstructor(new[] { typeof(DataTable) });
+            if (table != null)
+            {
+                // the project's table (UFTable) around an empty table
+                return table.Invoke(new object[] { new DataTable() });
+            }
             if (type.IsInterface && typeof(IEnumerable).IsAssignableFrom(type))
             {
                 return EmptyCollection(type);

@@ -35,7 +35,7 @@ namespace SignInStandIn
             }
             string cuid = Guid.NewGuid().ToString();
             UserSession session = new UserSession(cuid);
-            session.setAttribute(ISessionConsts.SESSION_USER, new UserInfo
+            UserInfo user = new UserInfo
             {
                 UserID = ConfigurationManager.AppSettings["SignIn.User"],
                 UserName = ConfigurationManager.AppSettings["SignIn.User"],
@@ -43,8 +43,12 @@ namespace SignInStandIn
                 SessionID = cuid,
                 LoginDate = DateTime.Today,
                 IsLogin = true
-            });
+            };
+            session.setAttribute(ISessionConsts.SESSION_USER, user);
             session.Register();
+            // The pages also read the signed-in user from the session's entries, as "UserInfo".
+            UserTransaction.setSessionKey(cuid);
+            TPContext.Current.Session["UserInfo"] = user;
             context.Response.Cookies.Add(new HttpCookie(COOKIE, cuid) { HttpOnly = true });
         }
     }

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="PriceQuery.aspx.cs" Inherits="Ufida.T.OM.UI.PriceQuery"
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="PriceQuery.aspx.cs" Inherits="Ufida.T.OM.UI.PriceQuery"
     ValidateRequest="false" EnableEventValidation="false" %>
 
 <!DOCTYPE html>

@@ -3,8 +3,8 @@
 // @items[0].Text, @(a + b)), a code block (@{ ... }), a statement with a block (@if, @foreach,
 // @for, @while, @switch, @using (...), @lock, @try, @do), a comment (@* ... *@), @@ for '@', or
 // the directives @using Namespace and @model (ignored: the model is dynamic). In code, a line
-// starting with an element (<li>...</li>), <text>...</text> or @: is markup. An '@' right after
-// a letter or digit (mail addresses) is text.
+// starting with an element (<li>...</li>), <text>...</text> or @: is markup. An '@' between
+// letters or digits (mail addresses) is text.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -58,6 +58,14 @@ namespace RazorEngine.Templating
             return char.IsLetterOrDigit(c) || c == '_';
         }
 
+        /// <summary>
+        /// Whether the '@' at pos stands between letters or digits, as in a mail address.
+        /// </summary>
+        private bool IsMailAddress()
+        {
+            return pos > 0 && IsIdent(s[pos - 1]) && IsIdent(At(pos + 1));
+        }
+
         private Exception Error(string message)
         {
             return new InvalidOperationException("Template parse error at " + pos + ": " + message);
@@ -80,7 +88,7 @@ namespace RazorEngine.Templating
             StringBuilder text = new StringBuilder();
             while (pos < s.Length && !stop())
             {
-                if (s[pos] == '@' && !(pos > 0 && IsIdent(s[pos - 1])))
+                if (s[pos] == '@' && !IsMailAddress())
                 {
                     Flush(text);
                     Transition(text);
@@ -112,7 +120,7 @@ namespace RazorEngine.Templating
             while (pos < s.Length)
             {
                 char c = s[pos];
-                if (c == '@' && !(pos > 0 && IsIdent(s[pos - 1])))
+                if (c == '@' && !IsMailAddress())
                 {
                     Flush(text);
                     Transition(text);

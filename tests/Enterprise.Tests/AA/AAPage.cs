@@ -11,7 +11,7 @@ namespace Enterprise.Tests.AA
 {
     /// <summary>
     /// A page of the AA archives run in the tests' process: its controls made as its markup makes
-    /// them, then its Page_Load for a request of the query, with the services of the tests'
+    /// them, then its Page_Load (or OnLoad) for a request of the query, with the services of the tests'
     /// registry (WLServices answers what a test sets).
     /// </summary>
     internal static class AAPage
@@ -26,6 +26,31 @@ namespace Enterprise.Tests.AA
         }
 
         public static T Load<T>(string query) where T : Page, new()
+        {
+            T page = Prepare<T>(query);
+            try
+            {
+                MethodInfo load = typeof(T).GetMethod("Page_Load", Members);
+                if (load != null)
+                {
+                    load.Invoke(page, new object[] { page, EventArgs.Empty });
+                }
+                else
+                {
+                    typeof(T).GetMethod("OnLoad", Members).Invoke(page, new object[] { EventArgs.Empty });
+                }
+            }
+            catch (TargetInvocationException e)
+            {
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+            }
+            return page;
+        }
+
+        /// <summary>
+        /// The page of a request for the query, with its controls, before its load.
+        /// </summary>
+        public static T Prepare<T>(string query) where T : Page, new()
         {
             // The page is made before System.Web is used: once used, it reads its own configuration
             // in place of the tests' (ServiceFactory reads its settings on first use). Outside the
@@ -47,20 +72,13 @@ namespace Enterprise.Tests.AA
                 }
             }
             typeof(Page).GetMethod("SetContext", Members).Invoke(page, new object[] { context });
-            try
-            {
-                typeof(T).GetMethod("Page_Load", Members).Invoke(page, new object[] { page, EventArgs.Empty });
-            }
-            catch (TargetInvocationException e)
-            {
-                throw e.InnerException;
-            }
             return page;
         }
 
         public static TValue Get<TValue>(this Page page, string name)
         {
-            return (TValue)page.GetType().GetField(name, Members).GetValue(page);
+            FieldInfo field = page.GetType().GetField(name, Members);
+            return (TValue)(field != null ? field.GetValue(page) : page.GetType().GetProperty(name, Members).GetValue(page));
         }
     }
 }

@@ -30,14 +30,30 @@ namespace Enterprise.Tests.AA
             Assert.Contains("var dimensionValue = \"104\";", html);
         }
 
-        [Fact]
-        public void CustomerInventoryPriceStopsAtTheMissingMarketingOrgan()
+        [Theory]
+        [InlineData("031_part/src/GetDataCusInvPrice.aspx?type=Customer&dimensionvalue=1", "BaseInfo_PriceStrategy_GetDataCusInvPrice")]
+        [InlineData("028_part/src/GetData.aspx?type=Vendor", "BaseInfo_PriceStrategy_GetData")]
+        public void DialogsOfTheUsersOrganStopAtTheMissingMarketingOrgan(string page, string type)
         {
             // The AA server that names the user's marketing organ is not in the project: the
             // stand-in's empty answer ends the page's load.
-            HttpResponseMessage response = site.Client.GetAsync("031_part/src/GetDataCusInvPrice.aspx?type=Customer&dimensionvalue=1").Result;
+            HttpResponseMessage response = site.Client.GetAsync(page).Result;
             Assert.Equal(HttpStatusCode.InternalServerError, response.StatusCode);
-            Assert.Contains("at BaseInfo_PriceStrategy_GetDataCusInvPrice.Page_Load", response.Content.ReadAsStringAsync().Result);
+            Assert.Contains("at " + type + ".Page_Load", response.Content.ReadAsStringAsync().Result);
+        }
+
+        [Fact]
+        public void StoreInventoryPriceOffersStoresAndTheRetailUnitToRetailDocuments()
+        {
+            const string Page = "032_PriceStrategy/src/AA/BaseInfo/PriceStrategy/GetDataStoreInventoryPrice.aspx?type=";
+            string retail = site.Get(Page + "RetailOrderDTO");
+            Assert.Contains("<input id=\"cbStore\" type=\"checkbox\" name=\"cbStore\" />", retail);
+            Assert.Matches("display: block\">\\s*<td>\\s*<input id=\"cbRetailUnit\"", retail);
+
+            string sale = site.Get(Page + "SaleOrderDTO");
+            Assert.DoesNotContain("id=\"cbStore\"", sale);
+            Assert.DoesNotContain("id=\"cbRetailUnit\"", sale);
+            Assert.Matches("display: block\">\\s*<td>\\s*<input id=\"cbSaleUnit\"", sale);
         }
     }
 }

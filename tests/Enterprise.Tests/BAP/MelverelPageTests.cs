@@ -9,6 +9,7 @@ namespace Enterprise.Tests.BAP
     public class MelverelPageTests
     {
         private const string CommonList = "014_UfidaTBAPUI/src/CommonList.aspx";
+        private const string SelectVoucher = "070_UfidaTBAPUI/src/SelectVoucher.aspx";
         private readonly Site site;
 
         public MelverelPageTests(Site site)
@@ -32,6 +33,36 @@ namespace Enterprise.Tests.BAP
             string html = site.Get(CommonList + "?controller=System.Text.StringBuilder");
             Assert.Contains("id=\"SimpleSearchControl1\"", html);
             Assert.DoesNotContain("window.commonList", html);
+        }
+
+        [Fact]
+        public void SelectVoucherLaysTheSearchOutAndHandsItsGridsToTheController()
+        {
+            string html = site.Get(SelectVoucher + "?searchLayoutColumns=3&isContinueSelectVisible=TRUE&controller=Ufida.T.AA.DR.UIP.MemberListController");
+            Assert.Contains("<div id=\"SimpleSearchControl1\" LayoutColumns=\"3\"", html);
+            Assert.Contains("id=\"btnContinueSelect\"", html);
+            Assert.Contains("window.voucherSelectView = new Ufida.T.AA.DR.Client.MemberListController({\"searchControl\":\"SimpleSearchControl1\"", html);
+            Assert.Contains("\"grid2\":\"grid2_div\"", html);
+        }
+
+        [Fact]
+        public void SelectVoucherShowsContinueSelectOnlyWhenAskedAndNeedsItsLayout()
+        {
+            Assert.DoesNotContain("btnContinueSelect", site.Get(SelectVoucher + "?searchLayoutColumns=2&isContinueSelectVisible=0"));
+            Assert.DoesNotContain("btnContinueSelect", site.Get(SelectVoucher + "?searchLayoutColumns=2"));
+            Assert.Equal(500, (int)site.Client.GetAsync(SelectVoucher).Result.StatusCode);
+        }
+
+        [Fact]
+        public void ArapCancelSearchShowsTheFirstOfItsThreeTabbedSearches()
+        {
+            string html = site.Get("006_UfidaTBAPUI/src/ArapCancelSetSearch.aspx");
+            Assert.Contains("multiPageID=\"RadMultiPage1\"", html);
+            Assert.Contains("<span id=\"tabTableHeader\" class=\"tab selected\" onclick=\"EapTabStrip_Select(this)\"", html);
+            Assert.Contains("<span id=\"tabTableBody\" class=\"tab\"", html);
+            Assert.Contains("<div id=\"Pageview1\" style=\"height:98%;width:98%;\">", html);
+            Assert.Contains("<div id=\"Pageview3\" style=\"height:98%;width:98%;display:none;\">", html);
+            Assert.Contains("id=\"CommonSearchControl3\"", html);
         }
     }
 }

@@ -19,7 +19,8 @@ namespace Enterprise.Tests.TXH
 {
     /// <summary>
     /// The voucher type service of the tests' registry. Its interface is far larger than the
-    /// tests need, so the class is made as a proxy that answers FindByCode from Names and every
+    /// tests need, so the class is made as a proxy that answers FindByCode from Names, the lookups
+    /// by voucher name (GetVoucherTypeByVoucherName, FindFirst) from Names and Workflow, and every
     /// other call as the service stand-in does.
     /// </summary>
     [VoucherTypeAnswers]
@@ -29,6 +30,11 @@ namespace Enterprise.Tests.TXH
         {
             { "SA01", "销售订单" }, { "SA04", "销货单" }, { "AR01", "收款单" }
         };
+
+        /// <summary>
+        /// The types whose vouchers go through a workflow.
+        /// </summary>
+        public static readonly HashSet<string> Workflow = new HashSet<string> { "SA01" };
     }
 
     public class VoucherTypeAnswersAttribute : ProxyAttribute
@@ -61,6 +67,14 @@ namespace Enterprise.Tests.TXH
                 object result = call.MethodName == "FindByCode" && VoucherTypes.Names.ContainsKey((string)call.Args[0])
                     ? new VoucherTypeDTO { Code = (string)call.Args[0], Name = VoucherTypes.Names[(string)call.Args[0]] }
                     : ServiceStandIn.UnimplementedService.Answer((MethodInfo)call.MethodBase, call.Args);
+                if (call.MethodName == "GetVoucherTypeByVoucherName" || call.MethodName == "FindFirst")
+                {
+                    // By name: the name itself, or the one of the condition " VoucherName='…'".
+                    string name = call.Args.OfType<string>().Select(a => a.Split('\'')).Select(a => a.Length > 1 ? a[1] : a[0]).First();
+                    string code = VoucherTypes.Names.FirstOrDefault(n => n.Value == name).Key;
+                    result = call.MethodName == "GetVoucherTypeByVoucherName" ? (object)code
+                        : code == null ? null : new VoucherTypeDTO { Code = code, VoucherName = name, IsNeedWorkFlow = VoucherTypes.Workflow.Contains(code) };
+                }
                 return new ReturnMessage(result, null, 0, call.LogicalCallContext, call);
             }
         }

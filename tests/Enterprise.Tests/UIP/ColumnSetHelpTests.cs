@@ -21,6 +21,8 @@ namespace Enterprise.Tests.UIP
     public class ColumnSetService : IColumnSetService
     {
         public static DataTable Layout;
+        public static DataTable Columns;
+        public static DataTable Solution;
         public static int SavedWidth;
 
         public UFTable GetGridValidFieldsInfor(string c, string u, string s, string m, string d, string b, bool all) { return new UFTable { DataTable = Layout.Copy() }; }
@@ -49,6 +51,12 @@ namespace Enterprise.Tests.UIP
         public string GetSelectFieldsByColumnSet(string d, string s, string b) { throw new NotImplementedException(); }
         public string GetSelectFieldsByColumnSet(string d, string s, string b, int p) { throw new NotImplementedException(); }
         public bool SetColumnSetFieldPrecisionValue(string s, string f, int p) { throw new NotImplementedException(); }
+        public UFTable GetColumnSetTable(string s, string u, bool d, string a, bool all, string b, bool head, int? p) { return new UFTable { DataTable = Columns.Copy() }; }
+        public UFTable GetColumnSetTable(string s, string u, bool d, string a, bool all, string b, int? p) { return new UFTable { DataTable = Columns.Copy() }; }
+        public UFTable GetColumnSetTable(string s, string u, bool d, string a, bool all, string b, string v, int? p) { return new UFTable { DataTable = Columns.Copy() }; }
+        public UFTable GetColumnSetSolutionTable(string s, string u, bool d, string a) { return new UFTable { DataTable = Solution.Copy() }; }
+        public UFTable GetColumnSetSolutionTable(string s, string u, bool d, string a, int p) { return new UFTable { DataTable = Solution.Copy() }; }
+        public bool GetColumnSetIsRearch(string s, string u) { return true; }
     }
 
     public class ColumnSetHelpTests

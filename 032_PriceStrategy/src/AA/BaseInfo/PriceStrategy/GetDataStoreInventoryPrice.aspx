@@ -1,8 +1,8 @@
-<%@ Import Namespace="Ufida.T.CodeBehind._Web" %>
+<%-- <%@ Import Namespace="Ufida.T.CodeBehind._Web" %> nothing here uses it, and no assembly of the site holds that namespace --%>
 <%@ Import Namespace="System.Web.UI" %>
 <%@ Import Namespace="System.Collections.Generic" %>
 <%@ Import Namespace="Ufida.T.EAP.WebControls" %>
-<%@ Page Language="c#" AutoEventWireup="true" EnableEventValidation="false" ValidateRequestMode="Disabled" CodeBehind="GetDataStoreInventoryPrice.aspx.cs" Inherits="AA.BaseInfo.PriceStrategy.BaseInfo_PriceStrategy_GetDataStoreInventoryPrice" %>
+<%@ Page Language="c#" AutoEventWireup="true" EnableEventValidation="false" CodeBehind="GetDataStoreInventoryPrice.aspx.cs" Inherits="AA.BaseInfo.PriceStrategy.BaseInfo_PriceStrategy_GetDataStoreInventoryPrice" %>
 
 <!DOCTYPE html>
 <html>

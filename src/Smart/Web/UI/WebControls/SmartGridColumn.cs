@@ -47,6 +47,15 @@ namespace Smart.Web.UI.WebControls
             set { this.viewState["ColumnName"] = value; }
         }
 
+        /// <summary>
+        /// The data field the column's cells show (its ColumnName names it in the grid's table).
+        /// </summary>
+        public string FieldName
+        {
+            get { return Get("FieldName", (string)string.Empty); }
+            set { this.viewState["FieldName"] = value; }
+        }
+
         public string HeaderText
         {
             get { return Get("HeaderText", (string)string.Empty); }

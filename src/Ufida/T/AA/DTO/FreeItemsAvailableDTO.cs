@@ -8,5 +8,14 @@ namespace Ufida.T.AA.DTO
     [Serializable]
     public class FreeItemsAvailableDTO
     {
+        /// <summary>
+        /// The id of the free item's enum value.
+        /// </summary>
+        public string IdEnumitem { get; set; }
+
+        /// <summary>
+        /// The name of the enum value.
+        /// </summary>
+        public string Name { get; set; }
     }
 }

@@ -21,6 +21,15 @@ namespace Ufida.T.EAP.Domains
         public string Name { get; set; }
 
         /// <summary>
+        /// The full name of the DTO's class (not part of the DTO's data).
+        /// </summary>
+        [Newtonsoft.Json.JsonIgnore]
+        public string DtoClassName
+        {
+            get { return GetType().FullName; }
+        }
+
+        /// <summary>
         /// The value of the named property as text, or null.
         /// </summary>
         public string GetString(string name)

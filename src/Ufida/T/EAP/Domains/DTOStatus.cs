@@ -17,6 +17,7 @@ namespace Ufida.T.EAP.Domains
         New = 1,
         Added = New,
         AddNew = New,
+        Created = New,
         /// <summary>
         /// Changed: saving updates it.
         /// </summary>

@@ -69,5 +69,31 @@ namespace Ufida.T.EAP.Interface
         /// The fields of the solution that have a precision: field name, number of decimals.
         /// </summary>
         NameValueCollection GetColumnSetPrecisionFields(string strColumnSetSolutionName);
+
+        /// <summary>
+        /// The user's saved columns of the solution, one row each (Field, Caption, Width, Align,
+        /// OrderMode, IsMergeColumn, ColPos, Key, IsTotal, Display, Fixed, idParent, ...); only the
+        /// table-head columns when blnOnlyTableHead; idSearchPlan null: the layout of no search plan.
+        /// </summary>
+        UFTable GetColumnSetTable(string strColumnSetSolutionName, string strUserId, bool blnDefault, string strDBAccount, bool blnAll, string strBussCode, bool blnOnlyTableHead, int? idSearchPlan);
+
+        UFTable GetColumnSetTable(string strColumnSetSolutionName, string strUserId, bool blnDefault, string strDBAccount, bool blnAll, string strBussCode, int? idSearchPlan);
+
+        /// <summary>
+        /// The columns saved for a source voucher type (the layout of a voucher generated from it).
+        /// </summary>
+        UFTable GetColumnSetTable(string strColumnSetSolutionName, string strUserId, bool blnDefault, string strDBAccount, bool blnAll, string strBussCode, string sourceVoucherTypeCode, int? idSearchPlan = null);
+
+        /// <summary>
+        /// The solution's own settings, one row (IsShowDetail, IsFirstShowDetail, IsTotal).
+        /// </summary>
+        UFTable GetColumnSetSolutionTable(string strColumnSetSolutionName, string strUserId, bool blnDefault, string strDBAccount);
+
+        UFTable GetColumnSetSolutionTable(string strColumnSetSolutionName, string strUserId, bool blnDefault, string strDBAccount, int idSearchPlan);
+
+        /// <summary>
+        /// Whether the drop-down grid's columns can be marked for fuzzy search (模糊查找).
+        /// </summary>
+        bool GetColumnSetIsRearch(string strColumnSetSolutionName, string strUserId);
     }
 }

@@ -42,5 +42,11 @@ namespace Ufida.T.EAP.Interface
         /// The items of the named enumeration (e.g. "DeliveryStyle"), in their order.
         /// </summary>
         EnumItem[] getEnumValuesByName(string enumName);
+
+        /// <summary>
+        /// The items of the named enumeration; with useCache false they are read afresh, so items
+        /// just edited are among them.
+        /// </summary>
+        EnumItem[] getEnumValuesByName(string enumName, bool useCache);
     }
 }

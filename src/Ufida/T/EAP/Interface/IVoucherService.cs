@@ -21,5 +21,10 @@ namespace Ufida.T.EAP.Interface
         /// Shows or hides the system field of the voucher's template.
         /// </summary>
         void SetShowSysField(string voucherName, string fieldName, bool show);
+
+        /// <summary>
+        /// Whether the business (bussCode) keeps a column layout for each of its search plans.
+        /// </summary>
+        bool IsSupportMultiSearchPlan(string bussCode);
     }
 }

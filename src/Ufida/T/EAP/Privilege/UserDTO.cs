@@ -19,5 +19,53 @@ namespace Ufida.T.EAP.Privilege
         /// 是否总部（角色）
         /// </summary>
         public bool IsHeadQuarters { get; set; }
+
+        /// <summary>
+        /// 备注
+        /// </summary>
+        public string Memo { get; set; }
+
+        /// <summary>
+        /// 是否零售（报销、配送）用户组
+        /// </summary>
+        public bool IsRetail { get; set; }
+
+        /// <summary>
+        /// 是否 web 用户、移动用户、督导（公有云）
+        /// </summary>
+        public bool IsWeb { get; set; }
+
+        public bool IsMobile { get; set; }
+
+        public bool IsDst { get; set; }
+
+        /// <summary>
+        /// 是否系统预置
+        /// </summary>
+        public bool IsSystem { get; set; }
+
+        /// <summary>
+        /// 名称是否不可修改
+        /// </summary>
+        public bool IsModify { get; set; }
+
+        /// <summary>
+        /// 0 用户，1 角色（用户组）
+        /// </summary>
+        public int ActorType { get; set; }
+
+        /// <summary>
+        /// 排序号
+        /// </summary>
+        public int OrderNum { get; set; }
+
+        public string Mobile { get; set; }
+
+        public string Email { get; set; }
+
+        /// <summary>
+        /// The name of the person (employee) the user is.
+        /// </summary>
+        public string PersonName { get; set; }
     }
 }

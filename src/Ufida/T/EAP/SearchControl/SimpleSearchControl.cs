@@ -29,7 +29,14 @@ namespace Ufida.T.EAP.SearchControl
         /// </summary>
         public short LayoutColumns { get; set; }
 
-        public int LayoutStyle { get; set; }
+        public ItemLayoutStyle LayoutStyle { get; set; }
+
+        public HorizontalAlign Align { get; set; }
+
+        /// <summary>
+        /// Whether the filter settings are opened with a GET of their page.
+        /// </summary>
+        public bool IsFilterSetByGET { get; set; }
 
         /// <summary>
         /// The width of each filter item's input.

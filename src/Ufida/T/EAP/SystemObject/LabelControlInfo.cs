@@ -13,9 +13,25 @@ namespace Ufida.T.EAP.SystemObject
         {
             Visible = true;
             AllowNone = true;
+            Enable = true;
         }
 
         public string ControlID { get; set; }
+
+        /// <summary>
+        /// The kind of the control (e.g. "TextBox").
+        /// </summary>
+        public string ControlType { get; set; }
+
+        /// <summary>
+        /// The ID of the control's label.
+        /// </summary>
+        public string LabelID { get; set; }
+
+        /// <summary>
+        /// The tab of the template the control is on.
+        /// </summary>
+        public string TabPageName { get; set; }
 
         /// <summary>
         /// The DTO field the control shows.
@@ -59,6 +75,18 @@ namespace Ufida.T.EAP.SystemObject
         public bool AllowNone { get; set; }
 
         public int MaxLength { get; set; }
+
+        /// <summary>
+        /// Whether the control can be used; a disabled one is greyed.
+        /// </summary>
+        public bool Enable { get; set; }
+
+        /// <summary>
+        /// Whether the control is read-only on a new record, and on a stored one.
+        /// </summary>
+        public bool AddReadOnly { get; set; }
+
+        public bool EditReadOnly { get; set; }
 
         /// <summary>
         /// The enumeration an enumeration control offers.

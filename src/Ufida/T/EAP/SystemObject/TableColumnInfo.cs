@@ -20,6 +20,11 @@ namespace Ufida.T.EAP.SystemObject
         public string FieldType { get; set; }
 
         /// <summary>
+        /// The type the column is printed and shown as (e.g. "string").
+        /// </summary>
+        public string ColumnType { get; set; }
+
+        /// <summary>
         /// Whether the field is a user-defined item.
         /// </summary>
         public bool AllowUserDef { get; set; }

@@ -12,5 +12,14 @@ namespace Ufida.T.EAP.WebControls
         public DropDownComboList() : base(HtmlTextWriterTag.Div)
         {
         }
+
+        /// <summary>
+        /// Whether the panel offers its add button; the client script reads the attribute.
+        /// </summary>
+        public bool ShowAddButton
+        {
+            get { return Attributes["ShowAddButton"] != "false"; }
+            set { Attributes["ShowAddButton"] = value ? "true" : "false"; }
+        }
     }
 }

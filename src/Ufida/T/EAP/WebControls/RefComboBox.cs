@@ -22,6 +22,16 @@ namespace Ufida.T.EAP.WebControls
         public string Value { get; set; }
 
         /// <summary>
+        /// The field of the entries the box's value is (e.g. "StoreDTO.PK").
+        /// </summary>
+        public string DbField { get; set; }
+
+        /// <summary>
+        /// How the box's drop-down behaves.
+        /// </summary>
+        public EnumDropDownStyle DropDownStyle { get; set; }
+
+        /// <summary>
         /// The condition of the entries the reference dialog lists.
         /// </summary>
         public string RefWhere { get; set; }
@@ -47,6 +57,12 @@ namespace Ufida.T.EAP.WebControls
         public string RefBussCode { get; set; }
 
         /// <summary>
+        /// Whether the reference dialog shows the category tree beside the entries (shown unless
+        /// turned off).
+        /// </summary>
+        public bool RefCategoryTreeVisible { get; set; } = true;
+
+        /// <summary>
         /// The name of the enum whose items the box offers.
         /// </summary>
         public string EnumName { get; set; }
@@ -67,6 +83,11 @@ namespace Ufida.T.EAP.WebControls
         public string OnRefClicked { get; set; }
 
         /// <summary>
+        /// The enum items the box offers (their names, by id), after the entries added.
+        /// </summary>
+        public IList<Ufida.T.EAP.Domains.EnumItem> EnumItems { get; set; }
+
+        /// <summary>
         /// Adds an entry to the box's list.
         /// </summary>
         public void AddItem(string name, string id)
@@ -74,20 +95,32 @@ namespace Ufida.T.EAP.WebControls
             items.Add(new KeyValuePair<string, string>(name, id));
         }
 
+        private List<KeyValuePair<string, string>> Entries()
+        {
+            List<KeyValuePair<string, string>> entries = new List<KeyValuePair<string, string>>(items);
+            foreach (Ufida.T.EAP.Domains.EnumItem item in EnumItems ?? new List<Ufida.T.EAP.Domains.EnumItem>())
+            {
+                entries.Add(new KeyValuePair<string, string>(item.Name, item.Id));
+            }
+            return entries;
+        }
+
         protected override void AddAttributesToRender(HtmlTextWriter writer)
         {
             base.AddAttributesToRender(writer);
             AddSetting(writer, "refvalue", Value);
+            AddSetting(writer, "dropdownstyle", DropDownStyle.ToString());
             AddSetting(writer, "refwhere", RefWhere);
             AddSetting(writer, "dropdownwhere", DropDownWhere);
             AddSetting(writer, "refdatasource", RefDataSource);
             AddSetting(writer, "refobject", RefObject);
             AddSetting(writer, "refbusscode", RefBussCode);
+            AddSetting(writer, "refcategorytreevisible", RefCategoryTreeVisible ? null : "false");
             AddSetting(writer, "enumname", EnumName);
             AddSetting(writer, "dropdownpanelid", DropDownPanelID);
             AddSetting(writer, "onrefchanged", OnRefChanged);
             AddSetting(writer, "onrefclicked", OnRefClicked);
-            if (items.Count > 0)
+            if (Entries().Count > 0)
             {
                 writer.AddAttribute("list", ClientID + "_items");
             }
@@ -104,10 +137,11 @@ namespace Ufida.T.EAP.WebControls
         protected override void Render(HtmlTextWriter writer)
         {
             base.Render(writer);
-            if (items.Count > 0)
+            List<KeyValuePair<string, string>> entries = Entries();
+            if (entries.Count > 0)
             {
                 writer.Write("<datalist id=\"" + ClientID + "_items\">");
-                foreach (KeyValuePair<string, string> item in items)
+                foreach (KeyValuePair<string, string> item in entries)
                 {
                     writer.Write("<option value=\"" + HttpUtility.HtmlAttributeEncode(item.Value) + "\" label=\"" + HttpUtility.HtmlAttributeEncode(item.Key) + "\"></option>");
                 }

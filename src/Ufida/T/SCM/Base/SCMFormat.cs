@@ -14,6 +14,7 @@ namespace Ufida.T.SCM.Base
         private const int QuantityPrecision = 2;
         private const int AmountPrecision = 2;
         private const int PricePrecision = 2;
+        private const int InvoicePricePrecision = 2;
         private const int TaxRatePrecision = 2;
         private const int ExchangeRatePrecision = 2;
 
@@ -50,6 +51,14 @@ namespace Ufida.T.SCM.Base
         public static decimal FormatPrice(decimal? price)
         {
             return FormatDecimal(price.GetValueOrDefault(), PricePrecision);
+        }
+
+        /// <summary>
+        /// 发票单价按发票单价精度取舍
+        /// </summary>
+        public static decimal FormatInvoicePrice(decimal? price)
+        {
+            return FormatDecimal(price.GetValueOrDefault(), InvoicePricePrecision);
         }
 
         /// <summary>

@@ -21,7 +21,8 @@ using Ufida.T.EAP.PubServices;
 using Ufida.T.EAP.Utils;
 using Ufida.T.EAP.Utils.Data;
 using Ufida.T.EAP.Utils.Security;
-using Ufida.T.EAP.ValueType;
+// Would hide System.ValueType for the code under Ufida.T.EAP, and nothing of it is used here:
+// using Ufida.T.EAP.ValueType;
 using Ufida.T.EAP.WebControls.Grid;
 using Ufida.T.SM.AccountInfo.DTO;
 using Ufida.T.SM.AccountOption.Interface;
@@ -29,6 +30,7 @@ using Ufida.T.SM.Interface;
 using Ufida.T.SM.Login.UIP;
 using Ufida.T.UIP.Base;
 using Ufida.T.UIP.Base.ExceptionHandler;
+using UserDTO = Ufida.T.EAP.Privilege.UserDTO;
 
 namespace Ufida.T.Privilege.UI
 {

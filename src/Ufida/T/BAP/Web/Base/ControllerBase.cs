@@ -21,7 +21,7 @@ namespace Ufida.T.BAP.Web.Base
     {
         private readonly List<string> jsFiles = new List<string>();
         private readonly List<string> jsRender = new List<string>();
-        private readonly FunctionStates uiFunction = new FunctionStates();
+        private FunctionStates uiFunction = new FunctionStates();
 
         protected ControllerContext Context { get; private set; }
 
@@ -47,6 +47,7 @@ namespace Ufida.T.BAP.Web.Base
         protected FunctionStates UiFunction
         {
             get { return uiFunction; }
+            set { uiFunction = value; }
         }
 
         /// <summary>
@@ -249,8 +250,27 @@ namespace Ufida.T.BAP.Web.Base
         {
         }
 
+        /// <summary>
+        /// Runs the controller's [AjaxAction] method of the action's name (with or without the
+        /// "Action" ending); an action without one does nothing.
+        /// </summary>
         protected virtual void ExecuteAjaxAction(AjaxActionContext ctx)
         {
+            foreach (System.Reflection.MethodInfo method in GetType().GetMethods())
+            {
+                if ((method.Name == Action || method.Name == Action + "Action") && method.IsDefined(typeof(AjaxActionAttribute), true))
+                {
+                    try
+                    {
+                        method.Invoke(this, new object[] { ctx });
+                    }
+                    catch (System.Reflection.TargetInvocationException e)
+                    {
+                        System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+                    }
+                    return;
+                }
+            }
         }
     }
 }

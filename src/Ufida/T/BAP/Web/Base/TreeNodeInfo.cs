@@ -14,5 +14,10 @@ namespace Ufida.T.BAP.Web.Base
         public string Value { get; set; }
 
         public bool IsLeaf { get; set; }
+
+        /// <summary>
+        /// The node's level in the tree.
+        /// </summary>
+        public string Level { get; set; }
     }
 }

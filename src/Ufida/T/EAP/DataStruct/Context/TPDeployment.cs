@@ -14,6 +14,7 @@ namespace Ufida.T.EAP.DataStruct.Context
             Cloud,
             LANMERIACLOUD,
             SaaS,
+            PublicCloud,
             TEAP_SAAS,
         }
     }

@@ -18,6 +18,7 @@ namespace Ufida.T.EAP.DataStruct.Context
         /// <summary>
         /// The edition the module diagram page knows by its name in lower case, "tpluspop".
         /// </summary>
-        TPlusPOP
+        TPlusPOP,
+        MBVersion
     }
 }

@@ -42,9 +42,19 @@ namespace Ufida.T.EAP.Privilege.Interface
         bool IsHasHoldFunctionAuth(string userId, string menuCode, string functionName);
 
         /// <summary>
+        /// 用户（或角色）是否有任何功能授权
+        /// </summary>
+        bool IsHasAnyFunctionAuth(string actorId);
+
+        /// <summary>
         /// 用户（或角色）在菜单下各功能点的授权（menuCode、privilegeName、AuthState、Tag 等列）
         /// </summary>
         UFTable GetFunctionAuthInfo(string userId, IList<string> menuCodes);
+
+        /// <summary>
+        /// 同上，限于菜单树 treeId 下
+        /// </summary>
+        UFTable GetFunctionAuthInfo(string userId, string treeId, IList<string> menuCodes);
 
         /// <summary>
         /// 保存授权表（OperationID、ActorID、Code、IsUserGroup、AuthState、Type、FieldType、Tag 列）；

@@ -29,5 +29,25 @@ namespace Ufida.T.EAP.Privilege.Interface
         /// 菜单的菜单树关系
         /// </summary>
         List<MenuTreeRelationDTO> GetMenuTreeRelationByMenuCode(IList<string> menuCodes);
+
+        /// <summary>
+        /// 同上，只取非总部用户（或角色）actorId 可授权的菜单的关系
+        /// </summary>
+        List<MenuTreeRelationDTO> GetMenuTreeRelationByMenuCode(IList<string> menuCodes, string actorId);
+
+        /// <summary>
+        /// 菜单树 treeId 下的菜单编码
+        /// </summary>
+        IList<string> GetMenuCodeList(string treeId);
+
+        /// <summary>
+        /// 只有总部能授权的菜单编码
+        /// </summary>
+        List<string> GetALLHeadOfficeMenuCode();
+
+        /// <summary>
+        /// 菜单的受控字段（privilegeName、title、isHasRead、isHasUpdate 等列）
+        /// </summary>
+        UFTable FindFieldList(IList<string> menuCodes);
     }
 }

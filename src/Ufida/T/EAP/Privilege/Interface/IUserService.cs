@@ -33,5 +33,10 @@ namespace Ufida.T.EAP.Privilege.Interface
         /// 用户（或角色）是否属于总部营销机构
         /// </summary>
         bool IsHeadMarketingOrgan(string id);
+
+        /// <summary>
+        /// 符合条件（whereSql）的用户
+        /// </summary>
+        IList<Ufida.T.EAP.Privilege.DTO.UserDTO> FindList(string whereSql);
     }
 }

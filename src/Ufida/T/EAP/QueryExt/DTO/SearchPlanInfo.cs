@@ -11,6 +11,16 @@ namespace Ufida.T.EAP.QueryExt.DTO
         private SearchPlanItemCollection searchPlanItems = new SearchPlanItemCollection();
 
         /// <summary>
+        /// The plan's id.
+        /// </summary>
+        public int ID { get; set; }
+
+        /// <summary>
+        /// The user who saved the plan.
+        /// </summary>
+        public string UserID { get; set; }
+
+        /// <summary>
         /// The plan's conditions, one a field.
         /// </summary>
         public SearchPlanItemCollection SearchPlanItems

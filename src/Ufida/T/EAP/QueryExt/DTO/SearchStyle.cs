@@ -9,6 +9,7 @@ namespace Ufida.T.EAP.QueryExt.DTO
         Condition,
         AdvanceSearch,
         SimpleSearch,
-        Advanced
+        Advanced,
+        PlanAndCommonConditionBar
     }
 }

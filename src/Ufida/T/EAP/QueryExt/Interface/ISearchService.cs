@@ -17,5 +17,11 @@ namespace Ufida.T.EAP.QueryExt.Interface
         /// The search plan now in use on the search page (searchName), with its items.
         /// </summary>
         SearchPlanInfo GetCurrentSearchPlan(string searchName, SearchStyle searchStyle);
+
+        /// <summary>
+        /// The user's default search plan of the search page; its UserID is empty when the user
+        /// saved none.
+        /// </summary>
+        SearchPlanInfo GetDefaultSearchPlan(string searchName, SearchStyle searchStyle);
     }
 }

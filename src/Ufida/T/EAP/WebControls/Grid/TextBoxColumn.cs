@@ -7,5 +7,13 @@ namespace Ufida.T.EAP.WebControls.Grid
     /// </summary>
     public class TextBoxColumn : SmartGridColumn
     {
+        public TextBoxColumn()
+        {
+        }
+
+        public TextBoxColumn(string columnName, string headerText)
+            : base(columnName, headerText)
+        {
+        }
     }
 }

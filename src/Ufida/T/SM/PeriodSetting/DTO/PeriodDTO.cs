@@ -12,5 +12,15 @@ namespace Ufida.T.SM.PeriodSetting.DTO
         /// The first day of the period.
         /// </summary>
         public DateTime BeginDate { get; set; }
+
+        /// <summary>
+        /// 会计年度
+        /// </summary>
+        public int CurrentYear { get; set; }
+
+        /// <summary>
+        /// 期间号 (1-12 in a year of twelve periods)
+        /// </summary>
+        public int CurrentPeriod { get; set; }
     }
 }

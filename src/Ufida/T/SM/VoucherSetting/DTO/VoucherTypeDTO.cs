@@ -17,5 +17,10 @@ namespace Ufida.T.SM.VoucherSetting.DTO
         /// Whether the type is a user-designed (custom) voucher.
         /// </summary>
         public bool IsDevVch { get; set; }
+
+        /// <summary>
+        /// Whether vouchers of the type go through a workflow (审批流).
+        /// </summary>
+        public bool IsNeedWorkFlow { get; set; }
     }
 }

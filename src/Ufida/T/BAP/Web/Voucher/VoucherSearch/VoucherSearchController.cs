@@ -6,7 +6,7 @@ namespace Ufida.T.BAP.Web.Voucher.VoucherSearch
     /// The controller of a voucher's or archive's search dialog; a subclass adds the scripts of its
     /// search.
     /// </summary>
-    public abstract class VoucherSearchController : ControllerBase
+    public class VoucherSearchController : ControllerBase
     {
         private readonly Base.Query.SearchManager searchManager = new Base.Query.SearchManager();
 

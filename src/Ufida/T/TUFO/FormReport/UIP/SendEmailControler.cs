@@ -1,0 +1,62 @@
+using System;
+using System.IO;
+using System.Net.Mail;
+using Ufida.T.EAP.Aop;
+using Ufida.T.EAP.ZalleLix.UI;
+using Ufida.T.TUFO.FormReport.DTO;
+using Ufida.T.TUFO.FormReport.Interface;
+
+namespace Ufida.T.TUFO.FormReport.UIP
+{
+    /// <summary>
+    /// 发送邮件: the page that sends a report (ReportId of the address) by e-mail, its file
+    /// attached, through the SMTP server of the site's mail settings (system.net/mailSettings).
+    /// </summary>
+    public class SendEmailControler : FormReportControlerBase
+    {
+        /// <summary>
+        /// 报表ID
+        /// </summary>
+        protected string reportId = string.Empty;
+
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            InitForm();
+        }
+
+        protected override void InitForm()
+        {
+            if (CurrentUser == null)
+            {
+                HandleException();
+            }
+            reportId = HttpGetter.GetString("ReportId");
+            AjaxPro.Utility.RegisterTypeForAjax(GetType());
+        }
+
+        /// <summary>
+        /// 发送报表: false when the report or its file is not found.
+        /// </summary>
+        [AjaxPro.AjaxMethod]
+        public bool SendEmail(string reportId, string mailTo, string subject, string body)
+        {
+            IReportInterface reportService = ServiceFactory.getService() as IReportInterface;
+            ReportBasicDTO report = reportService.GetReportBasicByID(reportId);
+            ReportFormatDTO format = reportService.GetReportFormatByID(reportId);
+            if (report == null || format == null || format.FormatData == null)
+            {
+                return false;
+            }
+            using (MailMessage message = new MailMessage())
+            using (SmtpClient smtp = new SmtpClient())
+            {
+                message.To.Add(mailTo);
+                message.Subject = subject;
+                message.Body = body;
+                message.Attachments.Add(new Attachment(new MemoryStream(format.FormatData), report.ReportName + ".cll"));
+                smtp.Send(message);
+            }
+            return true;
+        }
+    }
+}
