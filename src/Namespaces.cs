@@ -462,3 +462,79 @@ namespace Ufida.T.UIP.Base.Web { }
 namespace Ufida.T.EAP.ZalleLix.Common { }
 namespace Ufida.T.EAP.ZalleLix.Json { }
 namespace Ufida.T.EAP.Print.Utils.Extension { }
+
+// 003_UFIDAU9SMUIPwebshadowadminaccoun
+namespace Ufida.T.EAP.ErrorInfo.ExceptionHandler { }
+
+// 063_part
+namespace Ufida.T.BAP.ExceptionBase { }
+namespace Ufida.T.UIP.ExceptionBase { }
+namespace Ufida.T.EAP.UIP.SingleTree { }
+
+// 042_ASP
+namespace Ufida.T.EAP.VoucherExt.DTO.Query { }
+namespace Ufida.T.EAP.CommonInterface.BCT { }
+
+// 011_part
+namespace Ufida.T.EAP.CommonInterface.Context { }
+
+// 080_part
+namespace Ufida.T.DST.ES { }
+namespace Ufida.T.H.Pay.AppInterface { }
+namespace Ufida.T.WF.TempWork { }
+namespace Ufida.T.AA.DTO.PaymentPlan { }
+
+// 073_ASP
+namespace Ufida.T.EAP.Report.Interface { }
+namespace Ufida.T.BAP.Web.ExceptionHandler { }
+
+// 051_part
+namespace Ufida.T.EAP.VoucherInterface { }
+namespace Ufida.T.SM.Controls { }
+namespace Ufida.T.EAP.WebUtilities { }
+namespace Ufida.T.EAP.Voucher.Permission { }
+namespace Ufida.T.SM.Base.Permission { }
+
+// 050_part, 079_part
+namespace Ufida.T.EAP.SystemObject.Services { }
+namespace Ufida.T.AA.Domain { }
+
+// 055_part
+namespace Ufida.T.EAP.DataBaseAccess { }
+
+// 062_ASP
+namespace Ufida.T.EAP.WebControls.Utility { }
+namespace Ufida.T.EAP.WebControls.UWC { }
+namespace DotNetDataGrid { }
+namespace Ufida.T.Account.Server.DTO { }
+namespace Ufida.T.Account.Server.BSL { }
+namespace Ufida.T.EAP.Utils.Logger { }
+namespace Ufida.T.EAP.DataStruct.UIP { }
+
+// 077_ASP
+namespace Ufida.T.EAP.DataStruct.MetaData { }
+
+// 054_part
+namespace Ufida.T.EAP.Platform.Service { }
+namespace Ufida.T.EAP.RefSet.DTO { }
+
+
+// 038_part, 039_ASP
+namespace Ufida.T.EAP.Utilities { }
+namespace Ufida.T.EAP.DTOAndExcelTransfer { }
+
+// 037_ASP
+namespace Ufida.T.UIP.Base.Service { }
+namespace Ufida.T.TUFO.DataModel.BillOne { }
+
+// 019_part
+namespace DataSetHelper { }
+namespace Ufida.T.EAP.VoucherDesign.Interface.BaseData { }
+namespace Ufida.T.EAP.VoucherDesign.Interface.Element { }
+namespace Ufida.T.EAP.VoucherDesign.Interface.Utils { }
+namespace Ufida.T.EAP.Voucher.Interface.Util { }
+namespace Ufida.T.EAP.Voucher.Interface.BaseData { }
+namespace Ufida.T.EAP.Voucher.Interface.UFCommon { }
+
+// 082_part
+namespace Ufida.T.EAP.CF.DataAccess { }

@@ -1,4 +1,3 @@
-using System.Threading;
 using Lanmeria.EAP.TSystem.Web.UI;
 
 /// <summary>
@@ -7,19 +6,10 @@ using Lanmeria.EAP.TSystem.Web.UI;
 public static class ResourceHelper_DALDAVEL
 {
     /// <summary>
-    /// Adds the resource script of each module (~/js/ResourceJs/module.culture.js, as EapTipHandler
-    /// names it) to the page once.
+    /// Adds the resource script of each module to the page once, as ResourceHelper does.
     /// </summary>
     public static void RegisterJSResource(Page page, string[] modules)
     {
-        string culture = Thread.CurrentThread.CurrentCulture.Name;
-        foreach (string module in modules)
-        {
-            if (page.Items["TjsResource_" + module] == null)
-            {
-                page.ClientScript.RegisterClientScriptInclude(typeof(ResourceHelper_DALDAVEL), "TjsResource_" + module, page.ResolveUrl("~/js/ResourceJs/" + module + "." + culture + ".js"));
-                page.Items["TjsResource_" + module] = "1";
-            }
-        }
+        ResourceHelper.RegisterJSResource(page, modules);
     }
 }

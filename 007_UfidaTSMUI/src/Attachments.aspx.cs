@@ -23,7 +23,7 @@ using Ufida.T.EAP.OSS.DTO;
 
 namespace Ufida.T.SM.UI
 {
-    public class Attachment : Ufida.T.EAP.BasePage, System.Web.SessionState.IRequiresSessionState
+    public partial class Attachment : Ufida.T.EAP.BasePage, System.Web.SessionState.IRequiresSessionState
     {
         protected bool ReadOnly = true;
         #region 上传变量

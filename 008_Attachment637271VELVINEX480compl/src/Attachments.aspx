@@ -1,6 +1,6 @@
-<%@ Page Language="C#" AutoEventWireup="true" Inherits="Ufida.T.SM.UI.Attachment" Codebehind="Attachments.aspx.cs" EnableEventValidation="false" ValidateRequestMode="Disabled" %>
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="Ufida.T.SM.UI.Attachment" Codebehind="Attachments.aspx.cs" EnableEventValidation="false" ValidateRequest="false" %>
 
-<%@ Register TagPrefix="eap" Namespace="Ufida.T.EAP.WebControls" Assembly="Ufida.T.EAP.WebControls.RadControls" %>
+<%@ Register TagPrefix="eap" Namespace="Ufida.T.EAP.WebControls" Assembly="Enterprise" %>
 <%@ Import Namespace="System.Globalization" %>
 <!DOCTYPE html>
 <html>

@@ -1,5 +1,5 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="BusiDiagrame.aspx.cs" Inherits="Portal_Modules_BusiDiagrame" EnableEventValidation="false" ValidateRequestMode="Disabled" %>
-<%@ Register Assembly="SMWebControls" Namespace="Ufida.T.SM.SMWebControls.UFMelverel.BusinessDiagram" TagPrefix="cc1" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="BusiDiagrame.aspx.cs" Inherits="Portal_Modules_BusiDiagrame" EnableEventValidation="false" ValidateRequest="false" %>
+<%@ Register Assembly="Enterprise" Namespace="Ufida.T.SM.SMWebControls.UFMelverel.BusinessDiagram" TagPrefix="cc1" %>
 
 <!DOCTYPE html>
 <html>

@@ -9,6 +9,7 @@ using Ufida.T.SM.AccountInfo.DTO;
 using Ufida.T.EAP.Core;
 using Ufida.T.EAP.Aop;
 using Ufida.T.EAP.DataStruct.Context;
+using AccountInfo = Ufida.T.EAP.CommonInterface.SystemManagement.AccountInfo; // the account-info service, not the class Ufida.T.EAP.DataStruct.Context.AccountInfo
 
 public partial class Portal_Modules_BusiDiagrame : System.Web.UI.Page
 {

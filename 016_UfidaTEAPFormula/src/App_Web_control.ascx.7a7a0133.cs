@@ -840,5 +840,5 @@ namespace Ufida.T.EAP.Formula
     /// renaming a member breaks the callbacks. FuncType starts at 1.
     /// </summary>
     public  enum CallType
-    { FuncType = 1, Search, Verify };
+    { FuncType = 1, Search, Verify, Start };
 }

@@ -28,7 +28,7 @@ using Ufida.T.BAP.Web.Util;
 using Ufida.T.BAP.Web.Manager;
 using Ufida.T.EAP.Privilege.Interface;
 using Ufida.T.BAP.Base;
-using Ufida.T.EAP.DTO.Interface;
+// using Ufida.T.EAP.DTO.Interface; nothing here uses it, and in the one-assembly build that namespace would hide the class Ufida.T.EAP.Domains.DTO
 using Ufida.T.EAP.WebControls;
 using Ufida.T.EAP.WebController;
 using Ufida.T.EAP.Voucher.WebComponent;

@@ -29,6 +29,7 @@ using Ufida.T.BAP.Base;
 using Ufida.T.EAP.MessageCenter.Interface;
 using Ufida.T.EAP.ErrorInfo;
 using Ufida.T.EAP.VCache;
+using CacheInstance = Ufida.T.EAP.VCache.CacheInstance;
 using Ufida.T.EAP.Data;
 
 [AjaxPro.AjaxNamespace("PartnerBatchUpdate")]

@@ -51,6 +51,9 @@ using Ufida.T.SM.AccountOption.Interface;
 
 using System.Runtime.Remoting.Messaging;
 using PeriodDTO = Ufida.T.SM.PeriodSetting.DTO.PeriodDTO;
+using AccountInfo = Ufida.T.EAP.CommonInterface.SystemManagement.AccountInfo;
+using CallContext = System.Runtime.Remoting.Messaging.CallContext;
+using ExceptionHandler = Ufida.T.UIP.Base.ExceptionHandler;
 /// <summary>
 /// 期间结转页面
 /// </summary>

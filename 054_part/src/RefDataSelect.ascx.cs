@@ -18,7 +18,7 @@ using Ufida.T.EAP;
 using Ufida.T.EAP.Platform.Service;
 using Ufida.T.EAP.WebControls;
 using Ufida.T.EAP.WebControls.Grid;
-using Ufida.T.EAP.UIP.Base;
+// using Ufida.T.EAP.UIP.Base; only its BasePage is used here, which in the one-assembly build is ambiguous with Ufida.T.EAP.BasePage (the same page base, from part 001)
 using Ufida.T.EAP.ZalleLix.UI;
 using Ufida.T.EAP.DataStruct.Context;
 using Ufida.T.EAP.ErrorInfo;

@@ -13,6 +13,7 @@ using System.Text;
 using Ufida.T.EAP.ErrorInfo;
 using Ufida.T.EAP.DataBaseAccess;
 using Ufida.T.EAP.VCache;
+using CacheInstance = Ufida.T.EAP.VCache.CacheInstance;
 using Ufida.T.EAP.Logging;
 using Ufida.T.EAP.SystemObject;
 using Ufida.T.EAP.MetaData;

@@ -1,4 +1,4 @@
-<%@ Control Language="C#" AutoEventWireup="true" CodeFile="RefTreeSelect.ascx.cs" Inherits="CommonPage_RefTreeSelect" %>
+<%@ Control Language="C#" AutoEventWireup="true" CodeBehind="App_Web_reftreeselect.ascx.eb7bfc97.cs.dll.C_.cs" Inherits="CommonPage_RefTreeSelect" %>
  
 <style> 
     table[id$=tbTreeSlect] {

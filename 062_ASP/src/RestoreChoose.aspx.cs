@@ -51,6 +51,8 @@ using Ufida.T.EAP.AppStore.Interface;
 using Ufida.T.EAP.GZQ.Interface;
 using Ufida.T.EAP.CommonDTO;
 using Ufida.T.EAP.WebControls.Grid;
+using Aop = Ufida.T.EAP.Aop;
+using EAP = Ufida.T.EAP;
 
 /// <summary>
 /// 主体模块---BackUp_RestoreChoose.aspx的类；

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="SaleOrderTraceTree.aspx.cs" Inherits="SA_Report_SaleOrderTraceTool_SaleOrderTraceTree" EnableEventValidation="false" ValidateRequestMode="Disabled" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="SaleOrderTraceTree.aspx.cs" Inherits="SA_Report_SaleOrderTraceTool_SaleOrderTraceTree" EnableEventValidation="false" ValidateRequest="false" %>
 
 <!DOCTYPE html>
 <html>

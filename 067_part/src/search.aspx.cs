@@ -26,6 +26,7 @@ using Ufida.T.SM.PeriodSetting.Interface;
 using Ufida.T.TUFO.FormReport.DTO;
 using Ufida.T.TUFO.FormReport.Interface;
 using Ufida.T.TUFO.FormReport.UIP;
+using PeriodDTO = Ufida.T.SM.PeriodSetting.DTO.PeriodDTO;
 
 /// <summary>
 ///报表总入口
@@ -747,7 +748,7 @@ public class FormReport_search : FormReportControlerBase
     {
         #region
         SearchPlanInfo searchPlanDTO = new SearchPlanInfo();
-        searchPlanDTO.ID = "1001";
+        searchPlanDTO.ID = 1001;
         searchPlanDTO.PlanName = "FormReportPlan";
 
         SearchInfo searchInfoDTO = new SearchInfo();
@@ -971,7 +972,7 @@ public class FormReport_search : FormReportControlerBase
 
         #region
         SearchPlanInfo searchPlanDTO = new SearchPlanInfo();
-        searchPlanDTO.ID = "1002";
+        searchPlanDTO.ID = 1002;
         searchPlanDTO.PlanName = "FormReportPlan";
 
 

@@ -28,6 +28,7 @@ using Ufida.T.EAP.Mutex.Interface;
 using Ufida.T.EAP.ZalleLix.UI;
 using Ufida.T.EAP.Print.Utils;
 using System.Web.UI.WebControls;
+using PeriodDTO = Ufida.T.SM.PeriodSetting.DTO.PeriodDTO;
 
 [AjaxNamespace("SearchCreateStep2")]
 public class FormReport_SearchCreate_Step2 : FormReportControlerBase, System.Web.SessionState.IRequiresSessionState
@@ -458,7 +459,7 @@ public class FormReport_SearchCreate_Step2 : FormReportControlerBase, System.Web
         /// 定义查询方案
         Random rd = new Random();
         SearchPlanInfo plan = new SearchPlanInfo();
-        plan.ID = rd.Next(1, 100).ToString();
+        plan.ID = rd.Next(1, 100);
         plan.PlanName = "FormReportPlan";
 
         /// 定义查询信息

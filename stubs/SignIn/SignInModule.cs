@@ -42,6 +42,7 @@ namespace SignInStandIn
                 DataSource = ConfigurationManager.AppSettings["SignIn.Account"],
                 SessionID = cuid,
                 LoginDate = DateTime.Today,
+                AccountantYear = DateTime.Today.Year,
                 IsLogin = true
             };
             session.setAttribute(ISessionConsts.SESSION_USER, user);

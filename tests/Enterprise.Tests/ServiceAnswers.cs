@@ -50,8 +50,11 @@ namespace Enterprise.Tests
                     return EnterpriseServicesHelper.CreateConstructionReturnMessage((IConstructionCallMessage)message, (MarshalByRefObject)GetTransparentProxy());
                 }
                 IMethodCallMessage call = (IMethodCallMessage)message;
-                MethodInfo answer = type.GetMethods(BindingFlags.Public | BindingFlags.Static)
-                    .FirstOrDefault(m => m.Name == call.MethodName && m.GetParameters().Length == call.ArgCount);
+                // Of overloads with as many arguments, the one of the call's parameter types.
+                MethodInfo[] named = type.GetMethods(BindingFlags.Public | BindingFlags.Static)
+                    .Where(m => m.Name == call.MethodName && m.GetParameters().Length == call.ArgCount).ToArray();
+                MethodInfo answer = named.FirstOrDefault(m => m.GetParameters().Select(p => p.ParameterType)
+                    .SequenceEqual(call.MethodBase.GetParameters().Select(p => p.ParameterType))) ?? named.FirstOrDefault();
                 object result = answer != null
                     ? answer.Invoke(null, call.Args)
                     : ServiceStandIn.UnimplementedService.Answer((MethodInfo)call.MethodBase, call.Args);

@@ -1,6 +1,6 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="App_Web_d4p5z3le.8.cs" Inherits="QM_QualityInspect_Page_InspectProjectDetail" EnableEventValidation="false" ValidateRequestMode="Disabled" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="../QM_QualityInspect_Page_InspectProjectDetail.cs" Inherits="QM_QualityInspect_Page_InspectProjectDetail" EnableEventValidation="false" ValidateRequest="false" %>
 
-<%@ Register Assembly="Ufida.T.EAP.Voucher.WebComponent" Namespace="Ufida.T.EAP.Voucher.WebComponent" TagPrefix="cc1" %>
+<%@ Register Assembly="Enterprise" Namespace="Ufida.T.EAP.Voucher.WebComponent" TagPrefix="cc1" %>
 
 <!DOCTYPE html>
 

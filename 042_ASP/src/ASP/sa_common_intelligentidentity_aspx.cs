@@ -389,7 +389,7 @@ namespace ASP
             this.AddWrappedFileDependencies(fileDependencies);
             // Request validation is turned off for this page, so posted values reach the code
             // without ASP.NET's built-in markup check.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
+            // this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled; Mono's System.Web has no such member, and web.config's <pages validateRequest="false"> turns request validation off already
         }
 
         public override int GetTypeHashCode()

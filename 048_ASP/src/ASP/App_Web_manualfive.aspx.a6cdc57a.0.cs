@@ -183,7 +183,7 @@ namespace ASP {
             this.AddWrappedFileDependencies(fi_gl_ai_manualfive_manualfive_aspx.@__fileDependencies);
             // Request validation is off for this page, so posted markup-like input reaches the
             // page without being rejected.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
+            // this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled; Mono's System.Web has no such member, and web.config's <pages validateRequest="false"> turns request validation off already
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -338,7 +338,7 @@ $.fn.modal.defaults.maxHeight = function(){
             // Request validation is off for this page, so markup-like characters in query or form
             // values reach Page_Load and GetController unchecked. IsTypeName is the only filter on
             // Action.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
+            // this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled; Mono's System.Web has no such member, and web.config's <pages validateRequest="false"> turns request validation off already
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]

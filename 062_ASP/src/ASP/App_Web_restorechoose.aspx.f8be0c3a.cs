@@ -29,7 +29,7 @@ namespace ASP {
     
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     [System.Runtime.CompilerServices.CompilationLocationAttribute(@"~/SM/BackUpRestore/RestoreChoose.aspx", @"SM/BackUpRestore/RestoreChoose.aspx.cs")]
-    public class sm_backuprestore_restorechoose_aspx : Ufida.T.SM.Login.UIP.RestoreChoose, System.Web.IHttpHandler {
+    public class sm_backuprestore_restorechoose_aspx : global::RestoreChoose, System.Web.IHttpHandler {
         
         private static bool @__initialized;
         
@@ -1217,7 +1217,7 @@ namespace ASP {
             this.SetStringResourcePointer(ASP.sm_backuprestore_restorechoose_aspx.@__stringResource, 0);
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(ASP.sm_backuprestore_restorechoose_aspx.@__fileDependencies);
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
+            // this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled; Mono's System.Web has no such member, and web.config's <pages validateRequest="false"> turns request validation off already
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]

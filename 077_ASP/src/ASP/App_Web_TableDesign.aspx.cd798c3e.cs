@@ -330,7 +330,7 @@ namespace ASP {
             this.AddWrappedFileDependencies(global::ASP.commonpage_carddesigner_tabledesign_aspx.@__fileDependencies);
             // Request validation is disabled for this page, so posted values reach the server
             // handlers unchecked.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
+            // this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled; Mono's System.Web has no such member, and web.config's <pages validateRequest="false"> turns request validation off already
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]

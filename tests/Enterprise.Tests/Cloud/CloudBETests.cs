@@ -26,6 +26,51 @@ namespace Enterprise.Tests.Cloud
         {
             return new EnumItem { Id = Ids[enumName + "." + code] };
         }
+
+        // The enumeration the card designer's enum item page (055) edits, and the items it adds.
+        public static EnumObj Edited;
+        public static readonly List<EnumItem> Added = new List<EnumItem>();
+
+        public static EnumObj getEnumByName(string enumName)
+        {
+            return Edited;
+        }
+
+        public static EnumObj getEnumByEnumName(string enumName)
+        {
+            return Edited;
+        }
+
+        public static EnumObj getEnum(string enumId, bool useCache)
+        {
+            EnumObj copy = new EnumObj { Id = Edited.Id, Name = Edited.Name };
+            foreach (EnumItem item in Edited.Items.Concat(Added))
+            {
+                copy.Items.Add(item);
+            }
+            return copy;
+        }
+
+        public static int GetMaxPosition(string enumId)
+        {
+            return Edited.Items.Max(i => i.Position);
+        }
+
+        public static string GetNewEnumCode(string enumId)
+        {
+            return "0" + (Edited.Items.Count + 1);
+        }
+
+        public static void addEnumValue(string enumId, EnumItem item)
+        {
+            Added.Add(item);
+        }
+
+        public static EnumItem getEnumValue(string enumName, string code, bool useCache)
+        {
+            EnumItem item = Added.Single(i => i.Code == code);
+            return new EnumItem { Id = "new" + code, EnumId = Edited.Id, Code = item.Code, Name = item.Name };
+        }
     }
 
     public class CloudBETests

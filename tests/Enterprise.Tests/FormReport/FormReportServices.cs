@@ -14,7 +14,9 @@ namespace Enterprise.Tests.FormReport
         public static readonly Dictionary<string, List<ReportKeyWordsDataDTO>> KeyWords = new Dictionary<string, List<ReportKeyWordsDataDTO>>();
         public static readonly Dictionary<string, ReportBasicDTO> Reports = new Dictionary<string, ReportBasicDTO>();
         public static readonly Dictionary<string, ReportFormatDTO> ReportFormats = new Dictionary<string, ReportFormatDTO>();
+        public static readonly List<ReportKeyWordsDTO> AllKeyWords = new List<ReportKeyWordsDTO>();
         public static readonly List<object> Saved = new List<object>();
+        public static System.Func<string, List<ReportKeyWordsDataDTO>, bool> SameReport;
 
         public static void Clear()
         {
@@ -24,6 +26,8 @@ namespace Enterprise.Tests.FormReport
             Reports.Clear();
             ReportFormats.Clear();
             Saved.Clear();
+            AllKeyWords.Clear();
+            SameReport = null;
         }
 
         public static ReportTemplateBasicDTO GetTemplateBasicByID(string id)
@@ -48,6 +52,33 @@ namespace Enterprise.Tests.FormReport
         {
             ReportFormatDTO format;
             return ReportFormats.TryGetValue(id, out format) ? format : null;
+        }
+
+        public static List<ReportKeyWordsDTO> GetAllKeyWords()
+        {
+            return new List<ReportKeyWordsDTO>(AllKeyWords);
+        }
+
+        public static List<ReportKeyWordsDTO> GetAllKeyWords(ReportSubSysDTO subSys)
+        {
+            return GetAllKeyWords();
+        }
+
+        public static bool CreateTemplateKeyWords(List<ReportKeyWordsDataDTO> keyWords)
+        {
+            Saved.Add(keyWords);
+            return true;
+        }
+
+        public static bool DelTemplateKeyWords(string templateId)
+        {
+            Saved.Add(templateId);
+            return true;
+        }
+
+        public static bool HasSameReport(string templateId, List<ReportKeyWordsDataDTO> keyWords)
+        {
+            return SameReport != null && SameReport(templateId, keyWords);
         }
 
         public static List<ReportKeyWordsDataDTO> GetTemplateKeyWords(object id)

@@ -48,6 +48,14 @@ namespace Enterprise.Tests.Translate
     /// </summary>
     public class TranslateVouchers : ServiceAnswers
     {
+        // The voucher tree the card designer's voucher list (057) reads.
+        public static IList<VoucherInfo> VoucherTree;
+
+        public static IList<VoucherInfo> getAllFromVoucherTree(string fieldName, int level)
+        {
+            return VoucherTree;
+        }
+
         public static VoucherInfo getVoucherInfo(string voucherName)
         {
             VoucherInfo info = new VoucherInfo { Name = voucherName, Title = voucherName };

@@ -57,6 +57,9 @@ namespace Enterprise.Tests.UIP
         public UFTable GetColumnSetSolutionTable(string s, string u, bool d, string a) { return new UFTable { DataTable = Solution.Copy() }; }
         public UFTable GetColumnSetSolutionTable(string s, string u, bool d, string a, int p) { return new UFTable { DataTable = Solution.Copy() }; }
         public bool GetColumnSetIsRearch(string s, string u) { return true; }
+        public List<Dictionary<string, string>> GetRefInfoByRuleValue(string v) { throw new NotImplementedException(); }
+        public void SetRefInfoByRuleValue(string k, string v) { throw new NotImplementedException(); }
+        public UFTable GetRefCurrentSearchColumnsTable(string c, string s, string u, string d, string b, string f) { throw new NotImplementedException(); }
     }
 
     public class ColumnSetHelpTests

@@ -408,7 +408,7 @@ namespace Enterprise.Tests.WL
                 withFreeItem.SetFieldValue("freeitem0", "red");
                 Assert.Equal("存货i5未启用自由项1，请删除自由项1值后再导入！", Assert.Throws<BusinessException>(() => import.CheckForImport(withFreeItem)).Message);
 
-                Answer("IPartnerService.FindById", args => new PartnerDTO { Code = "P1", PartnerType = new EnumValue { Code = "03" } });
+                Answer("IPartnerService.FindById", args => new PartnerDTO { Code = "P1", PartnerType = new Ufida.T.EAP.Domains.EnumItem { Code = "03" } });
                 Assert.Equal("客户P1不是客户类型！", Assert.Throws<BusinessException>(() => import.CheckForImport(new WarehousingLogisticsPriceSettingDTO { Inventory = inventory, Customer = new PartnerDTO { ID = 1 } })).Message);
             }
         }

@@ -62,6 +62,12 @@ namespace Smart.Web.UI.WebControls
             this.owner.OnColumnsChanged();
         }
 
+        public void RemoveAt(int index)
+        {
+            this.columns.RemoveAt(index);
+            this.owner.OnColumnsChanged();
+        }
+
         public int IndexOf(SmartGridColumn column)
         {
             return this.columns.IndexOf(column);

@@ -36,5 +36,12 @@ namespace Ufida.T.AA.DTO
         /// 主计量单位
         /// </summary>
         public UnitDTO Unit { get; set; }
+
+        /// <summary>
+        /// The inventory class of the item, and its id.
+        /// </summary>
+        public InventoryClassDTO InventoryClass { get; set; }
+
+        public object IdinventoryClass { get; set; }
     }
 }

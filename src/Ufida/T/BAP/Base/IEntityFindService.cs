@@ -26,6 +26,11 @@ namespace Ufida.T.BAP.Base
         System.Collections.IList FindListNoAuth(string selectFields, string condition);
 
         /// <summary>
+        /// Like FindList, for a tree of DTOs: the DTOs down to the level.
+        /// </summary>
+        System.Collections.IList FindListWithLevel(string selectFields, string condition, int level);
+
+        /// <summary>
         /// The listed fields of the DTOs that meet the condition (which may end with an order), as
         /// a table.
         /// </summary>

@@ -9,5 +9,21 @@ namespace Ufida.T.BAP.Base
         /// Saves the number of rows a page of the grid (its table template) shows for the user.
         /// </summary>
         void UpdateGridPageSizeParam(string userId, string tableTemplateName, int pageSize);
+
+        /// <summary>
+        /// The fields of the voucher (or table) the user has no right to see, as the account set
+        /// them up (自定义无权限字段).
+        /// </summary>
+        System.Collections.Generic.List<string> GetDefineNotAuthFieldString(string vchName);
+
+        /// <summary>
+        /// Whether the field is one of the set-up fields without right.
+        /// </summary>
+        bool IsDefineNotAuthField(string parentFieldName, string refLinkName, string fieldName, string fieldType, System.Collections.Generic.List<string> defineNotAuthFieldList);
+
+        /// <summary>
+        /// The fields of the voucher the user has no right to see.
+        /// </summary>
+        System.Collections.Generic.List<string> GetNotAuthFieldString(string vchName);
     }
 }

@@ -7,6 +7,9 @@ namespace Ufida.T.EAP.CommonDTO
     {
         PLATFORM,
         ToOperate,
-        Both
+        Both,
+        CopyBook,
+        Preview,
+        BankType
     }
 }

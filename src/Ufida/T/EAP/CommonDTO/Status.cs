@@ -7,6 +7,10 @@ namespace Ufida.T.EAP.CommonDTO
     {
         SUCCESS,
         AddState,
-        Both
+        Both,
+        success,
+        Success,
+        Failure,
+        UseType
     }
 }

@@ -145,6 +145,32 @@ namespace Ufida.T.EAP.Dal
         private DbTransaction transaction;
 
         /// <summary>
+        /// The ADO.NET provider's invariant name of the session's database.
+        /// </summary>
+        public string Provider
+        {
+            get { return provider; }
+        }
+
+        /// <summary>
+        /// A new connection on the session's database, not yet open: its user opens and closes it.
+        /// </summary>
+        public DbConnection createConnection()
+        {
+            DbConnection created = DbProviderFactories.GetFactory(provider).CreateConnection();
+            created.ConnectionString = connectionString;
+            return created;
+        }
+
+        /// <summary>
+        /// A data adapter of the session's provider, without commands.
+        /// </summary>
+        public DbDataAdapter createDataAdapter()
+        {
+            return DbProviderFactories.GetFactory(provider).CreateDataAdapter();
+        }
+
+        /// <summary>
         /// Opens the session's connection and begins a transaction on it: the statements that
         /// follow run in it until commit or rollback; close releases the connection.
         /// </summary>

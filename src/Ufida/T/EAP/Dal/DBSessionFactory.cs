@@ -61,6 +61,22 @@ namespace Ufida.T.EAP.Dal
             return getDBSession(dataSource);
         }
 
+        /// <summary>
+        /// Whether DataBaseConfig.xml names the data source.
+        /// </summary>
+        public static bool hasDataSource(string dsname)
+        {
+            try
+            {
+                FindDataSource(dsname);
+                return true;
+            }
+            catch (InvalidOperationException)
+            {
+                return false;
+            }
+        }
+
         private static DataRow FindDataSource(string dsname)
         {
             DataSet config = new DataSet();

@@ -22,6 +22,11 @@ namespace Ufida.T.EAP.Data
         }
 
         /// <summary>
+        /// The paging of the rows, for a table that is one page of a list.
+        /// </summary>
+        public PagePara PagePara { get; set; } = new PagePara();
+
+        /// <summary>
         /// Whether the table's constraints are checked as rows change.
         /// </summary>
         public bool EnforceConstraints
@@ -81,6 +86,25 @@ namespace Ufida.T.EAP.Data
         public DataRow this[int index]
         {
             get { return dataTable.Rows[index]; }
+        }
+
+        /// <summary>
+        /// The rows, in their order.
+        /// </summary>
+        public System.Collections.IEnumerator GetEnumerator()
+        {
+            return (dataTable == null ? new DataTable() : dataTable).Rows.GetEnumerator();
+        }
+
+        /// <summary>
+        /// Removes all rows.
+        /// </summary>
+        public void Clear()
+        {
+            if (dataTable != null)
+            {
+                dataTable.Clear();
+            }
         }
     }
 }

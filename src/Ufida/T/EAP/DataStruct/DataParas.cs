@@ -44,5 +44,33 @@ namespace Ufida.T.EAP.DataStruct
         public string Search { get; set; }
 
         public string Mode { get; set; }
+
+        /// <summary>
+        /// The menu the reference is opened from, and its business code.
+        /// </summary>
+        public string menuCode { get; set; }
+
+        public string BussCode { get; set; }
+
+        /// <summary>
+        /// The reference's own SQL (a custom query), and the condition of its extending control.
+        /// </summary>
+        public string CustomDefined { get; set; }
+
+        public string ExtendControlWhere { get; set; }
+
+        /// <summary>
+        /// The codes of the end nodes the tree is limited to.
+        /// </summary>
+        public string EndCodeValues { get; set; }
+
+        /// <summary>
+        /// Whether disabled records are listed, only end nodes are shown, and middle nodes may be chosen.
+        /// </summary>
+        public bool IncludeDisabled { get; set; }
+
+        public bool OnlyDisplayEndNode { get; set; }
+
+        public bool MidNodeAsOpe { get; set; }
     }
 }

@@ -17,7 +17,12 @@ namespace Ufida.T.EAP.DataStruct
             /// <summary>
             /// 年月日, 如 2024-01-31
             /// </summary>
-            StringStyle_1
+            StringStyle_1,
+
+            /// <summary>
+            /// ISO 日期, 如 2024-01-31
+            /// </summary>
+            ISO
         }
 
         public static string ToString(this DateTime dateTime, ToStringStyle style)

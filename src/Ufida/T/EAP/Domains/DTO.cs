@@ -145,6 +145,29 @@ namespace Ufida.T.EAP.Domains
         }
 
         /// <summary>
+        /// As LoadDynPropertyFromField(fieldName); with loadXml, a property whose value is XML
+        /// text (e.g. a voucher's MultiDetailsUDI) is kept as the loaded XmlDocument.
+        /// </summary>
+        public void LoadDynPropertyFromField(string fieldName, bool loadXml)
+        {
+            LoadDynPropertyFromField(fieldName);
+            if (!loadXml)
+            {
+                return;
+            }
+            foreach (object key in new System.Collections.ArrayList(DynamicPropertyKeys))
+            {
+                string text = GetFieldValue((string)key) as string;
+                if (text != null && text.TrimStart().StartsWith("<"))
+                {
+                    System.Xml.XmlDocument document = new System.Xml.XmlDocument();
+                    document.LoadXml(text);
+                    SetDynamicFieldValue((string)key, document);
+                }
+            }
+        }
+
+        /// <summary>
         /// The declared or dynamic property of the name, or null when the DTO has none.
         /// </summary>
         public object GetFieldValue(string name)

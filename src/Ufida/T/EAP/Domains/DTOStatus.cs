@@ -11,6 +11,7 @@ namespace Ufida.T.EAP.Domains
         /// </summary>
         Unchanged = 0,
         Unchaged = Unchanged,
+        UnChanged = Unchanged,
         /// <summary>
         /// New: saving creates it.
         /// </summary>

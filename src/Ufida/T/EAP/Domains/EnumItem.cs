@@ -22,6 +22,11 @@ namespace Ufida.T.EAP.Domains
         /// </summary>
         public string Id { get; set; }
 
+        /// <summary>
+        /// The id of the item within its enumeration's list.
+        /// </summary>
+        public string EnumId { get; set; }
+
         public string Code { get; set; }
 
         public string Name { get; set; }
@@ -35,5 +40,15 @@ namespace Ufida.T.EAP.Domains
         /// Whether the item is for general use (of a user-defined enumeration such as brands).
         /// </summary>
         public bool CustomUse { get; set; }
+
+        /// <summary>
+        /// 1 for an item the account added to the enumeration.
+        /// </summary>
+        public int IsExtend { get; set; }
+
+        /// <summary>
+        /// 1 for an item deleted (注销删除).
+        /// </summary>
+        public int IsDelete { get; set; }
     }
 }

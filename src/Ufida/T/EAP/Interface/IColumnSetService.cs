@@ -95,5 +95,18 @@ namespace Ufida.T.EAP.Interface
         /// Whether the drop-down grid's columns can be marked for fuzzy search (模糊查找).
         /// </summary>
         bool GetColumnSetIsRearch(string strColumnSetSolutionName, string strUserId);
+
+        /// <summary>
+        /// The references a record rule value names (their settings, one dictionary a reference),
+        /// and the setting stored under a key.
+        /// </summary>
+        List<Dictionary<string, string>> GetRefInfoByRuleValue(string strRuleValue);
+
+        void SetRefInfoByRuleValue(string key, string value);
+
+        /// <summary>
+        /// The columns a reference's search box offers (Field, Title, Fieldtype, Precision).
+        /// </summary>
+        UFTable GetRefCurrentSearchColumnsTable(string strCategoryData, string strColumnSetSolutionName, string strUserId, string strDBAccount, string strBussCode, string strSearchFields);
     }
 }

@@ -12,5 +12,12 @@ namespace Ufida.T.EAP.Interface
         /// match its Where, then each sub table's rows for each of them.
         /// </summary>
         string ExportTableDataSQL(TableExportSQLInfo tableExport);
+
+        /// <summary>
+        /// The DTO class of the name, in the account's data source (dbAccount); null when there is none.
+        /// </summary>
+        Ufida.T.EAP.Domains.DTOInfo getDtoByName(string dtoName, string dbAccount);
+
+        Ufida.T.EAP.Domains.DTOInfo getDtoByName(string dtoName);
     }
 }

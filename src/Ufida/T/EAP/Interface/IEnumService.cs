@@ -44,9 +44,51 @@ namespace Ufida.T.EAP.Interface
         EnumItem[] getEnumValuesByName(string enumName);
 
         /// <summary>
+        /// The items of the enum of the id.
+        /// </summary>
+        EnumItem[] GetEnumItems(string enumId, int status);
+
+        /// <summary>
         /// The items of the named enumeration; with useCache false they are read afresh, so items
         /// just edited are among them.
         /// </summary>
         EnumItem[] getEnumValuesByName(string enumName, bool useCache);
+
+        /// <summary>
+        /// The item of the enumeration with this code; with useCache false it is read afresh.
+        /// </summary>
+        EnumItem getEnumValue(string enumName, string code, bool useCache);
+
+        /// <summary>
+        /// The enumeration of the name with its items, read afresh.
+        /// </summary>
+        EnumObj getEnumByEnumName(string enumName);
+
+        /// <summary>
+        /// The enumeration of the id with its items.
+        /// </summary>
+        EnumObj getEnum(string enumId);
+
+        EnumObj getEnum(string enumId, bool useCache);
+
+        /// <summary>
+        /// The greatest Position among the enumeration's items.
+        /// </summary>
+        int GetMaxPosition(string enumId);
+
+        /// <summary>
+        /// A code no item of the enumeration has yet.
+        /// </summary>
+        string GetNewEnumCode(string enumId);
+
+        /// <summary>
+        /// Adds the item to the enumeration.
+        /// </summary>
+        void addEnumValue(string enumId, EnumItem item);
+
+        /// <summary>
+        /// Whether the enumeration holds the values of a free item (业务对象/辅助核算).
+        /// </summary>
+        bool IsFreeValuebyEnumId(string enumId);
     }
 }

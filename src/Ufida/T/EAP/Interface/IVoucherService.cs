@@ -26,5 +26,11 @@ namespace Ufida.T.EAP.Interface
         /// Whether the business (bussCode) keeps a column layout for each of its search plans.
         /// </summary>
         bool IsSupportMultiSearchPlan(string bussCode);
+
+        /// <summary>
+        /// The vouchers of the voucher tree whose header (level 0) or detail (level 1) can refer
+        /// to the field.
+        /// </summary>
+        System.Collections.Generic.IList<VoucherInfo> getAllFromVoucherTree(string fieldName, int level);
     }
 }

@@ -59,6 +59,57 @@ namespace Ufida.T.EAP.Privilege
         /// </summary>
         public int OrderNum { get; set; }
 
+        /// <summary>
+        /// 是否停用
+        /// </summary>
+        public bool IsStoped { get; set; }
+
+        /// <summary>
+        /// 密码（加密后的文本）
+        /// </summary>
+        public string Password { get; set; }
+
+        /// <summary>
+        /// 用户类型（枚举项 UserType 的 id）
+        /// </summary>
+        public int IdUserType { get; set; }
+
+        /// <summary>
+        /// 云用户 id；不是云用户时为空
+        /// </summary>
+        public string CloudUserId { get; set; }
+
+        public string DuduPhone { get; set; }
+
+        /// <summary>
+        /// 对应的员工（人员）id
+        /// </summary>
+        public object IdPerson { get; set; }
+
+        /// <summary>
+        /// 员工 id 与名称，按用户卡片选定的员工
+        /// </summary>
+        public int PersionId { get; set; }
+
+        public string PersionName { get; set; }
+
+        /// <summary>
+        /// 所属用户组（角色）id
+        /// </summary>
+        public object Idgroup { get; set; }
+
+        /// <summary>
+        /// 保存时是否已启用营销机构
+        /// </summary>
+        public bool EnabledMarketingOrganId { get; set; }
+
+        /// <summary>
+        /// 是否控制登录、是否看板用户
+        /// </summary>
+        public bool IsControlLogin { get; set; }
+
+        public bool IsBoard { get; set; }
+
         public string Mobile { get; set; }
 
         public string Email { get; set; }

@@ -11,5 +11,10 @@ namespace Ufida.T.EAP.SystemObject
         public string Name { get; set; }
 
         public bool beUsed { get; set; }
+
+        /// <summary>
+        /// The longest value (name) the free item takes.
+        /// </summary>
+        public int MaxLength { get; set; }
     }
 }

@@ -67,6 +67,11 @@ namespace Ufida.T.EAP.SystemObject
 
         public string Title { get; set; }
 
+        /// <summary>
+        /// The display format of the control's value.
+        /// </summary>
+        public string Format { get; set; }
+
         public bool Visible { get; set; }
 
         /// <summary>

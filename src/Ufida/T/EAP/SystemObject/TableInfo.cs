@@ -17,11 +17,6 @@ namespace Ufida.T.EAP.SystemObject
         public string ParentTable { get; set; }
 
         /// <summary>
-        /// The DTO class of the table's rows.
-        /// </summary>
-        public string DtoName { get; set; }
-
-        /// <summary>
         /// The kind of table; "Table" for a detail grid.
         /// </summary>
         public string TableType { get; set; }

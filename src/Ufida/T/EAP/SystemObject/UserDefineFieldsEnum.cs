@@ -8,6 +8,16 @@ namespace Ufida.T.EAP.SystemObject
         /// <summary>
         /// Those of the voucher's header.
         /// </summary>
-        BHeader
+        BHeader,
+
+        /// <summary>
+        /// Those shown in the query result's table (output mode 1).
+        /// </summary>
+        QueryResultTableOutputMode1,
+
+        /// <summary>
+        /// Those of character type.
+        /// </summary>
+        Char
     }
 }

@@ -46,5 +46,34 @@ namespace Ufida.T.EAP.SystemObject
         /// The default value, or a macro such as "[%SystemDate%]" or "[%LoginDate%]".
         /// </summary>
         public string DefaultValue { get; set; }
+
+        /// <summary>
+        /// The greatest length of the item's value (of a decimal: its integer digits).
+        /// </summary>
+        public int MaxLength { get; set; }
+
+        /// <summary>
+        /// The enumeration an enumeration item offers.
+        /// </summary>
+        public string EnumName { get; set; }
+
+        /// <summary>
+        /// Whether the item may be left empty, and whether it is read-only on a stored record.
+        /// </summary>
+        public bool AllowNone { get; set; }
+
+        public bool EditReadOnly { get; set; }
+
+        /// <summary>
+        /// The DTO class a reference item refers to, and the field of it the item shows.
+        /// </summary>
+        public string RefDTOName { get; set; }
+
+        public string RefShowField { get; set; }
+
+        /// <summary>
+        /// The text that tells which values the item takes.
+        /// </summary>
+        public string ExpressionTips { get; set; }
     }
 }

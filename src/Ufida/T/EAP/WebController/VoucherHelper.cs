@@ -5,6 +5,7 @@ using System.Web.UI;
 using Ufida.T.EAP.Aop;
 using Ufida.T.EAP.Interface;
 using Ufida.T.EAP.SystemObject;
+using Ufida.T.EAP.Voucher.WebComponent;
 
 namespace Ufida.T.EAP.WebController
 {
@@ -30,9 +31,50 @@ namespace Ufida.T.EAP.WebController
         }
 
         /// <summary>
+        /// The voucher of a page's WebVoucher, whose header shows a record of the DTO class; the
+        /// template is read when the page loads it (LoadVoucher(name)).
+        /// </summary>
+        public VoucherHelper(WebVoucher webVoucher, Type dtoType)
+        {
+            container = webVoucher;
+            WebVoucher = webVoucher;
+            this.dtoType = dtoType;
+        }
+
+        private readonly Type dtoType;
+
+        /// <summary>
+        /// The page's voucher control.
+        /// </summary>
+        public WebVoucher WebVoucher { get; private set; }
+
+        /// <summary>
         /// The card's template.
         /// </summary>
         public VoucherInfo Voucher { get; private set; }
+
+        /// <summary>
+        /// The voucher's template, as the template service gives it (the menu the voucher is opened
+        /// from, when given, is the service's business: it keeps one template a voucher).
+        /// </summary>
+        public static VoucherInfo getVoucherInfo(string voucherName, string menuCode)
+        {
+            return ServiceFactory.getService<IVoucherService>().getVoucherInfo(voucherName);
+        }
+
+        /// <summary>
+        /// Reads the voucher's template and makes the WebVoucher's header controls from it. A
+        /// voucher the template service has no template of gives a header without controls.
+        /// </summary>
+        public void LoadVoucher(string voucherName)
+        {
+            Voucher = ServiceFactory.getService<IVoucherService>().getVoucherInfo(voucherName) ?? new VoucherInfo { Name = voucherName };
+            if (string.IsNullOrEmpty(Voucher.DtoName))
+            {
+                Voucher.DtoName = dtoType.Name;
+            }
+            WebVoucher.Voucher = Voucher;
+        }
 
         /// <summary>
         /// The record the card shows.
@@ -40,6 +82,10 @@ namespace Ufida.T.EAP.WebController
         public void SetDTO(Ufida.T.EAP.Domains.DTO dto)
         {
             this.dto = dto;
+            if (WebVoucher != null)
+            {
+                WebVoucher.SetDTO(dto);
+            }
         }
 
         /// <summary>
@@ -88,6 +134,15 @@ namespace Ufida.T.EAP.WebController
                 }
                 writer.Write("</table>");
             }
+        }
+
+        /// <summary>
+        /// Refreshes the page-side copies of the templates before a page imports its voucher. The
+        /// pages read templates from the voucher service each time and keep no copy, so there is
+        /// none to refresh.
+        /// </summary>
+        public static void Refresh()
+        {
         }
 
         /// <summary>

@@ -9,6 +9,7 @@ namespace Ufida.T.EAP.WebControls
     /// The page views that a TabStrip switches between: the selected one is shown (the first
     /// marked Selected, else the one at SelectedIndex), the others are hidden.
     /// </summary>
+    [ParseChildren(false), PersistChildren(true)]
     public class MultiPage : WebControl
     {
         public MultiPage()

@@ -1,3 +1,4 @@
+using System.Collections;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 
@@ -28,6 +29,19 @@ namespace Ufida.T.EAP.WebControls
         /// The client script function called when an entry is clicked in the reference.
         /// </summary>
         public string OnRefClicked { get; set; }
+
+        /// <summary>
+        /// The chosen entries (their DTOs); the box's text shows their names.
+        /// </summary>
+        public IList Value { get; set; }
+
+        /// <summary>
+        /// The text box the names of the chosen entries are shown in.
+        /// </summary>
+        public TextBox TextBox
+        {
+            get { return this; }
+        }
 
         /// <summary>
         /// The settings go to the page as attributes of the box, where the client script reads them.

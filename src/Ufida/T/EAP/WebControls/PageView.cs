@@ -6,6 +6,7 @@ namespace Ufida.T.EAP.WebControls
     /// <summary>
     /// A page of a MultiPage: the controls one tab shows.
     /// </summary>
+    [ParseChildren(false), PersistChildren(true)]
     public class PageView : WebControl
     {
         public PageView()

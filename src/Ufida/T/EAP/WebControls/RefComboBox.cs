@@ -17,9 +17,9 @@ namespace Ufida.T.EAP.WebControls
         private readonly List<KeyValuePair<string, string>> items = new List<KeyValuePair<string, string>>();
 
         /// <summary>
-        /// The id of the chosen entry.
+        /// The id of the chosen entry (empty when none is chosen).
         /// </summary>
-        public string Value { get; set; }
+        public string Value { get; set; } = string.Empty;
 
         /// <summary>
         /// The field of the entries the box's value is (e.g. "StoreDTO.PK").
@@ -83,9 +83,64 @@ namespace Ufida.T.EAP.WebControls
         public string OnRefClicked { get; set; }
 
         /// <summary>
+        /// Whether the list offers an empty entry (to choose no value), whether the reference
+        /// offers adding an entry, setting its columns, setting its filters, and choosing entries
+        /// one after another; the size of the page that adds an entry.
+        /// </summary>
+        public bool ShowEmptyRow { get; set; }
+
+        public bool AllowAdd { get; set; } = true;
+
+        public bool AllowColumnSet { get; set; } = true;
+
+        public bool AllowFilterSet { get; set; } = true;
+
+        public bool RefContinuumSelectButtonVisible { get; set; } = true;
+
+        public string RefAddPageWidth { get; set; }
+
+        public string RefAddPageHeight { get; set; }
+
+        /// <summary>
         /// The enum items the box offers (their names, by id), after the entries added.
         /// </summary>
         public IList<Ufida.T.EAP.Domains.EnumItem> EnumItems { get; set; }
+
+        /// <summary>
+        /// Whether text may be typed in the box (else it is only picked); typed by default.
+        /// </summary>
+        public bool AllowEdit { get; set; } = true;
+
+        private readonly Dictionary<string, string> extendAttributes = new Dictionary<string, string>();
+
+        /// <summary>
+        /// A further value of the entry of the id, which the client script reads with the entry.
+        /// </summary>
+        public void AddExtendAttribute(string id, string value)
+        {
+            extendAttributes[id] = value;
+        }
+
+        /// <summary>
+        /// Whether the box loads its entries itself (from its enum or reference); off when the
+        /// page gives them.
+        /// </summary>
+        public bool AutoLoadData { get; set; } = true;
+
+        /// <summary>
+        /// Whether the box shows the button that opens the reference dialog.
+        /// </summary>
+        public bool ShowRefButton { get; set; } = true;
+
+        /// <summary>
+        /// Whether the box shows the button that opens its drop-down.
+        /// </summary>
+        public bool ShowComboButton { get; set; } = true;
+
+        /// <summary>
+        /// The client script function called when the drop-down button is clicked.
+        /// </summary>
+        public string OnComboClick { get; set; }
 
         /// <summary>
         /// Adds an entry to the box's list.
@@ -98,6 +153,10 @@ namespace Ufida.T.EAP.WebControls
         private List<KeyValuePair<string, string>> Entries()
         {
             List<KeyValuePair<string, string>> entries = new List<KeyValuePair<string, string>>(items);
+            if (ShowEmptyRow)
+            {
+                entries.Insert(0, new KeyValuePair<string, string>(string.Empty, string.Empty));
+            }
             foreach (Ufida.T.EAP.Domains.EnumItem item in EnumItems ?? new List<Ufida.T.EAP.Domains.EnumItem>())
             {
                 entries.Add(new KeyValuePair<string, string>(item.Name, item.Id));
@@ -120,6 +179,18 @@ namespace Ufida.T.EAP.WebControls
             AddSetting(writer, "dropdownpanelid", DropDownPanelID);
             AddSetting(writer, "onrefchanged", OnRefChanged);
             AddSetting(writer, "onrefclicked", OnRefClicked);
+            AddSetting(writer, "allowedit", AllowEdit ? null : "false");
+            AddSetting(writer, "showemptyrow", ShowEmptyRow ? "true" : null);
+            AddSetting(writer, "allowadd", AllowAdd ? null : "false");
+            AddSetting(writer, "allowcolumnset", AllowColumnSet ? null : "false");
+            AddSetting(writer, "allowfilterset", AllowFilterSet ? null : "false");
+            AddSetting(writer, "refcontinuumselect", RefContinuumSelectButtonVisible ? null : "false");
+            AddSetting(writer, "refaddpagewidth", RefAddPageWidth);
+            AddSetting(writer, "refaddpageheight", RefAddPageHeight);
+            AddSetting(writer, "autoloaddata", AutoLoadData ? null : "false");
+            AddSetting(writer, "showrefbutton", ShowRefButton ? null : "false");
+            AddSetting(writer, "showcombobutton", ShowComboButton ? null : "false");
+            AddSetting(writer, "oncomboclick", OnComboClick);
             if (Entries().Count > 0)
             {
                 writer.AddAttribute("list", ClientID + "_items");
@@ -143,7 +214,10 @@ namespace Ufida.T.EAP.WebControls
                 writer.Write("<datalist id=\"" + ClientID + "_items\">");
                 foreach (KeyValuePair<string, string> item in entries)
                 {
-                    writer.Write("<option value=\"" + HttpUtility.HtmlAttributeEncode(item.Value) + "\" label=\"" + HttpUtility.HtmlAttributeEncode(item.Key) + "\"></option>");
+                    string extend;
+                    extendAttributes.TryGetValue(item.Value ?? string.Empty, out extend);
+                    writer.Write("<option value=\"" + HttpUtility.HtmlAttributeEncode(item.Value) + "\" label=\"" + HttpUtility.HtmlAttributeEncode(item.Key) + "\""
+                        + (extend != null ? " extend=\"" + HttpUtility.HtmlAttributeEncode(extend) + "\"" : string.Empty) + "></option>");
                 }
                 writer.Write("</datalist>");
             }

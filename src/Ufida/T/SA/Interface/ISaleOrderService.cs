@@ -1,4 +1,5 @@
 using System.Collections;
+using Ufida.T.EAP.Data;
 using Ufida.T.SA.DTO;
 
 namespace Ufida.T.SA.Interface
@@ -19,5 +20,11 @@ namespace Ufida.T.SA.Interface
         /// Throws when the order may not be changed (audited, executed, closed).
         /// </summary>
         void ValidateUpdate(SaleOrderDTO dto);
+
+        /// <summary>
+        /// The fields selected (e.g. " distinct SaleOrder.ID,SaleOrder.Code") of the orders and
+        /// their lines that meet the condition (which may end with an order by), without adding the ID.
+        /// </summary>
+        UFTable FindDetailTableNoID(string selectedFields, string whereOql);
     }
 }

@@ -8,5 +8,6 @@ namespace Lanmeria.TP.EAP.Cloud.DTO
     [Serializable]
     public class OpenAppUser
     {
+        public string userName { get; set; }
     }
 }

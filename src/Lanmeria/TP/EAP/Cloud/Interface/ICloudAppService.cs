@@ -8,5 +8,15 @@ namespace Lanmeria.TP.EAP.Cloud.Interface
     public interface ICloudAppService
     {
         CloudAppStateEnum GetCloudAppState();
+
+        /// <summary>
+        /// Before an account is restored over the data source.
+        /// </summary>
+        void BeforeRestoreAccount(string dsName);
+
+        /// <summary>
+        /// After an account is restored to the data source.
+        /// </summary>
+        void AfterRestoreAccount(string dsName);
     }
 }

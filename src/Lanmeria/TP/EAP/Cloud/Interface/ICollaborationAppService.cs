@@ -11,5 +11,10 @@ namespace Lanmeria.TP.EAP.Cloud.Interface
         /// The app relation of the current cloud user; null when the user has none.
         /// </summary>
         UserAppRelationDTO GetCurCloudUserAppDTO();
+
+        /// <summary>
+        /// Takes the user (by its id in the account) out of the cloud organisation.
+        /// </summary>
+        void DeleteCloudUserAppDTOByTUserId(string userId);
     }
 }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Web.UI;
+using Ufida.T.BAP.Web.Config;
 
 namespace Ufida.T.BAP.Web.Base
 {
@@ -14,5 +15,14 @@ namespace Ufida.T.BAP.Web.Base
         public string ViewName { get; set; }
 
         public Dictionary<string, Control> Controls { get; set; }
+
+        /// <summary>
+        /// The configuration of the page's module, subsystem and controller.
+        /// </summary>
+        public ModuleElement ConfigModule { get; set; }
+
+        public SubsystemElement ConfigSubsystem { get; set; }
+
+        public ControllerElement ConfigController { get; set; }
     }
 }

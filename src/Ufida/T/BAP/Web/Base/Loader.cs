@@ -25,5 +25,16 @@ namespace Ufida.T.BAP.Web.Base
             }
             return Activator.CreateInstance(type) as T;
         }
+
+        /// <summary>
+        /// Writes a page's toolbar buttons as the script array the client toolbar is created from.
+        /// </summary>
+        public class ToolbarItemConverter
+        {
+            public string Serialize(System.Collections.Generic.IList<ObjectInfo.ToolbarItemInfo> items)
+            {
+                return Newtonsoft.Json.JsonConvert.SerializeObject(items);
+            }
+        }
     }
 }

@@ -17,9 +17,13 @@ namespace Ufida.T.BAP.Web.Base
         protected abstract Dictionary<string, Control> CollectControls();
 
         /// <summary>
-        /// The name of the page's view: the name its script object is created under.
+        /// The name of the page's view: the name its script object is created under ("controller"
+        /// unless the page names another).
         /// </summary>
-        protected abstract string ViewName { get; }
+        protected virtual string ViewName
+        {
+            get { return "controller"; }
+        }
 
         /// <summary>
         /// The context handed to the controller; the view is this page.

@@ -19,5 +19,15 @@ namespace Ufida.T.BAP.Web.Base
         /// The node's level in the tree.
         /// </summary>
         public string Level { get; set; }
+
+        /// <summary>
+        /// The node's icon.
+        /// </summary>
+        public string ImageUrl { get; set; }
+
+        /// <summary>
+        /// Further values of the node the client script reads (e.g. IsEndNode, ValueID).
+        /// </summary>
+        public System.Collections.Generic.Dictionary<string, object> Attributes { get; } = new System.Collections.Generic.Dictionary<string, object>();
     }
 }

@@ -42,5 +42,15 @@ namespace Ufida.T.BAP.Web.Manager
             IHoldRowAuthService service = ServiceFactory.getService() as IHoldRowAuthService;
             return service.GetDataAuthSql(dtoName);
         }
+
+        /// <summary>
+        /// The user's row authorisation on the DTO's archives as a condition; " 1=1 " when the
+        /// user may see all rows.
+        /// </summary>
+        public string GetRowAuthSql(string dtoName)
+        {
+            string sql = GetDataAuthSql(dtoName);
+            return string.IsNullOrWhiteSpace(sql) ? " 1=1 " : sql;
+        }
     }
 }

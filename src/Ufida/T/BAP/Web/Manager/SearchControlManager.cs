@@ -7,7 +7,7 @@ namespace Ufida.T.BAP.Web.Manager
     /// <summary>
     /// The conditions of the search controls of the pages.
     /// </summary>
-    public static class SearchControlManager
+    public class SearchControlManager
     {
         /// <summary>
         /// The condition of the search plan the user has in use on the search; " 1=1 " when the

@@ -11,5 +11,15 @@ namespace Ufida.T.EAP.AppStore.Interface
         /// 客户端云平台登陆参数 (系统管理员)
         /// </summary>
         AppStoreSDKParam GetSDKParamAdmin();
+
+        /// <summary>
+        /// 客户端云平台登陆参数
+        /// </summary>
+        AppStoreSDKParam GetSDKParam();
+
+        /// <summary>
+        /// 恢复账套后的处理（数据源）
+        /// </summary>
+        void AfterRecoveryAccount(string dataSource);
     }
 }

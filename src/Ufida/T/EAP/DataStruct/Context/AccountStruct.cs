@@ -11,6 +11,26 @@ namespace Ufida.T.EAP.DataStruct.Context
         public string AccountID { get; set; }
 
         /// <summary>
+        /// 账套号
+        /// </summary>
+        public int AccountNum { get; set; }
+
+        /// <summary>
+        /// 账套名称
+        /// </summary>
+        public string AccountName { get; set; }
+
+        /// <summary>
+        /// 账套的数据源（数据库）
+        /// </summary>
+        public string DsName { get; set; }
+
+        /// <summary>
+        /// 账套的产品版本号
+        /// </summary>
+        public string VersionNum { get; set; }
+
+        /// <summary>
         /// The account's code.
         /// </summary>
         public string Code { get; set; }

@@ -8,5 +8,9 @@ namespace Ufida.T.EAP.DataStruct.Context
     [Serializable]
     public class PatchBuildInfo
     {
+        /// <summary>
+        /// The patch's product version number.
+        /// </summary>
+        public string PatchVersion { get; set; }
     }
 }

@@ -6,6 +6,8 @@ namespace Ufida.T.EAP.DataStruct.Context
     public enum SpecialEditionType
     {
         TplusCloud,
-        MobileDemo
+        MobileDemo,
+        StandardEdition_SE,
+        ExpSEPubCloudFour
     }
 }

@@ -16,6 +16,17 @@ namespace Ufida.T.EAP.DataStruct.Context
             SaaS,
             PublicCloud,
             TEAP_SAAS,
+            SingleServer,
+            ManyCards,
+        }
+
+        /// <summary>
+        /// The product line the server runs (ServerConstants.GetProductlineType).
+        /// </summary>
+        public enum ProductLine
+        {
+            DedicatedCloud,
+            DedicatedCloudHost,
         }
     }
 }

@@ -23,6 +23,11 @@ namespace Ufida.T.EAP.DataStruct.Context
         public string UserName { get; set; }
 
         /// <summary>
+        /// The name of the person the user is.
+        /// </summary>
+        public string PersonName { get; set; }
+
+        /// <summary>
         /// The user's type, as the pages show it.
         /// </summary>
         public string UserType { get; set; }
@@ -37,6 +42,31 @@ namespace Ufida.T.EAP.DataStruct.Context
         public bool IsLogin { get; set; }
 
         /// <summary>
+        /// Whether the user is an account administrator (may manage the account's users).
+        /// </summary>
+        public bool IsAccountAdmin { get; set; }
+
+        /// <summary>
+        /// Whether the user is the system administrator (admin).
+        /// </summary>
+        public bool IsAdmin { get; set; }
+
+        /// <summary>
+        /// The name of the account (账套名称) the user is signed in to.
+        /// </summary>
+        public string Account { get; set; }
+
+        /// <summary>
+        /// The type of the account the user is signed in to.
+        /// </summary>
+        public string AccountType { get; set; }
+
+        /// <summary>
+        /// Whether the account synchronises with the CIA system (its users may sign in by name).
+        /// </summary>
+        public bool SyncCIA { get; set; }
+
+        /// <summary>
         /// The account (data source) the user works in.
         /// </summary>
         public string DataSource { get; set; }
@@ -45,6 +75,16 @@ namespace Ufida.T.EAP.DataStruct.Context
         /// The account's number (账套号), e.g. "001".
         /// </summary>
         public string AccountNum { get; set; }
+
+        /// <summary>
+        /// The account's id in the system database.
+        /// </summary>
+        public string AccountID { get; set; }
+
+        /// <summary>
+        /// The account's id on the cloud (its tenant), as the licence service names it.
+        /// </summary>
+        public string AccountTrueID { get; set; }
 
         /// <summary>
         /// The cloud organisation of the account.
@@ -87,6 +127,16 @@ namespace Ufida.T.EAP.DataStruct.Context
         /// Whether the period of the login date is closed (结账): its data may then only be read.
         /// </summary>
         public bool IsPeriodOver { get; set; }
+
+        /// <summary>
+        /// 会计年度 of the login date.
+        /// </summary>
+        public int AccountantYear { get; set; }
+
+        /// <summary>
+        /// The multi-company card the account set is on.
+        /// </summary>
+        public string CardNo { get; set; }
 
         /// <summary>
         /// The product version the user's account runs under.

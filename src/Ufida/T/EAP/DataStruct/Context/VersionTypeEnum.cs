@@ -19,6 +19,8 @@ namespace Ufida.T.EAP.DataStruct.Context
         /// The edition the module diagram page knows by its name in lower case, "tpluspop".
         /// </summary>
         TPlusPOP,
-        MBVersion
+        MBVersion,
+        EnterpriseGovVersion,
+        EnterpriseZyxVersion
     }
 }

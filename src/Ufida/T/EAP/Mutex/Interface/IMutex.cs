@@ -21,5 +21,37 @@ namespace Ufida.T.EAP.Mutex.Interface
         void IsMutex(string taskID, string functionCode, out bool isMutex);
 
         void ClearMutex(string taskID, string functionCode);
+
+        /// <summary>
+        /// Registers the function of the page (url) as held by the current user.
+        /// </summary>
+        void RegisterFunction(string url, string functionCode);
+
+        /// <summary>
+        /// Registers the function of the page (url) on the account (accNum) as held by the current
+        /// user; a MutexException tells who holds it already.
+        /// </summary>
+        void RegisterFunction(string url, string accNum, string functionTag);
+
+        /// <summary>
+        /// Releases the function of the page (url) on the account (accNum).
+        /// </summary>
+        void LogoutFunction(string url, string accNum, string functionTag);
+
+        /// <summary>
+        /// Clears the current user's applications to work as another user (主从申请标志).
+        /// </summary>
+        void ClearApplyAsUser();
+
+        /// <summary>
+        /// Checks that the current user may still use the account's functions; a MutexException
+        /// tells why not.
+        /// </summary>
+        void CheckUserFunction(string accNum);
+
+        /// <summary>
+        /// Releases the function of the page (url) the current user holds.
+        /// </summary>
+        void LogoutFunction(string url, string functionCode);
     }
 }

@@ -43,5 +43,17 @@ namespace Ufida.T.EAP.Privilege.Interface
         bool Create(Ufida.T.EAP.Privilege.UserDTO group);
 
         bool Update(Ufida.T.EAP.Privilege.UserDTO group);
+
+        bool Delete(Ufida.T.EAP.Privilege.UserDTO group);
+
+        /// <summary>
+        /// 角色下是否有用户
+        /// </summary>
+        bool CheckUser(string groupId);
+
+        /// <summary>
+        /// 所有角色（id 列）
+        /// </summary>
+        UFTable FindAll();
     }
 }

@@ -61,5 +61,10 @@ namespace Ufida.T.EAP.Privilege.Interface
         /// isControlField 为 true 时为受控字段授权
         /// </summary>
         bool Auth(string actorId, DataTable authTable, bool isControlField);
+
+        /// <summary>
+        /// 清除用户的功能权限缓存
+        /// </summary>
+        void ClearAuthCache(string userId);
     }
 }

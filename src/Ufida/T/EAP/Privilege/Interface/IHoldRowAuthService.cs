@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace Ufida.T.EAP.Privilege.Interface
 {
     /// <summary>
@@ -26,5 +28,13 @@ namespace Ufida.T.EAP.Privilege.Interface
         /// 以源用户的数据授权覆盖目标用户的数据授权
         /// </summary>
         bool CoverDataAuth(string suserId, string tuserId);
+
+        /// <summary>
+        /// Refreshes the row authorisation data after archives of the DTO changed (in the item
+        /// named) or were created; the ids of the archives, none for all.
+        /// </summary>
+        void ArchivesChanged(string dtoName, string itemName, List<int> ids);
+
+        void ArchivesCreated(string dtoName, List<int> ids);
     }
 }

@@ -13,8 +13,18 @@ namespace Ufida.T.EAP.Privilege.Interface
         void SynCache();
 
         /// <summary>
+        /// 清除数据源的权限缓存
+        /// </summary>
+        void ClearPrivilegeCache(string dsName);
+
+        /// <summary>
         /// 同步所列用户的权限缓存
         /// </summary>
         void SynCache(List<string> userIds);
+
+        /// <summary>
+        /// 清除权限缓存
+        /// </summary>
+        void ClearPrivilegeCache();
     }
 }

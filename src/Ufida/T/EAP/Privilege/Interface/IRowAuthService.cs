@@ -5,5 +5,10 @@ namespace Ufida.T.EAP.Privilege.Interface
     /// </summary>
     public interface IRowAuthService
     {
+        /// <summary>
+        /// The IDs (quoted, comma-separated) of the rows of the object type (e.g. "75" customer,
+        /// "240" department) the current user may see; empty when the user is not restricted.
+        /// </summary>
+        string GetRowAuth(string objectTypeId);
     }
 }

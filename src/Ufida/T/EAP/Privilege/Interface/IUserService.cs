@@ -14,9 +14,14 @@ namespace Ufida.T.EAP.Privilege.Interface
         Ufida.T.EAP.Privilege.DTO.UserDTO GetCurrentUser();
 
         /// <summary>
+        /// 用户是否为账套管理员
+        /// </summary>
+        bool IsAccountManager(string userId);
+
+        /// <summary>
         /// 用户（或角色）；没有时为 null
         /// </summary>
-        Ufida.T.EAP.Privilege.DTO.UserDTO FindById(string id);
+        Ufida.T.EAP.Privilege.DTO.UserDTO FindById(object id);
 
         /// <summary>
         /// 用户所属的角色
@@ -38,5 +43,55 @@ namespace Ufida.T.EAP.Privilege.Interface
         /// 符合条件（whereSql）的用户
         /// </summary>
         IList<Ufida.T.EAP.Privilege.DTO.UserDTO> FindList(string whereSql);
+
+        /// <summary>
+        /// 当前帐套的用户数
+        /// </summary>
+        int GetUserNum();
+
+        /// <summary>
+        /// 删除用户；不能删除时抛出 BusinessException（ErrorCode 为 Privilege 资源的键）
+        /// </summary>
+        bool Delete(Ufida.T.EAP.Privilege.UserDTO user);
+
+        /// <summary>
+        /// 用户和角色树（Id、ParentID、Name、RealName、Category、isStop、MarketingName）
+        /// </summary>
+        UFTable ConstructUserMenu();
+
+        /// <summary>
+        /// 用户所属的用户组（GroupId 列）
+        /// </summary>
+        UFTable FindUserGroup(string userId);
+
+        /// <summary>
+        /// 登录名为 name 的用户（id 列）
+        /// </summary>
+        UFTable GetUserByName(string name);
+
+        /// <summary>
+        /// 用户是否被单据或档案引用
+        /// </summary>
+        bool CheckUserRefed(string userId, string[] refs);
+
+        /// <summary>
+        /// 手机号 mobile 的用户所在的其他帐套数
+        /// </summary>
+        int GetAccCountByUserMobile(string mobile);
+
+        /// <summary>
+        /// 新增用户；达到授权的最大用户数时抛出 ExceedMaxUserNumberException
+        /// </summary>
+        bool Create(Ufida.T.EAP.Privilege.UserDTO user);
+
+        /// <summary>
+        /// 修改用户；removeGZQMaster 为是否解除工作圈主管
+        /// </summary>
+        bool Update(Ufida.T.EAP.Privilege.UserDTO user, bool? removeGZQMaster);
+
+        /// <summary>
+        /// 清除用户的会话缓存
+        /// </summary>
+        void ClearUserSessionCache(string userId);
     }
 }

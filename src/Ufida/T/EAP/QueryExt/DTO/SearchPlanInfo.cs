@@ -20,6 +20,13 @@ namespace Ufida.T.EAP.QueryExt.DTO
         /// </summary>
         public string UserID { get; set; }
 
+        public string PlanName { get; set; }
+
+        /// <summary>
+        /// The search the plan belongs to.
+        /// </summary>
+        public SearchInfo SearchInfo { get; set; }
+
         /// <summary>
         /// The plan's conditions, one a field.
         /// </summary>

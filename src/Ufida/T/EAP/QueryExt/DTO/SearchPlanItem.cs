@@ -16,5 +16,17 @@ namespace Ufida.T.EAP.QueryExt.DTO
         public string BeginValue { get; set; }
 
         public string EndValue { get; set; }
+
+        public object ID { get; set; }
+
+        /// <summary>
+        /// The field the condition is on, its title and control.
+        /// </summary>
+        public SearchItem SearchItem { get; set; }
+
+        /// <summary>
+        /// The condition's place in the search form.
+        /// </summary>
+        public int OrderNum { get; set; }
     }
 }

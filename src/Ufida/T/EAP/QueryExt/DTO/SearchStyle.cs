@@ -10,6 +10,11 @@ namespace Ufida.T.EAP.QueryExt.DTO
         AdvanceSearch,
         SimpleSearch,
         Advanced,
-        PlanAndCommonConditionBar
+        PlanAndCommonConditionBar,
+        All,
+        /// <summary>
+        /// 当前查询方案
+        /// </summary>
+        Current
     }
 }

@@ -19,6 +19,11 @@ namespace Ufida.T.EAP.QueryExt.Interface
         SearchPlanInfo GetCurrentSearchPlan(string searchName, SearchStyle searchStyle);
 
         /// <summary>
+        /// The search plan the user (userId) now uses on the search page (searchName).
+        /// </summary>
+        SearchPlanInfo GetCurrentSearchPlan(string searchName, SearchStyle searchStyle, string userId);
+
+        /// <summary>
         /// The user's default search plan of the search page; its UserID is empty when the user
         /// saved none.
         /// </summary>

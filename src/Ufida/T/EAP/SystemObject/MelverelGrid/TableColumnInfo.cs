@@ -45,5 +45,71 @@ namespace Ufida.T.EAP.SystemObject.MelverelGrid
         public bool IsExportTemplate { get; set; }
 
         public string ExportTitle { get; set; }
+
+        /// <summary>
+        /// The DTO field the column shows.
+        /// </summary>
+        public string FieldName { get; set; }
+
+        /// <summary>
+        /// The field's type: Bool, Date, DateTime, Decimal, DTO, Enum, ID, Image, String,
+        /// TimeStamp, Int, Double or Byte.
+        /// </summary>
+        public string FieldType { get; set; }
+
+        /// <summary>
+        /// Whether the user may set the column up (in the table designer).
+        /// </summary>
+        public bool AllowUserDef { get; set; }
+
+        /// <summary>
+        /// The reference field whose DTO this field shows a field of (e.g. Partner for
+        /// Partner.Name); empty for a field of its own.
+        /// </summary>
+        public string RefLinkField { get; set; }
+
+        /// <summary>
+        /// The column's title, and the title it had before the account renamed it.
+        /// </summary>
+        public string Title { get; set; }
+
+        public string OriginalTitle { get; set; }
+
+        public bool ReadOnly { get; set; }
+
+        public string DefaultValue { get; set; }
+
+        /// <summary>
+        /// The longest value (characters) and the decimals of a Decimal field.
+        /// </summary>
+        public int MaxLength { get; set; }
+
+        public int Precision { get; set; }
+
+        /// <summary>
+        /// Whether the user may resize the column, and whether the grid sums it.
+        /// </summary>
+        public bool Sizeable { get; set; }
+
+        public bool AllowTotal { get; set; }
+
+        /// <summary>
+        /// The column's width in pixels.
+        /// </summary>
+        public int Width { get; set; }
+
+        /// <summary>
+        /// 0 ascending, 1 descending, 2 not sorted, 3 not sortable.
+        /// </summary>
+        public int SortDirection { get; set; }
+
+        /// <summary>
+        /// Whether the user may change the column's property of the name (Visible, AllowNull,
+        /// ReadOnly): its setting "AllowDefine" + name; false when it has none.
+        /// </summary>
+        public bool getAllowDefineProp(string propName)
+        {
+            return Convert.ToBoolean(GetFieldValue("AllowDefine" + propName));
+        }
     }
 }

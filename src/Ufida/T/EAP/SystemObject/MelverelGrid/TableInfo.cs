@@ -24,6 +24,11 @@ namespace Ufida.T.EAP.SystemObject.MelverelGrid
             set { columns = value ?? new List<TableColumnInfo>(); }
         }
 
+        /// <summary>
+        /// The column groups under the table's header.
+        /// </summary>
+        public List<TableColumnGroupInfo> ColumnGroups { get; set; } = new List<TableColumnGroupInfo>();
+
         public string Title { get; set; }
 
         public bool Visible { get; set; }
@@ -34,6 +39,11 @@ namespace Ufida.T.EAP.SystemObject.MelverelGrid
         /// The DTO field that holds the table's rows (e.g. an import's "ImportDataDetails").
         /// </summary>
         public string ParentFieldName { get; set; }
+
+        /// <summary>
+        /// The DTO class of the table's rows.
+        /// </summary>
+        public string DtoName { get; set; }
 
         /// <summary>
         /// A copy of the table as grid metadata alone (this base type, whatever the table's own

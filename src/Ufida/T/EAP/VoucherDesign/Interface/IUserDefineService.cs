@@ -15,5 +15,15 @@ namespace Ufida.T.EAP.VoucherDesign.Interface
         IList<UserDefineItemInfo> GetUsedPriUserDefineItems(string voucherName);
 
         IList<UserDefineItemInfo> GetUsedPriUserDefineItems_VoucherDetail(string voucherName, string detailName);
+
+        /// <summary>
+        /// Whether the field of the DTO (its id; "0" for none) is a date-time item.
+        /// </summary>
+        bool IsDateTime(string idDto, string fldName);
+
+        /// <summary>
+        /// The user-defined items of the voucher's DTO.
+        /// </summary>
+        IList<UserDefineItemInfo> GetUserDefineItems(VoucherInfo voucher, string dtoName);
     }
 }

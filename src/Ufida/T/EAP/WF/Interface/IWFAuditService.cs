@@ -27,5 +27,16 @@ namespace Ufida.T.EAP.WF.Interface
         /// The names of the document's auditors, as printed.
         /// </summary>
         string GetAuditerNames(string bizCode, string entityID);
+
+        /// <summary>
+        /// Whether steps wait for the user to do them.
+        /// </summary>
+        bool CheckHasUnHandledWFTasksByUserID(string userId);
+
+        /// <summary>
+        /// Moves the user's steps to the user's new person; returns the documents that would then
+        /// have no auditor (empty when none).
+        /// </summary>
+        string UpdateUser(string userId, object idPerson);
     }
 }

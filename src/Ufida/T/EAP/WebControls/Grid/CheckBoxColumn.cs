@@ -21,6 +21,21 @@ namespace Ufida.T.EAP.WebControls.Grid
 
         public bool HiddenNullValue { get; set; }
 
+        /// <summary>
+        /// The column's header text and its name (ColumnName).
+        /// </summary>
+        public string Title
+        {
+            get { return this.HeaderText; }
+            set { this.HeaderText = value; }
+        }
+
+        public string Name
+        {
+            get { return this.ColumnName; }
+            set { this.ColumnName = value; }
+        }
+
         public override void Render(HtmlTextWriter output)
         {
             if (this.HiddenNullValue && string.IsNullOrEmpty(this.Value))

@@ -10,6 +10,11 @@ namespace Ufida.T.EAP.WebControls.Grid
     /// </summary>
     public class LinkColumn : SmartGridColumn
     {
+        public LinkColumn()
+            : this(null, null)
+        {
+        }
+
         public LinkColumn(string columnName, string headerText)
             : base(columnName, headerText)
         {

@@ -38,6 +38,120 @@ namespace Ufida.T.EAP.WebControls.Grid
         }
 
         /// <summary>
+        /// The client function called when the user moves a column.
+        /// </summary>
+        public string OnColumnMove
+        {
+            get { return this.Attributes["onColumnMove"] ?? string.Empty; }
+            set { this.Attributes["onColumnMove"] = value; }
+        }
+
+        /// <summary>
+        /// The client function called when a combo cell is clicked.
+        /// </summary>
+        public string OnComboClick
+        {
+            get { return this.Attributes["onComboClick"] ?? string.Empty; }
+            set { this.Attributes["onComboClick"] = value; }
+        }
+
+        /// <summary>
+        /// The DTO field (or title) of the rows the grid shows.
+        /// </summary>
+        public string ParentFieldName
+        {
+            get { return this.Attributes["parentFieldName"] ?? string.Empty; }
+            set { this.Attributes["parentFieldName"] = value; }
+        }
+
+        /// <summary>
+        /// Whether each row starts with a check box to select it (sent with the grid's attributes).
+        /// </summary>
+        public bool ShowRowCheckBox
+        {
+            get { return this.Attributes["showRowCheckBox"] == "true"; }
+            set { this.Attributes["showRowCheckBox"] = value ? "true" : "false"; }
+        }
+
+        /// <summary>
+        /// The client function called after the grid's rows are bound on the client.
+        /// </summary>
+        public string AfterClientDTOBind
+        {
+            get { return this.Attributes["afterClientDTOBind"] ?? string.Empty; }
+            set { this.Attributes["afterClientDTOBind"] = value; }
+        }
+
+        /// <summary>
+        /// Whether the row check boxes stay in the frozen part of the grid (sent with the grid's attributes).
+        /// </summary>
+        public bool FrozenMultiSelect
+        {
+            get { return this.Attributes["frozenMultiSelect"] == "true"; }
+            set { this.Attributes["frozenMultiSelect"] = value ? "true" : "false"; }
+        }
+
+        /// <summary>
+        /// Adds the column at the end of the grid's columns.
+        /// </summary>
+        public void AddColumn(SmartGridColumn column)
+        {
+            this.Columns.Add(column);
+        }
+
+        /// <summary>
+        /// The column (frozen or not) of the name; null when the grid has none.
+        /// </summary>
+        public SmartGridColumn ColumnFromName(string columnName)
+        {
+            foreach (SmartGridColumnCollection columns in new[] { this.FrozenColumns, this.Columns })
+            {
+                foreach (SmartGridColumn column in columns)
+                {
+                    if (column.ColumnName == columnName)
+                    {
+                        return column;
+                    }
+                }
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// The table whose columns the grid shows (LoadTableInfo).
+        /// </summary>
+        public Ufida.T.EAP.SystemObject.MelverelGrid.TableInfo TableInfo { get; private set; }
+
+        /// <summary>
+        /// Lays the grid's columns out from the table: one column a visible column of the table (a
+        /// check box for a Bool field, else a text box) with its field, title and settings.
+        /// </summary>
+        public void LoadTableInfo(Ufida.T.EAP.SystemObject.MelverelGrid.TableInfo table)
+        {
+            TableInfo = table;
+            this.Columns.Clear();
+            foreach (Ufida.T.EAP.SystemObject.MelverelGrid.TableColumnInfo info in table.Columns)
+            {
+                if (!info.Visible)
+                {
+                    continue;
+                }
+                SmartGridColumn column = info.FieldType == "Bool" ? (SmartGridColumn)new CheckBoxColumn() : new TextBoxColumn();
+                column.ColumnName = info.Name;
+                column.FieldName = info.FieldName;
+                column.HeaderText = info.Title;
+                column.ReadOnly = info.ReadOnly;
+                column.AllowNull = info.AllowNull;
+                column.MaxLength = info.MaxLength;
+                column.Precision = (short)info.Precision;
+                column.Sizeable = info.Sizeable;
+                column.AllowTotal = info.AllowTotal;
+                column.ColumnType = info.FieldType;
+                this.Columns.Add(column);
+            }
+        }
+
+        /// <summary>
         /// Empties the grid of its data.
         /// </summary>
         public void Clear()

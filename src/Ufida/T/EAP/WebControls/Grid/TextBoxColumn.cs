@@ -15,5 +15,41 @@ namespace Ufida.T.EAP.WebControls.Grid
             : base(columnName, headerText)
         {
         }
+
+        /// <summary>
+        /// The least and greatest value a cell takes (the client checks them).
+        /// </summary>
+        public string MinValue { get; set; }
+
+        public string MaxValue { get; set; }
+
+        /// <summary>
+        /// The hint a cell of the column shows to the user.
+        /// </summary>
+        public string UserPrompt { get; set; }
+
+        /// <summary>
+        /// The column's header text and its name (ColumnName).
+        /// </summary>
+        public string Title
+        {
+            get { return this.HeaderText; }
+            set { this.HeaderText = value; }
+        }
+
+        public string Name
+        {
+            get { return this.ColumnName; }
+            set { this.ColumnName = value; }
+        }
+
+        /// <summary>
+        /// Whether the user may edit the column's cells (the column is not read-only).
+        /// </summary>
+        public bool AllowEdit
+        {
+            get { return !this.ReadOnly; }
+            set { this.ReadOnly = !value; }
+        }
     }
 }

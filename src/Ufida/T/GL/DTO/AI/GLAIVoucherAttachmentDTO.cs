@@ -8,5 +8,16 @@ namespace Ufida.T.GL.DTO.AI
     [Serializable]
     public class GLAIVoucherAttachmentDTO
     {
+        /// <summary>
+        /// The attachment (AttachmentInfo.ID) the GL AI voucher was scanned from.
+        /// </summary>
+        public Guid IdAttachmentInfo { get; set; }
+
+        public string UserId { get; set; }
+
+        /// <summary>
+        /// Why the upload or the scan of the attachment failed.
+        /// </summary>
+        public string ErrorMessage { get; set; }
     }
 }

@@ -8,5 +8,10 @@ namespace Ufida.T.SM.DTO.MultiCompany
     [Serializable]
     public class MultiCompanyClassDTO
     {
+        public object ID { get; set; }
+
+        public string Code { get; set; }
+
+        public string Name { get; set; }
     }
 }

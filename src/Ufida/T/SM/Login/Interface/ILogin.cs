@@ -17,5 +17,20 @@ namespace Ufida.T.SM.Login.Interface
         /// 用户是否以该会话在线
         /// </summary>
         bool CheckUserOnLine(UserInfo userInfo, string sessionId);
+
+        /// <summary>
+        /// 文本的MD5摘要（十六进制）
+        /// </summary>
+        string EncodeMD5(string text);
+
+        /// <summary>
+        /// 解除用户与其空间（单点登录）的绑定
+        /// </summary>
+        bool SSORemoveAssociateForEsn(string userId);
+
+        /// <summary>
+        /// 取消当前会话的账套登录状态
+        /// </summary>
+        void UnRegister();
     }
 }

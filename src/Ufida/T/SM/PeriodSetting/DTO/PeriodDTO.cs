@@ -9,6 +9,11 @@ namespace Ufida.T.SM.PeriodSetting.DTO
     public class PeriodDTO
     {
         /// <summary>
+        /// 期间ID
+        /// </summary>
+        public int ID { get; set; }
+
+        /// <summary>
         /// The first day of the period.
         /// </summary>
         public DateTime BeginDate { get; set; }

@@ -22,5 +22,17 @@ namespace Ufida.T.SM.VoucherSetting.DTO
         /// Whether vouchers of the type go through a workflow (审批流).
         /// </summary>
         public bool IsNeedWorkFlow { get; set; }
+
+        /// <summary>
+        /// Whether codes of the type are made by its code rule, and the rule's three prefixes
+        /// (e.g. the class code "AA02").
+        /// </summary>
+        public bool IsAutoCreate { get; set; }
+
+        public string Prefixion1 { get; set; }
+
+        public string Prefixion2 { get; set; }
+
+        public string Prefixion3 { get; set; }
     }
 }

@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using Ufida.T.TUFO.FormReport.DTO;
+
 namespace Ufida.T.TUFO.FormReport.Interface
 {
     /// <summary>
@@ -5,5 +8,19 @@ namespace Ufida.T.TUFO.FormReport.Interface
     /// </summary>
     public interface IReportFormulaEngine
     {
+        /// <summary>
+        /// Registers the functions the formulas may call.
+        /// </summary>
+        void RegFormula(List<ReportFormulaDTO> formulas, ReportAppExtendEnum appExtend);
+
+        /// <summary>
+        /// The function calls of the formula: a dictionary a call, with its tokens.
+        /// </summary>
+        List<Dictionary<string, string[]>> AnalyseFormula(string formula, ReportAppExtendEnum appExtend);
+
+        /// <summary>
+        /// The value of a formula without function calls (arithmetic on numbers).
+        /// </summary>
+        string CalculateFormula(string formula);
     }
 }

@@ -19,6 +19,15 @@ namespace Ufida.T.TUFO.FormReport.UIP
     public class FormReportCommon
     {
         /// <summary>
+        /// 是否数值: whether the text is a number.
+        /// </summary>
+        public static bool IsNumberic(string value)
+        {
+            double number;
+            return double.TryParse(value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out number);
+        }
+
+        /// <summary>
         /// 拆分ID串: the ids of a comma-separated list, blanks left out.
         /// </summary>
         public static List<string> DealId(string ids)

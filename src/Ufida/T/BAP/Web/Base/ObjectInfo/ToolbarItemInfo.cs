@@ -24,6 +24,11 @@ namespace Ufida.T.BAP.Web.Base.ObjectInfo
 
         public string ShortKey { get; set; }
 
+        /// <summary>
+        /// The button's number among the page's buttons.
+        /// </summary>
+        public int UID { get; set; }
+
         public IList<ToolbarItemInfo> Items { get; set; }
     }
 }

@@ -15,7 +15,7 @@ using Ufida.T.ST.Report.Interface;
 using Ufida.T.Tool.Sync.Service;
 using Xunit;
 
-namespace Enterprise.Tests.Ufida
+namespace Enterprise.Tests.Common
 {
     /// <summary>
     /// The member-points and aging services the pages call (nothing in the project implements

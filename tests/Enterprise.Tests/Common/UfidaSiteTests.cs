@@ -2,7 +2,7 @@ using System.Net.Http;
 using System.Text;
 using Xunit;
 
-namespace Enterprise.Tests.Ufida
+namespace Enterprise.Tests.Common
 {
     [Collection("site")]
     public class UfidaSiteTests

@@ -1,0 +1,11 @@
+using System.Configuration;
+
+namespace Ufida.T.BAP.Web.Config
+{
+    /// <summary>
+    /// The configuration of the module a page runs under; a page given none uses an empty one.
+    /// </summary>
+    public class ModuleElement : ConfigurationElement
+    {
+    }
+}

@@ -1,0 +1,35 @@
+using System.Net.Http;
+using Xunit;
+
+namespace Enterprise.Tests.CommonPage
+{
+    /// <summary>
+    /// The reference select control (054) as its AjaxPro methods answer the browser.
+    /// </summary>
+    [Collection("site")]
+    public class RefDataSelectTests
+    {
+        private readonly Site site;
+
+        public RefDataSelectTests(Site site)
+        {
+            this.site = site;
+        }
+
+        private string Call(string method, string json)
+        {
+            HttpRequestMessage request = new HttpRequestMessage(HttpMethod.Post, "ajaxpro/CommonPage_RefDataSelect,Enterprise.ashx") { Content = new StringContent(json) };
+            request.Headers.Add("X-AjaxPro-Method", method);
+            return site.Client.SendAsync(request).Result.Content.ReadAsStringAsync().Result;
+        }
+
+        [Fact]
+        public void TheQuantityPluginChoiceIsKeptInTheSession()
+        {
+            Call("SetRefPageBaseQuantityPlugin", "{\"val\":true}");
+            Assert.Equal("{\"value\":\"1\"}", Call("GetRefPageBaseQuantityPlugin", "{}"));
+            Call("SetRefPageBaseQuantityPlugin", "{\"val\":false}");
+            Assert.Equal("{\"value\":\"0\"}", Call("GetRefPageBaseQuantityPlugin", "{}"));
+        }
+    }
+}
