@@ -1,6 +1,6 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="TotalCopyBOM.aspx.cs" Inherits="BaseInfo_TotalCopyBOM" EnableEventValidation="false" ValidateRequestMode="Disabled" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="TotalCopyBOM.aspx.cs" Inherits="BaseInfo_TotalCopyBOM" EnableEventValidation="false" ValidateRequest="false" %>
 
-<%@ Register Assembly="Ufida.T.EAP.Voucher.WebComponent" Namespace="Ufida.T.EAP.Voucher.WebComponent" TagPrefix="cc1" %>
+<%@ Register Assembly="Enterprise" Namespace="Ufida.T.EAP.Voucher.WebComponent" TagPrefix="cc1" %>
 
 <!DOCTYPE html>
 <html>

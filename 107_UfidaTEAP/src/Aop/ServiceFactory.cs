@@ -402,9 +402,15 @@ namespace Ufida.T.EAP.Aop
                 // the array, and only slots 11 (method message) and 13 (listener) are read back,
                 // so the other locals keep their initial values.
                 object[] interceptArgs = new object[] { constructCall, message, nameSpace, className, assmblyName, cuid, sessionid, tranId, connTransCollection, dsListSize, sync, methodMessage, tErrorHandler, aync };
-                // Exceptions raised inside interceptorMessage reach the caller wrapped in
-                // TargetInvocationException.
-                methodHandler.Invoke(this, interceptArgs);
+                try
+                {
+                    methodHandler.Invoke(this, interceptArgs);
+                }
+                catch (TargetInvocationException e)
+                {
+                    // The service's own exception reaches the caller, whose catch blocks name it.
+                    Utils.InnerException.ExceptionUtil(e);
+                }
                 methodMessage = (IMethodCallMessage)interceptArgs[11];
                 aync = (AyncListener)interceptArgs[13];
 

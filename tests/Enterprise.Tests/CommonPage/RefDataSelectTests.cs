@@ -4,7 +4,7 @@ using Xunit;
 namespace Enterprise.Tests.CommonPage
 {
     /// <summary>
-    /// The reference select control (054) as its AjaxPro methods answer the browser.
+    /// The reference select controls (054, 056) in a page of the site, and the AjaxPro methods of 054.
     /// </summary>
     [Collection("site")]
     public class RefDataSelectTests
@@ -21,6 +21,14 @@ namespace Enterprise.Tests.CommonPage
             HttpRequestMessage request = new HttpRequestMessage(HttpMethod.Post, "ajaxpro/CommonPage_RefDataSelect,Enterprise.ashx") { Content = new StringContent(json) };
             request.Headers.Add("X-AjaxPro-Method", method);
             return site.Client.SendAsync(request).Result.Content.ReadAsStringAsync().Result;
+        }
+
+        [Fact]
+        public void TheReferenceControlsRenderInTheirHostPage()
+        {
+            string page = site.Get("tests/Enterprise.Tests/CommonPage/RefControlsPage.aspx");
+            Assert.Contains("id=\"dataSelect_sgRefSelect_div\"", page);
+            Assert.Contains("id=\"treeSelect_tbTreeSlect\"", page);
         }
 
         [Fact]

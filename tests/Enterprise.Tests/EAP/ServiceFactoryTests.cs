@@ -51,12 +51,11 @@ namespace Enterprise.Tests.EAP
         }
 
         [Fact]
-        public void ServiceExceptionReachesTheCallerWrapped()
+        public void ServiceExceptionReachesTheCallerAsItsOwn()
         {
             using (new UserSession(Guid.NewGuid().ToString()).Register())
             {
-                Exception e = Assert.Throws<System.Reflection.TargetInvocationException>(() => ServiceFactory.getService<IGreetingService>().Greet(null));
-                Assert.IsType<ArgumentNullException>(e.InnerException);
+                Assert.Throws<ArgumentNullException>(() => ServiceFactory.getService<IGreetingService>().Greet(null));
             }
         }
 

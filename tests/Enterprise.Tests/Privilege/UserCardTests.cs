@@ -100,9 +100,8 @@ namespace Enterprise.Tests.Privilege
         [Fact]
         public void LicensedUserCountStopsTheCreation()
         {
-            // The service's refusal reaches the page wrapped by the framework's proxy.
             WLServices.Answers["IUserService.Create"] = args => { throw new ExceedMaxUserNumberException("超过最大用户数"); };
-            Assert.Equal("Exception has been thrown by the target of an invocation.", Save());
+            Assert.Equal("超过最大用户数", Save());
             Assert.DoesNotContain(WLServices.Calls, c => c.StartsWith("IUserService.ClearUserSessionCache"));
         }
 

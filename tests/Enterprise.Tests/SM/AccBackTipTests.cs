@@ -117,9 +117,9 @@ namespace Enterprise.Tests.SM
             Assert.Contains(WLServices.Calls, c => c.StartsWith("IBack.InsertBackup(UFTData_001,") && c.EndsWith(@",demo," + tips[1] + @",D:\Back\,admin,1)"));
             Assert.Contains("ICacheService.Set(" + tips[3] + @",D:\Back\" + tips[1] + ".zip,Memcached,All)", WLServices.Calls);
 
-            // A failure of the backup (wrapped by the framework's proxy) comes back as its message alone.
+            // A failure of the backup comes back as its message alone.
             WLServices.Answers["IBack.BackupDatabaseWithImpersonation"] = args => { throw new InvalidOperationException("disk full"); };
-            Assert.Equal(new[] { "Exception has been thrown by the target of an invocation." }, failing.BackAccount(@"D:\Back\", false));
+            Assert.Equal(new[] { "disk full" }, failing.BackAccount(@"D:\Back\", false));
         }
 
         [Fact]

@@ -90,9 +90,9 @@ namespace Enterprise.Tests.SM
         public void AMutexAnswersItsMessageAndAnAccountIsMarkedNormalOnlyWhenItExists()
         {
             var page = new CommonPage_CarryForward_CarryForward();
-            // A refusal reaches the page wrapped by the framework's proxy and comes back as its message.
+            // A refusal comes back as its message.
             WLServices.Answers["IMutex.RegisterFunction"] = args => { throw new MutexException { MutexMessage = "in use by u2" }; };
-            Assert.Equal("Exception has been thrown by the target of an invocation.", page.CheckMutex("u", "001", "SYS0105"));
+            Assert.Equal("in use by u2", page.CheckMutex("u", "001", "SYS0105"));
 
             Assert.False(page.UpdateAccountStatus("001"));
             WLServices.Answers["IAccount.GetAccount"] = args => PrivilegeSite.Table("VersionNo,dsName", new object[] { "17.0", "UFTData_001" });

@@ -84,7 +84,7 @@ namespace Enterprise.Tests.SM
             Assert.EndsWith(",7,SYS0104)", WLServices.Calls[1]);
 
             WLServices.Answers["IMutex.CheckUserFunction"] = args => { throw new MutexException { MutexMessage = "too many accounts" }; };
-            Assert.Equal("Exception has been thrown by the target of an invocation.", page.CheckMutex("u", "007", "SYS0104"));
+            Assert.Equal("too many accounts", page.CheckMutex("u", "007", "SYS0104"));
             Assert.Equal("", page.CheckMutex("u", "007", "SYS0103"));
         }
     }

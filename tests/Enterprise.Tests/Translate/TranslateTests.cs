@@ -180,9 +180,9 @@ namespace Enterprise.Tests.Translate
             using (SignedIn())
             {
                 IDataTranslateEngine engine = ServiceFactory.getService<IDataTranslateEngine>();
-                Exception unknown = Assert.Throws<TargetInvocationException>(() => engine.TranslateVoucher("R9", Order(false), new TarDoc())).InnerException;
+                Exception unknown = Assert.ThrowsAny<Exception>(() => engine.TranslateVoucher("R9", Order(false), new TarDoc()));
                 Assert.Equal("单据转换错:指定转换规则编码：“R9”不存在或已经被删除。", unknown.Message);
-                Exception reserved = Assert.Throws<TargetInvocationException>(() => engine.SetVar("src", 1)).InnerException;
+                Exception reserved = Assert.ThrowsAny<Exception>(() => engine.SetVar("src", 1));
                 Assert.Equal("src为预留关键字不能使用", reserved.Message);
             }
         }
@@ -197,11 +197,11 @@ namespace Enterprise.Tests.Translate
                 service.GetDtoByPolicyCondition(order, "R1");
                 Assert.Equal(new[] { 3m }, order.Lines.Select(l => l.Qty));
 
-                Exception allClosed = Assert.Throws<TargetInvocationException>(() => service.GetDtoByPolicyCondition(Order(true), "R1")).InnerException;
+                Exception allClosed = Assert.ThrowsAny<Exception>(() => service.GetDtoByPolicyCondition(Order(true), "R1"));
                 Assert.Equal("当前单据明细数量已全部流转或档案已停用或其它不满足生单条件，不能再生单", allClosed.Message);
                 SrcOrder other = Order(false);
                 other.Code = "SO-2";
-                Exception head = Assert.Throws<TargetInvocationException>(() => service.GetDtoByPolicyCondition(other, "R1")).InnerException;
+                Exception head = Assert.ThrowsAny<Exception>(() => service.GetDtoByPolicyCondition(other, "R1"));
                 Assert.Equal("当前单据档案已停用或其它不满足生单条件，不能再生单", head.Message);
             }
         }
@@ -245,10 +245,10 @@ namespace Enterprise.Tests.Translate
             using (SignedIn())
             {
                 IDataTranslateService service = ServiceFactory.getService<IDataTranslateService>();
-                Assert.Equal("保存的转换规则编码不能为空！", Assert.Throws<TargetInvocationException>(() => service.SaveProcessInfo(new ProcessInfo { Code = " " })).InnerException.Message);
-                Assert.Equal("保存的转换规则项不能为空！", Assert.Throws<TargetInvocationException>(() => service.SaveProcessInfo(new ProcessInfo { Code = "R2" })).InnerException.Message);
+                Assert.Equal("保存的转换规则编码不能为空！", Assert.ThrowsAny<Exception>(() => service.SaveProcessInfo(new ProcessInfo { Code = " " })).Message);
+                Assert.Equal("保存的转换规则项不能为空！", Assert.ThrowsAny<Exception>(() => service.SaveProcessInfo(new ProcessInfo { Code = "R2" })).Message);
                 TranslateRuleInfo rule = new TranslateRuleInfo { TranslateRuleType = TranslateRuleTypeVal.Expression, TargetField = "Total", TargetFieldTitle = "合计", TargetFieldType = "Decimal", Target = "Total", Expression = "src.Amount" };
-                Assert.Equal("表达式描述：ExpressionDesc，不应该为空。", Assert.Throws<TargetInvocationException>(() => service.RuleInfoIsValid(rule)).InnerException.Message);
+                Assert.Equal("表达式描述：ExpressionDesc，不应该为空。", Assert.ThrowsAny<Exception>(() => service.RuleInfoIsValid(rule)).Message);
                 Assert.Equal("ＡＢ１　", service.ToFullWidthChar("AB1 "));
             }
         }

@@ -10,5 +10,16 @@ namespace Ufida.T.AA.DTO
     [Serializable]
     public class BOMChildDTO : DTO
     {
+        /// <summary>
+        /// The id of the BOM the row belongs to.
+        /// </summary>
+        public object Idbom { get; set; }
+
+        /// <summary>
+        /// The child's own BOM (a material made from other materials) and its id.
+        /// </summary>
+        public BOMDTO ChildBOM { get; set; }
+
+        public object IdchildBOM { get; set; }
     }
 }

@@ -10,6 +10,7 @@ namespace Ufida.T.EAP.CommonDTO
         Both,
         CopyBook,
         Preview,
-        BankType
+        BankType,
+        None
     }
 }

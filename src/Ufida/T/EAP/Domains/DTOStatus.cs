@@ -24,6 +24,7 @@ namespace Ufida.T.EAP.Domains
         /// </summary>
         Modified = 2,
         Updated = Modified,
+        Changed = Modified,
         /// <summary>
         /// Saving deletes it.
         /// </summary>

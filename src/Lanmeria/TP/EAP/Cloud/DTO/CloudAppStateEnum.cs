@@ -27,6 +27,13 @@ namespace Lanmeria.TP.EAP.Cloud.DTO
 
         UserDisable,
 
-        Stop
+        Stop,
+
+        /// <summary>
+        /// Not bound to a cloud organisation: the state of an account with no state stored.
+        /// </summary>
+        NotBind = NoAuth,
+
+        Stopped = Stop
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Ufida.T.SM.Login.DTO;
 
 namespace Lanmeria.TP.EAP.Cloud.DTO
@@ -14,5 +15,14 @@ namespace Lanmeria.TP.EAP.Cloud.DTO
         public string UserName { get; set; }
 
         public LoginStateEnum UserState { get; set; }
+
+        public string Mobile { get; set; }
+
+        public string Email { get; set; }
+
+        /// <summary>
+        /// The cloud organisations the user joined: name by organisation id.
+        /// </summary>
+        public Dictionary<string, string> JoinedOrgIdDic { get; set; }
     }
 }

@@ -15,6 +15,21 @@ namespace Lanmeria.TP.EAP.Cloud.DTO
         public string cloudAccessToken { get; set; }
 
         /// <summary>
+        /// The cloud user id and access token under the names the pages read them by.
+        /// </summary>
+        public string CloudUserId
+        {
+            get { return cloudUserId; }
+            set { cloudUserId = value; }
+        }
+
+        public string AccessToken
+        {
+            get { return cloudAccessToken; }
+            set { cloudAccessToken = value; }
+        }
+
+        /// <summary>
         /// When the token expires, in seconds since 1970-01-01 (UTC).
         /// </summary>
         public long expiredTime { get; set; }

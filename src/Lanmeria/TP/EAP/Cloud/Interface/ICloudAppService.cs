@@ -18,5 +18,26 @@ namespace Lanmeria.TP.EAP.Cloud.Interface
         /// After an account is restored to the data source.
         /// </summary>
         void AfterRestoreAccount(string dsName);
+
+        /// <summary>
+        /// The account's cloud organisation.
+        /// </summary>
+        CloudAppDTO GetCloudAppDTO();
+
+        /// <summary>
+        /// Unbinds the account from its cloud organisation.
+        /// </summary>
+        void RemoveCloudApp(CloudUserTokenDTO tokenDto);
+
+        /// <summary>
+        /// Creates a cloud organisation of the name and binds the account to it with the user
+        /// joined; the new organisation's id.
+        /// </summary>
+        string CreateAndJoinNewCloudOrg(string userId, CloudUserTokenDTO tokenDto, string identify, string orgName);
+
+        /// <summary>
+        /// Binds the account to the existing cloud organisation with the user joined.
+        /// </summary>
+        void CreateAndJoinExistCloudOrg(string userId, CloudUserTokenDTO tokenDto, string identify, string orgId);
     }
 }

@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using Lanmeria.TP.EAP.Cloud.DTO;
 
 namespace Lanmeria.TP.EAP.Cloud.Interface
@@ -16,5 +18,16 @@ namespace Lanmeria.TP.EAP.Cloud.Interface
         /// Takes the user (by its id in the account) out of the cloud organisation.
         /// </summary>
         void DeleteCloudUserAppDTOByTUserId(string userId);
+
+        /// <summary>
+        /// Binds the cloud user to the user of the account before the organisation is chosen: 1
+        /// with an empty message when done, else the reason.
+        /// </summary>
+        Tuple<int, string> BeforeBindToCloudUser(string userId, string identify, string cloudUserId);
+
+        /// <summary>
+        /// The identities (mobile first) of the cloud users, by cloud user id.
+        /// </summary>
+        Dictionary<string, Tuple<string, string>> GetIdentifysByCloudUserIds(List<string> cloudUserIds);
     }
 }

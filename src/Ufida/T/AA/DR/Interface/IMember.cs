@@ -120,5 +120,10 @@ namespace Ufida.T.AA.DR.Interface
         /// The rows of the query.
         /// </summary>
         UFDataTable search(string sql);
+
+        /// <summary>
+        /// 解绑或换绑云企业时清除 token 及非标报表口令
+        /// </summary>
+        void ClearTokenWhenRestoreAccount(string dataSource);
     }
 }

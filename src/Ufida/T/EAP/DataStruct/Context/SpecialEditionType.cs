@@ -8,6 +8,7 @@ namespace Ufida.T.EAP.DataStruct.Context
         TplusCloud,
         MobileDemo,
         StandardEdition_SE,
-        ExpSEPubCloudFour
+        ExpSEPubCloudFour,
+        MEITUANDSF
     }
 }

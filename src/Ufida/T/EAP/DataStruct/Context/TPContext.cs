@@ -34,5 +34,13 @@ namespace Ufida.T.EAP.DataStruct.Context
         {
             get { return SessionManager.GetUserInfo(); }
         }
+
+        /// <summary>
+        /// Puts the user in the current session in place of the one signed in.
+        /// </summary>
+        public void SetUser(UserInfo user)
+        {
+            SessionManager.getSession().setAttribute(Ufida.T.EAP.Aop.Spec.ISessionConsts.SESSION_USER, user);
+        }
     }
 }

@@ -9,5 +9,12 @@ namespace Ufida.T.EAP.NetJoin.Interface
         /// 网络状态检测: 是否连得上外网
         /// </summary>
         bool CheckNetWork();
+
+        /// <summary>
+        /// 向接入服务登记企业（云企业 id），并上报本机地址
+        /// </summary>
+        void SendEnterpriseInfo(string orgId);
+
+        void IPReporting();
     }
 }

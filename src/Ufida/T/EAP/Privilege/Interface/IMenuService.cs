@@ -49,5 +49,10 @@ namespace Ufida.T.EAP.Privilege.Interface
         /// 菜单的受控字段（privilegeName、title、isHasRead、isHasUpdate 等列）
         /// </summary>
         UFTable FindFieldList(IList<string> menuCodes);
+
+        /// <summary>
+        /// Shows or hides the menu of the code.
+        /// </summary>
+        void SetMenuVisibility(string menuCode, bool visible);
     }
 }

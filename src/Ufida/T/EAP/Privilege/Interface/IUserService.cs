@@ -93,5 +93,10 @@ namespace Ufida.T.EAP.Privilege.Interface
         /// 清除用户的会话缓存
         /// </summary>
         void ClearUserSessionCache(string userId);
+
+        /// <summary>
+        /// Clears the cloud app bindings kept for the user (its cloud organisation changes).
+        /// </summary>
+        void ClearCloudAppInfos(string userId);
     }
 }

@@ -29,6 +29,14 @@ namespace Ufida.T.EAP.WebControls.Controller
         public Control Control { get; private set; }
 
         /// <summary>
+        /// The most characters the control takes (its template entry's length).
+        /// </summary>
+        public int MaxShowLength
+        {
+            get { return Info.MaxLength; }
+        }
+
+        /// <summary>
         /// Whether the user may not change the control's value: a text box is read-only, another
         /// control disabled.
         /// </summary>
