@@ -538,3 +538,12 @@ namespace Ufida.T.EAP.Voucher.Interface.UFCommon { }
 
 // 082_part
 namespace Ufida.T.EAP.CF.DataAccess { }
+
+// 064_part
+namespace Ufida.T.UIP.UA { }
+namespace Ufida.T.SA.Report.ServBase { }
+
+// 061_UfidaTSTUI
+namespace Ufida.T.BAP.ObjectInfo { }
+namespace Ufida.T.BAP.Persistence.Interface { }
+namespace Ufida.T.ST.RelateExpress { }

@@ -1561,7 +1561,7 @@ public partial class DragDesign_CustomVoucherDesign : Ufida.T.EAP.BasePage
         #region 自动布局，横向排序，字段过大的显示宽度为2或3列
         try
         {
-            Ufida.T.EAP.Voucher.WebController.VoucherDesignHelper.AutoLayer(voucherInfo);
+            AutoLayer(voucherInfo);
         }
         catch (Exception exp)
         {
@@ -2490,7 +2490,7 @@ public partial class DragDesign_CustomVoucherDesign : Ufida.T.EAP.BasePage
         return isOk;
     }
 
-    private TableColumnGroupInfo getTableColumnGroupInfoByIdOrColumnId(IList<TableColumnGroupInfo> tableColumnGroupInfoList, string id)
+    private TableColumnGroupInfo getTableColumnGroupInfoByIdOrColumnId(IList<Ufida.T.EAP.SystemObject.MelverelGrid.TableColumnGroupInfo> tableColumnGroupInfoList, string id)
     {
         TableColumnGroupInfo result = null;
 
@@ -2628,7 +2628,7 @@ public partial class DragDesign_CustomVoucherDesign : Ufida.T.EAP.BasePage
 
         foreach (TableInfo ti in vinfo.Tables)
         {
-            IList<TableColumnInfo> newTableColumnInfoList = new List<TableColumnInfo>();
+            List<Ufida.T.EAP.SystemObject.MelverelGrid.TableColumnInfo> newTableColumnInfoList = new List<Ufida.T.EAP.SystemObject.MelverelGrid.TableColumnInfo>();
             while (ti.Columns.Count > 0)
             {
                 TableColumnInfo copyTableColumnInfo = null;

@@ -1,7 +1,7 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="restartcostingvoucher.aspx.cs" Inherits="Ufida.T.ST.UI.Stock_StockTools_RestartCostingVoucher" EnableEventValidation="false" ValidateRequestMode="Disabled" %>
-<%@ Register Assembly="Ufida.T.EAP.SearchControl" Namespace="Ufida.T.EAP.SearchControl" TagPrefix="search" %>
-<%@ Register Assembly="Ufida.T.EAP.UIP" Namespace="Ufida.T.EAP.WebControls" TagPrefix="melverel" %>
-<%@ Register Assembly="Ufida.T.EAP.UIP" Namespace="Ufida.T.EAP.WebControls.Grid" TagPrefix="grid" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="restartcostingvoucher.aspx.cs" Inherits="Ufida.T.ST.UI.Stock_StockTools_RestartCostingVoucher" EnableEventValidation="false" ValidateRequest="false" %>
+<%@ Register Assembly="Enterprise" Namespace="Ufida.T.EAP.SearchControl" TagPrefix="search" %>
+<%@ Register Assembly="Enterprise" Namespace="Ufida.T.EAP.WebControls" TagPrefix="melverel" %>
+<%@ Register Assembly="Enterprise" Namespace="Ufida.T.EAP.WebControls.Grid" TagPrefix="grid" %>
 
 <!Doctype html>
 <html>

@@ -19,6 +19,7 @@ using Ufida.T.ST.Interface;
 using Ufida.T.BAP.Persistence.Interface;
 using Ufida.T.ST.RelateExpress;
 using Ufida.T.DI.UIP;
+using Ufida.T.SM.Login.UI; // LoginInfo
 
 namespace Ufida.T.ST.UI
 {

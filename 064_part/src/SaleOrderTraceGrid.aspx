@@ -1,7 +1,7 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="SaleOrderTraceGrid.aspx.cs" Inherits="SA_Report_SaleOrderTraceTool_SaleOrderTraceGrid" EnableEventValidation="false" ValidateRequestMode="Disabled" %>
-<%@ Register Assembly="Ufida.T.EAP.Voucher.WebComponent" Namespace="Ufida.T.EAP.WebControls" TagPrefix="eap" %>
-<%@ Register Assembly="Ufida.T.EAP.Voucher.WebComponent" Namespace="Ufida.T.EAP.WebControls.Grid" TagPrefix="tg" %>
-<%@ Register Assembly="Ufida.T.BAP.Web" Namespace="Ufida.T.BAP.Web.UIControl" TagPrefix="bap" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="saleordertracegrid.aspx.cs" Inherits="SA_Report_SaleOrderTraceTool_SaleOrderTraceGrid" EnableEventValidation="false" ValidateRequest="false" %>
+<%@ Register Assembly="Enterprise" Namespace="Ufida.T.EAP.WebControls" TagPrefix="eap" %>
+<%@ Register Assembly="Enterprise" Namespace="Ufida.T.EAP.WebControls.Grid" TagPrefix="tg" %>
+<%@ Register Assembly="Enterprise" Namespace="Ufida.T.BAP.Web.UIControl" TagPrefix="bap" %>
 
 <!DOCTYPE html>
 <html>

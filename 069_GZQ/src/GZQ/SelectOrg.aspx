@@ -1,4 +1,4 @@
-<%@ Page Language="C#" CodeBehind="SelectOrg.aspx.cs" Inherits="SelectOrg" validateRequest="false" ValidateRequestMode="Disabled" EnableEventValidation="false" %>
+<%@ Page Language="C#" CodeBehind="SelectOrg.aspx.cs" Inherits="SelectOrg" validateRequest="false" EnableEventValidation="false" %>
 
 <!DOCTYPE html>
 <html>

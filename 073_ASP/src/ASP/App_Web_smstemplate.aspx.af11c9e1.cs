@@ -716,7 +716,7 @@ namespace ASP {
             // request validation mode is set for the page.
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(global::ASP.sm_messagecenter_smstemplate_smstemplate_aspx.__fileDependencies);
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
+            // this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled; Mono's System.Web has no such member, and web.config's <pages validateRequest="false"> turns request validation off already
         }
         
         /// <summary>

@@ -56,8 +56,27 @@ namespace Enterprise.Tests.Translate
             return VoucherTree;
         }
 
+        // The template the custom voucher designer (019) edits, and the templates it checks titles against.
+        public static VoucherInfo Designed;
+        public static IList<VoucherInfo> AllVouchers;
+        public static TableInfo Table;
+
+        public static TableInfo GetTableInfo(string voucherName, string tableName)
+        {
+            return Table;
+        }
+
+        public static IList<VoucherInfo> getAllVoucher(int voucherStyle, string module)
+        {
+            return AllVouchers;
+        }
+
         public static VoucherInfo getVoucherInfo(string voucherName)
         {
+            if (Designed != null && Designed.Name == voucherName)
+            {
+                return Designed;
+            }
             VoucherInfo info = new VoucherInfo { Name = voucherName, Title = voucherName };
             TableInfo table = new TableInfo { Name = "Lines", Title = "明细", TableType = "Table" };
             if (voucherName == "SrcOrder")

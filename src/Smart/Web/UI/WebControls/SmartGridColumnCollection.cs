@@ -7,7 +7,7 @@ namespace Smart.Web.UI.WebControls
     /// The columns (or the frozen columns) of a SmartGrid, in display order. The view state of
     /// the collection is that of its columns, by position.
     /// </summary>
-    public class SmartGridColumnCollection : IStateManager
+    public class SmartGridColumnCollection : IStateManager, ICollection
     {
         private readonly SmartGrid owner;
         private readonly ArrayList columns;
@@ -91,6 +91,22 @@ namespace Smart.Web.UI.WebControls
         public IEnumerator GetEnumerator()
         {
             return this.columns.GetEnumerator();
+        }
+
+        // A collection, so the columns a page's markup lists are added to it.
+        public void CopyTo(System.Array array, int index)
+        {
+            this.columns.CopyTo(array, index);
+        }
+
+        bool ICollection.IsSynchronized
+        {
+            get { return false; }
+        }
+
+        object ICollection.SyncRoot
+        {
+            get { return this.columns.SyncRoot; }
         }
 
         bool System.Web.UI.IStateManager.IsTrackingViewState

@@ -22,7 +22,12 @@ namespace Ufida.T.EAP.DataStruct
             /// <summary>
             /// ISO 日期, 如 2024-01-31
             /// </summary>
-            ISO
+            ISO,
+
+            /// <summary>
+            /// 日期, 如 2024-01-31
+            /// </summary>
+            Date
         }
 
         public static string ToString(this DateTime dateTime, ToStringStyle style)

@@ -118,6 +118,37 @@ namespace Ufida.T.EAP.Domains
         }
 
         /// <summary>
+        /// Removes the dynamic property of the name; nothing when the DTO has none.
+        /// </summary>
+        public void RemoveDynamicFieldValue(string name)
+        {
+            int index = DynamicPropertyKeys.IndexOf(name);
+            if (index >= 0)
+            {
+                DynamicPropertyKeys.RemoveAt(index);
+                DynamicPropertyValues.RemoveAt(index);
+            }
+        }
+
+        /// <summary>
+        /// Keeps the dynamic properties as a JSON object in the named text field, the form
+        /// LoadDynPropertyFromField reads (the field itself left out).
+        /// </summary>
+        public void SaveDynPropertyToField(string fieldName)
+        {
+            Newtonsoft.Json.Linq.JObject json = new Newtonsoft.Json.Linq.JObject();
+            for (int i = 0; i < DynamicPropertyKeys.Count; i++)
+            {
+                string key = (string)DynamicPropertyKeys[i];
+                if (key != fieldName)
+                {
+                    json[key] = DynamicPropertyValues[i] == null ? null : Newtonsoft.Json.Linq.JToken.FromObject(DynamicPropertyValues[i]);
+                }
+            }
+            SetFieldValue(fieldName, json.ToString(Newtonsoft.Json.Formatting.None));
+        }
+
+        /// <summary>
         /// The name of the DTO a weak-typed DTO stands for: its fields are all dynamic properties.
         /// </summary>
         public string WeakTypeDtoName { get; set; }

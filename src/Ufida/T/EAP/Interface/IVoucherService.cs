@@ -13,6 +13,11 @@ namespace Ufida.T.EAP.Interface
         VoucherInfo getVoucherInfo(string voucherName);
 
         /// <summary>
+        /// The voucher templates of the style (-1 for all) and module (empty for all).
+        /// </summary>
+        System.Collections.Generic.IList<VoucherInfo> getAllVoucher(int voucherStyle, string module);
+
+        /// <summary>
         /// The table (detail grid) of the voucher's template.
         /// </summary>
         TableInfo GetTableInfo(string voucherName, string tableName);

@@ -1,8 +1,11 @@
 using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
 using System.Linq;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
+using Ufida.T.EAP.Query.DTO;
 using Ufida.T.EAP.QueryExt.DTO;
 using Ufida.T.EAP.WebControls;
 using Ufida.T.FW.Query.FilterControls;
@@ -66,6 +69,60 @@ namespace Ufida.T.EAP.SearchControl
         public FilterControlCollection FilterControls
         {
             get { return filterControls; }
+        }
+
+        /// <summary>
+        /// The user's saved query the form starts from.
+        /// </summary>
+        public QueryConfigDTO QueryConfig { get; set; }
+
+        private readonly FunctionInfoCollection functionInfos = new FunctionInfoCollection();
+
+        /// <summary>
+        /// The query functions of the form's items (their references), by name, with the
+        /// parameters the page hands them.
+        /// </summary>
+        public FunctionInfoCollection FunctionInfos
+        {
+            get { return functionInfos; }
+        }
+
+        private readonly NameValueCollection conditionValues = new NameValueCollection();
+
+        /// <summary>
+        /// Sets the values of the form's items by name (e.g. from the query string of the page
+        /// that opened this one).
+        /// </summary>
+        public void CaculateResult(NameValueCollection values)
+        {
+            conditionValues.Add(values);
+        }
+
+        /// <summary>
+        /// The form's condition by item name: the values set, overwritten by those posted from the
+        /// form's items (named UniqueID$item) when fromPostData; items with an empty value only
+        /// when keepEmpty.
+        /// </summary>
+        public Dictionary<string, object> CaculateValue(bool fromPostData, bool keepEmpty)
+        {
+            NameValueCollection values = new NameValueCollection(conditionValues);
+            if (fromPostData && Page != null)
+            {
+                string prefix = UniqueID + IdSeparator;
+                foreach (string key in Page.Request.Form.AllKeys.Where(k => k != null && k.StartsWith(prefix)))
+                {
+                    values[key.Substring(prefix.Length)] = Page.Request.Form[key];
+                }
+            }
+            Dictionary<string, object> condition = new Dictionary<string, object>();
+            foreach (string key in values.AllKeys)
+            {
+                if (keepEmpty || !string.IsNullOrEmpty(values[key]))
+                {
+                    condition[key] = values[key];
+                }
+            }
+            return condition;
         }
 
         /// <summary>
@@ -139,6 +196,11 @@ namespace Ufida.T.EAP.SearchControl
             base.AddAttributesToRender(writer);
             writer.AddAttribute("searchName", SearchName ?? string.Empty);
             writer.AddAttribute("searchStyle", SearchStyle.ToString());
+            if (conditionValues.Count > 0)
+            {
+                // The values the page's script fills the items with.
+                writer.AddAttribute("conditionValues", string.Join("&", conditionValues.AllKeys.Select(k => k + "=" + HttpUtility.UrlEncode(conditionValues[k]))));
+            }
         }
     }
 }

@@ -56,6 +56,11 @@ namespace Ufida.T.EAP.SystemObject
         public string RefLinkField { get; set; }
 
         /// <summary>
+        /// The field of the referenced DTO that the field shows (Name for Partner.Name).
+        /// </summary>
+        public string RefShowField { get; set; }
+
+        /// <summary>
         /// The field's further settings as a JSON object (LoadDynPropertyFromField).
         /// </summary>
         public string DynPropertyString { get; set; }
@@ -107,6 +112,46 @@ namespace Ufida.T.EAP.SystemObject
         /// The control's place in the header's order.
         /// </summary>
         public int CtlIndex { get; set; }
+
+        /// <summary>
+        /// The control's place (pixels from the header's corner), its size and its tab order.
+        /// </summary>
+        public int Left { get; set; }
+
+        public int Top { get; set; }
+
+        public int Width { get; set; }
+
+        public int Height { get; set; }
+
+        public int TabIndex { get; set; }
+
+        /// <summary>
+        /// Whether the control keeps the value last entered for the next record.
+        /// </summary>
+        public bool RecordValue { get; set; }
+
+        /// <summary>
+        /// The title the control had before the account renamed it, and the DTO property (path)
+        /// it shows.
+        /// </summary>
+        public string OriginalTitle { get; set; }
+
+        public string DtoProp { get; set; }
+
+        /// <summary>
+        /// The names of the system settings the template gives the control.
+        /// </summary>
+        public string SysPropValue { get; set; }
+
+        /// <summary>
+        /// Whether the user may change the control's property of the name (Visible, AllowNone,
+        /// EditReadOnly, AllowRecordValue): its setting "AllowDefine" + name; false when it has none.
+        /// </summary>
+        public bool getAllowDefineProp(string propName)
+        {
+            return Convert.ToBoolean(GetFieldValue("AllowDefine" + propName));
+        }
 
         /// <summary>
         /// Whether the control is written into the import/export template, and the condition of

@@ -17,5 +17,17 @@ namespace Ufida.T.EAP.SystemObject
         public bool Visible { get; set; }
 
         public bool Enable { get; set; }
+
+        public string Title { get; set; }
+
+        /// <summary>
+        /// Whether the designer lays the tab's controls out again itself (AutoLayer).
+        /// </summary>
+        public bool AutoReDeploy { get; set; }
+
+        /// <summary>
+        /// Whether the tab is the footer of the voucher.
+        /// </summary>
+        public bool FootTab { get; set; }
     }
 }

@@ -24,5 +24,15 @@ namespace Ufida.T.EAP.SystemObject
         public string RefDtoName { get; set; }
 
         public string EnumName { get; set; }
+
+        /// <summary>
+        /// The table the column belongs to.
+        /// </summary>
+        public TableInfo Table { get; set; }
+
+        /// <summary>
+        /// The DTO property (path) the column shows.
+        /// </summary>
+        public string DtoProp { get; set; }
     }
 }

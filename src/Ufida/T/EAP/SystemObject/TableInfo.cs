@@ -26,6 +26,26 @@ namespace Ufida.T.EAP.SystemObject
         /// </summary>
         public bool IsSumDetail { get; set; }
 
+        /// <summary>
+        /// The detail table a sum detail sums.
+        /// </summary>
+        public string SumFrom { get; set; }
+
+        /// <summary>
+        /// The ID of the voucher template the table belongs to.
+        /// </summary>
+        public object VoucherID { get; set; }
+
+        /// <summary>
+        /// Whether the grid shows separators between its columns.
+        /// </summary>
+        public bool EnableSeparate { get; set; }
+
+        /// <summary>
+        /// The table's further settings as a JSON object (LoadDynPropertyFromField).
+        /// </summary>
+        public string DynPropertyString { get; set; }
+
         public TableInfo()
         {
             AllowAdd = true;

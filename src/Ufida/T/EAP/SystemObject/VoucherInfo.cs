@@ -59,6 +59,32 @@ namespace Ufida.T.EAP.SystemObject
         /// </summary>
         public string DtoName { get; set; }
 
+        /// <summary>
+        /// The kind of template (EnumVoucherStyle; the designer tests styles 1 and 2 by number).
+        /// </summary>
+        public int VoucherStyle { get; set; }
+
+        /// <summary>
+        /// Whether the user may add user-defined items to the template.
+        /// </summary>
+        public bool IsAllowUDI { get; set; }
+
+        /// <summary>
+        /// The header's place and width (pixels) and the number of control columns it lays out.
+        /// </summary>
+        public int Left { get; set; }
+
+        public int Top { get; set; }
+
+        public int Width { get; set; }
+
+        public int ColCount { get; set; }
+
+        /// <summary>
+        /// The template's further settings as a JSON object (LoadDynPropertyFromField).
+        /// </summary>
+        public string DynPropertyString { get; set; }
+
         public string OnRefChanged { get; set; }
 
         public string OnRefClick { get; set; }

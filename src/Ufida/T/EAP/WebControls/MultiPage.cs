@@ -19,9 +19,9 @@ namespace Ufida.T.EAP.WebControls
 
         public int SelectedIndex { get; set; }
 
-        public IList<PageView> PageViews
+        public PageViewCollection PageViews
         {
-            get { return Controls.OfType<PageView>().ToList(); }
+            get { return new PageViewCollection(this); }
         }
 
         /// <summary>
@@ -31,7 +31,7 @@ namespace Ufida.T.EAP.WebControls
         {
             get
             {
-                IList<PageView> views = PageViews;
+                PageViewCollection views = PageViews;
                 return views.FirstOrDefault(v => v.Selected) ?? (SelectedIndex >= 0 && SelectedIndex < views.Count ? views[SelectedIndex] : null);
             }
         }

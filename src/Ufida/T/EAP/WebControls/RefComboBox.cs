@@ -91,6 +91,11 @@ namespace Ufida.T.EAP.WebControls
 
         public bool AllowAdd { get; set; } = true;
 
+        /// <summary>
+        /// Whether text may be typed into the box (else an entry is only chosen).
+        /// </summary>
+        public bool AllowInput { get; set; } = true;
+
         public bool AllowColumnSet { get; set; } = true;
 
         public bool AllowFilterSet { get; set; } = true;
@@ -182,6 +187,7 @@ namespace Ufida.T.EAP.WebControls
             AddSetting(writer, "allowedit", AllowEdit ? null : "false");
             AddSetting(writer, "showemptyrow", ShowEmptyRow ? "true" : null);
             AddSetting(writer, "allowadd", AllowAdd ? null : "false");
+            AddSetting(writer, "allowinput", AllowInput ? null : "false");
             AddSetting(writer, "allowcolumnset", AllowColumnSet ? null : "false");
             AddSetting(writer, "allowfilterset", AllowFilterSet ? null : "false");
             AddSetting(writer, "refcontinuumselect", RefContinuumSelectButtonVisible ? null : "false");

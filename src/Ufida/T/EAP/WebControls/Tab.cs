@@ -14,6 +14,13 @@ namespace Ufida.T.EAP.WebControls
         {
         }
 
+        public Tab(string text, string value)
+            : this()
+        {
+            Text = text;
+            Value = value;
+        }
+
         public string Text { get; set; }
 
         public string Value { get; set; }

@@ -31,6 +31,15 @@ namespace Ufida.T.SCM.Base
         }
 
         /// <summary>
+        /// 进销存专业版 (the account option StdIERP is on)
+        /// </summary>
+        public static bool StdIERP()
+        {
+            AccInformationDTO option = (ServiceFactory.getService() as IAccountOptionService).GetAccountInfo("StdIERP");
+            return option != null && option.Value == "1";
+        }
+
+        /// <summary>
         /// 销售流程合并(订单直接出库, 不单列出库情况)
         /// </summary>
         public static bool HasSAProcessMerge()

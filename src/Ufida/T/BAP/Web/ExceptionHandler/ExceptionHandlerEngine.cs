@@ -16,5 +16,15 @@ namespace Ufida.T.BAP.Web.ExceptionHandler
         {
             return ExceptionHandlerFactory.GetExceptionHandler(ex).GetMessage();
         }
+
+        /// <summary>
+        /// Shows the exception's message on the page, in the page's message box (PageAlert), once
+        /// the page has loaded.
+        /// </summary>
+        public static void RenderPageMessage(Exception ex, System.Web.UI.Page page)
+        {
+            page.ClientScript.RegisterStartupScript(typeof(System.Web.UI.Page), "PageMessage",
+                "<script type='text/javascript'>PageAlert('" + System.Web.HttpUtility.JavaScriptStringEncode(GetMessage(ex)) + "');</script>");
+        }
     }
 }

@@ -8,5 +8,6 @@ namespace Ufida.T.EAP.DataStruct.Context
     [Serializable]
     public class AccountInfoDTO : Ufida.T.EAP.Domains.DTO
     {
+        public string Value { get; set; }
     }
 }

@@ -17,6 +17,11 @@ namespace Ufida.T.EAP.QueryExt.DTO
 
         public string EndValue { get; set; }
 
+        /// <summary>
+        /// The text the form shows for BeginValue (a reference's name).
+        /// </summary>
+        public string BeginText { get; set; }
+
         public object ID { get; set; }
 
         /// <summary>

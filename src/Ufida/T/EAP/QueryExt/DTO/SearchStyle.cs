@@ -15,6 +15,8 @@ namespace Ufida.T.EAP.QueryExt.DTO
         /// <summary>
         /// 当前查询方案
         /// </summary>
-        Current
+        Current,
+        Equal,
+        Dialog
     }
 }

@@ -94,6 +94,16 @@ namespace Ufida.T.EAP.SystemObject.MelverelGrid
         public bool AllowTotal { get; set; }
 
         /// <summary>
+        /// Whether a sum detail groups by the column, its place in that grouping (SumOrder) and
+        /// how it sums the column (SumType); empty when it does not.
+        /// </summary>
+        public bool IsSumColumn { get; set; }
+
+        public string SumOrder { get; set; }
+
+        public string SumType { get; set; }
+
+        /// <summary>
         /// The column's width in pixels.
         /// </summary>
         public int Width { get; set; }

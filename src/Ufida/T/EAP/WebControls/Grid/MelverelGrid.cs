@@ -92,6 +92,43 @@ namespace Ufida.T.EAP.WebControls.Grid
         }
 
         /// <summary>
+        /// The client function called once the grid is loaded (sent with the grid's attributes).
+        /// </summary>
+        public string AfterLoadGrid
+        {
+            get { return this.Attributes["afterLoadGrid"] ?? string.Empty; }
+            set { this.Attributes["afterLoadGrid"] = value; }
+        }
+
+        /// <summary>
+        /// The column that keeps the rows' order when the grid is saved; empty for none.
+        /// </summary>
+        public string ColumnForSaveOrder
+        {
+            get { return this.Attributes["columnForSaveOrder"] ?? string.Empty; }
+            set { this.Attributes["columnForSaveOrder"] = value; }
+        }
+
+        /// <summary>
+        /// Whether the grid keeps its rows (as a JSON array of their DTOs) in a hidden field that
+        /// is posted back with the page.
+        /// </summary>
+        public bool AutoKeepDtoState { get; set; }
+
+        private string HiddenDtoArrayName
+        {
+            get { return this.UniqueID + "_dtoArray"; }
+        }
+
+        /// <summary>
+        /// The rows the client posted back in the grid's hidden field; empty when none.
+        /// </summary>
+        public string Hidden_DtoArray
+        {
+            get { return (this.Page == null ? null : this.Page.Request.Form[HiddenDtoArrayName]) ?? string.Empty; }
+        }
+
+        /// <summary>
         /// Adds the column at the end of the grid's columns.
         /// </summary>
         public void AddColumn(SmartGridColumn column)
@@ -164,6 +201,10 @@ namespace Ufida.T.EAP.WebControls.Grid
             if (!string.IsNullOrEmpty(OnColumnResize))
             {
                 Attributes["onColumnResize"] = OnColumnResize;
+            }
+            if (AutoKeepDtoState && this.Page != null)
+            {
+                this.Page.ClientScript.RegisterHiddenField(HiddenDtoArrayName, Hidden_DtoArray);
             }
             base.OnPreRender(e);
         }

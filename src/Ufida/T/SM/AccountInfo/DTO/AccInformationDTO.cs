@@ -10,8 +10,6 @@ namespace Ufida.T.SM.AccountInfo.DTO
     [Serializable]
     public class AccInformationDTO : Ufida.T.EAP.DataStruct.Context.AccountInfoDTO
     {
-        public string Value { get; set; }
-
         /// <summary>
         /// 启用期间: the period a function (e.g. WarehousingLogisticsWage) was enabled in; null
         /// while it is not enabled.

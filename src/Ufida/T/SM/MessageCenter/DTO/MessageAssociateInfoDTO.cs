@@ -8,5 +8,9 @@ namespace Ufida.T.SM.MessageCenter.DTO
     [Serializable]
     public class MessageAssociateInfoDTO
     {
+        /// <summary>
+        /// What the message is associated with: for an alert, the name of its report.
+        /// </summary>
+        public string AssociateField { get; set; }
     }
 }

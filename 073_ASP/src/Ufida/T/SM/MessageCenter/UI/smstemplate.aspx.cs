@@ -22,6 +22,7 @@ using Ufida.T.EAP.Report.Interface;
 using Ufida.T.EAP.Report.DTO;
 using Ufida.T.SM.VoucherSetting.DTO;
 using Ufida.T.BAP.Web.ExceptionHandler;
+using Ufida.T.BAP.Web.Util;
 using System.Collections;
 using Ufida.T.EAP.Utils.Security;
 using Ufida.T.UIP.Util;

@@ -56,6 +56,11 @@ namespace Lanmeria.EAP.TSystem.Web.UI.WebControls
             return this.unit.ToString();
         }
 
+        public static implicit operator Unit(int value)
+        {
+            return new Unit(value);
+        }
+
         public static implicit operator Unit(System.Web.UI.WebControls.Unit unit)
         {
             return new Unit(unit);
