@@ -159,7 +159,7 @@ namespace Ufida.T.ST.UI
         {
             System.Collections.Specialized.NameValueCollection nv = new System.Collections.Specialized.NameValueCollection();
             //取特定查询条件的参数
-            foreach (string key in queryString.Split('&'))
+            foreach (string key in queryString.Split('&').Select(pair => pair.Split('=')[0]))
             {
                 if (key.StartsWith("sc_") || key.StartsWith("Retain") || key.StartsWith("IsRange"))
                 {//sc_开头为搜索的参数,rsc_,RetainMonth,IsRange都是保存最近条件需要传回服务端的隐藏参数

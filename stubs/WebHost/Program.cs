@@ -103,9 +103,14 @@ namespace WebHost
                     answer = current.Process(request.HttpMethod, request.RawUrl, "HTTP/" + request.ProtocolVersion, names, values, body,
                         request.RemoteEndPoint.Address.ToString(), request.LocalEndPoint.Port);
                 }
-                catch (AppDomainUnloadedException)
+                catch (Exception e) when (e is AppDomainUnloadedException || e is ThreadAbortException)
                 {
-                    // The site restarted (a change to bin/ or web.config): serve from a new domain.
+                    // The site restarted (a change to bin/ or web.config, or ASP.NET's count of page
+                    // compilations reached) while or before serving: serve from a new domain.
+                    if (e is ThreadAbortException)
+                    {
+                        Thread.ResetAbort();
+                    }
                     answer = GetHost(true).Process(request.HttpMethod, request.RawUrl, "HTTP/" + request.ProtocolVersion, names, values, body,
                         request.RemoteEndPoint.Address.ToString(), request.LocalEndPoint.Port);
                 }

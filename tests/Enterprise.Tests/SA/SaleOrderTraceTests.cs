@@ -13,6 +13,7 @@ namespace Enterprise.Tests.SA
     public class SaleOrderTraceTests
     {
         private const string Trace = "063_part/src/SA/Report/SaleOrderTraceTool/SaleOrderTrace.aspx";
+        private const string Grid = "064_part/src/SaleOrderTraceGrid.aspx";
         private readonly Site site;
 
         public SaleOrderTraceTests(Site site)
@@ -61,6 +62,17 @@ namespace Enterprise.Tests.SA
             {
                 Assert.Equal("System.NullReferenceException", (string)Tree(fresh, "Root")["Type"]);
             }
+        }
+
+        [Fact]
+        public void GridPageShowsEachTraceTabWithItsGridPager()
+        {
+            string html = site.Get(Grid);
+
+            Assert.Contains("<span id=\"tabSaleInfo\" class=\"tab selected\"", html);
+            Assert.Contains("pageViewID=\"pvOtherStockVoucher\"", html);
+            Assert.Contains("id=\"gridSaleInfoPager\"", html);
+            Assert.Contains("id=\"gridConsignIssuanceVoucherPager\"", html);
         }
 
         private static JToken Tree(HttpClient client, string nodeType)

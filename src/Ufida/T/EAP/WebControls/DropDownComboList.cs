@@ -21,5 +21,14 @@ namespace Ufida.T.EAP.WebControls
             get { return Attributes["ShowAddButton"] != "false"; }
             set { Attributes["ShowAddButton"] = value ? "true" : "false"; }
         }
+
+        /// <summary>
+        /// Whether the panel offers its edit button; the client script reads the attribute.
+        /// </summary>
+        public bool ShowEditButton
+        {
+            get { return Attributes["ShowEditButton"] != "false"; }
+            set { Attributes["ShowEditButton"] = value ? "true" : "false"; }
+        }
     }
 }

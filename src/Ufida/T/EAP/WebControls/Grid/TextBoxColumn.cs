@@ -29,6 +29,23 @@ namespace Ufida.T.EAP.WebControls.Grid
         public string UserPrompt { get; set; }
 
         /// <summary>
+        /// Whether a cell may hold zero.
+        /// </summary>
+        public bool AllowZero { get; set; }
+
+        /// <summary>
+        /// The reference a cell's value is chosen from, and the field of it the cell shows.
+        /// </summary>
+        public string RefDataSource { get; set; }
+
+        public string RefLinkField { get; set; }
+
+        /// <summary>
+        /// The client function called when a cell's value changes.
+        /// </summary>
+        public string OnValueChange { get; set; }
+
+        /// <summary>
         /// The column's header text and its name (ColumnName).
         /// </summary>
         public string Title

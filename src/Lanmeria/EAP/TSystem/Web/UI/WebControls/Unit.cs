@@ -61,6 +61,14 @@ namespace Lanmeria.EAP.TSystem.Web.UI.WebControls
             return new Unit(value);
         }
 
+        /// <summary>
+        /// A length as a page's markup writes it ("130px"), as the compiled markup assigns it.
+        /// </summary>
+        public static implicit operator Unit(string value)
+        {
+            return new Unit(value);
+        }
+
         public static implicit operator Unit(System.Web.UI.WebControls.Unit unit)
         {
             return new Unit(unit);
