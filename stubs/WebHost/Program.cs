@@ -106,11 +106,8 @@ namespace WebHost
                 catch (Exception e) when (e is AppDomainUnloadedException || e is ThreadAbortException)
                 {
                     // The site restarted (a change to bin/ or web.config, or ASP.NET's count of page
-                    // compilations reached) while or before serving: serve from a new domain.
-                    if (e is ThreadAbortException)
-                    {
-                        Thread.ResetAbort();
-                    }
+                    // compilations reached) while or before serving: serve from a new domain. The
+                    // abort of the site's thread reaches this one as an exception only, nothing to reset.
                     answer = GetHost(true).Process(request.HttpMethod, request.RawUrl, "HTTP/" + request.ProtocolVersion, names, values, body,
                         request.RemoteEndPoint.Address.ToString(), request.LocalEndPoint.Port);
                 }
