@@ -67,6 +67,12 @@ namespace Enterprise.Tests
             .GetField("configSystem", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
         private static readonly object original = configSystem.GetValue(null);
 
+        static NoRequestAfterTestAttribute()
+        {
+            // The service factory is set up before any test's request, whose paths it can't map.
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Ufida.T.EAP.Aop.ServiceFactory).TypeHandle);
+        }
+
         public override void Before(System.Reflection.MethodInfo methodUnderTest)
         {
             configSystem.SetValue(null, original);

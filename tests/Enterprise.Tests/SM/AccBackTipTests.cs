@@ -52,8 +52,6 @@ namespace Enterprise.Tests.SM
 
         public AccBackTipTests()
         {
-            // The service factory is set up before a test's request, whose paths it can't map.
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Ufida.T.EAP.Aop.ServiceFactory).TypeHandle);
             WLServices.Answers.Clear();
             WLServices.Calls.Clear();
             userSession.setAttribute(ISessionConsts.SESSION_USER, user);

@@ -62,6 +62,36 @@ namespace Smart.Web.UI.WebControls
             set { this.viewState["HeaderText"] = value; }
         }
 
+        /// <summary>
+        /// The column's header text and its name (ColumnName).
+        /// </summary>
+        public string Title
+        {
+            get { return this.HeaderText; }
+            set { this.HeaderText = value; }
+        }
+
+        public string Name
+        {
+            get { return this.ColumnName; }
+            set { this.ColumnName = value; }
+        }
+
+        /// <summary>
+        /// The settings a page's markup gives a column: the least and greatest value a cell takes
+        /// and whether it may hold zero (the client checks them), the reference a cell's value is
+        /// chosen from and the field of it the cell shows.
+        /// </summary>
+        public string MinValue { get; set; }
+
+        public string MaxValue { get; set; }
+
+        public bool AllowZero { get; set; }
+
+        public string RefDataSource { get; set; }
+
+        public string RefLinkField { get; set; }
+
         public bool Visible
         {
             get { return Get("Visible", (bool)true); }

@@ -22,38 +22,9 @@ namespace Ufida.T.EAP.WebControls.Grid
         public bool HiddenNullValue { get; set; }
 
         /// <summary>
-        /// The settings a page's markup gives every column of the grid (value range, zero, the
-        /// reference of a cell's value).
-        /// </summary>
-        public bool AllowZero { get; set; }
-
-        public string MinValue { get; set; }
-
-        public string MaxValue { get; set; }
-
-        public string RefDataSource { get; set; }
-
-        public string RefLinkField { get; set; }
-
-        /// <summary>
         /// The client function called when a cell's check box is clicked.
         /// </summary>
         public string OnClientClick { get; set; }
-
-        /// <summary>
-        /// The column's header text and its name (ColumnName).
-        /// </summary>
-        public string Title
-        {
-            get { return this.HeaderText; }
-            set { this.HeaderText = value; }
-        }
-
-        public string Name
-        {
-            get { return this.ColumnName; }
-            set { this.ColumnName = value; }
-        }
 
         public override void Render(HtmlTextWriter output)
         {

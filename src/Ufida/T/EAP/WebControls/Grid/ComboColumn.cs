@@ -21,21 +21,6 @@ namespace Ufida.T.EAP.WebControls.Grid
         }
 
         /// <summary>
-        /// The column's header text and its name (ColumnName).
-        /// </summary>
-        public string Title
-        {
-            get { return this.HeaderText; }
-            set { this.HeaderText = value; }
-        }
-
-        public string Name
-        {
-            get { return this.ColumnName; }
-            set { this.ColumnName = value; }
-        }
-
-        /// <summary>
         /// The items of the drop-down list.
         /// </summary>
         public ListItemCollection Items
