@@ -521,7 +521,17 @@ namespace Ufida.T.EAP.RefSet.DTO { }
 
 // 038_part, 039_ASP
 namespace Ufida.T.EAP.Utilities { }
-namespace Ufida.T.EAP.DTOAndExcelTransfer { }
+namespace Ufida.T.EAP.DataStruct.Model { }
+
+// 022_part
+namespace Ufida.T.SM.FunctionAuth.Interface { }
+
+// 075_part
+namespace Ufida.T.SM.BasicInterface { }
+namespace Ufida.T.SM.CommonInterface.Rule { }
+namespace Ufida.T.SM.CommonInterface.Service { }
+namespace Ufida.T.SM.InterFace { }
+namespace Ufida.T.SM.AccountInfo.Service { }
 
 // 037_ASP
 namespace Ufida.T.UIP.Base.Service { }
@@ -547,3 +557,24 @@ namespace Ufida.T.SA.Report.ServBase { }
 namespace Ufida.T.BAP.ObjectInfo { }
 namespace Ufida.T.BAP.Persistence.Interface { }
 namespace Ufida.T.ST.RelateExpress { }
+
+// 060_UIP, 035_part
+namespace Ufida.T.Account.Interface.DTO { }
+namespace Ufida.T.Application { }
+namespace Ufida.T.BAP.Interface { }
+namespace Ufida.T.BAP.Webservice.Interface.Common { }
+namespace Ufida.T.Base.UtilsDTO { }
+namespace Ufida.T.Config { }
+namespace Ufida.T.Data { }
+namespace Ufida.T.Display.AssemblyWrap { }
+namespace Ufida.T.EAP.Aop.Common { }
+namespace Ufida.T.EAP.Web.PageController { }
+namespace Ufida.T.EAP.Web.UI { }
+namespace Ufida.T.SM.DTO.QueryExt { }
+namespace Ufida.T.SM.IUAP.Org.DTO { }
+namespace Ufida.T.SM.Interface.QueryExt { }
+namespace Ufida.T.Sys.Interface { }
+namespace Ufida.T.TUFO.FormReport.Data.UserTemplate { }
+namespace Ufida.T.TUFO.FormReport.Data.XmlSerialize { }
+namespace Ufida.T.TUFO.FormReport.PageObjectModel { }
+namespace Ufida.T.UI.Data { }

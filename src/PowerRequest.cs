@@ -22,7 +22,7 @@ public static class PowerRequest
 
     /// <summary>
     /// The parameter's value: from the session entry when the request names one that holds it,
-    /// else from the query string; null when neither has it.
+    /// else from the query string; empty when neither has it (the pages read an absent one as "").
     /// </summary>
     public static string QueryString(Page page, string name)
     {
@@ -32,7 +32,7 @@ public static class PowerRequest
         {
             return value;
         }
-        return page.Request.QueryString[name];
+        return page.Request.QueryString[name] ?? string.Empty;
     }
 
     /// <summary>

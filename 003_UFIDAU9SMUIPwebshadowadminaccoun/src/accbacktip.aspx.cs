@@ -103,9 +103,9 @@ namespace UFIDA.U9.SM.UIP.web.shadow.admin.account
                     if (string.IsNullOrEmpty(backupPathInfo.BackUpPath))
                     {
                         path = Server.MapPath("~/");
-                        int index = path.TrimEnd('\\').LastIndexOf("\\");
+                        int index = path.TrimEnd(System.IO.Path.DirectorySeparatorChar).LastIndexOf(System.IO.Path.DirectorySeparatorChar);
                         path = path.Substring(0, index);
-                        path += @"\DBServer\data";
+                        path = System.IO.Path.Combine(path, "DBServer", "data");
                     }
                     else
                     {

@@ -21,7 +21,7 @@ using Ufida.T.EAP.CommonInterface.SystemManagement;
 using Ufida.T.SM.CommonInterface;
 using Ufida.T.BAP.Web.ImportExport;
 using Ufida.T.BAP.Web.Base;
-using Ufida.T.EAP.DTO.Interface;
+// using Ufida.T.EAP.DTO.Interface; nothing here uses it, and in the one-assembly build that namespace would hide the class Ufida.T.EAP.Domains.DTO
 using Ufida.T.EAP.CommonDTO;
 using Ufida.T.EAP.DTS.DTO;
 using Ufida.T.EAP.ErrorInfo;
@@ -42,6 +42,13 @@ public  class DownLoadTemplate : DialogPageBase, System.Web.SessionState.IRequir
     protected global::System.Web.UI.WebControls.Button ButtOk;
     protected global::System.Web.UI.WebControls.Button ButtCancel;
     protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+
+    /// <summary>
+    /// The markup's ValidateRequestMode="Disabled": Mono's System.Web has no such member, so its
+    /// parser needs one here; web.config's <pages validateRequest="false"> turns request
+    /// validation off already.
+    /// </summary>
+    public new ValidateRequestMode ValidateRequestMode { get; set; }
 
     private string path;
     

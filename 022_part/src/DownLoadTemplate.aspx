@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="DownLoadTemplate.aspx.cs" Inherits="DownLoadTemplate" EnableEventValidation="false" ValidateRequestMode="Disabled" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="DownLoadTemplate.aspx.cs" Inherits="DownLoadTemplate" EnableEventValidation="false" ValidateRequestMode="Disabled" %>
 
 <!DOCTYPE html>
 <html>

@@ -139,7 +139,7 @@ public class FormReport_Export : FormReportControlerBase, System.Web.SessionStat
         string s1 = compressManagePath;
         // The zip path is always set here, even when no file was built, so the caller's length
         // check passes; DownFile then skips it if the file does not exist.
-        this.targetZipFile = templeFileRoot + @"\" + s1.Trim() + ".zip";
+        this.targetZipFile = Path.Combine(templeFileRoot, s1.Trim() + ".zip");
         if (sourceFileList.Count > 0) {
             new FormReportCommon().BuildZipFile(sourceFileList, templeFileRoot, ref this.targetZipFile);
         }

@@ -184,10 +184,10 @@ public class FormReport_GetData : FormReportControlerBase, System.Web.SessionSta
         {
             i = strCell[j];
 
-            // Accepts only ASCII codes 49–57 ('1' to '9'), 65–90 ('A' to 'Z') and 97–122 ('a' to
-            // 'z'). Any other character, including '0' (code 48), makes the check fail. So "A12"
-            // passes and "A10" fails. An empty string passes, because the loop never runs.
-            if ((i >= 49 && i <= 57) || (i >= 65 && i <= 90) || (i >= 97 && i <= 122))
+            // Accepts only ASCII codes 48–57 ('0' to '9'), 65–90 ('A' to 'Z') and 97–122 ('a' to
+            // 'z'). Any other character makes the check fail. An empty string passes, because the
+            // loop never runs.
+            if ((i >= 48 && i <= 57) || (i >= 65 && i <= 90) || (i >= 97 && i <= 122))
             { }
             else
             {

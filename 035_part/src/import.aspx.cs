@@ -1502,9 +1502,9 @@ public class FormReport_Import : FormReportControlerBase, IRequiresSessionState 
         builder.Append(clientScript);
 
 
-        string v_year = HttpGetter.GetString("year", HttpGetter.HttpMethod.Post);
-        string v_month = HttpGetter.GetString("month", HttpGetter.HttpMethod.Post);
-        string v_deptname = HttpGetter.GetString("deptname", HttpGetter.HttpMethod.Post);
+        string v_year = HttpGetter.GetString("year", HttpGetter.HttpMethod.POST);
+        string v_month = HttpGetter.GetString("month", HttpGetter.HttpMethod.POST);
+        string v_deptname = HttpGetter.GetString("deptname", HttpGetter.HttpMethod.POST);
 
         if (UploadTemplate != null && UploadTemplate.ContentLength > 0 && opFlag.ToLower() == "importxml") {
             XmlDocument doc = new XmlDocument();

@@ -25,6 +25,15 @@
     <input id="btnCancel" type="button" value="<%= GetResourceName("FP0160") %>" tooltip="<%= GetResourceName("FP0160") %>" />
     </div>
     </form>
+    <script type="text/javascript">
+        function checkForm() {
+            return document.getElementById("<%= UploadTemplate.ClientID %>").value != "";
+        }
+<% if (stepNext) { %>
+        window.returnValue = "<%= HttpUtility.JavaScriptStringEncode(uploadpath) %>";
+        window.close();
+<% } %>
+    </script>
    <script type='text/javascript' src='../../js/statistics/statistics.js'></script>
 </body>
 </html>

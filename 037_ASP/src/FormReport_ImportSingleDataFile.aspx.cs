@@ -38,6 +38,7 @@ using Ufida.T.EAP.Print.Utils;
 using Ufida.T.UIP.Base.ExceptionHandler;
 using Ufida.T.EAP.Utils;
 using Ufida.T.EAP.Utils.Security;
+using FileHelper = Ufida.T.EAP.Utils.FileHelper;
 using PeriodDTO = Ufida.T.SM.PeriodSetting.DTO.PeriodDTO;
 using Ufida.T.EAP.Data;
 

@@ -27,7 +27,7 @@ using Ufida.T.EAP.UIP;
 
 using Ufida.T.EAP.UIP.Base;
 using Ufida.T.EAP.CommonDTO;
-using Ufida.T.EAP.DTO;
+// using Ufida.T.EAP.DTO; nothing here uses it, and in the one-assembly build that namespace would hide the class Ufida.T.EAP.Domains.DTO
 using Ufida.T.EAP.Utils.Security;
 using Ufida.T.AA.DTO;
 using Ufida.T.AA.Interface;
@@ -38,6 +38,7 @@ using Ufida.T.UIP;
 using Ufida.T.EAP.DataStruct.Model;
 using Ufida.T.EAP.DataStruct.Context;
 using Ufida.T.BAP.Base;
+using FileHelper = Ufida.T.EAP.Utils.FileHelper; // the namespace of the upload helpers, which using Ufida.T.EAP.Utils does not bring in
 
 /// <summary>
 /// Code-behind for the opening-data import control. The host sets VoucherName, and that name
@@ -466,10 +467,10 @@ public class CommonPage_DTS_InitializationImport :
 
         BasePage tempPage = new BasePage();
         tempPage.SetCache(cacheNameKey, "OperateLogs", logs, false);
-        // Caches the log file's name, starting from the last backslash. A path with no backslash,
-        // or one only at index 0, stores no name.
-        if (logFile.LastIndexOf("\\") > 0)
-            tempPage.SetCache(cacheNameKey, "FileName", logFile.Substring(logFile.LastIndexOf("\\")), false);
+        // Caches the log file's name, starting from the last directory separator. A path with
+        // none, or one only at index 0, stores no name.
+        if (logFile.LastIndexOf(Path.DirectorySeparatorChar) > 0)
+            tempPage.SetCache(cacheNameKey, "FileName", logFile.Substring(logFile.LastIndexOf(Path.DirectorySeparatorChar)), false);
 
         // Opens the import log dialog. If the browser cannot show a modal dialog, it shows an
         // information message instead.

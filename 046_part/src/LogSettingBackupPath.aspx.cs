@@ -55,7 +55,7 @@ public partial class AC_LogSettingBackup : System.Web.UI.Page
             if (PlatformInvokeKernel32.GetDriveType(strDrives[i]) == 3)//硬盘都属于3
             {
                 TreeNodeInfo treeNode = new TreeNodeInfo();
-                string driveInfo = strDrives[i].Substring(0, 2);
+                string driveInfo = strDrives[i].TrimEnd('\\');
                 treeNode.Text = driveInfo;
                 treeNode.Value = driveInfo;
                 treeNode.IsLeaf = false;

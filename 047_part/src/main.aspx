@@ -12,7 +12,7 @@
 </head>
 <body>
     <form id="form1" runat="server">
-        <div id="DivHelp" runat="server" style="<%= style %>"></div>
+        <div id="DivHelp" style="<%= style %>"></div>
         <script type="text/javascript">
             <%= clientScript %>
         </script>

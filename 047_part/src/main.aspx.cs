@@ -268,7 +268,7 @@ public class FormReport_Refmain : FormReportControlerBase, System.Web.SessionSta
 
     private void LoadReport(string reportId)
     {
-        ReportDataDTO rd = this.reportService.GetReportDataByID(reportId);
+        List<ReportDataDTO> rd = this.reportService.GetReportDataByID(reportId);
         string rowsAndCols_Sheet1 = string.Empty;
         string rowsAndCols_Other = string.Empty;
         string new_bill_one = string.Empty;
@@ -299,7 +299,7 @@ public class FormReport_Refmain : FormReportControlerBase, System.Web.SessionSta
 
     private void LoadReport_New(string reportId)
     {
-        ReportDataDTO rd = this.reportService.GetReportDataByID(reportId);
+        List<ReportDataDTO> rd = this.reportService.GetReportDataByID(reportId);
         string rowsAndCols_Sheet1 = string.Empty;
         string rowsAndCols_Other = string.Empty;
         string new_bill_one = string.Empty;

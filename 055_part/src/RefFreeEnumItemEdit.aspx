@@ -12,5 +12,9 @@
         <asp:Button ID="btnSave" runat="server" OnClick="btnSave_Click" />
         <div id="saveRes" style="display: none"></div>
     </form>
+    <script type="text/javascript">
+        strCode = "<%= HttpUtility.JavaScriptStringEncode(strCode) %>"; strName = "<%= HttpUtility.JavaScriptStringEncode(strName) %>"; strID = "<%= HttpUtility.JavaScriptStringEncode(strID) %>";
+        <%= strLoadJavaScript %>
+    </script>
 </body>
 </html>

@@ -24,6 +24,7 @@ using System.Text;
 using Ufida.T.SM.PeriodSetting.Interface;
 using Ufida.T.SM.PeriodSetting.DTO;
 using Ufida.T.EAP.Print.Utils;
+using PeriodDTO = Ufida.T.SM.PeriodSetting.DTO.PeriodDTO;
 
 public partial class FormReport_ReportPage : FormReportControlerBase
 {

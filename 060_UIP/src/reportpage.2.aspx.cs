@@ -40,7 +40,6 @@ using Ufida.T.TUFO.FormReport.Data.UserTemplate;
 using Ufida.T.TUFO.FormReport.PageObjectModel;
 using Ufida.T.SM.IUAP.Org;
 using Ufida.T.SM.IUAP.Org.DTO;
-using Ufida.T.SM.Exception;
 using Ufida.T.TUFO.FormReport.Data.XmlSerialize;
 using Ufida.T.SM.AccountOption.Interface;
 

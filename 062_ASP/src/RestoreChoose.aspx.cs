@@ -1979,13 +1979,12 @@ public partial class RestoreChoose : BasePage, IRequiresSessionState
     {
         string driver = pathRoot.ToLower();
         ulong leftSpace = 0;
-        ManagementClass mcDisk = new ManagementClass("Win32_LogicalDisk");
-        ManagementObjectCollection moc = mcDisk.GetInstances();
-        foreach (ManagementObject moDisk in moc)
+        // the disks as DriveInfo names them ("C:\" on Windows, "/" here; WMI is Windows only)
+        foreach (DriveInfo moDisk in DriveInfo.GetDrives())
         {
-            if (moDisk["Name"] != null && driver.Contains(moDisk["Name"].ToString().ToLower()))
+            if (moDisk.IsReady && driver.Contains(moDisk.Name.TrimEnd('\\').ToLower()))
             {
-                leftSpace = (ulong)moDisk["FreeSpace"];
+                leftSpace = (ulong)moDisk.TotalFreeSpace;
                 break;
             }
         }
@@ -1994,7 +1993,9 @@ public partial class RestoreChoose : BasePage, IRequiresSessionState
     }
     private string GetSysDisk()
     {
-        return Environment.GetFolderPath(Environment.SpecialFolder.System);
+        string system = Environment.GetFolderPath(Environment.SpecialFolder.System);
+        // no system folder off Windows: the system is at the root
+        return system.Length > 0 ? system : Path.DirectorySeparatorChar.ToString();
     }
 
     /// <summary>

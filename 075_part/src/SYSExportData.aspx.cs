@@ -54,6 +54,8 @@ using Ufida.T.AA.Interface.UserDefineArticle;
 using Ufida.T.AA.DTO.UserDefineArticle;
 using System.Data.Odbc;
 using Ufida.T.SM.AccountInfo.Service;
+using AccountInfo = Ufida.T.EAP.CommonInterface.SystemManagement.AccountInfo; // the account-info service, not the class Ufida.T.EAP.DataStruct.Context.AccountInfo
+using CallContext = System.Runtime.Remoting.Messaging.CallContext;
 
 [AjaxNamespace("SYSExportData")]
 public class SYSExportData : DialogPageBase, IRequiresSessionState

@@ -44,6 +44,7 @@ using Ufida.T.SM.VoucherSetting.Interface;
 using Ufida.T.SM.CommonInterface;
 using Ufida.T.UIP.Base.ExceptionHandler;
 using Zip.Utility;
+using CallContext = System.Runtime.Remoting.Messaging.CallContext;
 
 [AjaxPro.AjaxNamespace("SYSImportData")]
 public class SYSImportData : DialogPageBase

@@ -92,7 +92,7 @@ namespace Lanmeria.T.MiniProgram.UIP
         }
 
         [HttpPost]
-        public ResultBase Update([FromBody] string id, [FromBody] string dispaly)
+        public ResultBase Update([TComplexObj] string id, [TComplexObj] string dispaly)
         {
             ResultBase resultBase = new ResultBase();
 

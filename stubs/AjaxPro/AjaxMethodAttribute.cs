@@ -7,7 +7,7 @@ namespace AjaxPro
     [AttributeUsage(AttributeTargets.Method, AllowMultiple = false)]
     public class AjaxMethodAttribute : Attribute
     {
-        private HttpSessionStateRequirement requireSessionState = HttpSessionStateRequirement.None;
+        private HttpSessionStateRequirement requireSessionState = HttpSessionStateRequirement.ReadWrite;
 
         public AjaxMethodAttribute()
         {
@@ -19,7 +19,8 @@ namespace AjaxPro
         }
 
         /// <summary>
-        /// The ASP.NET session the method needs; without one named, the call runs without it.
+        /// The ASP.NET session the method needs; without one named, the call runs with it, to read and
+        /// write (the pages name None where a method does without it).
         /// </summary>
         public HttpSessionStateRequirement RequireSessionState
         {

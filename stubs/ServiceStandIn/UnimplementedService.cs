@@ -1,13 +1,19 @@
 // Stand-in for the business services that nothing in the project implements (the product's
 // server, far larger than its callers, is not rebuilt). ServiceFactory hands each call of such a
 // service here (the ServiceStandIn setting names this class), and the call is answered with the
-// empty value of its return type: null, 0, false, an empty collection, array or table. A
+// empty value of its return type: 0, false, an empty string, collection, array or table, for a
+// class that can be made without arguments a new instance whose string and collection members
+// are empty, and for another interface an object of it whose calls are answered by the same rule
+// (the product's server always answers an object where it answers a class or an interface). A
 // licence, dongle, trial or expiry question is answered "not licensed": a question whether
-// something is expired, overdue or a trial is answered true, every other yes/no question false.
+// something is expired, overdue or a trial is answered true, every other yes/no question false,
+// and any other answer of such a question is null.
 using System;
 using System.Collections;
 using System.Data;
 using System.Reflection;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
 using System.Text.RegularExpressions;
 
 namespace ServiceStandIn
@@ -15,17 +21,30 @@ namespace ServiceStandIn
     public static class UnimplementedService
     {
         private static readonly Regex restricted = new Regex("expire|overdue|outofdate|trial", RegexOptions.IgnoreCase);
+        private static readonly Regex licence = new Regex("licen|dog|dongle|expire|overdue|outofdate|trial", RegexOptions.IgnoreCase);
 
         public static object Answer(MethodInfo method, object[] args)
         {
             Type type = method.ReturnType;
-            if (type == typeof(void) || type == typeof(string))
-            {
-                return null;
-            }
             if (type == typeof(bool))
             {
                 return restricted.IsMatch(method.Name);
+            }
+            if (type == typeof(void) || (!type.IsValueType && licence.IsMatch(method.Name)))
+            {
+                return null;
+            }
+            return Empty(type, true);
+        }
+
+        /// <summary>
+        /// The empty value of a type; a class's string and collection members are made empty when members is set.
+        /// </summary>
+        private static object Empty(Type type, bool members)
+        {
+            if (type == typeof(string))
+            {
+                return string.Empty;
             }
             if (type.IsValueType)
             {
@@ -49,11 +68,58 @@ namespace ServiceStandIn
             {
                 return EmptyCollection(type);
             }
-            if (!type.IsAbstract && typeof(IEnumerable).IsAssignableFrom(type) && type.GetConstructor(Type.EmptyTypes) != null)
+            if (type.IsInterface && members)
             {
-                return Activator.CreateInstance(type);
+                return new EmptyObject(type).GetTransparentProxy();
             }
-            return null;
+            if (type.IsAbstract || type.IsInterface || type == typeof(object) || type.GetConstructor(Type.EmptyTypes) == null)
+            {
+                return null;
+            }
+            object value = Activator.CreateInstance(type);
+            if (members && !typeof(IEnumerable).IsAssignableFrom(type))
+            {
+                foreach (PropertyInfo property in type.GetProperties(BindingFlags.Public | BindingFlags.Instance))
+                {
+                    if (IsEmptied(property.PropertyType) && property.CanRead && property.CanWrite
+                        && property.GetIndexParameters().Length == 0 && property.GetValue(value, null) == null)
+                    {
+                        property.SetValue(value, Empty(property.PropertyType, false), null);
+                    }
+                }
+                foreach (FieldInfo field in type.GetFields(BindingFlags.Public | BindingFlags.Instance))
+                {
+                    if (IsEmptied(field.FieldType) && !field.IsInitOnly && field.GetValue(value) == null)
+                    {
+                        field.SetValue(value, Empty(field.FieldType, false));
+                    }
+                }
+            }
+            return value;
+        }
+
+        /// <summary>
+        /// A member that a new instance's empty value gives: a string, a collection or a table.
+        /// </summary>
+        private static bool IsEmptied(Type type)
+        {
+            return typeof(IEnumerable).IsAssignableFrom(type) || type == typeof(DataTable) || type == typeof(DataSet);
+        }
+
+        /// <summary>
+        /// An object of an interface whose calls are answered as the service's are.
+        /// </summary>
+        private class EmptyObject : RealProxy
+        {
+            public EmptyObject(Type type) : base(type)
+            {
+            }
+
+            public override IMessage Invoke(IMessage message)
+            {
+                IMethodCallMessage call = (IMethodCallMessage)message;
+                return new ReturnMessage(Answer((MethodInfo)call.MethodBase, call.Args), call.Args, call.ArgCount, call.LogicalCallContext, call);
+            }
         }
 
         /// <summary>

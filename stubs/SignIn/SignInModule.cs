@@ -1,6 +1,7 @@
 // Stand-in for the host's sign-in service, which is not rebuilt: a request that carries no live
 // session gets a new session of the one user and account the site is configured for (appSettings
-// SignIn.User and SignIn.Account), kept by SessionManager and named by a cookie; a request whose
+// SignIn.User and SignIn.Account; SignIn.IsAdmin and SignIn.IsAccountAdmin say whether that user is the
+// system's and the account's administrator), kept by SessionManager and named by a cookie; a request whose
 // cookie names a live session runs in it. No licence check is made or passed here.
 using System;
 using System.Configuration;
@@ -43,7 +44,9 @@ namespace SignInStandIn
                 SessionID = cuid,
                 LoginDate = DateTime.Today,
                 AccountantYear = DateTime.Today.Year,
-                IsLogin = true
+                IsLogin = true,
+                IsAdmin = ConfigurationManager.AppSettings["SignIn.IsAdmin"] == "true",
+                IsAccountAdmin = ConfigurationManager.AppSettings["SignIn.IsAccountAdmin"] == "true"
             };
             session.setAttribute(ISessionConsts.SESSION_USER, user);
             session.Register();

@@ -76,6 +76,11 @@ namespace WebHost
 
         public override string MapPath(string virtualPath)
         {
+            string application = HttpRuntime.AppDomainAppVirtualPath.TrimEnd('/');
+            if ((virtualPath + "/").StartsWith(application + "/", StringComparison.OrdinalIgnoreCase))
+            {
+                virtualPath = virtualPath.Substring(application.Length);
+            }
             string relative = virtualPath.TrimStart('/').Replace('/', Path.DirectorySeparatorChar);
             return Path.Combine(HttpRuntime.AppDomainAppPath, relative);
         }

@@ -1,5 +1,5 @@
 // Stand-in for IIS, which cannot run here: a small Mono program that serves the repository root
-// as the web site on http://127.0.0.1:<Port>/ through System.Web.Hosting. Each request (method,
+// as the web site on http://127.0.0.1:<Port><VirtualDirectory>/ through System.Web.Hosting. Each request (method,
 // headers, query and body) is handed to ASP.NET in the site's application domain by
 // HostedRequest, and the answer is written back unchanged. The site is served as the product
 // installs it, <install>/website beside <install>/Appserver: from a folder made at start (per
@@ -20,15 +20,17 @@ namespace WebHost
         private static readonly object hostLock = new object();
         private static Host host;
         private static string root;
+        private static string directory;
 
         public static int Main(string[] args)
         {
             string port = args.Length > 0 ? args[0] : ConfigurationManager.AppSettings["Port"] ?? "8080";
+            directory = "/" + (ConfigurationManager.AppSettings["VirtualDirectory"] ?? "").Trim('/');
             root = Layout(Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..")), port);
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
             listener.Start();
-            Console.WriteLine("http://127.0.0.1:" + port + "/");
+            Console.WriteLine("http://127.0.0.1:" + port + directory.TrimEnd('/') + "/");
             while (true)
             {
                 HttpListenerContext context = listener.GetContext();
@@ -69,7 +71,7 @@ namespace WebHost
             {
                 if (host == null || renew)
                 {
-                    host = (Host)ApplicationHost.CreateApplicationHost(typeof(Host), "/", root);
+                    host = (Host)ApplicationHost.CreateApplicationHost(typeof(Host), directory, root);
                 }
                 return host;
             }
@@ -81,6 +83,12 @@ namespace WebHost
             HttpListenerResponse response = context.Response;
             try
             {
+                if (!(request.Url.AbsolutePath + "/").StartsWith(directory.TrimEnd('/') + "/", StringComparison.OrdinalIgnoreCase))
+                {
+                    // outside the site's virtual directory
+                    response.StatusCode = 404;
+                    return;
+                }
                 byte[] body = new byte[0];
                 if (request.HasEntityBody)
                 {

@@ -30,6 +30,7 @@ namespace Enterprise.Tests
                 root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
             }
             Root = root;
+            Databases.Site(root);
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
@@ -40,8 +41,7 @@ namespace Enterprise.Tests
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
             });
-            process.StandardOutput.ReadLine();
-            Client = new HttpClient { BaseAddress = new Uri("http://127.0.0.1:" + port + "/"), Timeout = TimeSpan.FromMinutes(2) };
+            Client = new HttpClient { BaseAddress = new Uri(process.StandardOutput.ReadLine()), Timeout = TimeSpan.FromMinutes(2) };
         }
 
         public string Get(string path)

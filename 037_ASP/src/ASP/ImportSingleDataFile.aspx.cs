@@ -44,7 +44,7 @@ namespace ASP
             base.FrameworkInitialize();
             SetStringResourcePointer(stringResource, 0);
             BuildControlTree(this);
-            ValidateRequestMode = ValidateRequestMode.Disabled;
+            // ValidateRequestMode = ValidateRequestMode.Disabled; Mono's System.Web has no such member, and web.config's <pages validateRequest="false"> turns request validation off already
         }
 
         private void BuildControlTree(tufo_formreport_importsingledatafile_aspx page)

@@ -21,7 +21,7 @@ namespace Ufida.T.EAP.VCache
 		private string cacheName="";
 		
 		/// <summary>
-		/// Default of 10000 entries. In this class the size is only passed on by Clone.
+		/// Default of 10000 entries.
 		/// </summary>
 		private int cacheSize = 10000;
 
@@ -77,7 +77,7 @@ namespace Ufida.T.EAP.VCache
 
 		public LRUCache(string cacheName, int cacheSize)
 		{
-			mru = new MRU(string.Empty,0);
+			mru = new MRU(string.Empty,cacheSize);
 
 			CacheName = cacheName;
 

@@ -1,5 +1,3 @@
-using System.Net;
-using System.Net.Http;
 using Xunit;
 
 namespace Enterprise.Tests.AA
@@ -31,15 +29,13 @@ namespace Enterprise.Tests.AA
         }
 
         [Theory]
-        [InlineData("031_part/src/GetDataCusInvPrice.aspx?type=Customer&dimensionvalue=1", "BaseInfo_PriceStrategy_GetDataCusInvPrice")]
-        [InlineData("028_part/src/GetData.aspx?type=Vendor", "BaseInfo_PriceStrategy_GetData")]
-        public void DialogsOfTheUsersOrganStopAtTheMissingMarketingOrgan(string page, string type)
+        [InlineData("031_part/src/GetDataCusInvPrice.aspx?type=Customer&dimensionvalue=1")]
+        [InlineData("028_part/src/GetData.aspx?type=Vendor")]
+        public void DialogsLimitThePartnersToTheUsersMarketingOrgan(string page)
         {
             // The AA server that names the user's marketing organ is not in the project: the
-            // stand-in's empty answer ends the page's load.
-            HttpResponseMessage response = site.Client.GetAsync(page).Result;
-            Assert.Equal(HttpStatusCode.InternalServerError, response.StatusCode);
-            Assert.Contains("at " + type + ".Page_Load", response.Content.ReadAsStringAsync().Result);
+            // stand-in's empty organ, with no ID, goes into the pickers' filters.
+            Assert.Contains("AND PartnerDTO.idMarketingOrgan=&#39;&#39; ", site.Get(page));
         }
 
         [Fact]

@@ -37,9 +37,10 @@ namespace Enterprise.Tests.AA
         [Fact]
         public void TotalCopyBOMAnswersItsAjaxMethods()
         {
-            // No BOM is the inventory's default (the stand-in's empty table): an empty BOM.
+            // No BOM is the inventory's default (the stand-in's empty table): the page's own new
+            // BOM; the BOM of an ID is the stand-in's empty one, its strings empty.
             Assert.Contains("\"Version\":null", Call("getBOMInfo", "{\"invID\":\"5\"}"));
-            Assert.Equal("{\"value\":null}", Call("getBOMInfoByID", "{\"BOMID\":\"5\"}"));
+            Assert.Contains("\"Version\":\"\"", Call("getBOMInfoByID", "{\"BOMID\":\"5\"}"));
         }
 
         [Fact]

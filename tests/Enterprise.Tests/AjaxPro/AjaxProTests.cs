@@ -29,18 +29,18 @@ namespace Enterprise.Tests.AjaxPro
         {
             string html = site.Get("tests/Enterprise.Tests/AjaxPro/AjaxPage.aspx");
 
-            Assert.Contains("<script src=\"/ajaxpro/core.ashx\"", html);
-            Assert.Contains("<script src=\"/" + Proxy + "\"", html);
+            Assert.Contains("<script src=\"/tplus/ajaxpro/core.ashx\"", html);
+            Assert.Contains("<script src=\"/tplus/" + Proxy + "\"", html);
             Assert.Contains("X-AjaxPro-Method", site.Get("ajaxpro/core.ashx"));
             // The proxy is named by the class's [AjaxNamespace], one function a method with its parameters.
-            Assert.Contains("(\"ExportTableDataToSQL\", \"/" + Proxy + "\", {\"ExportVoucherSQL\":[\"voucherName\"],\"ExportReportSQL\":[\"searchPlanID\"]});", site.Get(Proxy));
+            Assert.Contains("(\"ExportTableDataToSQL\", \"/tplus/" + Proxy + "\", {\"ExportVoucherSQL\":[\"voucherName\"],\"ExportReportSQL\":[\"searchPlanID\"]});", site.Get(Proxy));
         }
 
         [Fact]
         public void PostedMethodRunsWithItsArgumentsByName()
         {
             // The SQL comes from the DTO dictionary service, which no class of the site implements.
-            Assert.Equal("{\"value\":null}", Call("ExportVoucherSQL", "{\"voucherName\":\"O'Brien\"}"));
+            Assert.Equal("{\"value\":\"\"}", Call("ExportVoucherSQL", "{\"voucherName\":\"O'Brien\"}"));
             Assert.Contains("Path 'voucherName'", Call("ExportVoucherSQL", "{\"voucherName\":[1]}"));
         }
 

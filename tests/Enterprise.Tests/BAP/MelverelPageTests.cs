@@ -21,7 +21,7 @@ namespace Enterprise.Tests.BAP
         public void CommonListIsSetUpByTheControllerItNames()
         {
             string html = site.Get(CommonList + "?controller=Ufida.T.AA.DR.UIP.MemberListController");
-            Assert.Contains("src=\"/BaseInfo/DR/Member/Js/MemberList.js\"", html);
+            Assert.Contains("src=\"/tplus/BaseInfo/DR/Member/Js/MemberList.js\"", html);
             Assert.Contains("/ajaxpro/Ufida.T.AA.DR.UIP.MemberListController,Enterprise.ashx", html);
             Assert.Contains("window.commonList = new Ufida.T.AA.DR.Client.MemberListController({\"gridContainer\":\"gridContainer\",\"grid-bottom\":\"gridBottom\"", html);
         }

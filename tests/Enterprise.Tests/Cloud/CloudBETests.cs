@@ -101,20 +101,10 @@ namespace Enterprise.Tests.Cloud
         /// </summary>
         internal static void Tables()
         {
-            Sql("drop table if exists eap_accinformation",
-                "create table eap_accinformation (InfoId integer, name text, value text)",
-                "insert into eap_accinformation (InfoId, name, value) values (1, 'CSPAccountId', ''), (2, 'CSPLastUpdateTime', ''), (3, 'CSPOrgId', ''), (4, 'CSPOrgKey', ''), (5, 'CSPOrgName', ''), (6, 'CSPOrgState', ''), (7, 'Other', 'x')",
-                "drop table if exists Eap_CloudUserApp",
-                "create table Eap_CloudUserApp (Id integer primary key autoincrement, UserID text, EncryToken text, BindState integer, AppID integer, Updated datetime, AppUserID text, UserType integer, AppUserName text)",
-                "drop table if exists Eap_User",
-                "create table Eap_User (ID integer, isAdmin integer, isStoped integer, IdPerson text)",
-                "insert into Eap_User values (7, 1, 0, '3')",
-                "drop table if exists AA_Person",
-                "create table AA_Person (ID integer)",
-                "insert into AA_Person values (8)",
-                "drop table if exists eap_EnumItem",
-                "create table eap_EnumItem (ID integer, Code text)",
-                "insert into eap_EnumItem values (1, 'iuapApp'), (2, 'Obsoleted'), (3, 'Bind'), (4, 'BaiduMarketApp'), (5, 'Joined')");
+            Databases.Account("insert into eap_accinformation (InfoId, name, value) values (1, 'CSPAccountId', ''), (2, 'CSPLastUpdateTime', ''), (3, 'CSPOrgId', ''), (4, 'CSPOrgKey', ''), (5, 'CSPOrgName', ''), (6, 'CSPOrgState', ''), (7, 'Other', 'x')",
+                "insert into Eap_User (ID, isAdmin, isStoped, IdPerson) values (7, 1, 0, 3)",
+                "insert into AA_Person (ID) values (8)",
+                "insert into eap_EnumItem (ID, Code) values (1, 'iuapApp'), (2, 'Obsoleted'), (3, 'Bind'), (4, 'BaiduMarketApp'), (5, 'Joined')");
         }
 
         [Fact]

@@ -8,7 +8,6 @@ using Lanmeria.TP.EAP.Cloud.Common.Util;
 using Lanmeria.TP.EAP.Cloud.DTO;
 using Ufida.T.EAP.Aop.Session;
 using Ufida.T.EAP.Cache;
-using Ufida.T.EAP.Dal;
 using Ufida.T.EAP.DataStruct.Context;
 using Ufida.T.EAP.MetaData;
 using Ufida.T.EAP.MetaData.Common;
@@ -56,10 +55,7 @@ namespace Enterprise.Tests.Cloud
             CloudBETests.Tables();
             CloudBETests.Sql("update eap_accinformation set value='9001' where name='CSPOrgId'",
                 "update eap_accinformation set value='Change' where name='CSPOrgState'");
-            DBSession system = DBSessionFactory.getDBSession("UFTSystem");
-            system.executeNonQuery("drop table if exists EAP_Account");
-            system.executeNonQuery("create table EAP_Account (ID text, DsName text, SubscriberID text, CloudOrganizationID text, OpenCloudAppState integer)");
-            system.executeNonQuery("insert into EAP_Account values ('1', 'UFTData_test', 's1', '9001', 1)");
+            Databases.System("insert into EAP_Account (ID, DsName, SubscriberID, CloudOrganizationID, OpenCloudAppState) values ('1', 'UFTData_test', 's1', '9001', 1)");
             Platform.Answers.Clear();
             lock (Platform.Calls)
             {

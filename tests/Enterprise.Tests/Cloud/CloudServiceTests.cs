@@ -6,7 +6,6 @@ using Lanmeria.TP.EAP.Cloud.Interface;
 using Ufida.T.CloudAuthentication.Interface.UG;
 using Ufida.T.EAP.Aop;
 using Ufida.T.EAP.Aop.Session;
-using Ufida.T.EAP.Dal;
 using Ufida.T.EAP.DataStruct.Context;
 using Xunit;
 
@@ -70,10 +69,7 @@ namespace Enterprise.Tests.Cloud
         [Fact]
         public void SynchronizeRecordsTheLatestTimestampOfTablesThatHaveOne()
         {
-            DBSession system = DBSessionFactory.getDBSession("UFTSystem");
-            system.executeNonQuery("drop table if exists EAP_Account");
-            system.executeNonQuery("create table EAP_Account (ID text, DsName text, SubscriberID text, CloudOrganizationID text, OpenCloudAppState integer)");
-            system.executeNonQuery("insert into EAP_Account values ('1', 'UFTData_test', 's1', '9001', 1)");
+            Databases.System("insert into EAP_Account (ID, DsName, SubscriberID, CloudOrganizationID, OpenCloudAppState) values ('1', 'UFTData_test', 's1', '9001', 1)");
             CloudHashCache.Values.Clear();
             using (SignIn("t1", null))
             {

@@ -36,6 +36,8 @@ namespace Enterprise.Tests.Cloud
             // no token from the cloud: the page says so instead of listing organisations
             Assert.Contains("var hasSelOrg=2;var joinedOrgs='内部异常，请联系支持人员。';var pageFrom='guide';", html);
             Assert.Contains("/ajaxpro/SelectOrg,Enterprise.ashx", html);
+            // Without the authorisation code the failure page says what is missing.
+            Assert.Contains("<div id=\"msg\">参数authCode为空，请关闭页面后重试</div>", site.Get("069_GZQ/src/GZQ/SelectOrg.aspx"));
 
             Assert.Contains("orgError_请选择企业", site.Call("SelectOrg", "OpenSelectOrg", "{\"radioValue\":\"\",\"entName\":\"\",\"ykjFlag\":\"0\",\"mobile\":\"\"}")["error"].ToString());
             Assert.Equal("不存在的云平台账号u1", (string)site.Call("SelectOrg", "CheckMobileBeforeSyncYKJ", "{\"cloudUserId\":\"u1\"}")["value"]["message"]);

@@ -1,5 +1,7 @@
 using System.Net.Http;
 using System.Text;
+using Enterprise.Tests.Privilege;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace Enterprise.Tests.Common
@@ -29,12 +31,26 @@ namespace Enterprise.Tests.Common
         }
 
         [Fact]
-        public void EapTipHandlerAddsTheResourceScriptsToAPage()
+        public void EapTipHandlerAddsTheResourceScriptsOfTheSitesCultureToAPage()
         {
             string html = site.Get("081_UfidaTPrivilegeUI/src/UserDialog.aspx");
 
-            Assert.Contains("<script src='/js/ResourceJs/Common.", html);
-            Assert.Contains("<script src='/js/tp.js.ashx' type='text/javascript'></script>", html);
+            Assert.Contains("<script src='/tplus/js/ResourceJs/Common.zh-CN.js?t=", html);
+            Assert.Contains("<script src='/tplus/js/tp.js.ashx' type='text/javascript'></script>", html);
+            Assert.True(site.Client.GetAsync("js/ResourceJs/Common.zh-CN.js").Result.IsSuccessStatusCode);
+            Assert.Equal("text/javascript", site.Client.GetAsync("js/tp.js.ashx").Result.Content.Headers.ContentType.MediaType);
+        }
+
+        [Fact]
+        public void DataCheckGridAndRetailSearchAreStaticizedByTheirPages()
+        {
+            JToken grid = site.Call("Ufida.T.CodeBehind.MP.Common.DataCheck", "GetDynamicValues", "{}")["value"];
+            JToken search = site.Call("Ufida.T.CodeBehind.DR.Retail.Retail.RetailDataClear", "GetDynamicValues", "{}")["value"];
+
+            Assert.StartsWith("/tplus/BAPView/PageStaticize/StaticizeFiles/MPDataCheck_", (string)grid["file"]);
+            Assert.Contains("id=\"MelverelGrid1\"", site.Get(((string)grid["file"]).Substring("/tplus/".Length)));
+            Assert.Equal("", site.Get(((string)grid["jsFile"]).Substring("/tplus/".Length)));
+            Assert.Contains("searchName=\"RE_Retail_RetailDataClear\"", site.Get(((string)search["FilePath"]).Substring("/tplus/".Length)));
         }
 
         [Fact]

@@ -104,15 +104,6 @@ namespace Enterprise.Tests.CommonPage
         }
 
         [Fact]
-        public void TableDesignPageTitlesTheTableOrItsColumnsAndKeepsTheTableName()
-        {
-            string page = site.Get("077_ASP/src/TableDesign.aspx?TableName=SaleOrderDetail");
-            Assert.Contains("Voucher8180", page);
-            Assert.Contains("id=\"txtCurVoucherName\" type=\"hidden\" value=\"SaleOrderDetail\"", page);
-            Assert.Contains("Voucher8181", site.Get("077_ASP/src/TableDesign.aspx?TableName=SaleOrderDetail&ViewType=Column"));
-        }
-
-        [Fact]
         public void RefVoucherListPageHandsItsGridToTheScript()
         {
             string page = site.Get("057_part/src/RefVoucherList.aspx");

@@ -26,8 +26,10 @@ namespace Enterprise.Tests.CommonPage
         [Fact]
         public void TheReferenceControlsRenderInTheirHostPage()
         {
-            string page = site.Get("tests/Enterprise.Tests/CommonPage/RefControlsPage.aspx");
+            string page = site.Get("tests/Enterprise.Tests/CommonPage/RefControlsPage.aspx?refDataSource=InventoryDTO");
             Assert.Contains("id=\"dataSelect_sgRefSelect_div\"", page);
+            // No column set of the reference (the stand-in's): it is searched by its code and name.
+            Assert.Contains("<option value=\"Code\" label=\"CODE\"></option><option value=\"Name\" label=\"NAME\"></option>", page);
             Assert.Contains("id=\"treeSelect_tbTreeSlect\"", page);
         }
 

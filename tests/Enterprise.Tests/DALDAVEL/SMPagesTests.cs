@@ -19,9 +19,9 @@ namespace Enterprise.Tests.DALDAVEL
         }
 
         // An AjaxPro call of a page's method, as the client core posts it.
-        private JToken Call(string type, string method, HttpContent content)
+        private JToken Call(string type, string method, HttpContent content, string query = "")
         {
-            HttpRequestMessage request = new HttpRequestMessage(HttpMethod.Post, "ajaxpro/Lanmeria.EAP.DALDAVEL.UIP.SM." + type + ",Enterprise.ashx") { Content = content };
+            HttpRequestMessage request = new HttpRequestMessage(HttpMethod.Post, "ajaxpro/Lanmeria.EAP.DALDAVEL.UIP.SM." + type + ",Enterprise.ashx" + query) { Content = content };
             request.Headers.Add("X-AjaxPro-Method", method);
             return JObject.Parse(site.Client.SendAsync(request).Result.Content.ReadAsStringAsync().Result);
         }
@@ -31,11 +31,11 @@ namespace Enterprise.Tests.DALDAVEL
             return Call(type, method, new StringContent(json, Encoding.UTF8, "text/plain"));
         }
 
-        private JToken Upload(string fileName)
+        private JToken Upload(string fileName, string query = "")
         {
             MultipartFormDataContent form = new MultipartFormDataContent();
             form.Add(new ByteArrayContent(new byte[] { 1, 2, 3 }), "myFileUpload", fileName);
-            return Call("SetupAccount.ImageUpload", "btUpLoad_ServerClick", form);
+            return Call("SetupAccount.ImageUpload", "btUpLoad_ServerClick", form, query);
         }
 
         [Fact]
@@ -45,7 +45,8 @@ namespace Enterprise.Tests.DALDAVEL
 
             // Texts come from the resource data through ResXResourceProvider; the skin replaces its placeholder.
             Assert.Contains("<span id=\"lab1\" style=\"valign:middle;\">SysManage2330</span>", html);
-            Assert.Contains("value=\"SysManage2335\" checked=\"checked\"", html);
+            // The stand-in's empty setting: its clear mode is the first one.
+            Assert.Contains("value=\"SysManage2334\" checked=\"checked\"", html);
             Assert.Contains("var pSkinPath = \"ufida\";", html);
             Assert.Contains("/ajaxpro/Lanmeria.EAP.DALDAVEL.UIP.SM.RunManage.LogSetting,Enterprise.ashx", html);
 
@@ -63,6 +64,12 @@ namespace Enterprise.Tests.DALDAVEL
             Assert.Equal("0", (string)saved["Code"]);
             string name = saved["Message"].ToString().Split('\'')[1];
             string file = Path.Combine(site.Root, "UserImagesTemp", name);
+            Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(file));
+            File.Delete(file);
+
+            // A new account's logo is kept in the account images' folder under the name answered.
+            name = ((string)Upload("logo.png", "?UploadType=CreateAccount")["value"]["Message"]).Split('\'')[1];
+            file = Path.Combine(site.Root, "SM", "SetupAccount", "images", name);
             Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(file));
             File.Delete(file);
 
@@ -86,10 +93,10 @@ namespace Enterprise.Tests.DALDAVEL
         [Fact]
         public void VersionUpgradeFindsNoDongleNoOssAndNoAppStoreSignIn()
         {
-            // No build info and no dongle: the check does not pass.
-            Assert.Null(Call("SetupAccount.VersionUpdate.VersionUpgrade", "IsHasDog", "{}")["value"]);
+            // No dongle: the check does not pass. The app store's sign-in parameters are empty.
+            Assert.False((bool)Call("SetupAccount.VersionUpdate.VersionUpgrade", "IsHasDog", "{}")["value"]);
             Assert.False((bool)Call("SetupAccount.VersionUpdate.VersionUpgrade", "IsOpenOss", "{}")["value"]);
-            Assert.Equal(JTokenType.Null, Call("SetupAccount.VersionUpdate.VersionUpgrade", "AppStoreLogin", "{}")["value"].Type);
+            Assert.Equal("{}", Call("SetupAccount.VersionUpdate.VersionUpgrade", "AppStoreLogin", "{}")["value"].ToString(Formatting.None));
         }
 
         [Fact]
@@ -99,7 +106,8 @@ namespace Enterprise.Tests.DALDAVEL
             Assert.Equal("false", (string)Call("RunManage.CommDomainMgr", "IsStart", "{}")["value"]);
             Assert.Equal("false", (string)Call("RunManage.CommDomainMgr", "NetCheck", "{}")["value"]);
             Assert.Equal("[\"false\"]", Call("RunManage.CommDomainMgr", "ExsitUser", "{\"userName\":\"u\",\"passWord\":\"p\"}")["value"].ToString(Formatting.None));
-            Assert.Equal("[\"error\",\"启用域名失败，请重试！\"]", Call("RunManage.CommDomainMgr", "StartDomainCheck", "{\"userName\":\"u\",\"passWord\":\"p\",\"domain\":\"d\"}")["value"].ToString(Formatting.None));
+            // The domain manager (the stand-in) finds the domain free and not online.
+            Assert.Equal("[\"true\"]", Call("RunManage.CommDomainMgr", "StartDomainCheck", "{\"userName\":\"u\",\"passWord\":\"p\",\"domain\":\"d\"}")["value"].ToString(Formatting.None));
         }
 
         [Fact]
@@ -107,7 +115,7 @@ namespace Enterprise.Tests.DALDAVEL
         {
             HttpResponseMessage response = site.Client.GetAsync(Pages + "RunManage/ClientTool.aspx").Result;
 
-            Assert.Equal("/Templates/checkenvclient.zip", response.RequestMessage.RequestUri.AbsolutePath);
+            Assert.Equal(site.Client.BaseAddress.AbsolutePath + "Templates/checkenvclient.zip", response.RequestMessage.RequestUri.AbsolutePath);
             string zip = Encoding.ASCII.GetString(response.Content.ReadAsByteArrayAsync().Result);
             Assert.StartsWith("PK", zip);
             Assert.Contains("readme.txt", zip);

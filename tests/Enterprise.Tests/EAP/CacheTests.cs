@@ -23,5 +23,18 @@ namespace Enterprise.Tests.EAP
             }
             Assert.Equal("kilogram", first["kg"]);
         }
+
+        [Fact]
+        public void LruCacheHoldsItsSizeDroppingTheLeastRecentlyAdded()
+        {
+            LRUCache cache = new LRUCache("Units", 2);
+            cache.Add("kg", "kilogram");
+            cache.Add("m", "metre");
+            cache.Add("s", "second");
+
+            Assert.Equal(2, cache.Count);
+            Assert.False(cache.Contains("kg"));
+            Assert.True(cache.Contains("s"));
+        }
     }
 }

@@ -37,6 +37,12 @@ namespace Enterprise.Tests.EAP
         DataTable Query();
 
         string Title();
+
+        Ufida.T.SA.DTO.SaleOrderDTO Order();
+
+        System.ComponentModel.IDataErrorInfo Errors();
+
+        Ufida.T.SM.DTO.AccountInfo.BackUpPathInfo GetLicenceInfo();
     }
 
     public class ServiceFactoryTests
@@ -71,7 +77,10 @@ namespace Enterprise.Tests.EAP
                 Assert.True(service.IsTrialExpired());
                 Assert.Empty(service.Names());
                 Assert.Equal(0, service.Query().Rows.Count);
-                Assert.Null(service.Title());
+                Assert.Equal("", service.Title());
+                Assert.Empty(service.Order().SaleOrderDetails);
+                Assert.Equal("", service.Errors().Error);
+                Assert.Null(service.GetLicenceInfo());
             }
         }
     }

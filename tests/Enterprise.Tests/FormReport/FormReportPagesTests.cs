@@ -1,8 +1,10 @@
 using System.Collections.Generic;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Net.Http;
 using System.Text.RegularExpressions;
+using Enterprise.Tests.Privilege;
 using Xunit;
 
 namespace Enterprise.Tests.FormReport
@@ -23,6 +25,11 @@ namespace Enterprise.Tests.FormReport
         // A postback of the page: its view state and the fields given (a file as "name=@file:content").
         private string PostBack(string path, params string[] fields)
         {
+            return Send(path, fields).Content.ReadAsStringAsync().Result;
+        }
+
+        private HttpResponseMessage Send(string path, params string[] fields)
+        {
             string page = site.Get(path);
             MultipartFormDataContent form = new MultipartFormDataContent();
             form.Add(new StringContent(Regex.Match(page, "id=\"__VIEWSTATE\" value=\"([^\"]*)\"").Groups[1].Value), "__VIEWSTATE");
@@ -39,7 +46,7 @@ namespace Enterprise.Tests.FormReport
                     form.Add(new StringContent(pair[1]), pair[0]);
                 }
             }
-            return site.Client.PostAsync(path, form).Result.Content.ReadAsStringAsync().Result;
+            return site.Client.PostAsync(path, form).Result;
         }
 
         [Fact]
@@ -60,10 +67,13 @@ namespace Enterprise.Tests.FormReport
             HashSet<string> before = new HashSet<string>(Directory.GetFiles(folder));
             const string path = "036_part/src/ImportFormula.aspx?id=t1&reportName=r";
 
-            PostBack(path, "Button1=x", "UploadTemplate=@Formula.TXT:A1=B1");
+            Assert.Contains("function checkForm()", site.Get(path));
+            string page = PostBack(path, "Button1=x", "UploadTemplate=@Formula.TXT:A1=B1");
             string stored = Directory.GetFiles(folder).Single(f => !before.Contains(f));
             Assert.EndsWith("_formula.txt", stored);
             Assert.Equal("A1=B1", File.ReadAllText(stored));
+            // The stored file's path is handed back to the page that opened the dialog.
+            Assert.Contains("window.returnValue = \"" + stored.Replace("\\", "\\\\") + "\";", page);
             File.Delete(stored);
 
             PostBack(path, "Button1=x", "UploadTemplate=@formula.xls:A1=B1");
@@ -72,15 +82,29 @@ namespace Enterprise.Tests.FormReport
         }
 
         [Fact]
-        public void ExportCountsTheChosenReportsAndSaysSoWhenNoFileIsBuilt()
+        public void ExportCountsTheChosenReportsAndZipsAFileForEach()
         {
             const string path = "024_part/src/Export.aspx?ReportId=a,,b&OperatorType=Export";
             string page = site.Get(path);
             Assert.Contains("FPtitle024", page);
             Assert.Contains(">2个FP0117FP0119", page);
 
-            Assert.Contains(">文件生成失败", PostBack(path, "ButtDownFile=x"));
+            // The stand-in's templates are empty, and each is still a file of the download.
+            HttpResponseMessage download = Send(path, "ButtDownFile=x");
+            Assert.Equal("Template.zip", download.Content.Headers.ContentDisposition.FileName);
+            using (ZipArchive zip = new ZipArchive(download.Content.ReadAsStreamAsync().Result))
+            {
+                Assert.Equal(2, zip.Entries.Count(e => e.Name.EndsWith("_.zip")));
+            }
             Assert.Contains("alert('FP0053')", site.Get("024_part/src/Export.aspx?OperatorType=Import"));
+        }
+
+        [Fact]
+        public void FetchFormulaDialogOffersTheTemplatesAndTakesACellOfLettersAndDigits()
+        {
+            Assert.Contains("enumname=\"reportType\"", site.Get("029_part/src/GetData.aspx"));
+            Assert.True((bool)site.Call("FormReport_GetData", "CheckCell", "{\"strCell\":\"A10\",\"reportId\":\"r1\"}")["value"]);
+            Assert.False((bool)site.Call("FormReport_GetData", "CheckCell", "{\"strCell\":\"A-1\",\"reportId\":\"r1\"}")["value"]);
         }
     
         private string Get(string path, string userAgent)

@@ -60,14 +60,7 @@ namespace Enterprise.Tests.FormReport
                 new ReportKeyWordsDataDTO { KeyName = "KeyYear", SortId = 1 },
                 new ReportKeyWordsDataDTO { KeyName = "KeyProof", SortId = 3 },
             };
-            FormReport_search page = new FormReport_search();
-            new NoRequestAfterTestAttribute().Before(null);
-            foreach (FieldInfo field in typeof(FormReport_search).GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(f => typeof(System.Web.UI.Control).IsAssignableFrom(f.FieldType)))
-            {
-                System.Web.UI.Control control = (System.Web.UI.Control)Activator.CreateInstance(field.FieldType);
-                control.ID = field.Name;
-                field.SetValue(page, control);
-            }
+            FormReport_search page = WithControls(new FormReport_search());
             page.Run("templateId=" + TemplateId + "&mode=0");
             SimpleSearchControl search = (SimpleSearchControl)typeof(FormReport_search).GetField("searchctrl", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page);
             typeof(SimpleSearchControl).GetMethod("OnPreRender", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(search, new object[] { EventArgs.Empty });
@@ -84,6 +77,38 @@ namespace Enterprise.Tests.FormReport
             Assert.Equal("6", month.Text);
             Assert.True(((CheckBox)search.FilterControls["KeyProof"].SearcherControl1).Checked);
             Assert.Contains("keys[7] = \"KeyYear\";", (string)typeof(FormReport_search).GetField("findkeyStr", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page));
+        }
+
+        /// <summary>
+        /// The page with the controls its markup makes.
+        /// </summary>
+        private static T WithControls<T>(T page)
+        {
+            new NoRequestAfterTestAttribute().Before(null);
+            foreach (FieldInfo field in typeof(T).GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(f => typeof(System.Web.UI.Control).IsAssignableFrom(f.FieldType)))
+            {
+                System.Web.UI.Control control = (System.Web.UI.Control)Activator.CreateInstance(field.FieldType);
+                control.ID = field.Name;
+                field.SetValue(page, control);
+            }
+            return page;
+        }
+
+        private static object Field(object page, string name)
+        {
+            return page.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page);
+        }
+
+        [Fact]
+        public void StepTwoWithoutKeywordsSaysHowToSetThemAndListsTheFixedConditions()
+        {
+            FormReport_SearchCreate_Step2 page = WithControls(new FormReport_SearchCreate_Step2()).Run("mode=0");
+
+            Assert.Contains("还没设置查询条件", (string)Field(page, "KeyWordsTable"));
+            Assert.Contains("var keys = new Array(5);", (string)Field(page, "findkeyStr"));
+            Assert.Contains("keys[4] = \"ReportFlag\";", (string)Field(page, "findkeyStr"));
+            Assert.False(((SimpleSearchControl)Field(page, "searchctrl")).Visible);
+            Assert.False(((System.Web.UI.Control)Field(page, "btnBack")).Visible);
         }
 
         [Fact]
@@ -149,22 +174,16 @@ namespace Enterprise.Tests.FormReport
         [Fact]
         public void BackGoesOnlyToAnAddressOfThisSite()
         {
-            Assert.Equal("/067_part/src/FormReport/main.aspx", Back("FormReport/main.aspx"));
-            Assert.Equal("/067_part/src/search.aspx", Back("http://example.com/a.aspx"));
-            Assert.Equal("/067_part/src/search.aspx", Back("//example.com/a.aspx"));
-            Assert.Equal("/067_part/src/search.aspx", Back("javascript:alert(1)"));
+            string pages = site.Client.BaseAddress.AbsolutePath + "067_part/src/";
+            Assert.Equal(pages + "FormReport/main.aspx", Back("FormReport/main.aspx"));
+            Assert.Equal(pages + "search.aspx", Back("http://example.com/a.aspx"));
+            Assert.Equal(pages + "search.aspx", Back("//example.com/a.aspx"));
+            Assert.Equal(pages + "search.aspx", Back("javascript:alert(1)"));
         }
 
         [Fact]
-        public void StepTwoWithoutKeywordsSaysHowToSetThemAndListsTheFixedConditions()
+        public void StepTwoChecksWhichTemplatesHaveTheirReportAlready()
         {
-            string page = site.Get("068_part/src/FormReport_SearchCreate_Step2.aspx?mode=0");
-            Assert.Contains("还没设置查询条件", page);
-            Assert.Contains("var keys = new Array(5);", page);
-            Assert.Contains("keys[4] = \"ReportFlag\";", page);
-            Assert.DoesNotContain("id=\"searchctrl\"", page);
-            Assert.DoesNotContain("id=\"btnBack\"", page);
-
             HttpRequestMessage check = new HttpRequestMessage(HttpMethod.Post, "ajaxpro/FormReport_SearchCreate_Step2,Enterprise.ashx") { Content = new StringContent("{\"idstring\":\"a,b\",\"paras\":\"\"}") };
             check.Headers.Add("X-AjaxPro-Method", "CheckExists");
             Assert.Equal("{\"value\":\"{result:false,names:\\\"\\\",idsNew:\\\"a,b\\\"}\"}", site.Client.SendAsync(check).Result.Content.ReadAsStringAsync().Result);

@@ -8,10 +8,12 @@ using System.Reflection;
 using System.Text;
 using System.Threading;
 using Lanmeria.T.EAP.MicroService.MessageSubscribe.Host;
+using Lanmeria.T.EAP.MicroService.MessageSubscribe.Host.Services;
 using Lanmeria.T.EAP.MicroService.MessageSubscribe.Host.TCBuyInfo;
 using Lanmeria.T.EAP.MicroService.MessageSubscribe.mns;
 using Lanmeria.T.EAP.MicroService.MessageSubscribe.Services;
 using Lanmeria.T.EAP.MicroService.MessageSubscribe.TCBuyInfo;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace Enterprise.Tests.MessageService
@@ -147,6 +149,24 @@ namespace Enterprise.Tests.MessageService
                 + "{\"entId\":\"123\",\"startDate\":\"2024-01-01\",\"endDate\":\"2025-01-01\",\"license\":\"5\",\"authItems\":\"{\\\"edition\\\":\\\"25\\\",\\\"UMledger\\\":\\\"1\\\"}\"}]}";
             Exception error = Assert.ThrowsAny<Exception>(() => SaaSAuthenticationService.Update("card-25"));
             Assert.Equal("授权文件内容异常，解密出错", error.Message);
+        }
+
+        /// <summary>
+        /// Each span of a card's update reaches the collector once, when it ends: the call to the
+        /// subscription service inside the lookup, the lookup inside the update, then the update,
+        /// each current again once its child ends.
+        /// </summary>
+        [Fact]
+        public void EachSpanOfACardsUpdateIsPostedOnceWhenItEnds()
+        {
+            string card = "card-" + Guid.NewGuid().ToString("N");
+            ZipkinService.Stop();
+            ZipkinService.Start();
+            SaaSAuthenticationService.Update(card);
+
+            JArray spans = JArray.Parse(client.GetStringAsync(Mns.Replace("/mns", "/trace")).Result);
+            Assert.Equal(new[] { "CiaHttpHelper.GetOrgSubscribesByCardNo", "SaaSAuthenticationService.GetSubscribeInfoByCardNo", "SaaSAuthenticationService.Update" },
+                spans.Where(span => (string)span["tags"]["cardNo"] == card).Select(span => (string)span["name"]));
         }
 
         [Fact]

@@ -19,9 +19,6 @@ namespace Enterprise.Tests.MiniProgram
     /// </summary>
     public class InviteAndLogisticsTests
     {
-        private const string InviteTable = "scm_MiniProgramInvite (id integer primary key autoincrement, idPartner int, partnerCode text, partnerName text, contact text, phone text, status int, memo text, isDelete int default 0)";
-        private const string AddressTable = "AA_PartnerAddress (idPartner int, mobilePhone text, TelephoneNo text)";
-
         private static PartnerDTO Partner(string name, params string[] contactsAndMobiles)
         {
             var addresses = new List<PartnerAddressDTO>();
@@ -35,7 +32,7 @@ namespace Enterprise.Tests.MiniProgram
         [Fact]
         public void InviteStoresEachUsableContactOnceMarksSentRecordsAndDeletesThem()
         {
-            using (MiniProgramAccount.SignedIn(InviteTable))
+            using (MiniProgramAccount.SignedIn())
             {
                 MiniProgramAccount.Sql("insert into scm_MiniProgramInvite (idPartner, partnerCode, partnerName, contact, phone, status, memo) values (9, 'C09', 'Other', 'Zhao', '13800000003', 1, '')");
                 WLServices.Answers["IPartnerService.FindById"] = a => Equals(a[0], 7)
@@ -66,9 +63,9 @@ namespace Enterprise.Tests.MiniProgram
         [Fact]
         public void WaybillsOfThePartnerOfAMobileComeOnceEachPagedWithTheirCarrier()
         {
-            using (MiniProgramAccount.SignedIn(AddressTable))
+            using (MiniProgramAccount.SignedIn())
             {
-                MiniProgramAccount.Sql("insert into AA_PartnerAddress values (7, '13800000001', null)", "insert into AA_PartnerAddress values (8, null, '13800000001')");
+                MiniProgramAccount.Sql("insert into AA_PartnerAddress (idPartner, mobilePhone, TelephoneNo) values (7, '13800000001', null)", "insert into AA_PartnerAddress (idPartner, mobilePhone, TelephoneNo) values (8, null, '13800000001')");
                 string condition = null;
                 Func<string, string, DeliveryDetailDTO> line = (voucher, waybill) => new DeliveryDetailDTO { SourceVoucherCode = voucher, TransDocNo = waybill, LogisticsNetwork = new LogisticsNetworkDTO { IdLogisticsCampany = "3" } };
                 WLServices.Answers["ILMDelivery.FindList"] = a =>
@@ -99,9 +96,9 @@ namespace Enterprise.Tests.MiniProgram
         [Fact]
         public void RouteOfADeliveryIsItsCarriersTraceNewestFirst()
         {
-            using (MiniProgramAccount.SignedIn(AddressTable))
+            using (MiniProgramAccount.SignedIn())
             {
-                MiniProgramAccount.Sql("insert into AA_PartnerAddress values (7, '13800000001', null)");
+                MiniProgramAccount.Sql("insert into AA_PartnerAddress (idPartner, mobilePhone, TelephoneNo) values (7, '13800000001', null)");
                 WLServices.Answers["ILMDelivery.FindList"] = a => new ArrayList
                 {
                     new DeliveryDTO

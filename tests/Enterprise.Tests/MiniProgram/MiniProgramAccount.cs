@@ -1,6 +1,5 @@
 using System;
 using System.Data.Common;
-using System.Linq;
 using Enterprise.Tests.WL;
 using Ufida.T.EAP.Aop.Session;
 using Ufida.T.EAP.DataStruct.Context;
@@ -17,12 +16,12 @@ namespace Enterprise.Tests.MiniProgram
         private const string Database = "Data Source=|DataDirectory|UFTData_test.sqlite";
 
         /// <summary>
-        /// A fresh start: no service answers, the named tables made anew, signed in to the account.
+        /// A fresh start: no service answers, the account's database made anew, signed in to it.
         /// </summary>
-        public static IDisposable SignedIn(params string[] tables)
+        public static IDisposable SignedIn()
         {
             WLServices.Answers.Clear();
-            Sql(tables.SelectMany(t => new[] { "drop table if exists " + t.Substring(0, t.IndexOf(' ')), "create table " + t }).ToArray());
+            Databases.Account();
             UserSession session = new UserSession(Guid.NewGuid().ToString());
             session.setAttribute(global::Ufida.T.EAP.Aop.Spec.ISessionConsts.SESSION_USER, new UserInfo { UserID = "u1", DataSource = "UFTData_test", IsLogin = true });
             return new Session(session.Register());

@@ -1,3 +1,5 @@
+using System;
+using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Text;
@@ -7,18 +9,25 @@ using Xunit;
 namespace Enterprise.Tests.MiniProgram
 {
     /// <summary>
-    /// The mini-program Web API (089) as the site serves it, routed by controller code. Its data
-    /// services (088) answer empty where nothing implements them, or fail without the database:
-    /// the checks hold either way.
+    /// The mini-program Web API (089) as the site serves it, routed by controller code, over the
+    /// site's account database: the rows a test adds (ids from 9000) are taken away after it.
     /// </summary>
     [Collection("site")]
-    public class MiniProgramApiTests
+    public class MiniProgramApiTests : IDisposable
     {
+        private static readonly string[] Tables = { "scm_ViewModelSetModule", "scm_ViewModelSetVoucher", "scm_ViewModelSetVoucherTab",
+            "scm_ViewModelStatusRequest", "scm_ViewModelDisplaySolution", "scm_ViewModelDisplayItem", "scm_MiniProgramInvite" };
+
         private readonly Site site;
 
         public MiniProgramApiTests(Site site)
         {
             this.site = site;
+        }
+
+        public void Dispose()
+        {
+            Databases.SiteAccount(site.Root, Tables.Select(table => "delete from " + table + " where id >= 9000").ToArray());
         }
 
         private JObject Get(string path)
@@ -45,18 +54,12 @@ namespace Enterprise.Tests.MiniProgram
         }
 
         /// <summary>
-        /// A data action answers the service's empty result, or its failure.
+        /// The data of a successful action.
         /// </summary>
-        private static void EmptyOrFailed(JObject answer)
+        private static JToken Data(JObject answer)
         {
-            if ((int)answer["Code"] == 0)
-            {
-                Assert.Empty(answer["Data"]);
-            }
-            else
-            {
-                Assert.NotEmpty(Failure(answer));
-            }
+            Assert.Equal(0, (int)answer["Code"]);
+            return answer["Data"];
         }
 
         [Fact]
@@ -66,14 +69,10 @@ namespace Enterprise.Tests.MiniProgram
         }
 
         [Fact]
-        public void CloudAppCheckAnswersNotOpenWithItsFixedMessage()
+        public void CloudAppCheckAnswersNotOpenForAnAccountWithoutCloudOrganisation()
         {
-            // No cloud app is in use for the account: false, and the fixed advice, never the cause.
-            JObject answer = Get("MiniProgram/IsOpenCloudApp");
-
-            Assert.Equal(2, (int)answer["Code"]);
-            Assert.False((bool)answer["Data"]);
-            Assert.StartsWith("当前账号不是畅捷通账号或不在云企业中", (string)answer["Msg"]["Text"]);
+            // The account's database names no cloud organisation: no cloud app is in use.
+            Assert.False((bool)Data(Get("MiniProgram/IsOpenCloudApp")));
         }
 
         [Fact]
@@ -85,26 +84,48 @@ namespace Enterprise.Tests.MiniProgram
         }
 
         [Fact]
-        public void MissingSolutionComesBackAsTheExceptionCode()
+        public void SolutionOfATemplateShowsItsDisplayableItemsInOrderWithTheShownOnesAndAMissingOneFails()
         {
-            // The solution is filtered inside the action: a missing or unreadable one fails there.
-            Failure(Get("MiniProgram/GetMetaDataByTemplateCode?code=miniprogramTemplate"));
-            Failure(Get("MiniProgram/GetMetaData"));
+            Databases.SiteAccount(site.Root, "insert into scm_ViewModelDisplaySolution (id, code, title) values (9001, 'ZZ03', 'Test')",
+                "insert into scm_ViewModelDisplayItem (id, idViewModelDisplaySolution, code, position, canDisplay) values (9001, 9001, 'b', 2, 1), (9002, 9001, 'a', 1, 1), (9003, 9001, 'hidden', 0, 0)");
+
+            Data(Post("MiniProgram/Update", "{\"id\":\"9002\",\"dispaly\":\"1\"}"));
+            JToken solution = Data(Get("MiniProgram/GetMetaDataByTemplateCode?code=ZZ03"));
+            Assert.Equal(new[] { "a|True", "b|False" }, solution["items"].Select(item => (string)item["code"] + "|" + (bool)item["display"]));
+            // The solution is filtered inside the action: a missing one fails there.
+            Failure(Get("MiniProgram/GetMetaDataByTemplateCode?code=ZZ99"));
         }
 
         [Fact]
-        public void ViewsSetApiAnswersModulesVouchersAndTabs()
+        public void ViewsSetApiAnswersModulesVouchersAndTabsAndSavesWhatIsShown()
         {
-            EmptyOrFailed(Get("ViewsSet/GetModules"));
-            EmptyOrFailed(Get("ViewsSet/GetVouchers"));
-            EmptyOrFailed(Get("ViewsSet/GetVouchers?moduleCode=SA"));
-            EmptyOrFailed(Get("ViewsSet/GetVoucherTabs?voucherCode=SA01"));
+            Databases.SiteAccount(site.Root, "insert into scm_ViewModelSetModule (id, code, isSystem, display, position) values (9001, 'ZZ-B', 0, 1, 9002), (9002, 'ZZ-A', 0, 1, 9001)",
+                "insert into scm_ViewModelSetVoucher (id, code, display, idModule, position) values (9001, 'ZZ01', 1, 9001, 1)",
+                "insert into scm_ViewModelSetVoucherTab (id, code, idViewModelSetVoucher, position) values (9001, 'all', 9001, 1)");
+
+            Assert.Equal(new[] { "ZZ-A", "ZZ-B" }, Data(Get("ViewsSet/GetModules")).Select(module => (string)module["code"]).Where(code => code.StartsWith("ZZ")));
+            Assert.Equal("ZZ01", (string)Assert.Single(Data(Get("ViewsSet/GetVouchers?moduleCode=ZZ-B")))["code"]);
+            Assert.Equal("all", (string)Assert.Single(Data(Get("ViewsSet/GetVoucherTabs?voucherCode=ZZ01")))["code"]);
+
+            Data(Post("ViewsSet/UpdateVoucherDisplay", "[{\"id\":9001,\"display\":false}]"));
+            Assert.False((bool)Data(Get("ViewsSet/GetVouchers")).Single(voucher => (int)voucher["id"] == 9001)["display"]);
         }
 
         [Fact]
         public void VoucherExecStatusApiAnswersTheStatusInfosOfAVoucherType()
         {
-            EmptyOrFailed(Get("VoucherExecStatusSearch/GetStatusRequestInfos?voucherTypeCode=SA01"));
+            Databases.SiteAccount(site.Root, "insert into scm_ViewModelStatusRequest (id, voucherTypeCode, enumName, title, position) values (9001, 'ZZ02', 'VoucherState', 'State', 1)");
+
+            JToken state = Assert.Single(Data(Get("VoucherExecStatusSearch/GetStatusRequestInfos?voucherTypeCode=ZZ02")))["StatusRequest"];
+            Assert.Equal("VoucherState|State", (string)state["name"] + "|" + (string)state["title"]);
+        }
+
+        [Fact]
+        public void InvitesAreListed()
+        {
+            Databases.SiteAccount(site.Root, "insert into scm_MiniProgramInvite (id, idPartner, partnerName, phone, status) values (9001, 1, 'ZZ one', '1', 0), (9002, 2, 'ZZ two', '2', 1)");
+
+            Assert.Equal(new[] { "ZZ one", "ZZ two" }, Data(Get("MiniProgram/GetInvites")).Select(invite => (string)invite["partnerName"]).Where(name => name.StartsWith("ZZ")));
         }
     }
 }

@@ -20,23 +20,19 @@ namespace Enterprise.Tests.MiniProgram
     /// </summary>
     public class ViewSettingsServiceTests
     {
-        private const string ItemTable = "scm_ViewModelDisplayItem (id int, idViewModelDisplaySolution int, code text, name text, title text, position int, canDisplay int, display int, groupCode text, groupPosition int, listDisplay int)";
-
         [Fact]
         public void DisplaySolutionOfAVoucherTypeIsReadInItsOrderAndSaved()
         {
-            using (MiniProgramAccount.SignedIn("scm_ViewModelDisplaySolution (id int, code text, title text, hasExecuteState int)", ItemTable,
-                "scm_ViewModelExecutedInfo (id int, idViewModelDisplaySolution int, code text, canDisplay int, display int, position int)",
-                "scm_ViewModelExecutedHeaderInfo (id int, idExecutedInfo int, code text, position int, style text)",
-                "scm_ViewModelExecutedDetailInfo (id int, idExecutedInfo int, code text, position int)"))
+            using (MiniProgramAccount.SignedIn())
             {
-                MiniProgramAccount.Sql("insert into scm_ViewModelDisplaySolution values (1, 'SA03', '销售订单', 1)",
-                    "insert into scm_ViewModelDisplayItem values (11, 1, 'VoucherCode', 'VoucherCode', '单据编号', 2, 1, 1, 'Header', 1, 1)",
-                    "insert into scm_ViewModelDisplayItem values (12, 1, 'PartnerName', 'PartnerName', '客户', 1, 1, 0, 'Header', 1, 0)",
-                    "insert into scm_ViewModelDisplayItem values (13, 1, 'InventoryName', 'InventoryName', '存货', 1, 1, 1, 'Detail', 2, 1)",
-                    "insert into scm_ViewModelExecutedInfo values (21, 1, 'DeliveryInfo', 1, 1, 1)",
-                    "insert into scm_ViewModelExecutedHeaderInfo values (31, 21, 'DeliveryState', 1, 'bold')",
-                    "insert into scm_ViewModelExecutedDetailInfo values (41, 21, 'AllQuantity', 1)");
+                const string items = "insert into scm_ViewModelDisplayItem (id, idViewModelDisplaySolution, code, name, title, position, canDisplay, display, groupCode, groupPosition, listDisplay) values ";
+                MiniProgramAccount.Sql("insert into scm_ViewModelDisplaySolution (id, code, title, hasExecuteState) values (5, 'SA03', '销售订单', 1)",
+                    items + "(11, 5, 'VoucherCode', 'VoucherCode', '单据编号', 2, 1, 1, 'Header', 1, 1)",
+                    items + "(12, 5, 'PartnerName', 'PartnerName', '客户', 1, 1, 0, 'Header', 1, 0)",
+                    items + "(13, 5, 'InventoryName', 'InventoryName', '存货', 1, 1, 1, 'Detail', 2, 1)",
+                    "insert into scm_ViewModelExecutedInfo (id, idViewModelDisplaySolution, code, canDisplay, display, position) values (21, 5, 'DeliveryInfo', 1, 1, 1)",
+                    "insert into scm_ViewModelExecutedHeaderInfo (id, idExecutedInfo, code, position, style) values (31, 21, 'DeliveryState', 1, 'bold')",
+                    "insert into scm_ViewModelExecutedDetailInfo (id, idExecutedInfo, code, position) values (41, 21, 'AllQuantity', 1)");
 
                 var answer = (MiniProgramViewModelResponse)ServiceFactory.getService<IMiniprogramViewModelProcessService>().ProcessRequest(new MiniProgramViewModelRequest { VoucherTypeCode = "SA03" });
 
@@ -63,13 +59,11 @@ namespace Enterprise.Tests.MiniProgram
         [Fact]
         public void ModulesVouchersAndTabsShownInTheMiniProgram()
         {
-            using (MiniProgramAccount.SignedIn("scm_ViewModelSetModule (id int, code text, title text, origTitle text, isSystem int, display int, position int, descrip text, outTitle text)",
-                "scm_ViewModelSetVoucher (id int, code text, title text, isSystem int, display int, idModule int, position int)",
-                "scm_ViewModelSetVoucherTab (id int, code text, title text, canDisplay int, idViewModelSetVoucher int, position int)"))
+            using (MiniProgramAccount.SignedIn())
             {
                 MiniProgramAccount.Sql("insert into scm_ViewModelSetModule (id, code, title, isSystem, display, position) values (1, 'sale', '销售', 0, 1, 2), (2, 'purchase', '采购', 0, 0, 1), (3, 'system', '系统', 1, 1, 0)",
-                    "insert into scm_ViewModelSetVoucher values (10, 'SA03', '销售订单', 0, 1, 1, 2), (11, 'SA04', '销货单', 0, 1, 1, 1), (20, 'PU02', '采购订单', 0, 1, 2, 1)",
-                    "insert into scm_ViewModelSetVoucherTab values (100, 'all', '全部', 1, 10, 2), (101, 'unaudited', '未审', 1, 10, 1), (200, 'all', '全部', 1, 20, 1)");
+                    "insert into scm_ViewModelSetVoucher (id, code, title, isSystem, display, idModule, position) values (10, 'SA03', '销售订单', 0, 1, 1, 2), (11, 'SA04', '销货单', 0, 1, 1, 1), (20, 'PU02', '采购订单', 0, 1, 2, 1)",
+                    "insert into scm_ViewModelSetVoucherTab (id, code, title, canDisplay, idViewModelSetVoucher, position) values (100, 'all', '全部', 1, 10, 2), (101, 'unaudited', '未审', 1, 10, 1), (200, 'all', '全部', 1, 20, 1)");
                 IViewModelSetModuleService modules = ServiceFactory.getService<IViewModelSetModuleService>();
                 IViewModelSetVoucherService vouchers = ServiceFactory.getService<IViewModelSetVoucherService>();
 
@@ -85,7 +79,7 @@ namespace Enterprise.Tests.MiniProgram
         [Fact]
         public void FreeItemsAreDisplayableWhileTheAccountUsesThem()
         {
-            using (MiniProgramAccount.SignedIn(ItemTable))
+            using (MiniProgramAccount.SignedIn())
             {
                 MiniProgramAccount.Sql("insert into scm_ViewModelDisplayItem (id, code, canDisplay) values (1, 'freeitem0', 0), (2, 'freeitem1', 1), (3, 'freeitem2', 1)");
 
@@ -98,9 +92,9 @@ namespace Enterprise.Tests.MiniProgram
         [Fact]
         public void StatesAndBusinessTypesAVoucherListIsSearchedBy()
         {
-            using (MiniProgramAccount.SignedIn("scm_ViewModelStatusRequest (id int, voucherTypeCode text, enumName text, title text, position int)"))
+            using (MiniProgramAccount.SignedIn())
             {
-                MiniProgramAccount.Sql("insert into scm_ViewModelStatusRequest values (1, 'PU02', 'ShipStatus', '发货状态', 2), (2, 'PU02', 'VoucherState', '单据状态', 1), (3, 'SA03', 'VoucherState', '单据状态', 1)");
+                MiniProgramAccount.Sql("insert into scm_ViewModelStatusRequest (id, voucherTypeCode, enumName, title, position) values (1, 'PU02', 'ShipStatus', '发货状态', 2), (2, 'PU02', 'VoucherState', '单据状态', 1), (3, 'SA03', 'VoucherState', '单据状态', 1)");
                 string condition = null;
                 WLServices.Answers["IBusiTypeService.FindList"] = a => { condition = (string)a[0]; return new ArrayList { new BusiTypeDTO { ID = 1, Code = "01", Name = "普通采购" } }; };
 

@@ -41,9 +41,9 @@ namespace Enterprise.Tests.MiniProgram
         [Fact]
         public void QuotationsOfThePartnerOfAMobileArePagedAndTurnedIntoRows()
         {
-            using (MiniProgramAccount.SignedIn("AA_PartnerAddress (idPartner int, mobilePhone text, TelephoneNo text)"))
+            using (MiniProgramAccount.SignedIn())
             {
-                MiniProgramAccount.Sql("insert into AA_PartnerAddress values (7, '13800000001', null)");
+                MiniProgramAccount.Sql("insert into AA_PartnerAddress (idPartner, mobilePhone, TelephoneNo) values (7, '13800000001', null)");
                 string condition = null;
                 var second = new SaleQuotationDTO
                 {
@@ -90,7 +90,7 @@ namespace Enterprise.Tests.MiniProgram
         [Fact]
         public void CustomerMemoIsStoredAndAQuotationThatMayNotChangeRefusesIt()
         {
-            using (MiniProgramAccount.SignedIn("SA_SaleOrder (code text, customermemo text)"))
+            using (MiniProgramAccount.SignedIn())
             {
                 MiniProgramAccount.Sql("insert into SA_SaleOrder (code) values ('SO-1')");
 
@@ -109,9 +109,9 @@ namespace Enterprise.Tests.MiniProgram
         [Fact]
         public void SigningForAnOrderDependsOnItsStateAndItsCarriersLatestTrace()
         {
-            using (MiniProgramAccount.SignedIn("SA_SaleOrder (code text, customermemo text, LogisticsStatus text)"))
+            using (MiniProgramAccount.SignedIn())
             {
-                MiniProgramAccount.Sql("insert into SA_SaleOrder values ('SO-1', null, '56134')");
+                MiniProgramAccount.Sql("insert into SA_SaleOrder (code, customermemo, LogisticsStatus) values ('SO-1', null, 56134)");
                 var order = new SaleOrderDTO { Code = "SO-1", Idcustomer = 7, TransDocNo = "SF100", VoucherState = new EnumItem { Id = "181" } };
                 WLServices.Answers["ISaleOrderService.FindList"] = a => new ArrayList { order };
                 Func<string, string> sign = memo => Service.UpdateConfirmSigning(new MiniProgramUpdateCustomerMemoRequest { VoucherTypeCode = "SA03", VoucherCode = "SO-1", MemoValue = memo }).Message;
@@ -123,7 +123,7 @@ namespace Enterprise.Tests.MiniProgram
                 Assert.Equal("确认签收成功！", sign("收到"));
                 Assert.Equal("56136|收到", MiniProgramAccount.Scalar("select LogisticsStatus || '|' || customermemo from SA_SaleOrder"));
 
-                MiniProgramAccount.Sql("update SA_SaleOrder set LogisticsStatus = '56134'");
+                MiniProgramAccount.Sql("update SA_SaleOrder set LogisticsStatus = 56134");
                 order.DistributionMode = SCMEnum.DistributionMode.ThirdLogistics;
                 string[] traced = null;
                 var trace = new List<OrderStateTraceItemDTO> { new OrderStateTraceItemDTO { action = "运输中", time = "2024-03-01 08:00:00" }, new OrderStateTraceItemDTO { action = "派送中", time = "2024-03-02 08:00:00" } };
@@ -132,7 +132,7 @@ namespace Enterprise.Tests.MiniProgram
                 WLServices.Answers["ILMTrace.GetLMTraceMsgByLink"] = a => { traced = new[] { (string)a[0], (string)a[1] }; return new OrderStateTraceDTO { orderStateTraces = trace }; };
                 Assert.Equal("物流信息显示未签收，无法更新物流状态！", sign("在路上"));
                 Assert.Equal(new[] { "SF", "SF100" }, traced);
-                Assert.Equal("56134", MiniProgramAccount.Scalar("select LogisticsStatus from SA_SaleOrder"));
+                Assert.Equal(56134, MiniProgramAccount.Scalar("select LogisticsStatus from SA_SaleOrder"));
 
                 trace.Add(new OrderStateTraceItemDTO { action = "已签收", time = "2024-03-03 08:00:00" });
                 Assert.Equal("确认签收成功！", sign("签了"));

@@ -86,8 +86,9 @@ namespace Enterprise.Tests.Portal
         {
             string html = site.Get("011_part/src/BusiDiagrame.aspx?VersionType=tplus");
             Assert.Contains("portal/style/Ufida/Portal.css", html);
-            // The stand-in knows no account options.
-            Assert.Contains("System.NullReferenceException", site.Client.GetAsync("011_part/src/BusiDiagrame.aspx?VersionType=YWTPro").Result.Content.ReadAsStringAsync().Result);
+            // The stand-in answers the account options with the type the service declares, not
+            // with the server's AccInformationDTO that the page reads.
+            Assert.Contains("System.InvalidCastException", site.Client.GetAsync("011_part/src/BusiDiagrame.aspx?VersionType=YWTPro").Result.Content.ReadAsStringAsync().Result);
         }
 
         [Fact]

@@ -69,6 +69,13 @@ namespace Enterprise.Tests.Portal
         }
 
         [Fact]
+        public void GioParamsNeedTheSignedInCloudUser()
+        {
+            // The sign-in keeps no cloud user in the session and sets no AuthCode cookie.
+            Assert.Equal("{\"value\":null}", Ajax("GetGIOParams", "{}"));
+        }
+
+        [Fact]
         public void DynamicValuesFallBackToTheUnregisteredLicence()
         {
             // Without a cloud portal the local licence answers: not expired, no forbid date or tip.

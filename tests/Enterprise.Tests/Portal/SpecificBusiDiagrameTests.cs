@@ -100,11 +100,11 @@ namespace Enterprise.Tests.Portal
         public void PagesAreServedByTheirClassesAndRefuseTheSitesAccount()
         {
             Assert.Contains("RequestUrl中没有Code参数", Page(PRPage + "?Code=SA"));
-            // Any case of PR passes the code check; the stand-in answers no promotion option, and
-            // the check on it throws.
-            Assert.Contains("System.NullReferenceException", Page(PRPage + "?Code=pr"));
-            // The module page reads the product's build before the code; the stand-in has none.
-            Assert.Contains("System.NullReferenceException", Page(ModulePage + "?Code=gl"));
+            // Any case of PR passes the code check; the stand-in's account has no promotion option,
+            // which the page refuses with the same message.
+            Assert.Contains("RequestUrl中没有Code参数", Page(PRPage + "?Code=pr"));
+            // The module page draws the module's diagram for the stand-in's empty build.
+            Assert.Contains("/ajaxpro/Portal_Modules_SpecificBusiDiagrame,Enterprise.ashx", Page(ModulePage + "?Code=gl"));
         }
 
         [Fact]

@@ -13,8 +13,8 @@ using Xunit;
 namespace Enterprise.Tests.Privilege
 {
     /// <summary>
-    /// The user card's Ajax methods as the site serves them (services answered by the stand-in; the
-    /// card itself reads the product line of the build, which the stand-in does not know).
+    /// The user card and its Ajax methods as the site serves them (services answered by the
+    /// stand-in).
     /// </summary>
     [Collection("site")]
     public class UserCardSiteTests
@@ -28,10 +28,17 @@ namespace Enterprise.Tests.Privilege
         }
 
         [Fact]
-        public void CardsAjaxMethodsRunThroughTheHandlerAndSaveOnlyForAnAccountAdministrator()
+        public void CardsAjaxMethodsRunThroughTheHandlerAndSaveForTheAccountAdministrator()
         {
-            string user = "{\"dto\":{\"DynamicPropertyKeys\":[\"action\"],\"DynamicPropertyValues\":[\"add\"]}}";
-            Assert.Equal("Ufida.T.EAP.ErrorInfo.SessionException", (string)site.Call(Type, "SaveCard", user)["error"]["Type"]);
+            // The signed-in account administrator saves a new user; the stand-in's user service
+            // creates none.
+            string user = "{\"dto\":{\"DynamicPropertyKeys\":[\"action\",\"Code_Name\",\"Name\",\"password\",\"IdGroupDTOs\",\"IdMarketingOrgan\",\"IdIdMarketingOrgan\"],"
+                + "\"DynamicPropertyValues\":[\"add\",\"wang\",\"wang\",\"p\",\"7\",\"HQ\",\"1\"]}}";
+            Assert.Equal("CreateFailure", (string)site.Call(Type, "SaveCard", user)["value"]);
+            Assert.Contains("$T.Bap.UI.Toolbar.Create('toolbarContainer','OnToolerClickedHander',[]);", site.Get("080_part/src/userCard.aspx?Action=add"));
+            // A user's card reads the user type's enum item id as a number; the stand-in's item
+            // has an empty one, so the page stops there.
+            Assert.Contains("at SM_Privilege_UserCard.LoadDTO", site.Client.GetAsync("080_part/src/userCard.aspx?Action=modify&UserID=7").Result.Content.ReadAsStringAsync().Result);
             Assert.Equal("0", (string)site.Call(Type, "UnbindSpace", "{\"uid\":\"3\"}")["value"]);
             Assert.Equal("sessionnotnull", (string)site.Call(Type, "CheckSessionTimeout", "{}")["value"]);
         }

@@ -7,7 +7,7 @@ using Xunit;
 namespace Enterprise.Tests.Rest
 {
     /// <summary>
-    /// The REST gateway (RestHandlerFactory at rest/{version}/{namespace}/{method}/{interface})
+    /// The REST gateway (RestHandlerFactory at /tplus/rest/{namespace}/{method}/{interface})
     /// as the site serves it, with the app keys of web.config: restdemo, and restdemo-expired
     /// whose public key has expired; both have the public key of PrivateKey below.
     /// </summary>
@@ -45,7 +45,7 @@ namespace Enterprise.Tests.Rest
         public void SignedCallWithAllowedKeyReachesTheServiceAndAnswersJson()
         {
             int status;
-            string json = Call("rest/V1/Ufida.T.EAP.SM.Interface/IsAppKeyAllow/IRestClientConfig", "restdemo", true, out status);
+            string json = Call("rest/Ufida.T.EAP.SM.Interface/IsAppKeyAllow/IRestClientConfig", "restdemo", true, out status);
 
             Assert.Equal(200, status);
             Assert.Equal("{\"status\":\"Success\",\"code\":\"200\",\"data\":{\"AppKey\":\"restdemo\",\"OrgId\":\"org1\",\"IsAllow\":true}}", json);
@@ -58,7 +58,7 @@ namespace Enterprise.Tests.Rest
         public void RefusesUnknownKeyBadSignatureAndExpiredKey(string appKey, bool validSignature)
         {
             int status;
-            string json = Call("rest/V1/Ufida.T.EAP.SM.Interface/IsAppKeyAllow/IRestClientConfig", appKey, validSignature, out status);
+            string json = Call("rest/Ufida.T.EAP.SM.Interface/IsAppKeyAllow/IRestClientConfig", appKey, validSignature, out status);
 
             Assert.Equal(500, status);
             Assert.Contains("\"p_code\":\"55403\"", json);
@@ -71,7 +71,7 @@ namespace Enterprise.Tests.Rest
         public void LoginChecksTheAppKeyAgainstAllowAppkeys(string appKey, string code)
         {
             int status;
-            string json = Call("rest/V1/Ufida.T.EAP.Rest/Login/IAccessResource_cli", appKey, true, out status);
+            string json = Call("rest/Ufida.T.EAP.Rest/Login/IAccessResource_cli", appKey, true, out status);
 
             Assert.Contains("\"p_code\":\"" + code + "\"", json);
         }
@@ -80,7 +80,7 @@ namespace Enterprise.Tests.Rest
         public void MethodNotOpenedInRestMethodsIsRefused()
         {
             int status;
-            string json = Call("rest/V1/Ufida.T.EAP.SM.Interface/IsSessionExits/ISessionClient", "restdemo", true, out status);
+            string json = Call("rest/Ufida.T.EAP.SM.Interface/IsSessionExits/ISessionClient", "restdemo", true, out status);
 
             Assert.Contains("\"p_code\":\"55404\"", json);
         }

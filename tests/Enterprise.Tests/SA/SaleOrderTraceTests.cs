@@ -49,10 +49,11 @@ namespace Enterprise.Tests.SA
             Assert.Contains("TreeName=\"ClientTip_Common_SaleOrderTrace_TreeName\"", site.Get("065_part/src/SaleOrderTraceTree.aspx"));
 
             // The sale order service and the search plans are answered by the stand-in: empty
-            // tables, and no plan, on which a customer node stops.
-            Assert.Equal("{\"Columns\":[],\"Rows\":[]}", Tree(site.Client, "Root").ToString(Newtonsoft.Json.Formatting.None));
-            Assert.Equal("{\"Columns\":[],\"Rows\":[]}", Tree(site.Client, "SaleOrder").ToString(Newtonsoft.Json.Formatting.None));
-            Assert.Equal("System.NullReferenceException", (string)Tree(site.Client, "Customer")["Type"]);
+            // tables, and an empty plan.
+            foreach (string node in new[] { "Root", "Customer", "SaleOrder" })
+            {
+                Assert.Equal("{\"Columns\":[],\"Rows\":[]}", Tree(site.Client, node).ToString(Newtonsoft.Json.Formatting.None));
+            }
         }
 
         [Fact]

@@ -18,8 +18,8 @@ using Xunit;
 namespace Enterprise.Tests.SM
 {
     /// <summary>
-    /// The account backup page's Ajax methods as the site serves them (services answered by the
-    /// stand-in; the site's user is no administrator).
+    /// The account backup page and its Ajax methods as the site serves them (services answered by
+    /// the stand-in; the site's user is the administrator).
     /// </summary>
     [Collection("site")]
     public class AccBackTipSiteTests
@@ -33,10 +33,12 @@ namespace Enterprise.Tests.SM
         }
 
         [Fact]
-        public void AUserWhoIsNoAdministratorIsRefusedTheBackupsQuestions()
+        public void ThePageOffersTheDataFolderBesideTheSiteAndTheDongleIsNotLicensed()
         {
-            Assert.Equal("Ufida.T.EAP.ErrorInfo.SessionException", (string)site.Call(Type, "IsHasDog", "{}")["error"]["Type"]);
-            Assert.Equal("Ufida.T.EAP.ErrorInfo.SessionException", (string)site.Call(Type, "CheckPath", "{\"path\":\"/tmp\"}")["error"]["Type"]);
+            string folder = Path.Combine(Path.GetTempPath(), "enterprise-site-" + site.Client.BaseAddress.Port, "DBServer", "data");
+            Assert.Contains("value=\"" + folder + "\"", site.Get("003_UFIDAU9SMUIPwebshadowadminaccoun/src/accbacktip.aspx"));
+            Assert.False((bool)site.Call(Type, "IsHasDog", "{}")["value"]);
+            Assert.Equal("Account1464", (string)site.Call(Type, "CheckPath", "{\"path\":\"/no/such/folder\"}")["value"]);
         }
     }
 

@@ -45,6 +45,9 @@ namespace Enterprise.Tests.SM
             Assert.Contains("ajaxpro/AC_LogSettingBackup,Enterprise.ashx", html);
             // The server's folders: nothing implements that service here, so there are none.
             Assert.Equal(new JArray(), site.Call("AC_LogSettingBackup", "LoadTreeNodes", "{\"value\":\"D:\\\\Back\"}")["value"]);
+            // The tree's top: this machine's fixed drives, the one holding the temporary folder among them.
+            string drive = Path.GetPathRoot(Path.GetTempPath()).TrimEnd('\\');
+            Assert.Contains(site.Call("AC_LogSettingBackup", "LoadTreeNodes", "{\"value\":\"root\"}")["value"], node => (string)node["Value"] == drive);
         }
 
         [Fact]

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Net.Http;
 using Enterprise.Tests.Privilege;
 using Enterprise.Tests.WL;
 using Ufida.T.EAP.AccountUpdate;
@@ -33,7 +35,18 @@ namespace Enterprise.Tests.SM
             Assert.Contains("id=\"ossGrid\"", html);
 
             Assert.Equal("", (string)site.Call(Type, "CheckMutex", "{\"url\":\"u\",\"accNum\":\"001\",\"functionTag\":\"SYS0104\"}")["value"]);
-            Assert.Equal("Ufida.T.EAP.ErrorInfo.SessionException", (string)site.Call(Type, "CheckAccountNum", "{\"accountNum\":\"001\"}")["error"]["Type"]);
+            // The signed-in administrator may restore: the stand-in knows no account 001, and the
+            // system disk (the root here) has the 100 MB a restore needs.
+            Assert.False((bool)site.Call(Type, "CheckAccountNum", "{\"accountNum\":\"001\"}")["value"]);
+            Assert.True((bool)site.Call(Type, "CheckSysDiskSpace", "{}")["value"]);
+
+            // Restoring a backup file of the server: the product's policy (the stand-in) lets no
+            // backup's version be restored, and the page says so.
+            FormUrlEncodedContent restore = new FormUrlEncodedContent(new Dictionary<string, string>
+            {
+                { "__VIEWSTATE", string.Empty }, { "hiddenType", "DBServerType" }, { "uploadFilePathHidden", "/tmp/001demo.zip" }
+            });
+            Assert.Contains("TalertOnServer('Account1444',5)", site.Client.PostAsync("062_ASP/src/RestoreChoose.aspx?name=1", restore).Result.Content.ReadAsStringAsync().Result);
         }
     }
 

@@ -13,7 +13,7 @@ namespace Enterprise.Tests.SM
 {
     /// <summary>
     /// 103's controls on a page. The portal and menu services they ask are answered by the service
-    /// stand-in: no menu, and no menu code visible.
+    /// stand-in: an empty menu (no code, name or url), and no menu code visible.
     /// </summary>
     public class SMWebControlsTests
     {
@@ -76,8 +76,8 @@ namespace Enterprise.Tests.SM
                 + "</Photos><Arrows><Arrow Width=\"12\" Height=\"8\" Top=\"30\" Left=\"100\" ImgName=\"r.png\"/></Arrows></BusiDiagrame></BusiDiagrames>");
 
             Assert.Equal("<div class=\"DiaEle\" id=\"div_\" code=\"\" url=\"pu/order.aspx\" tabText=\"Attention\" style=\"width:90px;top:40px;left:120px;background:url(img/order.png) no-repeat;\" onclick=\"DiaEleOnclick2Open(this)\"><em></em><span>Attention</span></div>"
-                // A box whose menu code the portal does not show is drawn disabled.
-                + "<div class=\"DiaEle_NOE\" id=\"div_PU01\" code=\"PU01\" url=\"\" tabText=\"Cancel\" style=\"disabled:true;background:url(img/off/in.png) no-repeat;\" onclick=\"\"><em></em><span>Cancel</span></div>"
+                // A box without a url whose menu the menu service gives empty (no code, no url) is inert.
+                + "<div class=\"DiaEle_NOE\" tabText=\"\" style=\"background:url(img/in.png) no-repeat;\"><em></em><span>Cancel</span></div>"
                 + "<img class=\"DiaImg\" src=\"arrow/r.png\" style=\"top:30px;left:100px;\" width='12px' height='8px' />", html);
         }
 
@@ -86,14 +86,15 @@ namespace Enterprise.Tests.SM
         {
             string html = DrawDiagram("ME", "<BusiDiagrames Style=\" multiSkins \"><BusiDiagrame Name=\"ME\">"
                 + "<Title Text=\"零售流程\" Top=\"5\" ClassName=\"t-title\"/><Photos>"
-                + "<Photo Code=\"ME01\" IconName=\"sale\" ClassName=\"big\" MustHighlight=\"true\" Text=\"Attention\"/>"
+                + "<Photo Code=\"ME01\" Url=\"me01.aspx\" IconName=\"sale\" ClassName=\"big\" MustHighlight=\"true\" Text=\"Attention\"/>"
                 + "<Photo Code=\"ME02\" MustHighlight=\"true\" Text=\"Cancel\"><Items><Item Code=\"ME03\" Url=\"\" Text=\"Cancel\"/></Items></Photo>"
                 + "<Photo Text=\"Cancel\"/>"
                 + "</Photos><Arrows><Arrow ClassName=\"right\" Width=\"20\"/></Arrows></BusiDiagrame></BusiDiagrames>");
 
             Assert.Equal("<div class=\"t-title\" style=\"top:5px;\">零售流程</div>"
-                + "<div class=\"t-dia-ele big\" id=\"div_ME01\" code=\"ME01\" url=\"\" tabText=\"Attention\" style=\"\" onclick=\"DiaEleOnclick(this)\"><em class=\"ticonfont ticonfont-sale\"></em><span>Attention</span></div>"
-                + "<div class=\"t-dia-eleNoe \" id=\"div_ME02\" code=\"ME02\" url=\"\" tabText=\"Cancel\" style=\"disabled:true;\" onclick=\"\"><em class=\"ticonfont ticonfont-\"></em><span>Cancel</span></div>"
+                + "<div class=\"t-dia-ele big\" id=\"div_\" code=\"\" url=\"me01.aspx\" tabText=\"\" style=\"\" onclick=\"DiaEleOnclick(this)\"><em class=\"ticonfont ticonfont-sale\"></em><span>Attention</span></div>"
+                // Its one sub-item is not shown by the portal: disabled, though it must be highlighted.
+                + "<div class=\"t-dia-eleNoe \" id=\"div_\" code=\"\" url=\"\" tabText=\"\" style=\"disabled:true;\" onclick=\"\"><em class=\"ticonfont ticonfont-\"></em><span>Cancel</span></div>"
                 // No code, url or sub-items: an inert box.
                 + "<div class=\"t-dia-eleNoe \" tabText=\"Cancel\" style=\"\"><em class=\"ticonfont ticonfont-\"></em><span>Cancel</span></div>"
                 + "<span class=\"t-arrows right\" style=\"width:20px;\"  ></span>", html);

@@ -1,16 +1,9 @@
 <%@ Page Language="C#" %>
-<%-- A page of the staticize tests: it holds the controller factory its template names, and writes
-     that name ("type,assembly"). The controller gives two scripts merged into one file, a style and
-     an inline script, from the template's folder. --%>
+<%-- A page of the staticize tests: it builds itself as a static page from a template with its
+     controller, whose two scripts (beside this page) are merged into one file, with a style and an
+     inline script, and writes the static page's URL (a closing script tag in its code is split, as it
+     would end the code's block). --%>
 <script runat="server">
-    public class Factory : Lanmeria.TP.Staticize.UIP.StaticizeControllerFactory
-    {
-        public override Lanmeria.TP.Staticize.UIP.IStaticizeController GetController(Lanmeria.TP.Staticize.UIP.StaticizeContext context)
-        {
-            return new Controller();
-        }
-    }
-
     public class Controller : Lanmeria.TP.Staticize.UIP.IStaticizeController
     {
         public Lanmeria.TP.Staticize.UIP.StaticizeContext StaticizeContext { get; set; }
@@ -18,9 +11,9 @@
         public void InitForStaticize()
         {
             StaticizeContext.TempFileNamePrefix = "Search";
-            StaticizeContext.Parts.Add(new Lanmeria.TP.Staticize.UIP.StaticizePart { MergeId = "scripts", Url = "~/tplus/BAPView/a.js" });
-            StaticizeContext.Parts.Add(new Lanmeria.TP.Staticize.UIP.StaticizePart { MergeId = "scripts", Url = "~/tplus/BAPView/b.js" });
-            StaticizeContext.Parts.Add(new Lanmeria.TP.Staticize.UIP.StaticizePart { Id = "style", Url = "~/tplus/BAPView/c.css" });
+            StaticizeContext.Parts.Add(new Lanmeria.TP.Staticize.UIP.StaticizePart { MergeId = "scripts", Url = "~/tests/Enterprise.Tests/Staticize/a.js" });
+            StaticizeContext.Parts.Add(new Lanmeria.TP.Staticize.UIP.StaticizePart { MergeId = "scripts", Url = "~/tests/Enterprise.Tests/Staticize/b.js" });
+            StaticizeContext.Parts.Add(new Lanmeria.TP.Staticize.UIP.StaticizePart { Id = "style", Url = "~/tests/Enterprise.Tests/Staticize/c.css" });
             StaticizeContext.Parts.Add(new Lanmeria.TP.Staticize.UIP.StaticizePart { Result = "var inline = 3;" });
         }
 
@@ -39,6 +32,15 @@
 
     protected void Page_Load(object sender, EventArgs e)
     {
-        Response.Write(typeof(Factory).FullName + "," + typeof(Factory).Assembly.GetName().Name);
+        Lanmeria.TP.Staticize.UIP.StaticizeContext context = new Lanmeria.TP.Staticize.UIP.StaticizeContext
+        {
+            RequestUrl = Request.Url,
+            RequestParams = new System.Collections.Generic.Dictionary<string, object> { { "title", Request.QueryString["title"] } },
+            Template = "<html><head>@foreach (var css in Model.CssUrls) {<link href=\"@css\" />}@foreach (var js in Model.JavaScriptUrls) {<script src=\"@js\"></scr" + "ipt>}"
+                + "</head><body><h1>@Model.RequestParams[\"title\"]</h1><script>@Model.ScriptString</scr" + "ipt></body></html>"
+        };
+        Controller controller = new Controller { StaticizeContext = context };
+        controller.InitForStaticize();
+        Response.Write(Lanmeria.TP.Staticize.UIP.StaticizeRunner.Run(controller));
     }
 </script>

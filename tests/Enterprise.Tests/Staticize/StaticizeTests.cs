@@ -13,24 +13,14 @@ namespace Enterprise.Tests.Staticize
     {
         private const string Proxy = "ajaxpro/Lanmeria.TP.Staticize.UIP.StaticizeWebApi,Enterprise.ashx";
         private readonly Site site;
-        private readonly string folder;
 
-        /// <summary>
-        /// The template's folder as the product is installed under /tplus, with two scripts and a style.
-        /// </summary>
         public StaticizeTests(Site site)
         {
             this.site = site;
-            folder = Path.Combine(site.Root, "tplus", "BAPView");
-            Directory.CreateDirectory(folder);
-            File.WriteAllText(Path.Combine(folder, "a.js"), "var a = 1;");
-            File.WriteAllText(Path.Combine(folder, "b.js"), "var b = 2;");
-            File.WriteAllText(Path.Combine(folder, "c.css"), "h1 { color: red; }");
         }
 
         public void Dispose()
         {
-            Directory.Delete(Path.Combine(site.Root, "tplus"), true);
             foreach (string made in Directory.GetDirectories(Path.Combine(site.Root, "UserFiles")))
             {
                 Directory.Delete(made, true);
@@ -45,38 +35,42 @@ namespace Enterprise.Tests.Staticize
         }
 
         /// <summary>
-        /// The template of an allowed URL is rendered with its controller's parts into a static page of
-        /// the user's folder, its two scripts merged into one file; asked again, or rebuilt from the
-        /// static page's URL, it gives the same page. Other URLs are refused.
+        /// A shipped template of the allow-list, under the site's virtual directory, becomes a static
+        /// page of the user's folder with the site's script; asked again, or rebuilt from the static
+        /// page's URL, it gives the same page. Other templates are refused, a malformed URL is the
+        /// business error the client shows.
         /// </summary>
         [Fact]
-        public void AllowedTemplateBecomesAStaticPageWithItsScriptsMerged()
+        public void AllowedTemplateBecomesAStaticPageOfTheUser()
         {
-            string factory = site.Get("tests/Enterprise.Tests/Staticize/StaticizePage.aspx").Trim();
-            File.WriteAllText(Path.Combine(folder, "Search.cshtml"), "<ControllerFactory>" + factory + "</ControllerFactory><html><head>"
-                + "@foreach (var css in Model.CssUrls) {<link href=\"@css\" />}@foreach (var js in Model.JavaScriptUrls) {<script src=\"@js\"></script>}"
-                + "</head><body><h1>@Model.RequestParams[\"title\"]</h1><script>@Model.ScriptString</script></body></html>");
-
             string url = (string)Call("GetStaticizeUrl", "{\"templateUrl\":\"/tplus/BAPView/Search.cshtml?title=Orders\"}")["value"];
-            Assert.Matches("^/?UserFiles/[^/]+/Search/SEARCH_[0-9A-F]{32}\\.HTML\\?title=Orders$", url);
-            string html = site.Get(url.TrimStart('/'));
-            Assert.Matches("^<html><head><link href=\"/+tplus/BAPView/c.css\" /><script src=\"/?UserFiles/IgnoreUser/IgnorePageName/scripts_[0-9A-F]{32}.js\"></script></head>"
-                + "<body><h1>Orders</h1><script>var inline = 3;</script></body></html>$", html);
-            string merged = new Regex("src=\"/?([^\"]+)\"").Match(html).Groups[1].Value;
-            Assert.EndsWith("var a = 1;var b = 2;", site.Get(merged));
+            Assert.Matches("^/tplus/UserFiles/demo/Search/SEARCH_[0-9A-F]{32}\\.HTML\\?title=Orders$", url);
+            string html = site.Get(url);
+            Assert.Contains("<title>Search</title>", html);
+            Assert.Contains("<script type=\"text/javascript\" src=\"/tplus/js/tp.js.ashx\"></script>", html);
+            Assert.DoesNotContain("ControllerFactory", html);
 
             Assert.Equal(url, (string)Call("GetStaticizeUrl", "{\"templateUrl\":\"/tplus/BAPView/Search.cshtml?title=Orders\"}")["value"]);
             Assert.Equal(url, (string)Call("Rebuild", "{\"staticizeUrl\":\"" + url + "\"}")["value"]);
-            Assert.Equal("非法入侵！", (string)Call("GetStaticizeUrl", "{\"templateUrl\":\"/BAPView/Search.cshtml\"}")["value"]);
+            Assert.Matches("^/tplus/UserFiles/demo/assignPerson/ASSIGNPERSON_", (string)Call("GetStaticizeUrl", "{\"templateUrl\":\"/tplus/view/mb/assignPerson.cshtml\"}")["value"]);
+            Assert.Equal("非法入侵！", (string)Call("GetStaticizeUrl", "{\"templateUrl\":\"/tplus/BAPView/Other.cshtml\"}")["value"]);
+            Assert.Equal("Ufida.T.EAP.ErrorInfo.BusinessException", (string)Call("GetStaticizeUrl", "{\"templateUrl\":\"/tplus/BAPView/Voucher.cshtml?x\"}")["error"]["Type"]);
         }
 
         /// <summary>
-        /// A missing template is reported as the business error the client shows.
+        /// A controller's parts: two scripts merged into one file, a style and an inline script, in
+        /// the page built from the template.
         /// </summary>
         [Fact]
-        public void MissingTemplateIsABusinessError()
+        public void ControllerScriptsAreMergedIntoTheStaticPage()
         {
-            Assert.Equal("Ufida.T.EAP.ErrorInfo.BusinessException", (string)Call("GetStaticizeUrl", "{\"templateUrl\":\"/tplus/BAPView/Voucher.cshtml\"}")["error"]["Type"]);
+            string url = site.Get("tests/Enterprise.Tests/Staticize/StaticizePage.aspx?title=Orders").Trim();
+            Assert.Matches("^/tplus/UserFiles/demo/StaticizePage/SEARCH_[0-9A-F]{32}\\.HTML\\?title=Orders$", url);
+            string html = site.Get(url);
+            Assert.Matches("^\\uFEFF?<html><head><link href=\"/tplus/tests/Enterprise.Tests/Staticize/c.css\" /><script src=\"/tplus/UserFiles/IgnoreUser/IgnorePageName/scripts_[0-9A-F]{32}.js\"></script></head>"
+                + "<body><h1>Orders</h1><script>var inline = 3;</script></body></html>$", html);
+            string merged = new Regex("src=\"([^\"]+)\"").Match(html).Groups[1].Value;
+            Assert.EndsWith("var a = 1;var b = 2;", site.Get(merged));
         }
 
         /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data.Common;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.Remoting.Activation;
@@ -124,30 +123,9 @@ namespace Enterprise.Tests.TXH
             SaleRelations.Links.Add(Tuple.Create(Order, Receipt1));
             SaleRelations.Links.Add(Tuple.Create(Order, Receipt2));
             SaleRelations.Links.Add(Tuple.Create(Delivery, Receipt1));
-            Sql("drop table if exists SCM_TraceGraphicalConfig",
-                "create table SCM_TraceGraphicalConfig (id integer, idbusinessType text, voucherTypeCode text, voucherTypeImagePath text, upType integer, downType integer, upAssemblyPath text, downAssemblyPath text, upDatasourceSql text, downDatasourceSql text)",
-                "insert into SCM_TraceGraphicalConfig (id, voucherTypeCode, voucherTypeImagePath, upAssemblyPath, downAssemblyPath) values (1, 'SA01', 'sa01.png', '" + Relations + "', '" + Relations + "')",
+            Databases.Account("insert into SCM_TraceGraphicalConfig (id, voucherTypeCode, voucherTypeImagePath, upAssemblyPath, downAssemblyPath) values (1, 'SA01', 'sa01.png', '" + Relations + "', '" + Relations + "')",
                 "insert into SCM_TraceGraphicalConfig (id, voucherTypeCode, voucherTypeImagePath, upAssemblyPath, downAssemblyPath) values (2, 'sa04', 'sa04.png', 'No.Such.Relation, Nowhere', '" + Relations + "')",
                 "insert into SCM_TraceGraphicalConfig (id, voucherTypeCode, voucherTypeImagePath) values (3, 'AR01', 'ar01.png')");
-        }
-
-        /// <summary>
-        /// Runs commands on the database of the tests' account (EAP/DataBaseConfig.xml).
-        /// </summary>
-        private static void Sql(params string[] commands)
-        {
-            DbProviderFactory factory = DbProviderFactories.GetFactory("Mono.Data.Sqlite");
-            using (DbConnection connection = factory.CreateConnection())
-            {
-                connection.ConnectionString = "Data Source=|DataDirectory|UFTData_test.sqlite";
-                connection.Open();
-                foreach (string sql in commands)
-                {
-                    DbCommand command = connection.CreateCommand();
-                    command.CommandText = sql;
-                    command.ExecuteNonQuery();
-                }
-            }
         }
 
         private static UserSession.Registration SignedIn()

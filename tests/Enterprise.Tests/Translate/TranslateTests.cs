@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data.Common;
 using System.Linq;
 using System.Reflection;
 using Lanmeria.TP.EAP.Translate.DTO;
@@ -126,15 +125,7 @@ namespace Enterprise.Tests.Translate
         /// </summary>
         public TranslateTests()
         {
-            Sql("drop table if exists TOP_ProcessInfo",
-                "drop table if exists TOP_TranslateRule",
-                "drop table if exists TOP_PolicyCondition",
-                "drop table if exists TOP_TransformWriteBack",
-                "create table TOP_ProcessInfo (ID integer primary key, Code text, Name text, SourceVoucher text, TargetVoucher text, ProcessType integer, ExcessControlOptName text, DefRelation text)",
-                "create table TOP_TranslateRule (ID integer primary key, Code text, Name text, IdprocessInfo integer, TranslateRuleType integer, Source text, SourceField text, SourceFieldTitle text, Target text, TargetField text, TargetFieldTitle text, TargetFieldType text, Expression text, ExpressionDesc text)",
-                "create table TOP_PolicyCondition (ID integer primary key, Code text, Name text, ProcessCode text, FieldName text, FieldValue text, FieldType text, FieldSourceType text)",
-                "create table TOP_TransformWriteBack (ID integer primary key, Code text, Name text, SourceField text, SourceFieldType text, SourcePart integer, TargetField text, WriteBackType text, Expression text)",
-                "insert into TOP_TransformWriteBack (Code, SourceField, SourceFieldType, SourcePart, TargetField, WriteBackType) values ('R1', 'Qty', 'Decimal', 1, 'Quantity', 'Subtract')",
+            Databases.Account("insert into TOP_TransformWriteBack (Code, SourceField, SourceFieldType, SourcePart, TargetField, WriteBackType) values ('R1', 'Qty', 'Decimal', 1, 'Quantity', 'Subtract')",
                 "insert into TOP_ProcessInfo (ID, Code, SourceVoucher, TargetVoucher, ProcessType) values (7, 'R1', 'SrcOrder', 'TarDoc', 1)",
                 "insert into TOP_TranslateRule (IdprocessInfo, TranslateRuleType, Source, Target, TargetFieldType) values (7, 1, 'Code', 'Memo', 'String')",
                 "insert into TOP_TranslateRule (IdprocessInfo, TranslateRuleType, Target, TargetFieldType, Expression, ExpressionDesc) values (7, 2, 'Total', 'Decimal', 'src.Amount * 2', '金额*2')",
@@ -143,22 +134,6 @@ namespace Enterprise.Tests.Translate
                 "insert into TOP_TranslateRule (IdprocessInfo, TranslateRuleType, Target, TargetFieldType, Expression, ExpressionDesc) values (7, 2, 'Details.LineAmount', 'Decimal', 'src.Lines.Qty * src.Lines.Price', '数量*单价')",
                 "insert into TOP_PolicyCondition (ProcessCode, FieldName, FieldValue, FieldType, FieldSourceType) values ('R1', 'Code', 'SO-1', 'String', 'Head')",
                 "insert into TOP_PolicyCondition (ProcessCode, FieldName, FieldValue, FieldType, FieldSourceType) values ('R1', 'Lines.Closed', 'false', 'Bool', 'Detail')");
-        }
-
-        private static void Sql(params string[] commands)
-        {
-            DbProviderFactory factory = DbProviderFactories.GetFactory("Mono.Data.Sqlite");
-            using (DbConnection connection = factory.CreateConnection())
-            {
-                connection.ConnectionString = "Data Source=|DataDirectory|UFTData_test.sqlite";
-                connection.Open();
-                foreach (string sql in commands)
-                {
-                    DbCommand command = connection.CreateCommand();
-                    command.CommandText = sql;
-                    command.ExecuteNonQuery();
-                }
-            }
         }
 
         private static UserSession.Registration SignedIn()

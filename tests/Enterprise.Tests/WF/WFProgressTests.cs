@@ -44,6 +44,18 @@ namespace Enterprise.Tests.WF
             Assert.StartsWith("{\"value\":{\"Data\":{\"Columns\":[{\"Name\":\"Time\"", answer);
             Assert.Contains("\"Rows\":[]", answer);
         }
+
+        /// <summary>
+        /// The list's page hands its grid and tips to the controller, which lays the grid's
+        /// columns out and creates the list's script object on them.
+        /// </summary>
+        [Fact]
+        public void ProgressListPageShowsTheGridColumns()
+        {
+            string html = site.Get("114_UfidaTEAPWF/src/WorkFlow/WFProgressList.aspx");
+            Assert.Contains(">审批人<", html);
+            Assert.Contains("window.controller = new Ufida.T.EAP.WF.Client.WFProgressList({\"grid\":\"grid_div\",\"tips\":\"tips\"}, {});", html);
+        }
     }
 
     /// <summary>
@@ -85,12 +97,14 @@ namespace Enterprise.Tests.WF
         /// <summary>
         /// The step before the archive is the final approval; users get their account in brackets
         /// (name, else mobile; the simulating user as the system user); a position's task becomes a
-        /// row for each of its known users of the department. With no task left, a last approval is
-        /// the final one, and the option "auditorMark" other than "0" leaves the brackets out.
+        /// row for each of its known users of the department; the option "auditorMark" is "0". With
+        /// no task left, a last approval is the final one, and "auditorMark" other than "0" leaves
+        /// the brackets out.
         /// </summary>
         [Fact]
         public void ProgressRowsMarkTheFinalApprovalAndExpandPositions()
         {
+            WLServices.Answers["IAccountOptionService.GetAccountInfo"] = a => new AccInformationDTO { Value = "0" };
             WLServices.Answers["IWFAuditService.GetWFAuditLogs_All"] = a => new List<WFAuditLog> { Log("U1", "Ann", AuditActionEnum.Submit), Log("u2", "Bo", AuditActionEnum.Approve), Log("U1", "Ann", AuditActionEnum.Archive) };
             WLServices.Answers["IWFAuditService.GetUnHandledWFTasks"] = a => new List<WFTask> { new WFTask { UserID = "P1", UserName = "Clerk", AuditorType = (int)AuditorType.Positon, DepartmentId = 3 } };
             WLServices.Answers["IWFAuditService.GetDepPositionUsers"] = a => new List<DepPositionUsers>

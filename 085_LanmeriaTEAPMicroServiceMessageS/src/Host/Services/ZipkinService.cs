@@ -110,8 +110,8 @@ namespace Lanmeria.T.EAP.MicroService.MessageSubscribe.Host.Services
                 var traceList = CallContext.GetData(tracDictKey) as Dictionary<string, Trace>;
                 traceList = traceList ?? new Dictionary<string, Trace>();
                 var key = preTrace.CurrentSpan.SpanId.ToString();
-                // Spans are kept by span id so the end step can find the trace it must restore.
-                traceList[key] = preTrace;
+                // Each span's parent (none for a root) is kept by the span's id, so the end step restores it.
+                traceList[key] = nowTrace;
                 CallContext.SetData(tracDictKey, traceList);
 
                 preTrace.Record(Annotations.ServerRecv());

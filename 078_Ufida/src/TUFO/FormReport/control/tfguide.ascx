@@ -1,6 +1,7 @@
 <%@ Control Language="C#" Inherits="Ufida.T.EAP.Formula.Formula_Guide" %>
-<%@ Import Namespace="Ufida.T.DI.UIP"%>
-<%@ Register Assembly="Ufida.T.EAP.WebControls, Version=8.0.0.0, Culture=neutral, PublicKeyToken=b62aa398f3068f02"
+<%-- No type in this build stands in Ufida.T.DI.UIP, and the control uses none:
+<%@ Import Namespace="Ufida.T.DI.UIP"%> --%>
+<%@ Register Assembly="Enterprise"
     Namespace="Ufida.T.EAP.WebControls" TagPrefix="cc3" %>
 <script language="javascript" type="text/javascript">
 UIProcessor.includeStyle(UIProcessor.appPath + "/FormReport/css/style.css");

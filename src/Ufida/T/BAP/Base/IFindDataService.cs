@@ -25,5 +25,16 @@ namespace Ufida.T.BAP.Base
         /// The fields of the voucher the user has no right to see.
         /// </summary>
         System.Collections.Generic.List<string> GetNotAuthFieldString(string vchName);
+
+        /// <summary>
+        /// The condition with the workflow's condition of the business (bizCode) added: the rows
+        /// the user may see by the workflow.
+        /// </summary>
+        string GetWhereSQLByWF(string where, string bizCode);
+
+        /// <summary>
+        /// Whether the menu's function is a query-only version in the data source's account.
+        /// </summary>
+        bool IsQueryVersion(string dataSource, string menuCode);
     }
 }

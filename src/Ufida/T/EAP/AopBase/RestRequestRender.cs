@@ -18,7 +18,7 @@ namespace Ufida.T.EAP.AopBase
     /// <summary>
     /// Rest 请求响应客户端：把请求解析进服务上下文，校验appkey，
     /// 鉴权后经服务注册调用资源（接口）的方法，把结果渲染成JSON。
-    /// 地址形如 /rest/{版本}/{接口命名空间}/{方法}/{接口}，参数取自查询串、表单和JSON请求体；
+    /// 地址形如 /tplus/rest/{接口命名空间}/{方法}/{接口}，参数取自查询串、表单和JSON请求体；
     /// appkey在AppKey参数中，签名在Authorization请求头中（oauth_token=...&amp;oauth_signature=...）。
     /// </summary>
     public class RestRequestRender : IRestRender

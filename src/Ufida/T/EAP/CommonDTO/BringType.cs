@@ -11,6 +11,14 @@ namespace Ufida.T.EAP.CommonDTO
         CopyBook,
         Preview,
         BankType,
-        None
+        None,
+        hasnt,
+        N,
+        NoneError,
+        Download,
+        Lanuch,
+        Forward,
+        DTS,
+        Import
     }
 }

@@ -11,6 +11,10 @@ namespace Ufida.T.EAP.CommonDTO
         success,
         Success,
         Failure,
-        UseType
+        UseType,
+        hasnt,
+        Normal,
+        Ok,
+        Successed
     }
 }

@@ -90,5 +90,15 @@ namespace Ufida.T.EAP.Interface
         /// Whether the enumeration holds the values of a free item (业务对象/辅助核算).
         /// </summary>
         bool IsFreeValuebyEnumId(string enumId);
+
+        /// <summary>
+        /// The enumerations the account added (columns ID, Name, Title).
+        /// </summary>
+        System.Data.DataTable GetUserAddEnumList();
+
+        /// <summary>
+        /// The enumerations that hold the values of free items (columns ID, Name, Title).
+        /// </summary>
+        System.Data.DataTable GetFreeItemEnumList();
     }
 }

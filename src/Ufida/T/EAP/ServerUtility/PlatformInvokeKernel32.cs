@@ -1,16 +1,19 @@
-using System.Runtime.InteropServices;
+using System.IO;
 
 namespace Ufida.T.EAP.ServerUtility
 {
     /// <summary>
-    /// The server's drives, asked of kernel32 (Windows only).
+    /// The server's drives, as kernel32's GetDriveType answers them.
     /// </summary>
     public class PlatformInvokeKernel32
     {
         /// <summary>
-        /// 驱动器类型: 2 removable, 3 fixed (hard disk), 4 network, 5 CD-ROM, 6 RAM disk.
+        /// 驱动器类型: 2 removable, 3 fixed (hard disk), 4 network, 5 CD-ROM, 6 RAM disk. DriveInfo asks
+        /// kernel32 on Windows and the mount table elsewhere, with the same numbers.
         /// </summary>
-        [DllImport("kernel32", EntryPoint = "GetDriveType")]
-        public extern static int GetDriveType(string rootPathName);
+        public static int GetDriveType(string rootPathName)
+        {
+            return (int)new DriveInfo(rootPathName).DriveType;
+        }
     }
 }

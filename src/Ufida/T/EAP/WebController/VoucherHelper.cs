@@ -137,6 +137,17 @@ namespace Ufida.T.EAP.WebController
         }
 
         /// <summary>
+        /// Fills the drop-down grid settings of the references (DataCache.DropDownColumnSetCache)
+        /// from the column sets, as they are now.
+        /// </summary>
+        public static void InitDropDownGridColumns()
+        {
+            IColumnSetService columnSetService = ServiceFactory.getService<IColumnSetService>();
+            Ufida.T.EAP.Voucher.WebController.DataCache.DropDownColumnSetCache.RefDropDownColumns = columnSetService.GetDropDownGridAllColumns();
+            Ufida.T.EAP.Voucher.WebController.DataCache.DropDownColumnSetCache.RefDropDownMatchModes = columnSetService.GetDropDownGridAllMatchModes();
+        }
+
+        /// <summary>
         /// Refreshes the page-side copies of the templates before a page imports its voucher. The
         /// pages read templates from the voucher service each time and keep no copy, so there is
         /// none to refresh.

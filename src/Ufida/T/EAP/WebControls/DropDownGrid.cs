@@ -12,5 +12,16 @@ namespace Ufida.T.EAP.WebControls
         public DropDownGrid() : base(HtmlTextWriterTag.Div)
         {
         }
+
+        /// <summary>
+        /// All the columns the grid may show ("Field,..."), of the boxes that open it.
+        /// </summary>
+        public string AllRefDropDownFields { get; set; }
+
+        protected override void AddAttributesToRender(HtmlTextWriter writer)
+        {
+            base.AddAttributesToRender(writer);
+            RefComboBox.AddSetting(writer, "allrefdropdownfields", AllRefDropDownFields);
+        }
     }
 }

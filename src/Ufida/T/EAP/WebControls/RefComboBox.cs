@@ -107,9 +107,9 @@ namespace Ufida.T.EAP.WebControls
         public string RefAddPageHeight { get; set; }
 
         /// <summary>
-        /// The enum items the box offers (their names, by id), after the entries added.
+        /// The enum items the box offers (their names, by id), after the entries added; none at first.
         /// </summary>
-        public IList<Ufida.T.EAP.Domains.EnumItem> EnumItems { get; set; }
+        public IList<Ufida.T.EAP.Domains.EnumItem> EnumItems { get; set; } = new List<Ufida.T.EAP.Domains.EnumItem>();
 
         /// <summary>
         /// Whether text may be typed in the box (else it is only picked); typed by default.
@@ -146,6 +146,16 @@ namespace Ufida.T.EAP.WebControls
         /// The client script function called when the drop-down button is clicked.
         /// </summary>
         public string OnComboClick { get; set; }
+
+        /// <summary>
+        /// The columns of the drop-down grid ("Field:width,..."), from the reference's column set.
+        /// </summary>
+        public string RefDropDownFields { get; set; }
+
+        /// <summary>
+        /// Whether the client script sets the box up as soon as the page is loaded.
+        /// </summary>
+        public bool RenderInitScript { get; set; }
 
         /// <summary>
         /// Adds an entry to the box's list.
@@ -197,6 +207,8 @@ namespace Ufida.T.EAP.WebControls
             AddSetting(writer, "showrefbutton", ShowRefButton ? null : "false");
             AddSetting(writer, "showcombobutton", ShowComboButton ? null : "false");
             AddSetting(writer, "oncomboclick", OnComboClick);
+            AddSetting(writer, "refdropdownfields", RefDropDownFields);
+            AddSetting(writer, "renderinitscript", RenderInitScript ? "true" : null);
             if (Entries().Count > 0)
             {
                 writer.AddAttribute("list", ClientID + "_items");

@@ -675,6 +675,12 @@ namespace Ufida.T.EAP.Formula
             if (eventArgument != string.Empty && eventArgument.IndexOf(":") != -1)
             {
                 eventType = eventArgument.Substring(0, eventArgument.IndexOf(":"));
+                // The control's script sends the type by its number (objCallType), the CallType's value.
+                CallType callType;
+                if (Enum.TryParse(eventType, out callType))
+                {
+                    eventType = callType.ToString();
+                }
                 queryString = eventArgument.Substring(eventArgument.IndexOf(":") + 1);
             }
         }

@@ -10,5 +10,6 @@ namespace Ufida.T.AA.DTO.UserDefineArticle
     [Serializable]
     public class UserDefineArticleDictDTO : DTO
     {
+        public string Title { get; set; }
     }
 }

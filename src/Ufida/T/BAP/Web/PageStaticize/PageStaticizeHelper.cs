@@ -6,6 +6,7 @@ using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
 using System.Web;
+using System.Web.UI;
 using Ufida.T.BAP.Base;
 
 namespace Ufida.T.BAP.Web.PageStaticize
@@ -54,6 +55,20 @@ namespace Ufida.T.BAP.Web.PageStaticize
             result.Add("FilePath", filePath);
             result.Add("JsFilePath", jsFilePath);
             return result;
+        }
+
+        /// <summary>
+        /// 生成静态化文件(由 OpenUrl 请求的静态化页面调用): 控件的 html 写入 fileName.htm; 控件的脚本
+        /// 由页面的脚本给出, fileName.js 为空
+        /// </summary>
+        public static void SaveStaticizeFile(string fileName, Control control)
+        {
+            StringWriter html = new StringWriter();
+            control.RenderControl(new HtmlTextWriter(html));
+            string path = HttpContext.Current.Server.MapPath(STATICIZE_PATH + Path.GetFileName(fileName));
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.WriteAllText(path + ".htm", html.ToString());
+            File.WriteAllText(path + ".js", string.Empty);
         }
 
         /// <summary>

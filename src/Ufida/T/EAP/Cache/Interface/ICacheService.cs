@@ -19,5 +19,9 @@ namespace Ufida.T.EAP.Cache.Interface
         /// 删除缓存的值
         /// </summary>
         void Delete(string key, DataType dataType, Ufida.T.EAP.VCache.CacheLevel level);
+
+        void Set(string key, object value, DataType dataType);
+
+        object Get(string key, DataType dataType);
     }
 }

@@ -22,6 +22,8 @@ namespace Ufida.T.EAP.Mutex.Interface
 
         void ClearMutex(string taskID, string functionCode);
 
+        void ClearMutex(string taskID);
+
         /// <summary>
         /// Registers the function of the page (url) as held by the current user.
         /// </summary>
@@ -53,5 +55,11 @@ namespace Ufida.T.EAP.Mutex.Interface
         /// Releases the function of the page (url) the current user holds.
         /// </summary>
         void LogoutFunction(string url, string functionCode);
+
+        /// <summary>
+        /// Keeps the user's tasks on the account alive while a long work (an import or export)
+        /// runs.
+        /// </summary>
+        void RefreshTaskTime(string accountNum, string userID, Ufida.T.EAP.DataStruct.Context.VersionTypeEnum versionType);
     }
 }

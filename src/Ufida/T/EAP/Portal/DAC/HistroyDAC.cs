@@ -1,11 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Ufida.T.EAP.Portal.Interface;
 
 namespace Ufida.T.EAP.Portal.DAC
 {
     /// <summary>
-    /// The pages the signed-in user opened from the portal, latest first.
+    /// The pages the signed-in user opened from the portal, latest first (the last ten).
     /// </summary>
     public class HistroyDAC
     {
@@ -20,8 +21,8 @@ namespace Ufida.T.EAP.Portal.DAC
         /// </summary>
         public List<Array> GetHistroyTable()
         {
-            return PortalDB.Rows(PortalDB.Query("SELECT TOP 10 Url, Text, Code FROM EAP_PortalHistory WHERE UserId = @p0 ORDER BY OpenTime DESC",
-                LoginUserInfo.UserId));
+            return PortalDB.Rows(PortalDB.Query("SELECT Url, Text, Code FROM EAP_PortalHistory WHERE UserId = @p0 ORDER BY OpenTime DESC",
+                LoginUserInfo.UserId)).Take(10).ToList();
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Ufida.T.EAP.Portal.Interface;
 
 namespace Ufida.T.EAP.Portal.DAC
@@ -10,12 +11,12 @@ namespace Ufida.T.EAP.Portal.DAC
     public class ShortcutDAC
     {
         /// <summary>
-        /// Rows of url, text and code, most used first.
+        /// Rows of url, text and code, most used first (the first ten).
         /// </summary>
         public List<Array> GetOftenUseTable()
         {
-            return PortalDB.Rows(PortalDB.Query("SELECT TOP 10 Url, Text, Code FROM EAP_PortalHistory WHERE UserId = @p0 GROUP BY Url, Text, Code ORDER BY COUNT(*) DESC",
-                LoginUserInfo.UserId));
+            return PortalDB.Rows(PortalDB.Query("SELECT Url, Text, Code FROM EAP_PortalHistory WHERE UserId = @p0 GROUP BY Url, Text, Code ORDER BY COUNT(*) DESC",
+                LoginUserInfo.UserId)).Take(10).ToList();
         }
     }
 }

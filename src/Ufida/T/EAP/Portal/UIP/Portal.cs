@@ -7,7 +7,6 @@ using System.Net.Http;
 using System.Reflection;
 using System.Web;
 using System.Web.Http.Controllers;
-using System.Web.SessionState;
 using System.Xml;
 using Lanmeria.TP.EAP.Cloud.DTO;
 using Ufida.T.EAP.Aop;
@@ -189,7 +188,8 @@ namespace Ufida.T.EAP.Portal.UIP
         }
 
         /// <summary>
-        /// The request being served: its cookies and, as Web API sees it, its action context.
+        /// The request being served (its cookies and, as Web API sees it, its action context) and
+        /// the signed-in session.
         /// </summary>
         private class CallContext
         {
@@ -198,9 +198,12 @@ namespace Ufida.T.EAP.Portal.UIP
                 get { return new CallRequest(); }
             }
 
-            public HttpSessionState Session
+            /// <summary>
+            /// The signed-in session's values, where the sign-in keeps the cloud user (PortalUtil reads them too).
+            /// </summary>
+            public Ufida.T.EAP.DataStruct.Context.ISession Session
             {
-                get { return HttpContext.Current.Session; }
+                get { return Ufida.T.EAP.DataStruct.Context.TPContext.Current.Session; }
             }
         }
 

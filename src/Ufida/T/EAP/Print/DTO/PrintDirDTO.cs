@@ -8,5 +8,6 @@ namespace Ufida.T.EAP.Print.DTO
     [Serializable]
     public class PrintDirDTO
     {
+        public object ID { get; set; }
     }
 }

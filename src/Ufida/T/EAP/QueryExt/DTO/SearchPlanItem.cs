@@ -33,5 +33,7 @@ namespace Ufida.T.EAP.QueryExt.DTO
         /// The condition's place in the search form.
         /// </summary>
         public int OrderNum { get; set; }
+
+        public string Ts { get; set; }
     }
 }

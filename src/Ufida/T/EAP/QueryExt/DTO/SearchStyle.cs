@@ -17,6 +17,8 @@ namespace Ufida.T.EAP.QueryExt.DTO
         /// </summary>
         Current,
         Equal,
-        Dialog
+        Dialog,
+        Filter,
+        QueryDialog
     }
 }

@@ -15,6 +15,15 @@ namespace Ufida.T.EAP.Utils.FileHelper
         public UploadPosition Position { get; set; }
 
         /// <summary>
+        /// The file stored under the name as it is (uniquePathType UniqueFileName: the caller
+        /// makes the name unique).
+        /// </summary>
+        public static UploadParam BuildUploadParam(string fileName, Stream content, UploadPosition position, UniquePathType uniquePathType)
+        {
+            return new UploadParam { FileName = fileName, Content = content, Position = position };
+        }
+
+        /// <summary>
         /// The name gets the time of the upload in front (yyyyMMddHHmmssfff_), so uploads of one
         /// name don't overwrite each other.
         /// </summary>

@@ -5,6 +5,18 @@ namespace Ufida.T.EAP.Utils.FileHelper
     /// </summary>
     public enum UploadPosition
     {
-        OnLayoutUpload
+        OnLayoutUpload,
+
+        /// <summary>
+        /// 临时目录 (the import's uploads)
+        /// </summary>
+        CacheOrTemp,
+
+        /// <summary>
+        /// 生成目录 (the data exchange's uploads)
+        /// </summary>
+        GeneratePosition,
+
+        OssCacheDirectory
     }
 }

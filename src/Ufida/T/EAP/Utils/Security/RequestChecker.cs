@@ -27,5 +27,17 @@ namespace Ufida.T.EAP.Utils.Security
             }
             return fileName;
         }
+
+        /// <summary>
+        /// Throws ArgumentException for a file name taken from a file's content that climbs out of
+        /// the folder it is read in ("..", a rooted path) or holds a character no path may hold.
+        /// </summary>
+        public static void CheckIfFileNamePenetrate(string fileName)
+        {
+            if (Path.IsPathRooted(GetCleanFileName(fileName)))
+            {
+                throw new ArgumentException("文件名称无效：" + fileName);
+            }
+        }
     }
 }

@@ -19,6 +19,16 @@ namespace Ufida.T.SM.PeriodSetting.DTO
         public DateTime BeginDate { get; set; }
 
         /// <summary>
+        /// The last day of the period.
+        /// </summary>
+        public DateTime EndDate { get; set; }
+
+        /// <summary>
+        /// 期间编码
+        /// </summary>
+        public string Code { get; set; }
+
+        /// <summary>
         /// 会计年度
         /// </summary>
         public int CurrentYear { get; set; }

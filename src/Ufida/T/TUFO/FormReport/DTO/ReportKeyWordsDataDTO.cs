@@ -23,5 +23,11 @@ namespace Ufida.T.TUFO.FormReport.DTO
         /// 关键字顺序
         /// </summary>
         public int SortId { get; set; }
+
+        public string Code { get; set; }
+
+        public string Name { get; set; }
+
+        public string Ts { get; set; }
     }
 }

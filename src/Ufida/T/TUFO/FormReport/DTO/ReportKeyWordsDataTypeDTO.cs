@@ -10,6 +10,11 @@ namespace Ufida.T.TUFO.FormReport.DTO
         Variable,
         PresetValue,
         WorkArea,
-        BatchImport
+        BatchImport,
+        Int,
+        ReportDataDef,
+        QueryCreate,
+        ExportExcel,
+        REPORT_KEY_CLASS_VARIANT
     }
 }

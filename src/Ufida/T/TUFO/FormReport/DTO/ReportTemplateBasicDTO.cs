@@ -12,7 +12,7 @@ namespace Ufida.T.TUFO.FormReport.DTO
 
         public string Code { get; set; }
 
-        public string Name { get; set; }
+        public string Name { get; set; } = string.Empty;
 
         /// <summary>
         /// 模板类别ID
@@ -38,5 +38,10 @@ namespace Ufida.T.TUFO.FormReport.DTO
         public string UpdateID { get; set; }
 
         public string Memo { get; set; }
+
+        /// <summary>
+        /// 模板的菜单编码 (its rights are read on it)
+        /// </summary>
+        public string MenuCode { get; set; }
     }
 }

@@ -17,5 +17,18 @@ namespace Ufida.T.TUFO.FormReport.DTO
         public string FormulaText { get; set; }
 
         public string UpdateID { get; set; }
+
+        /// <summary>
+        /// 公式状态
+        /// </summary>
+        public FormulaState UpdateFlag { get; set; }
+
+        /// <summary>
+        /// 公式状态: the formula text in use.
+        /// </summary>
+        public enum FormulaState
+        {
+            Use
+        }
     }
 }

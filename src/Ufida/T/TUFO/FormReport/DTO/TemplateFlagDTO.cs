@@ -5,6 +5,8 @@ namespace Ufida.T.TUFO.FormReport.DTO
     /// </summary>
     public enum TemplateFlagDTO
     {
-        BILLONE
+        BILLONE,
+        FormTemplate,
+        Saved
     }
 }

@@ -20,7 +20,16 @@ namespace Ufida.T.TUFO.FormReport.Interface
         /// <summary>
         /// 报表的关键字值
         /// </summary>
-        List<ReportKeyWordsDataDTO> GetReportKeyValue(string reportId);
+        List<ReportKeyWordsDataDTO> GetReportKeyValue(object reportId);
+
+        bool CreateReportKeyValue(List<ReportKeyWordsDataDTO> keyWords);
+
+        bool DelReportKeyWords(string reportId);
+
+        /// <summary>
+        /// 报表的查询方案中是否有该关键字
+        /// </summary>
+        bool HasReportSearchItem(int keywordId, string keyName, ReportKeyWordsDataTypeDTO keyDataType);
 
         bool CreateTemplateKeyWords(List<ReportKeyWordsDataDTO> keyWords);
 

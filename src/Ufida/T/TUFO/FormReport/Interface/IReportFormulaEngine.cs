@@ -22,5 +22,20 @@ namespace Ufida.T.TUFO.FormReport.Interface
         /// The value of a formula without function calls (arithmetic on numbers).
         /// </summary>
         string CalculateFormula(string formula);
+
+        /// <summary>
+        /// The function calls of the formula, as AnalyseFormula for fetching data.
+        /// </summary>
+        List<Dictionary<string, string[]>> AnalyseFormula(string formula);
+
+        /// <summary>
+        /// 计算表页: the sheet's formula XML with the values of its formulas; formulaValues gets each formula's value.
+        /// </summary>
+        string CalculateReport(string templateId, List<ReportKeyWordsDataDTO> keyWords, int sheet, ref Dictionary<string, string> formulaValues);
+
+        /// <summary>
+        /// 计算表页 of the formulas given.
+        /// </summary>
+        string CalculateReport(ReportTemplateFormulasDTO formulas, List<ReportKeyWordsDataDTO> keyWords, ref Dictionary<string, string> formulaValues);
     }
 }

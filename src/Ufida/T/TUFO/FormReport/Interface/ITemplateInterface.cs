@@ -26,5 +26,25 @@ namespace Ufida.T.TUFO.FormReport.Interface
         bool ImportTemplate(ReportTemplateBasicDTO basic, List<ReportTemplateModelDTO> models, ReportTemplateFormatDTO format, TemplateFlagDTO flag);
 
         bool CreateTemplateFormulas(List<ReportTemplateFormulasDTO> formulas);
+
+        /// <summary>
+        /// 模板各表页的公式
+        /// </summary>
+        List<ReportTemplateFormulasDTO> GetTemplateFormulasByID(string templateId);
+
+        /// <summary>
+        /// 保存模板: its basic data, file, sheet formulas and sheet models.
+        /// </summary>
+        bool UpdateTemplate(ReportTemplateBasicDTO basic, ReportTemplateFormatDTO format, List<ReportTemplateFormulasDTO> formulas, List<ReportTemplateModelDTO> models);
+
+        /// <summary>
+        /// 模板的审核公式
+        /// </summary>
+        List<ReportFormulaCheckDTO> GetReportCheckFormula(string templateId);
+
+        /// <summary>
+        /// 升级模板公式: turns the functions of a template of an older version into the current ones.
+        /// </summary>
+        bool UpgradeTemplateFormula(string templateId);
     }
 }

@@ -36,5 +36,13 @@ namespace Ufida.T.TUFO.FormReport.UIP
         {
             return cellName + ".SetCols(" + cols + "," + sheet + ");\r\n";
         }
+
+        /// <summary>
+        /// 设置单元格文本 (of the current sheet)
+        /// </summary>
+        public string S(int col, int row, string text)
+        {
+            return cellName + ".S(" + col + "," + row + ",0,\"" + System.Web.HttpUtility.JavaScriptStringEncode(text) + "\");";
+        }
     }
 }

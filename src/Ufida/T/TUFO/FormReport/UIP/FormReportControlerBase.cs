@@ -22,6 +22,11 @@ namespace Ufida.T.TUFO.FormReport.UIP
         private ReportSubSysDTO? subSys;
 
         /// <summary>
+        /// The name of the address's value that holds the operation (OperatorType).
+        /// </summary>
+        protected const string OperateTypeParaName = "OperatorType";
+
+        /// <summary>
         /// 临时文件目录: Templates under the site root.
         /// </summary>
         protected string templeFileRoot = System.Web.HttpContext.Current == null
@@ -83,6 +88,94 @@ namespace Ufida.T.TUFO.FormReport.UIP
         }
 
         /// <summary>
+        /// 切换子系统: to the subsystem of the text (any letter case); a text that names none leaves it.
+        /// </summary>
+        protected void SetSubSys(string subSysId)
+        {
+            ReportSubSysDTO value;
+            if (Enum.TryParse(subSysId, true, out value))
+            {
+                CurrentSubSys = value;
+            }
+        }
+
+        /// <summary>
+        /// 校验公式: what is wrong with the formula, empty when it is well formed: its quotes and
+        /// brackets closed, each operator between operands, and its function calls read by the
+        /// formula engine.
+        /// </summary>
+        protected string VeryFormula(string formulaText)
+        {
+            string formula = (formulaText ?? string.Empty).Trim();
+            if (formula.Length == 0)
+            {
+                return "公式不能为空！";
+            }
+            int depth = 0;
+            bool quoted = false;
+            bool operand = false;
+            foreach (char c in formula)
+            {
+                if (c == '"')
+                {
+                    quoted = !quoted;
+                    operand = true;
+                }
+                else if (quoted || char.IsWhiteSpace(c))
+                {
+                    continue;
+                }
+                else if (c == '(')
+                {
+                    depth++;
+                    operand = false;
+                }
+                else if (c == ')')
+                {
+                    if (--depth < 0)
+                    {
+                        return "公式错误：括号不匹配！";
+                    }
+                    operand = true;
+                }
+                else if ("*/,".IndexOf(c) >= 0 || ("+-".IndexOf(c) >= 0 && operand))
+                {
+                    if (!operand)
+                    {
+                        return "公式错误：运算符“" + c + "”缺少运算对象！";
+                    }
+                    operand = false;
+                }
+                else if ("+-".IndexOf(c) < 0)
+                {
+                    operand = true;
+                }
+            }
+            if (quoted)
+            {
+                return "公式错误：引号不匹配！";
+            }
+            if (depth != 0)
+            {
+                return "公式错误：括号不匹配！";
+            }
+            if (!operand)
+            {
+                return "公式错误：公式不完整！";
+            }
+            try
+            {
+                IReportFormulaEngine engine = ServiceFactory.getService() as IReportFormulaEngine;
+                engine.AnalyseFormula(formula);
+            }
+            catch (Exception e)
+            {
+                return e.Message;
+            }
+            return string.Empty;
+        }
+
+        /// <summary>
         /// 会话失效处理: the session exception's handler shows its message on the page.
         /// </summary>
         protected void HandleException()
@@ -106,6 +199,27 @@ namespace Ufida.T.TUFO.FormReport.UIP
                 {
                     data = new ReportKeyWordsDataDTO { ID = id, KeyName = key.KeyName, KeyValue = value, KeyDataType = ReportKeyWordsDataTypeDTO.String };
                     keyList.Add(data);
+                }
+                else if (value.Length > 0)
+                {
+                    data.KeyValue = value;
+                }
+            }
+        }
+
+        /// <summary>
+        /// 取界面上模板关键字的值: as SetKeyList, for the keywords of the template.
+        /// </summary>
+        protected void SetKeyListByTemplateID(List<ReportKeyWordsDataDTO> keyList, string templateId)
+        {
+            IKeyWords keyWordsService = ServiceFactory.getService() as IKeyWords;
+            foreach (ReportKeyWordsDataDTO key in keyWordsService.GetTemplateKeyWords(templateId))
+            {
+                string value = HttpGetter.GetString(key.KeyName);
+                ReportKeyWordsDataDTO data = keyList.Find(k => string.Equals(k.KeyName, key.KeyName, StringComparison.OrdinalIgnoreCase));
+                if (data == null)
+                {
+                    keyList.Add(new ReportKeyWordsDataDTO { ID = templateId, KeyName = key.KeyName, KeyValue = value, KeyDataType = ReportKeyWordsDataTypeDTO.String });
                 }
                 else if (value.Length > 0)
                 {

@@ -16,9 +16,9 @@ using Ufida.T.EAP.ZalleLix.UI;
 using Ufida.T.UIP.ExceptionHandler;
 using Ufida.T.SM.PeriodSetting.Interface;
 using Ufida.T.SM.PeriodSetting.DTO;
+using Ufida.T.TUFO.FormReport.UIP;
+using PeriodDTO = Ufida.T.SM.PeriodSetting.DTO.PeriodDTO;
 
-namespace Ufida.T.TUFO.FormReport.UIP
-{
     /// <summary>
     /// 填报报表
     /// </summary>
@@ -1051,4 +1051,3 @@ namespace Ufida.T.TUFO.FormReport.UIP
         }
 
     }
-}
