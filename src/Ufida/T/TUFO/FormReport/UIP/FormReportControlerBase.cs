@@ -193,17 +193,7 @@ namespace Ufida.T.TUFO.FormReport.UIP
             IKeyWords keyWordsService = ServiceFactory.getService() as IKeyWords;
             foreach (ReportKeyWordsDTO key in keyWordsService.GetAllKeyWords())
             {
-                string value = HttpGetter.GetString(key.KeyName);
-                ReportKeyWordsDataDTO data = keyList.Find(k => string.Equals(k.KeyName, key.KeyName, StringComparison.OrdinalIgnoreCase));
-                if (data == null)
-                {
-                    data = new ReportKeyWordsDataDTO { ID = id, KeyName = key.KeyName, KeyValue = value, KeyDataType = ReportKeyWordsDataTypeDTO.String };
-                    keyList.Add(data);
-                }
-                else if (value.Length > 0)
-                {
-                    data.KeyValue = value;
-                }
+                SetKeyValue(keyList, id, key.KeyName);
             }
         }
 
@@ -215,16 +205,25 @@ namespace Ufida.T.TUFO.FormReport.UIP
             IKeyWords keyWordsService = ServiceFactory.getService() as IKeyWords;
             foreach (ReportKeyWordsDataDTO key in keyWordsService.GetTemplateKeyWords(templateId))
             {
-                string value = HttpGetter.GetString(key.KeyName);
-                ReportKeyWordsDataDTO data = keyList.Find(k => string.Equals(k.KeyName, key.KeyName, StringComparison.OrdinalIgnoreCase));
-                if (data == null)
-                {
-                    keyList.Add(new ReportKeyWordsDataDTO { ID = templateId, KeyName = key.KeyName, KeyValue = value, KeyDataType = ReportKeyWordsDataTypeDTO.String });
-                }
-                else if (value.Length > 0)
-                {
-                    data.KeyValue = value;
-                }
+                SetKeyValue(keyList, templateId, key.KeyName);
+            }
+        }
+
+        /// <summary>
+        /// The keyword's value as the address gives it: a new entry of the list, or the value of
+        /// the entry there when the address gives one.
+        /// </summary>
+        private static void SetKeyValue(List<ReportKeyWordsDataDTO> keyList, string id, string keyName)
+        {
+            string value = HttpGetter.GetString(keyName);
+            ReportKeyWordsDataDTO data = keyList.Find(k => string.Equals(k.KeyName, keyName, StringComparison.OrdinalIgnoreCase));
+            if (data == null)
+            {
+                keyList.Add(new ReportKeyWordsDataDTO { ID = id, KeyName = keyName, KeyValue = value, KeyDataType = ReportKeyWordsDataTypeDTO.String });
+            }
+            else if (value.Length > 0)
+            {
+                data.KeyValue = value;
             }
         }
     }

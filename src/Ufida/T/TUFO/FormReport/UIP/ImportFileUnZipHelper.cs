@@ -156,7 +156,7 @@ namespace Ufida.T.TUFO.FormReport.UIP
                         zip.CopyTo(content);
                         string name = Path.GetFileName(entry.Name);
                         files[name] = content.ToArray();
-                        UnzipFileInfo["_File_" + name] = Text(content.ToArray());
+                        UnzipFileInfo["_File_" + name] = Text(files[name]);
                     }
                 }
             }
