@@ -7,9 +7,9 @@ namespace Lanmeria.T.MiniProgram.Model
 {
     #region 列表
     /// <summary>
-    /// This list response is not marked Serializable, unlike its items. Params has the same
-    /// object-typed values as MiniProgramGetParamDicsResponse.
+    /// Params has the same object-typed values as MiniProgramGetParamDicsResponse.
     /// </summary>
+    [Serializable]
     public class MiniProgramViewModelDataListResponse : MiniProgramResponse
     {
         public MiniProgramViewModelDataListResponse() { }

@@ -57,7 +57,7 @@ create table SCM_TraceGraphicalConfig (id integer primary key, idbusinessType te
     upType int, downType int, upAssemblyPath text, downAssemblyPath text, upDatasourceSql text, downDatasourceSql text);
 
 -- Document translation (095): schemes, their rules, policy conditions and write-backs.
-create table TOP_ProcessInfo (ID integer primary key, Code text, Name text, SourceVoucher text, TargetVoucher text, ProcessType int,
+create table TOP_ProcessInfo (ID integer primary key autoincrement, Code text, Name text, SourceVoucher text, TargetVoucher text, ProcessType int,
     ExcessControlOptName text, DefRelation text);
 create table TOP_TranslateRule (ID integer primary key, Code text, Name text, IdprocessInfo int, TranslateRuleType int, Source text,
     SourceField text, SourceFieldTitle text, Target text, TargetField text, TargetFieldTitle text, TargetFieldType text,

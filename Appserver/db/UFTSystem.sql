@@ -5,6 +5,8 @@
 
 -- The accounts (EapAccountInterface; 092's upload records).
 create table EAP_Account (ID text, DsName text, SubscriberID text, CloudOrganizationID text, OpenCloudAppState integer);
+-- The account the site signs in to (data source UFTData_demo), bound to no cloud organisation.
+insert into EAP_Account (ID, DsName, OpenCloudAppState) values ('demo', 'UFTData_demo', 0);
 
 -- System options; 092 keeps the cloud upload record of each organisation as TOCLOUDRECORD_<orgId>.
 create table EAP_SystemOption (name text, value text, Updated timestamp);

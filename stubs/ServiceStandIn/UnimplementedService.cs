@@ -1,13 +1,15 @@
 // Stand-in for the business services that nothing in the project implements (the product's
 // server, far larger than its callers, is not rebuilt). ServiceFactory hands each call of such a
-// service here (the ServiceStandIn setting names this class), and the call is answered with the
-// empty value of its return type: 0, false, an empty string, collection, array or table, for a
-// class that can be made without arguments a new instance whose string and collection members
-// are empty, and for another interface an object of it whose calls are answered by the same rule
-// (the product's server always answers an object where it answers a class or an interface). A
-// licence, dongle, trial or expiry question is answered "not licensed": a question whether
-// something is expired, overdue or a trial is answered true, every other yes/no question false,
-// and any other answer of such a question is null.
+// service to the stand-in that the ServiceStandIn setting names: on the site the sign-in
+// stand-in, which answers who is signed in and what that user may do and hands every other call
+// here. The call is answered with the empty value of its return type, and each ref or out
+// argument with the empty value of its type, by the same rule: 0, false, an empty string,
+// collection, array or table, for a class that can be made without arguments a new instance whose
+// string and collection members are empty, and for another interface an object of it whose calls
+// are answered by the same rule (the product's server always answers an object where it answers a
+// class or an interface). A licence, dongle, trial or expiry question is answered "not licensed":
+// a question whether something is expired, overdue or a trial is answered true, every other
+// yes/no question false, and any other answer of such a question is null.
 using System;
 using System.Collections;
 using System.Data;
@@ -25,7 +27,22 @@ namespace ServiceStandIn
 
         public static object Answer(MethodInfo method, object[] args)
         {
-            Type type = method.ReturnType;
+            ParameterInfo[] parameters = method.GetParameters();
+            for (int i = 0; i < parameters.Length; i++)
+            {
+                if (parameters[i].ParameterType.IsByRef)
+                {
+                    args[i] = Value(method, parameters[i].ParameterType.GetElementType());
+                }
+            }
+            return Value(method, method.ReturnType);
+        }
+
+        /// <summary>
+        /// The answer of the method of a value of the type: its return value or a ref/out argument.
+        /// </summary>
+        private static object Value(MethodInfo method, Type type)
+        {
             if (type == typeof(bool))
             {
                 return restricted.IsMatch(method.Name);
@@ -118,7 +135,8 @@ namespace ServiceStandIn
             public override IMessage Invoke(IMessage message)
             {
                 IMethodCallMessage call = (IMethodCallMessage)message;
-                return new ReturnMessage(Answer((MethodInfo)call.MethodBase, call.Args), call.Args, call.ArgCount, call.LogicalCallContext, call);
+                object[] args = call.Args;
+                return new ReturnMessage(Answer((MethodInfo)call.MethodBase, args), args, args.Length, call.LogicalCallContext, call);
             }
         }
 

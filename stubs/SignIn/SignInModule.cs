@@ -1,8 +1,10 @@
 // Stand-in for the host's sign-in service, which is not rebuilt: a request that carries no live
 // session gets a new session of the one user and account the site is configured for (appSettings
-// SignIn.User and SignIn.Account; SignIn.IsAdmin and SignIn.IsAccountAdmin say whether that user is the
+// SignIn.User and SignIn.Account, the account's data source; SignIn.AccountNum and SignIn.AccountName
+// its number and name; SignIn.IsAdmin and SignIn.IsAccountAdmin say whether that user is the
 // system's and the account's administrator), kept by SessionManager and named by a cookie; a request whose
-// cookie names a live session runs in it. No licence check is made or passed here.
+// cookie names a live session runs in it. SignedInAnswers answers the services' questions about
+// that user. No licence check is made or passed here.
 using System;
 using System.Configuration;
 using System.Web;
@@ -41,6 +43,8 @@ namespace SignInStandIn
                 UserID = ConfigurationManager.AppSettings["SignIn.User"],
                 UserName = ConfigurationManager.AppSettings["SignIn.User"],
                 DataSource = ConfigurationManager.AppSettings["SignIn.Account"],
+                AccountNum = ConfigurationManager.AppSettings["SignIn.AccountNum"],
+                Account = ConfigurationManager.AppSettings["SignIn.AccountName"],
                 SessionID = cuid,
                 LoginDate = DateTime.Today,
                 AccountantYear = DateTime.Today.Year,

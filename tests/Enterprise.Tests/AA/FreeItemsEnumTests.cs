@@ -42,7 +42,8 @@ namespace Enterprise.Tests.AA
             Assert.Contains("function AjaxProxy(ns, method)", html);
 
             Assert.Equal("{\"value\":null}", Call("Validate", "{\"inventoryID\":\"5\",\"idenumfreeitem\":\"3\",\"hiddenFielvalue1\":\"'1'\"}"));
-            Assert.Equal("{\"value\":false}", Call("IsHasAuth", "{\"menuCode\":\"AA1022\",\"privilegeName\":\"Edit\"}"));
+            // The signed-in user is the administrator, who holds every right.
+            Assert.Equal("{\"value\":true}", Call("IsHasAuth", "{\"menuCode\":\"AA1022\",\"privilegeName\":\"Edit\"}"));
         }
     }
 

@@ -175,6 +175,8 @@ namespace Enterprise.Tests.AADR
             {
                 string way = "1746";
                 Answer("IAccountOptionService.GetAccountInfo", args => new AccInformationDTO { Value = way });
+                // The server hands the store back with its marketing organs (here none).
+                Answer("IStore.DoMarketingOrgans", args => null);
                 StoreImportCustomize import = new StoreImportCustomize();
                 StoreDTO store = new StoreDTO { ID = 8, CashShieldNum = 2 };
                 store.POSDetails.Add(new POSDTO());

@@ -69,6 +69,13 @@ namespace Enterprise.Tests.Portal
         }
 
         [Fact]
+        public void NoMessageIsUnread()
+        {
+            // The message service's empty answer sets the flag the portal passes by ref to false.
+            Assert.Equal("{\"value\":false}", Ajax("HasUnReadMessage", "{}"));
+        }
+
+        [Fact]
         public void GioParamsNeedTheSignedInCloudUser()
         {
             // The sign-in keeps no cloud user in the session and sets no AuthCode cookie.

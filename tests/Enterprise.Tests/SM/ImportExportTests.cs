@@ -80,9 +80,9 @@ namespace Enterprise.Tests.SM
     }
 
     /// <summary>
-    /// The template download (022), the opening-data controls (038, 039) on a page of the tests
-    /// and the export (075) as the site serves them, for the member import (services answered by
-    /// the stand-in: the member template's fields are those of the member DTO).
+    /// The template download (022), the opening-data controls (038, 039) on a page of the tests,
+    /// the import log dialog and the export (075) as the site serves them, for the member import
+    /// (services answered by the stand-in: the member template's fields are those of the member DTO).
     /// </summary>
     [Collection("site")]
     public class ImportExportSiteTests
@@ -109,16 +109,21 @@ namespace Enterprise.Tests.SM
         }
 
         [Fact]
-        public void TemplateDownloadZipsTheMemberTemplate()
+        public void TemplateDownloadZipsEachTemplateUnderItsName()
         {
             string page = site.Get("022_part/src/DownLoadTemplate.aspx");
             // The page's own proxy: its class as ASP.NET compiled the markup.
-            HttpRequestMessage request = new HttpRequestMessage(HttpMethod.Post, Regex.Match(page, "ajaxpro/ASP\\.[^\"']*\\.ashx").Value) { Content = new StringContent("{\"values\":[\"Member,1\"]}") };
+            HttpRequestMessage request = new HttpRequestMessage(HttpMethod.Post, Regex.Match(page, "ajaxpro/ASP\\.[^\"']*\\.ashx").Value) { Content = new StringContent("{\"values\":[\"Member,1\",\"EnumRecord_Color,4\",\"EnumRecord_Size,4\"]}") };
             request.Headers.Add("X-AjaxPro-Method", "GenerateTemplate");
             string zip = (string)JObject.Parse(site.Client.SendAsync(request).Result.Content.ReadAsStringAsync().Result)["value"];
             string path = Path.Combine(site.Root, "Templates", HttpUtility.UrlDecode(zip));
             try
             {
+                // Each enumeration's template is named after the enumeration.
+                using (ZipArchive archive = ZipFile.OpenRead(path))
+                {
+                    Assert.Equal(new[] { "会员.xlsx", "Color.xlsx", "Size.xlsx" }, archive.Entries.Select(e => e.FullName));
+                }
                 List<string> rows = Workbooks.Rows(path, "会员.xlsx");
                 Assert.Equal("AADR_MemberColumnImportTip", rows[0]);
                 Assert.Contains("CardCode", rows[1].Split('|'));
@@ -128,6 +133,15 @@ namespace Enterprise.Tests.SM
             {
                 File.Delete(path);
             }
+        }
+
+        [Fact]
+        public void SystemImportOffersTheSignedInHeadOfficeItsStoresAndTheVouchersItMayRead()
+        {
+            string html = site.Get("076_DTS/src/SM/DTS/SYSImportData.aspx");
+            // The store template is the head office's; the vouchers' group needs a right on their menus.
+            Assert.Contains("<td>门店", html);
+            Assert.Contains("id=\"rbtnVoucher\"", html);
         }
 
         [Fact]
@@ -145,9 +159,20 @@ namespace Enterprise.Tests.SM
             string html = PostBack("import$ButtImport", Workbooks.Members(titles,
                 new[] { "M001", "张三", "C001", "VIP" }, new[] { "", "王五", "C003", "VIP" }, new[] { "M002", "李四", "C002", "VIP" })).Content.ReadAsStringAsync().Result;
             Assert.Contains("SM/DTS/ImportOperateLog.aspx", html);
-            // The fail log the import wrote last: the row the member import refused, with its reason.
-            FileInfo log = new DirectoryInfo(Path.Combine(Path.GetTempPath(), "TPlusImportExport")).GetFiles("*会员失败原因.xlsx").OrderBy(f => f.LastWriteTimeUtc).Last();
-            List<string> rows = Workbooks.Rows(log.OpenRead());
+            // The import log dialog that the control opens: the counts, and the fail log's link.
+            string dialog = site.Get("SM/DTS/ImportOperateLog.aspx");
+            Assert.Contains("<td>会员</td><td>2</td><td>1</td>", dialog);
+            string link = Regex.Match(dialog, "id=\"FailLogLink\" href=\"\\.\\./\\.\\./([^\"]*)\"").Groups[1].Value;
+            List<string> rows;
+            try
+            {
+                rows = Workbooks.Rows(new MemoryStream(site.Client.GetByteArrayAsync(link).Result));
+            }
+            finally
+            {
+                File.Delete(Path.Combine(site.Root, HttpUtility.UrlDecode(link)));
+            }
+            // The fail log: the row the member import refused, with its reason.
             Assert.Equal(3, rows.Count);
             Assert.Contains("王五", rows[2].Split('|'));
             Assert.EndsWith("|AADR_Member_Error_00049", rows[2]);

@@ -248,6 +248,27 @@ namespace Enterprise.Tests.Translate
         }
 
         [Fact]
+        public void SavedSchemeAndWriteBackRulesKeepEachRule()
+        {
+            using (SignedIn())
+            {
+                IDataTranslateService service = ServiceFactory.getService<IDataTranslateService>();
+                ProcessInfo scheme = new ProcessInfo { Code = "R2", SourceVoucher = "SrcOrder", TargetVoucher = "TarDoc", ProcessType = 1 };
+                scheme.TranslateRuleList.Add(new TranslateRuleInfo { TranslateRuleType = 1, Source = "Code", Target = "Memo", TargetFieldType = "String" });
+                scheme.TranslateRuleList.Add(new TranslateRuleInfo { TranslateRuleType = 2, Target = "Total", TargetFieldType = "Decimal", Expression = "src.Amount", ExpressionDesc = "金额" });
+                ProcessInfo saved = service.SaveProcessInfo(scheme);
+                Assert.Equal(new[] { "Memo", "Total" }, saved.TranslateRuleList.Select(r => r.Target));
+
+                service.SaveWriteBackRules("R1", new List<TransformWriteBackDTO>
+                {
+                    new TransformWriteBackDTO { SourceField = "Qty", SourcePart = 1, TargetField = "Quantity", WriteBackType = "Subtract" },
+                    new TransformWriteBackDTO { SourceField = "Closed", SourcePart = 1, TargetField = "Quantity", WriteBackType = "Close" }
+                });
+                Assert.Equal(new[] { "Qty", "Closed" }, service.GetWriteBackRules("R1").Select(r => r.SourceField));
+            }
+        }
+
+        [Fact]
         public void IndexPathsResolveThroughTheirVariable()
         {
             RuntimeIndexs indexs = new RuntimeIndexs();

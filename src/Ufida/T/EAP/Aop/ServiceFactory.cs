@@ -86,13 +86,14 @@ namespace Ufida.T.EAP.Aop
 
             /// <summary>
             /// Invoke hands every call here: synchronous calls run now and leave their result on
-            /// the worker; a callback call is left to ayncCallback.
+            /// the worker; a callback call is left to ayncCallback. The message is wrapped so that
+            /// the arguments the call fills (ref and out) are the ones Invoke hands back.
             /// </summary>
             private void interceptorMessage(IConstructionCallMessage constructCall, IMessage message, string nameSpace, string className,
                 string assmblyName, string cuid, object sessionid, Transcation.TranID tranId, Transcation.ConnTransCollection connTransCollection,
                 int dsListSize, bool sync, ref IMethodCallMessage methodMessage, IErrorHandler tErrorHandler, ref AyncListener aync)
             {
-                methodMessage = (IMethodCallMessage)message;
+                methodMessage = new MethodCallMessageWrapper((IMethodCallMessage)message);
                 aync = this.listener;
                 if (aync.isCallBack())
                 {

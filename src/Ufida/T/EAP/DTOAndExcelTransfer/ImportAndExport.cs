@@ -11,6 +11,7 @@ using System.Data.SqlClient;
 using System.Globalization;
 using System.IO;
 using System.Reflection;
+using System.Web.Hosting;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
 using Ufida.T.BAP.Web.ImportExport;
@@ -285,12 +286,12 @@ namespace Ufida.T.EAP.DTOAndExcelTransfer
 
         /// <summary>
         /// Hands each DTO to the import the registry names for the voucher; a row it refuses goes
-        /// into the log with the reason, after the rows the list's own log holds. A stopped row
-        /// (Disabled) is left out unless isImportStopped.
+        /// into the log (titled as the template) with the reason, after the rows the list's own log
+        /// holds. A stopped row (Disabled) is left out unless isImportStopped.
         /// </summary>
         public OperateLogs ImportData(DomainDTO metaData, string voucherName, IList dtos, bool isImportStopped, bool overRecords)
         {
-            OperateLogs log = new OperateLogs { VoucherName = voucherName };
+            OperateLogs log = new OperateLogs { VoucherName = voucherName, Title = Convert.ToString(metaData.GetFieldValue("Title")) };
             OperateLogs unread = dtos.Count > 0 ? dtos[dtos.Count - 1] as OperateLogs : null;
             if (unread != null)
             {
@@ -610,12 +611,13 @@ namespace Ufida.T.EAP.DTOAndExcelTransfer
         }
 
         /// <summary>
-        /// Saves the workbook as "ticks_title.xlsx" in the import/export folder of the temporary
-        /// folder, where the pages take it from, and answers the path.
+        /// Saves the workbook as "ticks_title.xlsx" in the site's Templates folder, where the pages
+        /// take it from and the site serves it (the import log dialog links a fail log there), or
+        /// outside a site in the import/export folder of the temporary folder, and answers the path.
         /// </summary>
         private static string Save(IWorkbook workbook, string title)
         {
-            string folder = Path.Combine(Path.GetTempPath(), "TPlusImportExport");
+            string folder = HostingEnvironment.IsHosted ? HostingEnvironment.MapPath("~/Templates") : Path.Combine(Path.GetTempPath(), "TPlusImportExport");
             Directory.CreateDirectory(folder);
             foreach (char invalid in Path.GetInvalidFileNameChars())
             {

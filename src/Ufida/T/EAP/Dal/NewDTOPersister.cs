@@ -51,9 +51,12 @@ namespace Ufida.T.EAP.Dal
             {
                 parameters.Add(new SqlParameter("@p" + parameters.Count, value.Value ?? DBNull.Value));
             }
+            DBSession session = DBSessionFactory.getDBSession();
+            // The new row's ID on the engine of the data source's provider: SQLite's, else SQL Server's.
+            string identity = session.Provider.IndexOf("Sqlite", StringComparison.OrdinalIgnoreCase) >= 0 ? "last_insert_rowid()" : "CAST(SCOPE_IDENTITY() AS int)";
             string sql = "INSERT INTO " + TableName(dto) + " (" + string.Join(",", values.Keys) + ") VALUES ("
-                + string.Join(",", parameters.Select(p => p.ParameterName)) + "); SELECT CAST(SCOPE_IDENTITY() AS int)";
-            dto.ID = DBSessionFactory.getDBSession().executeScalar(sql, parameters.ToArray(), false);
+                + string.Join(",", parameters.Select(p => p.ParameterName)) + "); SELECT " + identity;
+            dto.ID = session.executeScalar(sql, parameters.ToArray(), false);
             return dto.ID;
         }
 

@@ -57,7 +57,8 @@ namespace Ufida.T.BAP.Web.ImportExport
 
         /// <summary>
         /// The entry of the voucher name; "EnumRecord_X" (and "EnumRecord_EnumRecord_X") is
-        /// served by the entry "EnumRecord". Null when the registry has none.
+        /// served by the entry "EnumRecord", titled by the enumeration's name (X, EnumRecord_X), as
+        /// the entry's title is that of all of them. Null when the registry has none.
         /// </summary>
         internal static ImportExportConfigInfo Find(string voucherName)
         {
@@ -69,6 +70,10 @@ namespace Ufida.T.BAP.Web.ImportExport
                 return null;
             }
             ImportExportConfigInfo info = FromElement(entry);
+            if (info.VoucherName != name)
+            {
+                info.Title = name.Substring(info.VoucherName.Length + 1);
+            }
             info.VoucherName = voucherName;
             Type type = InstanceFactory.FindType(info.ClassName);
             info.TemplateIsDiffrentFromBrowser = type != null && typeof(IAlterTemplateInRunTime).IsAssignableFrom(type);

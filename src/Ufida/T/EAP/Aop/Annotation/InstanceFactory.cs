@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 
 namespace Ufida.T.EAP.Aop.Annotation
 {
@@ -26,7 +27,8 @@ namespace Ufida.T.EAP.Aop.Annotation
         }
 
         /// <summary>
-        /// A new instance of the named class; throws TypeLoadException when no loaded assembly
+        /// A new instance of the named class, or the one instance the class keeps itself (its
+        /// static Instance of its own type); throws TypeLoadException when no loaded assembly
         /// has it.
         /// </summary>
         public static object GetInstanceByClass(string className)
@@ -35,6 +37,11 @@ namespace Ufida.T.EAP.Aop.Annotation
             if (type == null)
             {
                 throw new TypeLoadException("Service class not found: " + className);
+            }
+            PropertyInfo instance = type.GetProperty("Instance", BindingFlags.Public | BindingFlags.Static);
+            if (instance != null && instance.PropertyType == type)
+            {
+                return instance.GetValue(null, null);
             }
             return Activator.CreateInstance(type, true);
         }

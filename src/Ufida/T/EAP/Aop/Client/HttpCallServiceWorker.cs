@@ -4,6 +4,7 @@ using System.Net;
 using System.Reflection;
 using System.Text;
 using System.Threading;
+using Ufida.T.EAP.Aop.Http;
 using Ufida.T.EAP.Aop.Util;
 
 namespace Ufida.T.EAP.Aop.Client
@@ -69,10 +70,14 @@ namespace Ufida.T.EAP.Aop.Client
                 webResponse.GetResponseStream().CopyTo(read);
                 response = read.ToArray();
             }
-            // [needPersister][stackTraceType][0 or the attached tables][result]
+            // [needPersister][stackTraceType][0 or the attached tables][result]; a result to be
+            // persisted, or an error with its stack trace as text, comes without the tables.
             int offset = 8;
-            int adts = BitConverter.ToInt32(response, offset);
-            offset += adts == 0 ? 4 : adts;
+            if (BitConverter.ToInt32(response, 0) != (int)NeedPersister.TRUE && BitConverter.ToInt32(response, 4) != (int)StackTraceType.AsString)
+            {
+                int adts = BitConverter.ToInt32(response, offset);
+                offset += adts == 0 ? 4 : adts;
+            }
             object result = ObjectUtiversal.deserialize(response, offset);
             Exception error = result as Exception;
             if (error != null)

@@ -5,7 +5,8 @@ using System.Runtime.Serialization.Formatters.Binary;
 namespace Ufida.T.EAP.Aop.Util
 {
     /// <summary>
-    /// Objects to and from the bytes of a message: [total length (int)][binary-serialized object].
+    /// Objects to and from the bytes of a message: [total length (int)][binary-serialized object];
+    /// null is the length alone.
     /// </summary>
     public sealed class ObjectUtiversal
     {
@@ -15,6 +16,10 @@ namespace Ufida.T.EAP.Aop.Util
 
         public static byte[] serialize(object obj)
         {
+            if (obj == null)
+            {
+                return BitConverter.GetBytes(4);
+            }
             using (MemoryStream stream = new MemoryStream())
             {
                 stream.Write(new byte[4], 0, 4);
@@ -31,6 +36,10 @@ namespace Ufida.T.EAP.Aop.Util
         public static object deserialize(byte[] bytes, int offset)
         {
             int length = BitConverter.ToInt32(bytes, offset);
+            if (length == 4)
+            {
+                return null;
+            }
             using (MemoryStream stream = new MemoryStream(bytes, offset + 4, length - 4))
             {
                 return new BinaryFormatter().Deserialize(stream);

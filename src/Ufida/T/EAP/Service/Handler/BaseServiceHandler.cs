@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Runtime.Remoting;
 using System.Text;
 using Ufida.T.EAP.Aop;
 using Ufida.T.EAP.Aop.AopException;
@@ -217,7 +218,10 @@ namespace Ufida.T.EAP.Service.Handler
 
         /// <summary>
         /// Calls the named method of the service through its ServiceFactory proxy: the method of
-        /// that name and argument count on the service's type.
+        /// that name and argument count on the service's type. A service named by its class is
+        /// called by the method of the interface it implements, as the proxy of that interface
+        /// takes it; a method no interface declares goes to the proxy's own Call, which runs it on
+        /// the class.
         /// </summary>
         private static object Run(string serviceName, string methodName, object[] args, string sessionId)
         {
@@ -226,13 +230,18 @@ namespace Ufida.T.EAP.Service.Handler
             {
                 throw new TypeLoadException("Unknown service " + serviceName);
             }
-            MethodInfo method = type.GetMethods().Concat(type.GetInterfaces().SelectMany(i => i.GetMethods()))
+            MethodInfo method = type.GetInterfaces().SelectMany(i => i.GetMethods()).Concat(type.GetMethods())
                 .FirstOrDefault(m => m.Name == methodName && m.GetParameters().Length == args.Length);
             if (method == null)
             {
                 throw new MissingMethodException(serviceName, methodName);
             }
-            object service = sessionId == null ? ServiceFactory.getService(type.FullName) : ServiceFactory.getService(type.FullName, (object)sessionId);
+            string name = type.IsInterface || !method.DeclaringType.IsInterface ? type.FullName : method.DeclaringType.FullName;
+            object service = sessionId == null ? ServiceFactory.getService(name) : ServiceFactory.getService(name, (object)sessionId);
+            if (!method.DeclaringType.IsInterface)
+            {
+                return ((ServiceFactory.DynamicCallLocalProxyImpl)RemotingServices.GetRealProxy(service)).Call(method, args);
+            }
             try
             {
                 return method.Invoke(service, args);

@@ -1,5 +1,7 @@
 using System;
+using System.Configuration;
 using System.IO;
+using System.Net.Configuration;
 using System.Net.Mail;
 using Ufida.T.EAP.Aop;
 using Ufida.T.EAP.ZalleLix.UI;
@@ -10,7 +12,8 @@ namespace Ufida.T.TUFO.FormReport.UIP
 {
     /// <summary>
     /// 发送邮件: the page that sends a report (ReportId of the address) by e-mail, its file
-    /// attached, through the SMTP server of the site's mail settings (system.net/mailSettings).
+    /// attached, as the site's mail settings (system.net/mailSettings) deliver it: through their SMTP
+    /// server, or as a file in their pickup folder.
     /// </summary>
     public class SendEmailControler : FormReportControlerBase
     {
@@ -50,6 +53,14 @@ namespace Ufida.T.TUFO.FormReport.UIP
             using (MailMessage message = new MailMessage())
             using (SmtpClient smtp = new SmtpClient())
             {
+                // The pickup folder of the settings, under the site's root where it is relative: the
+                // client takes only a full path (and Mono's reads neither it nor the delivery method).
+                SmtpSection settings = (SmtpSection)ConfigurationManager.GetSection("system.net/mailSettings/smtp");
+                if (settings != null && settings.DeliveryMethod == SmtpDeliveryMethod.SpecifiedPickupDirectory)
+                {
+                    smtp.DeliveryMethod = SmtpDeliveryMethod.SpecifiedPickupDirectory;
+                    smtp.PickupDirectoryLocation = Directory.CreateDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, settings.SpecifiedPickupDirectory.PickupDirectoryLocation)).FullName;
+                }
                 message.To.Add(mailTo);
                 message.Subject = subject;
                 message.Body = body;
