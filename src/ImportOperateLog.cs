@@ -12,17 +12,28 @@ using Ufida.T.EAP.UIP.Base;
 /// </summary>
 public class ImportOperateLog : BasePage
 {
-    private const string cacheNameKey = "importlogs";
-
     protected Repeater LogList;
     protected HyperLink FailLogLink;
 
+    /// <summary>
+    /// The cache key the logs and the file's name are kept under, and the file name's key.
+    /// </summary>
+    protected virtual string CacheNameKey
+    {
+        get { return "importlogs"; }
+    }
+
+    protected virtual string FileNameKey
+    {
+        get { return "FileName"; }
+    }
+
     protected void Page_Load(object sender, EventArgs e)
     {
-        LogList.DataSource = GetCache(cacheNameKey, "OperateLogs", false) as List<OperateLogs>;
+        LogList.DataSource = GetCache(CacheNameKey, "OperateLogs", false) as List<OperateLogs>;
         LogList.DataBind();
         // 039 caches the name from its path's separator on ("\ticks_name.xlsx"), 076 the name alone.
-        string fileName = GetCache(cacheNameKey, "FileName", false) as string;
+        string fileName = GetCache(CacheNameKey, FileNameKey, false) as string;
         FailLogLink.Visible = !string.IsNullOrEmpty(fileName);
         if (FailLogLink.Visible)
         {

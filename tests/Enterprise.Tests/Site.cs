@@ -20,6 +20,7 @@ namespace Enterprise.Tests
     {
         private readonly Process process;
         public readonly HttpClient Client;
+        public readonly CookieContainer Cookies = new CookieContainer();
         public readonly string Root;
 
         public Site()
@@ -41,7 +42,7 @@ namespace Enterprise.Tests
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
             });
-            Client = new HttpClient { BaseAddress = new Uri(process.StandardOutput.ReadLine()), Timeout = TimeSpan.FromMinutes(2) };
+            Client = new HttpClient(new HttpClientHandler { CookieContainer = Cookies }) { BaseAddress = new Uri(process.StandardOutput.ReadLine()), Timeout = TimeSpan.FromMinutes(2) };
         }
 
         public string Get(string path)

@@ -182,14 +182,17 @@ namespace Enterprise.Tests.SM
         public void ExportDataMethodZipsTheMemberExport()
         {
             Assert.Equal("true", (string)site.Call("SYSExportData", "ExportDataMethod", "{\"voucherName\":\"Member\",\"searchSql\":\"\",\"dispType\":\"1\",\"isContainStop\":false}")["value"]);
-            FileInfo zip = new DirectoryInfo(Path.Combine(site.Root, "Templates")).GetFiles("*_Account1148.zip").OrderBy(f => f.LastWriteTimeUtc).Last();
+            // The export log dialog of this session's export, and the zip it links.
+            string dialog = site.Get("SM/DTS/ExportOperateLog.aspx?sid=" + site.Cookies.GetCookies(site.Client.BaseAddress)["EAPSessionId"].Value);
+            Assert.Contains("<td>会员</td>", dialog);
+            string zip = Path.Combine(site.Root, HttpUtility.UrlDecode(Regex.Match(dialog, "id=\"FailLogLink\" href=\"\\.\\./\\.\\./([^\"]*)\"").Groups[1].Value));
             try
             {
-                Assert.Contains("Code", Workbooks.Rows(zip.FullName, "会员.xlsx")[1].Split('|'));
+                Assert.Contains("Code", Workbooks.Rows(zip, "会员.xlsx")[1].Split('|'));
             }
             finally
             {
-                zip.Delete();
+                File.Delete(zip);
             }
         }
     }
