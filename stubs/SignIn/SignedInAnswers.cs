@@ -45,6 +45,9 @@ namespace SignInStandIn
                 case "IHoldFunctionAuthService.IsHasHoldFunctionAuth":
                 case "IHoldRowAuthService.IsHasRowObjectAuth":
                     return self && user.IsAdmin;
+                case "IHoldFieldAuthService.GetFieldAuthType":
+                    // 0 no right on the fields, 1 read, 2 read and edit
+                    return self && user.IsAdmin ? 2 : 0;
                 default:
                     return answer;
             }
