@@ -72,11 +72,17 @@ namespace Enterprise.Tests.EAP
         }
 
         [Fact]
-        public void CallWithoutUserIsRefused()
+        public void CallWithoutPasswordIsRefusedWithTheHandlersText()
         {
-            string answer = site.Client.PostAsync("HttpCallService.aspx", new System.Net.Http.ByteArrayContent(new byte[0])).Result.Content.ReadAsStringAsync().Result;
+            ClientConstants.httpcallUrl = site.Client.BaseAddress + "HttpCallService.aspx";
+            ClientConstants.connUser = "demo";
+            ClientConstants.connPassword = "";
+            HttpCallServiceWorker worker = new HttpCallServiceWorker();
+            worker.ProxyTarget = typeof(IEnumService).FullName;
 
-            Assert.StartsWith("error,", answer);
+            WebException error = Assert.Throws<WebException>(() => worker.InvokeWork(typeof(IEnumService).GetMethod("ConcreteExportData"), new object[] { "Enum", "" }));
+
+            Assert.Equal("error,,checkCode:201007121755", error.Message);
         }
     }
 }

@@ -70,6 +70,11 @@ namespace Ufida.T.EAP.Aop.Client
                 webResponse.GetResponseStream().CopyTo(read);
                 response = read.ToArray();
             }
+            // The handler answers a refusal ("error,…") or its own failure as text, not in the format.
+            if (response.Length < 8 || (uint)BitConverter.ToInt32(response, 0) > (uint)NeedPersister.TRUE)
+            {
+                throw new WebException(Encoding.UTF8.GetString(response), WebExceptionStatus.ProtocolError);
+            }
             // [needPersister][stackTraceType][0 or the attached tables][result]; a result to be
             // persisted, or an error with its stack trace as text, comes without the tables.
             int offset = 8;
