@@ -45,9 +45,12 @@ namespace UFIDA.U9.SM.UIP.web.shadow.admin.account
         IBuildInfo buildInfoSvc = Aop.ServiceFactory.getService() as IBuildInfo;
         static ILog log = LogManager.GetLogger("BackAccount");
         IOperationLogService oprtLog = (IOperationLogService)Aop.ServiceFactory.getService();
+        [ThreadStatic]
         static string DBName;
         protected string path = string.Empty;
+        [ThreadStatic]
         static string BackPathReturn;
+        [ThreadStatic]
         static string BackFileName;
         protected System.Web.Profile.DefaultProfile Profile
         {
@@ -216,7 +219,7 @@ namespace UFIDA.U9.SM.UIP.web.shadow.admin.account
         [AjaxMethod]
         public string BackAccountAsync(string backPath, bool isOss)
         {
-            if (currentUserInfo == null)
+            if (currentUserInfo == null || !IsLoginAndAdmin())
             {
                 throw new SessionException();
             }
@@ -415,7 +418,7 @@ namespace UFIDA.U9.SM.UIP.web.shadow.admin.account
                     }
                 }
                 string backupDate = System.DateTime.Now.ToString("yyyyMMddHHmmss");
-                string backstr1 = backPath + AccNum + AccName + backupDate;
+                string backstr1 = (backPath.EndsWith(@"\") ? backPath : backPath + @"\") + AccNum + AccName + backupDate;
                 string backFileName = AccNum + AccName + backupDate;
                 AccountManager accManager = new AccountManager();
 

@@ -113,7 +113,7 @@ namespace Enterprise.Tests.SM
             Assert.Equal(@"D:\Back\", tips[0]);
             Assert.StartsWith("001demo", tips[1]);
             Assert.Equal("x.ldf;", tips[2]);
-            Assert.Contains(WLServices.Calls, c => c.StartsWith(@"IBack.BackupDatabaseWithImpersonation(UFTData_001,D:\Back001demo"));
+            Assert.Contains(WLServices.Calls, c => c.StartsWith(@"IBack.BackupDatabaseWithImpersonation(UFTData_001,D:\Back\001demo"));
             Assert.Contains(WLServices.Calls, c => c.StartsWith("IBack.InsertBackup(UFTData_001,") && c.EndsWith(@",demo," + tips[1] + @",D:\Back\,admin,1)"));
             Assert.Contains("ICacheService.Set(" + tips[3] + @",D:\Back\" + tips[1] + ".zip,Memcached,All)", WLServices.Calls);
 
@@ -137,6 +137,13 @@ namespace Enterprise.Tests.SM
             Assert.Null(page.CheckPath(@"E:\Data"));
             WLServices.Answers["IAccount.CheckRemotePath"] = args => "bad";
             Assert.Equal("Account1455", page.CheckPath(@"E:\Data"));
+        }
+
+        [Fact]
+        public void TheAsynchronousBackupIsOnlyForAnAdministrator()
+        {
+            user.IsAdmin = false;
+            Assert.Throws<SessionException>(() => new AccBackTip().BackAccountAsync(@"D:\Back", false));
         }
 
         [Fact]
