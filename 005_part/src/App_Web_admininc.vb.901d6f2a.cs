@@ -361,7 +361,8 @@ public class Conn : System.Web.UI.Page {
                     }
                 }
                 // The result is the version followed by the edition: Version "12.0" and Edition
-                // "Std" give "12.0Std". An empty Name leaves the result empty.
+                // "Std" give "12.0Std", or "12.0" alone in a Direct deployment. An empty Name leaves
+                // the result empty.
                 v8 = Operators.CompareString(Name, "", false)!=0;
                 if (v8) {
                     v8 = Ufida.T.EAP.Aop.Server.ServerConstants.GetDeploymentType()==Ufida.T.EAP.DataStruct.Context.TPDeployment.DeploymentType.Direct;
@@ -371,7 +372,6 @@ public class Conn : System.Web.UI.Page {
                     else {
                         v2 = (ver + Edition);
                     }
-                    v2 = (ver + Edition);
                 }
             }
             v8 = Operators.CompareString(v2, "", false)==0;
