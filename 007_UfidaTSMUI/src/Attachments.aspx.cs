@@ -298,7 +298,7 @@ namespace Ufida.T.SM.UI
 
                 IAccount _account = ServiceFactory.getService<IAccount>();
 
-                bool isCarryPerioded = _account.IsCarryPerioded(user.DataSource);
+                bool isCarryPerioded = user != null && _account.IsCarryPerioded(user.DataSource);
 
                 if (isCarryPerioded)
                 {
@@ -406,7 +406,7 @@ namespace Ufida.T.SM.UI
             }
             IAccount _account = ServiceFactory.getService<IAccount>();
 
-            bool isCarryPerioded = _account.IsCarryPerioded(user.DataSource);
+            bool isCarryPerioded = user != null && _account.IsCarryPerioded(user.DataSource);
 
             if (isCarryPerioded)
             {
@@ -829,7 +829,7 @@ namespace Ufida.T.SM.UI
             {//同POST
                 string fileName = HttpInterceptor.HtmlEncode(this.Page.Request.QueryString["fileName"]);
 
-                string tmp = Guid.NewGuid().ToString().ToLower() + fileName.Substring(fileName.LastIndexOf("."));
+                string tmp = Guid.NewGuid().ToString().ToLower() + (fileName.LastIndexOf(".") >= 0 ? fileName.Substring(fileName.LastIndexOf(".")) : string.Empty);
 
                 string uploadPath = this.oss.MoveFileFromTmp(fileName, tmp);
 
@@ -856,6 +856,10 @@ namespace Ufida.T.SM.UI
 
                 Ufida.T.GL.DTO.AI.GLAIVoucherAttachmentDTO gLAIVoucherAttachmentDTO = new Ufida.T.GL.DTO.AI.GLAIVoucherAttachmentDTO();
 
+                if (string.IsNullOrEmpty(uploadPath))
+                {
+                    gLAIVoucherAttachmentDTO.ErrorMessage = "图片上传出错";
+                }
                 UploadData(attachmentInfo, gLAIVoucherAttachmentDTO);
 
                 object fileContentStream = Guid.Empty;
@@ -883,30 +887,6 @@ namespace Ufida.T.SM.UI
                         attachmentService.CloseFileContentStream(fileContentStream);
                     }
                 }
-
-                if (string.IsNullOrEmpty(uploadPath))
-                {
-                    gLAIVoucherAttachmentDTO.ErrorMessage = "图片上传出错";
-                    UploadData(attachmentInfo, gLAIVoucherAttachmentDTO);
-                    this.Page.Response.End();
-                    return;
-                }
-                //尝试二次加载URL信息
-
-                try
-                {
-                    attachmentInfo.UploadPath = uploadurl;
-                }
-                catch (Exception ex)
-                {
-                    gLAIVoucherAttachmentDTO.ErrorMessage = ex.Message;
-                }
-                finally
-                {
-                    UploadData(attachmentInfo, gLAIVoucherAttachmentDTO);
-                }
-
-
             }
             this.Page.Response.End();
         }
@@ -919,7 +899,7 @@ namespace Ufida.T.SM.UI
             // 获取要上传文件名
             string fileName = (HttpInterceptor.HtmlEncode(this.Page.Request.QueryString["fileName"]));
             // 给文件一个唯一的文件名
-            string tmp = Guid.NewGuid().ToString().ToLower() + fileName.Substring(fileName.LastIndexOf("."));
+            string tmp = Guid.NewGuid().ToString().ToLower() + (fileName.LastIndexOf(".") >= 0 ? fileName.Substring(fileName.LastIndexOf(".")) : string.Empty);
 
             string _cate1 = "GL";
             string _cate2 = "GL0150";
