@@ -42,7 +42,7 @@ namespace Ufida.T.Privilege.UI
         /// <summary>
         /// 选取的树结构ID选项
         /// </summary>
-        private static string innerTreeSelect;
+        private string innerTreeSelect;
         /// <summary>
         /// 申请权限校验
         /// </summary>
@@ -159,15 +159,15 @@ namespace Ufida.T.Privilege.UI
         /// <summary>
         /// 表格数据
         /// </summary>
-        static DataTable dtbig = new DataTable();
+        DataTable dtbig = new DataTable();
 
         /// <summary>
         /// 选取的树结构ID选项
         /// </summary>
         public string TreeSelect
         {
-            get { return innerTreeSelect; }
-            set { innerTreeSelect = value; }
+            get { return innerTreeSelect ?? TPContext.Current.Session["AuthGridPage.TreeSelect"] as string; }
+            set { innerTreeSelect = value; TPContext.Current.Session["AuthGridPage.TreeSelect"] = value; }
         }
 
         /// <summary>
@@ -190,8 +190,8 @@ namespace Ufida.T.Privilege.UI
                 actorType = HttpInterceptor.HtmlEncode(Request.QueryString["actorType"]);
                 actorID = GetGroupID(Request.QueryString["actorID"]);
 
-                // "field" reuses the tree id kept in TreeSelect from an earlier request instead of
-                // the query string value.
+                // "field" reuses the tree id kept in TreeSelect from an earlier request of the session
+                // instead of the query string value.
                 if (paraSome[0] != "field")
                 {
                     this.TreeSelect = paraSome[0];
