@@ -97,6 +97,10 @@ public class FormReport_CloudImport : FormReportControlerBase, System.Web.Sessio
             BindIndustryType();
             InitGrid();
         }
+        else
+        {
+            arrJson = TPContext.Current.Session["CloudImport_TemplateList"] as ArrayList ?? new ArrayList();
+        }
     }
     /// <summary>
     /// 初始化js路径，根据浏览器类型
@@ -176,6 +180,7 @@ public class FormReport_CloudImport : FormReportControlerBase, System.Web.Sessio
                 }
             }
 
+            TPContext.Current.Session["CloudImport_TemplateList"] = arrJson;
             ArrayList deDuplicationList = new ArrayList();//去重数组
             for (int index = 0; index < arrJson.Count; index++)
             {
@@ -541,7 +546,9 @@ public class FormReport_CloudImport : FormReportControlerBase, System.Web.Sessio
                 }
             }
             catch (XmlException)
-            { }
+            {
+                success = false;
+            }
         }
         if (success)
         {

@@ -131,6 +131,10 @@ namespace Enterprise.Tests.FormReport
             Assert.Equal("利润表", FormReportServices.Templates["T1"].Name);
             Assert.Equal(new byte[] { 9, 8 }, FormReportServices.Formats["T1"].TemplateBilloneData);
             Assert.Equal("KeyYear", ((List<ReportKeyWordsDataDTO>)FormReportServices.Saved.Single()).Single().KeyName);
+
+            // A zip whose keyword file doesn't parse imports no template.
+            WLServices.Answers["IOssBase.GetObjByUri"] = a => new MemoryStream(Zip("资产负债表.cll", new byte[] { 7 }, "<KeyItem"));
+            Assert.StartsWith("0&", page.HandleZip("资产负债表.zip", "ty", "01", "云模板"));
         }
 
         [Fact]
