@@ -295,7 +295,7 @@ public partial class ColumnSetCtrl : System.Web.UI.UserControl
                 // Sorting by IsMergeColumn descending puts merged (header) rows before detail
                 // rows, and ColPos orders each group. For example, rows
                 // (False,1),(True,2),(True,0) come out as (True,0),(True,2),(False,1).
-                newDataTable = ut.DataTable.Select("true", "IsMergeColumn Desc,ColPos ASC").CopyToDataTable();
+                newDataTable = ut.DataTable.Rows.Count > 0 ? ut.DataTable.Select("true", "IsMergeColumn Desc,ColPos ASC").CopyToDataTable() : ut.DataTable.Clone();
             }
 
             ut.DataTable = newDataTable;
@@ -770,9 +770,9 @@ public partial class ColumnSetCtrl : System.Web.UI.UserControl
         grid.Columns.Add(tbgc12);
 
         MelverelColumn tbgcType = new MelverelColumn("FieldType", string.Empty);
-        tbgc12.Visible = false;
-        tbgc12.Width = Unit.Pixel(0);
-        grid.Columns.Add(tbgc12);
+        tbgcType.Visible = false;
+        tbgcType.Width = Unit.Pixel(0);
+        grid.Columns.Add(tbgcType);
 
         MelverelColumn tbgcIsShowTotal = new MelverelColumn("IsShowTotal", string.Empty);
         tbgcIsShowTotal.Visible = false;

@@ -107,6 +107,10 @@ namespace Enterprise.Tests.CommonPage
 
             Assert.Null(control.grid.DataSource);
             Assert.Equal(0, control.grid.Columns.Count);
+
+            // Nor when the detail is asked for.
+            control = Load("IsShowDetail=true", new[] { "true", "true", "true" });
+            Assert.Null(control.grid.DataSource);
         }
     }
 }
