@@ -52,8 +52,12 @@ public partial class UA_CommonPage_ConfirmPromotionPrice : System.Web.UI.Page
         string sortClause = ColumnSetHelp.GetSortClauseFromColumnSet(userName, ColumnSetName);
         ColumnSetHelp.SetGridColumns(MelverelGrid, userInfo.UserName, ColumnSetName, ColumnSetName, string.Empty, string.Empty, BusinessCode);
         // The table is read from the per-user session slot keyed by the user ID; a missing or
-        // non-table entry leaves it null and the row count check throws.
+        // non-table entry leaves it null and nothing is bound.
         DataTable dataTable = Ufida.T.EAP.DataStruct.Context.TPContext.Current.Session["ConfirmPromotionPriceTable_" + userId] as DataTable;
+        if (dataTable == null)
+        {
+            return;
+        }
         if (dataTable.Rows.Count > 0)
         {
             //有促销批次备注时显示隐藏的备注列
