@@ -236,12 +236,15 @@ namespace Ufida.T.EAP.Formula {
             this.funcTypeList.Items.Clear();
             DataSet ds = CXmlToDataSet(FuncTypeXML);
             System.Data.DataTable dt = ds.Tables["formulaType"];
+            if ((dt == null)) {
+                return;
+            }
             for (int i = 0; (i < dt.Rows.Count); i = (i + 1)) {
                 ListItem item = new ListItem(dt.Rows[i]["name"].ToString(), dt.Rows[i]["id"].ToString());
                 this.funcTypeList.Items.Add(item);
                 // Any non-empty "select" value marks the item as selected. The list does not limit
                 // this to one row, so the XML should mark at most one.
-                if (((dt.Rows[i]["select"] != null) 
+                if ((dt.Columns.Contains("select") && (dt.Rows[i]["select"] != null) 
                             && (string.IsNullOrEmpty(dt.Rows[i]["select"].ToString()) == false))) {
                     item.Selected = true;
                 }
