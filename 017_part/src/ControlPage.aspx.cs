@@ -199,7 +199,7 @@ public partial class SM_Privilege_ControlPage : Ufida.T.EAP.PrivilegePageBase
                 sbTxts.AppendFormat("        {0}\r\n", dr["title"]);
                 sbTxts.AppendFormat("    </td>\r\n");
                 sbTxts.AppendFormat("    <td colspan=\"3\" align=\"left\">\r\n");
-                sbTxts.AppendFormat("        <input style=\"width: 137px\" class=\"textbox_normal\" type=\"text\" id=\"txt{0}\" value=\"{1}\" fieldName=\"{0}\" columnName=\"{0}\" onkeyup=\"TxtChange(this);\" onKeyDown=\"inputDown();\" {2}/>\r\n", dr["privilegeName"], GetTag(dr["privilegeName"].ToString()), isReadyOnly ? "disabled=\"disabled\"" : "");
+                sbTxts.AppendFormat("        <input style=\"width: 137px\" class=\"textbox_normal\" type=\"text\" id=\"txt{0}\" value=\"{1}\" fieldName=\"{0}\" columnName=\"{0}\" onkeyup=\"TxtChange(this);\" onKeyDown=\"inputDown();\" {2}/>\r\n", dr["privilegeName"], HttpUtility.HtmlAttributeEncode(GetTag(dr["privilegeName"].ToString())), isReadyOnly ? "disabled=\"disabled\"" : "");
                 sbTxts.AppendFormat("    </td>\r\n");
                 sbTxts.AppendFormat("</tr>");
 
@@ -294,11 +294,11 @@ public partial class SM_Privilege_ControlPage : Ufida.T.EAP.PrivilegePageBase
         if (!string.IsNullOrEmpty(AuthArray)) AuthArrayTxt = AuthArray.Split(',');
 
         string[] tagTxts = System.Text.RegularExpressions.Regex.Split(tags, @"!@#\$%", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
-        string[] Params = null;
+        List<string[]> tagParams = new List<string[]>();
 
         foreach (string cur_tag in tagTxts)
         {
-            Params = cur_tag.Split('|');
+            tagParams.Add(cur_tag.Split('|'));
         }
 
         UserInfo User = (UserInfo)TPContext.Current.User;
@@ -391,6 +391,7 @@ public partial class SM_Privilege_ControlPage : Ufida.T.EAP.PrivilegePageBase
         }
 
         //保存标记值
+        foreach (string[] Params in tagParams)
         if (Params != null  && Params.Length == 3)
         {
             string operationId = Params[0];

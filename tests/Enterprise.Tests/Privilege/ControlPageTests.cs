@@ -94,6 +94,17 @@ namespace Enterprise.Tests.Privilege
         }
 
         [Fact]
+        public void SaveDataKeepsEveryTagSubmitted()
+        {
+            WLServices.Answers["IGroupService.FindUser"] = args => PrivilegeSite.Table("UserId");
+
+            Assert.True(new SM_Privilege_ControlPage().SaveData("", "Discount|0.7|D1!@#$%Price|5|P1", "9", "Group", false));
+
+            Assert.Equal(new[] { "Discount,9,D1,0,0,0,,0.7", "Price,9,P1,0,0,0,,5" },
+                saved.Rows.Cast<DataRow>().Select(r => string.Join(",", r.ItemArray)));
+        }
+
+        [Fact]
         public void SaveDataNeedsASignedInUser()
         {
             UserSession signedOut = new UserSession(Guid.NewGuid().ToString());
