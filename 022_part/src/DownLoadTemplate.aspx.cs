@@ -45,6 +45,11 @@ public partial class DownLoadTemplate : System.Web.UI.Page
     /// <param name="FileName"></param>
     public void DownLoad(string FileName)
     {
+        string ext = System.IO.Path.GetExtension(Server.MapPath(FileName)).ToLowerInvariant();
+        if (ext != ".xls" && ext != ".xlsx")
+        {
+            return;
+        }
         ExportToClient.ExportExcelToBrowser(FileName, Server.MapPath(FileName), true);
     }
 }
