@@ -167,7 +167,7 @@ public class FormReport_Export : FormReportControlerBase, System.Web.SessionStat
             Response.WriteFile(fileName, true);
             File.Delete(fileName);
             // Ends the request here so no page markup is written after the zip bytes.
-            HttpContext.Current.ApplicationInstance.CompleteRequest();
+            Response.End();
         }
     }
 
