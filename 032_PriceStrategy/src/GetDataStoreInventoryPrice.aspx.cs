@@ -191,7 +191,7 @@ public partial class BaseInfo_PriceStrategy_GetDataStoreInventoryPrice : System.
         refType1.RefBussCode = refType2.RefBussCode = "AA1065";
         // The part before the colon filters the category tree and the part after filters the list
         // rows, so the data-permission clause is applied on both sides of the split.
-        refType1.RefWhere = refType2.RefWhere = "StoreDTO.Disabled=0 and" + pm.GetDataAuthSql("StoreDTO") + ": [StoreDTO].storetype in ('1612','1613') and " + pm.GetDataAuthSql("StoreDTO");
+        refType1.RefWhere = refType2.RefWhere = "StoreDTO.Disabled=0 and " + pm.GetDataAuthSql("StoreDTO") + ": [StoreDTO].storetype in ('1612','1613') and " + pm.GetDataAuthSql("StoreDTO");
         refType1.DropDownWhere = refType2.DropDownWhere = "StoreDTO.Disabled=0 and [StoreDTO].storetype in ('1612','1613') and " + pm.GetDataAuthSql("StoreDTO");
 
         // The store permission clause is copied into a page field so client-side code can reuse
