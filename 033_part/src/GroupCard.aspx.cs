@@ -460,6 +460,8 @@ public partial class SM_Privilege_GroupCard : PrivilegePageBase, System.Web.Sess
         if (action == "modify")
         {
             log.Warn("SaveCard-modify开始");
+            if (dtoData.ID == null)
+                return "3";
             if (gs.CheckOnly(dtoData.ID.ToString(), dtoData.Name))
                 return "0";
 
@@ -584,7 +586,7 @@ public partial class SM_Privilege_GroupCard : PrivilegePageBase, System.Web.Sess
             data = GetDTO(dto.ID.ToString());
             // If the lookup yields a DTO without an ID, the posted ID is copied in so the later
             // Update and the uniqueness check still have a key.
-            if (data.ID == null)
+            if (data != null && data.ID == null)
             {
                 data.ID = dto.ID;
             }

@@ -151,5 +151,14 @@ namespace Enterprise.Tests.Privilege
             WLServices.Answers["IGroupService.Update"] = args => false;
             Assert.Equal("2", Save("modify", "8", "m"));
         }
+
+        [Fact]
+        public void SaveOfARoleDeletedMeanwhileReportsAFailedSave()
+        {
+            WLServices.Answers["IGroupService.FindById"] = args => null;
+
+            Assert.Equal("3", Save("modify", "9", "m"));
+            Assert.Null(updated);
+        }
     }
 }
