@@ -177,8 +177,8 @@ public partial class FormReport_Import : System.Web.UI.Page
     /// <param name="sender"></param>
     /// <param name="e"></param>
     protected void Page_Load(object sender, EventArgs e) {
-        // Read from the request as sent, and compared below against the EXCEL and XMLTABLE values.
-        filetype = Request["filetype"];
+        // Read from the request, empty when absent, and compared below against the EXCEL and XMLTABLE values.
+        filetype = Request["filetype"] ?? "";
         if (Request["OperateType"] == "Browser") {
             isNoneTplusBrowser = "block";
         }

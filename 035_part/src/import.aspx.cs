@@ -1682,7 +1682,7 @@ public class FormReport_Import : FormReportControlerBase, IRequiresSessionState 
         //获取启用年月
         string enableYearMonth = periodService.GetEnableYearAndPeriod();
         string[] array = enableYearMonth.Split('.');
-        if (array.Length > 0) {
+        if (array.Length > 1) {
             enableYear = (Convert.ToInt32(array[0]));
             enableMonth = (Convert.ToInt32(array[1]));
         }
@@ -1742,7 +1742,7 @@ public class FormReport_Import : FormReportControlerBase, IRequiresSessionState 
 
         GetAccountYear();
 
-        if ( array.Length > 0 ) {
+        if ( array.Length > 1 ) {
             sys_e_year = Convert.ToInt32( array[0] );
             sys_e_month = Convert.ToInt32( array[1] );
         }
@@ -2083,6 +2083,7 @@ public class FormReport_Import : FormReportControlerBase, IRequiresSessionState 
             session["_saveTUFOData_d_ReportFlag"] = reportBasicDTO.ReportFlag;
         }
         catch (Exception) {
+            throw;
         }
 
     }
@@ -2140,6 +2141,7 @@ public class FormReport_Import : FormReportControlerBase, IRequiresSessionState 
             session["_saveTUFOData_d_ReportFlag"] = reportBasicDTO.ReportFlag;
         }
         catch (Exception) {
+            throw;
         }
 
     }
