@@ -218,7 +218,7 @@ namespace ASP
             writer.Write("\" name=\"");
             writer.Write(AttributeValue(cellName));
             WriteUTF8ResourceString(writer, 3336, 422, true);
-            writer.Write(cellName);
+            writer.Write(AttributeValue(cellName));
             WriteUTF8ResourceString(writer, 3758, 463, true);
         }
 
@@ -261,7 +261,7 @@ namespace ASP
             writer.Write("\r\n    </script>\r\n\r\n    ");
             writer.Write(importScript);
             WriteUTF8ResourceString(writer, 4632, 1533, false);
-            writer.Write(cellName);
+            writer.Write(HttpUtility.JavaScriptStringEncode(cellName));
             WriteUTF8ResourceString(writer, 6165, 395, true);
         }
     }
