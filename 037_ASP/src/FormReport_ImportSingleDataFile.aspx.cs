@@ -1273,7 +1273,7 @@ public class FormReport_ImportSingleDataFile : FormReportControlerBase , IRequir
         {
             append += " var firsturlNum = top.location.href.lastIndexOf('/');\r\n ";
             append += "var theurl = top.location.href.substr(0, firsturlNum);\r\n";
-            append += "theurl += '/../../TUFO/FormReport/InvokeData.ashx?ID=" + templateTypeId + "&" + OperateTypeParaName + "=" + OperatorType.TemplateType.ToString() + "';\r\n";
+            append += "theurl += '/../../TUFO/FormReport/InvokeData.ashx?ID=" + HttpUtility.JavaScriptStringEncode(templateTypeId) + "&" + OperateTypeParaName + "=" + OperatorType.TemplateType.ToString() + "';\r\n";
 
             append += "cellTOBillOne.Download2(theurl);\r\n";
             if (opFlag.ToLower() == "importxml")
@@ -1323,7 +1323,7 @@ public class FormReport_ImportSingleDataFile : FormReportControlerBase , IRequir
         {
             append += " var firsturlNum = top.location.href.lastIndexOf('/');\r\n ";
             append += "var theurl = top.location.href.substr(0, firsturlNum);\r\n";
-            append += "theurl += '/../../TUFO/FormReport/InvokeData.ashx?ID=" + templateTypeId + "&" + OperateTypeParaName + "=" + OperatorType.TemplateType.ToString() + "';\r\n";
+            append += "theurl += '/../../TUFO/FormReport/InvokeData.ashx?ID=" + HttpUtility.JavaScriptStringEncode(templateTypeId) + "&" + OperateTypeParaName + "=" + OperatorType.TemplateType.ToString() + "';\r\n";
 
             append += "await cellTOBillOne.Download2(theurl);\r\n";
             if (opFlag.ToLower() == "importxml")
@@ -1537,7 +1537,7 @@ public class FormReport_ImportSingleDataFile : FormReportControlerBase , IRequir
                                 val = node.InnerText.Trim();
                                 val = val.Replace("\r", string.Empty);
                                 val = val.Replace("\n", string.Empty);
-                                val = val.Replace("\"", "\\\"");
+                                val = HttpUtility.JavaScriptStringEncode(val);
                                 val = val.Replace("#error", string.Empty);
                                 val = val.Trim();
                                 if (val.Length > 0)
@@ -1613,7 +1613,7 @@ public class FormReport_ImportSingleDataFile : FormReportControlerBase , IRequir
                 script.Append("{").Append("\r\n");
                 script.Append(" var BillData=GBill.FD(\"SaveBase64\", \"\");").Append("\r\n");
                 script.Append(" if (BillData == \"\") return; ").Append("\r\n");
-                script.Append(" var k = ReportPage.Upload(BillData, \"ReportData\", '" + a + "', '" + templateTypeId + "', '" + reportId + "', '" + CurrentSubSys.ToString() + "', '" + importID + "', \"\",\"import\",'" + year + "','" + month + "','" + deptname + "').value; ").Append("\r\n");
+                script.Append(" var k = ReportPage.Upload(BillData, \"ReportData\", '" + HttpUtility.JavaScriptStringEncode(a) + "', '" + HttpUtility.JavaScriptStringEncode(templateTypeId) + "', '" + reportId + "', '" + CurrentSubSys.ToString() + "', '" + importID + "', \"\",\"import\",'" + HttpUtility.JavaScriptStringEncode(year) + "','" + HttpUtility.JavaScriptStringEncode(month) + "','" + HttpUtility.JavaScriptStringEncode(deptname) + "').value; ").Append("\r\n");
                 script.Append("var flag=ReportPage.ExistReport(\"" + reportId + "\",\"ReportData\").value;").Append("\r\n");
                 script.Append("var CurSheet = cellTOBillOne.GetCurSheet();").Append("\r\n");
                 script.Append("var Rows = cellTOBillOne.GetRows(CurSheet) - 1;").Append("\r\n");
@@ -1755,7 +1755,7 @@ public class FormReport_ImportSingleDataFile : FormReportControlerBase , IRequir
                                 val = node.InnerText.Trim();
                                 val = val.Replace("\r", string.Empty);
                                 val = val.Replace("\n", string.Empty);
-                                val = val.Replace("\"", "\\\"");
+                                val = HttpUtility.JavaScriptStringEncode(val);
                                 val = val.Replace("#error", string.Empty);
                                 val = val.Trim();
                                 if (val.Length > 0)
@@ -1828,7 +1828,7 @@ public class FormReport_ImportSingleDataFile : FormReportControlerBase , IRequir
                 script.Append("{").Append("\r\n");
                 script.Append(" var BillData=(await cellTOBillOne.FDMore(\"SaveBase64\", \"\")).value;").Append("\r\n");
                 script.Append(" if (BillData == \"\") return; ").Append("\r\n");
-                script.Append(" var k = ReportPage.Upload(BillData, \"ReportData\", '" + a + "', '" + templateTypeId + "', '" + reportId + "', '" + CurrentSubSys.ToString() + "', '" + importID + "', \"\",\"import\",'" + year + "','" + month + "','" + deptname + "').value; ").Append("\r\n");
+                script.Append(" var k = ReportPage.Upload(BillData, \"ReportData\", '" + HttpUtility.JavaScriptStringEncode(a) + "', '" + HttpUtility.JavaScriptStringEncode(templateTypeId) + "', '" + reportId + "', '" + CurrentSubSys.ToString() + "', '" + importID + "', \"\",\"import\",'" + HttpUtility.JavaScriptStringEncode(year) + "','" + HttpUtility.JavaScriptStringEncode(month) + "','" + HttpUtility.JavaScriptStringEncode(deptname) + "').value; ").Append("\r\n");
                 script.Append("var flag=ReportPage.ExistReport(\"" + reportId + "\",\"ReportData\").value;").Append("\r\n");
                 script.Append("var CurSheet = await cellTOBillOne.GetCurSheet();").Append("\r\n");
                 script.Append("var Rows = await cellTOBillOne.GetRows(CurSheet) - 1;").Append("\r\n");
@@ -1883,7 +1883,7 @@ public class FormReport_ImportSingleDataFile : FormReportControlerBase , IRequir
         UFTable periodtable = new UFTable();
         string perioStr = periodService.GetEnableYearAndPeriod();
         string[] Yearperid = perioStr.Split('.');
-        if (Yearperid.Length > 0)
+        if (Yearperid.Length > 1)
         {
             enableYear = Convert.ToInt32(Yearperid[0]);
             enableMonth = Convert.ToInt32(Yearperid[1]);
@@ -1949,7 +1949,7 @@ public class FormReport_ImportSingleDataFile : FormReportControlerBase , IRequir
         int enableYear1 = -1;
         int enableMonth1 = -1;
         this.GetAccountYear();
-        if (Yearperid.Length > 0)
+        if (Yearperid.Length > 1)
         {
             enableYear1 = Convert.ToInt32(Yearperid[0]);
             enableMonth1 = Convert.ToInt32(Yearperid[1]);
@@ -2357,6 +2357,7 @@ public class FormReport_ImportSingleDataFile : FormReportControlerBase , IRequir
         }
         catch (Exception)
         {
+            throw;
         }
     }
     private void UpdateReport(string reportId, string updateID, byte[] bt, List<ReportKeyWordsDataDTO> keyWordsDataList)
@@ -2411,7 +2412,6 @@ public class FormReport_ImportSingleDataFile : FormReportControlerBase , IRequir
                 if (theReportBasicDTO.ReportFlag == ReportFlagDTO.CllDateSaved && string.Compare(item.KeyName.ToLower(), "KeyDeptName", StringComparison.OrdinalIgnoreCase) == 0) //如果是cll模式单独设置关键字：由于是CLL文件包，所以无法获取公司名
                 {
                     item.KeyValue = GetResourceName("FPTool0063"); //未知单位
-                    break;
                 }
                 item.ID = reportId;
                 item.KeyDataType = ReportKeyWordsDataTypeDTO.String;
@@ -2424,6 +2424,7 @@ public class FormReport_ImportSingleDataFile : FormReportControlerBase , IRequir
         }
         catch (Exception)
         {
+            throw;
         }
     }
 }
