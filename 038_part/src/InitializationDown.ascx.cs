@@ -173,11 +173,6 @@ public class CommonPage_DTS_InitializationDown : System.Web.UI.UserControl
             }
         }
 
-        // Reached only when DownFile returns without ending the response, for example when the
-        // template path is null or blank; after a normal download Response.End aborts before this
-        // line.
-        this.oprtLog.AddLog(BringType.Lanuch, "SYS", "SYS9101", ResourceHelper.GetResourceValue("Account", "Account1131"), Ufida.T.EAP.CommonDTO.Status.Success, String.Empty, String.Empty);
-
     }
 
     private void DownFile(string fileName)
@@ -194,6 +189,7 @@ public class CommonPage_DTS_InitializationDown : System.Web.UI.UserControl
             // WriteFile with true reads the file into memory first; that is what lets the caller
             // delete it once this method returns.
             this.Response.WriteFile(fileName, true);
+            this.oprtLog.AddLog(BringType.Lanuch, "SYS", "SYS9101", ResourceHelper.GetResourceValue("Account", "Account1131"), Ufida.T.EAP.CommonDTO.Status.Success, String.Empty, String.Empty);
             // Response.End throws ThreadAbortException, so the rest of the click handler is
             // skipped after a successful download.
             this.Response.End();
