@@ -295,6 +295,8 @@ public class CommonPage_DTS_InitializationImport :
             string lockString = billTypeID + billSerialNum;
 
             MutextManager.RegisterMutex(Request.RawUrl, lockString);
+            try
+            {
 
             Dictionary<string, Dictionary<string, object>> firstDataSet = new Dictionary<string, Dictionary<string, object>>();
             Dictionary<string, Dictionary<string, object>> secondDataSet = new Dictionary<string, Dictionary<string, object>>();
@@ -406,7 +408,11 @@ public class CommonPage_DTS_InitializationImport :
                   }              
               }
 
+            }
+            finally
+            {
               MutextManager.CancelMutex(Request.RawUrl, lockString);
+            }
             
         }
         else
