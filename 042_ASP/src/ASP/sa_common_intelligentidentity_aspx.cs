@@ -309,8 +309,8 @@ namespace ASP
         {
             DataBoundLiteralControl literal = (DataBoundLiteralControl)sender;
             literal.SetDataBoundString(0, EvalEncoded("FileName"));
-            literal.SetDataBoundString(1, EvalEncoded("ID"));
-            literal.SetDataBoundString(2, EvalEncoded("FileName"));
+            literal.SetDataBoundString(1, HttpInterceptor.HtmlEncode(HttpUtility.JavaScriptStringEncode(Eval("ID").ToString())));
+            literal.SetDataBoundString(2, HttpInterceptor.HtmlEncode(HttpUtility.JavaScriptStringEncode(Eval("FileName").ToString())));
             literal.SetDataBoundString(3, EvalEncoded("FileName"));
         }
 
