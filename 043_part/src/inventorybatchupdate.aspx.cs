@@ -790,8 +790,8 @@ public class BaseInfo_InventoryBatchUpdate : System.Web.UI.Page, System.Web.Sess
                                         messageArray = GetVoucherNewCodeOnModifyingDateOrBizCode(invClassDTO.Code, oldInventoryClassCode, inventoryDTO.Code);
                                         // The helper returns [new code, null] on success and
                                         // ["OutOfMaxLength", message] when the code rule has no
-                                        // free numbers. Any other BusinessException leaves both
-                                        // slots null, and the code is then set to null.
+                                        // free numbers. Any other BusinessException gives
+                                        // [null, message], and that row is counted as failed.
                                         if (messageArray != null)
                                         {
                                             if (messageArray[0] == "OutOfMaxLength")
@@ -803,6 +803,13 @@ public class BaseInfo_InventoryBatchUpdate : System.Web.UI.Page, System.Web.Sess
                                                 // full. Rows already updated stay updated, and later
                                                 // rows are not counted as either success or failure.
                                                 break;  //当编码过程因为编码规则满而中断时，不进行后面的更新
+                                            }
+                                            else if (messageArray[0] == null)
+                                            {
+                                                PartnerTopResult += "[" + HttpUtility.HtmlEncode(inventoryDTO.Name) + "]" + HttpUtility.HtmlEncode(messageArray[1]) + "<br/>";
+                                                hasHistory = true;
+                                                failedCount++;
+                                                continue;
                                             }
                                             else
                                             {
@@ -1028,7 +1035,7 @@ public class BaseInfo_InventoryBatchUpdate : System.Web.UI.Page, System.Web.Sess
     /// Asks the code rule service for a new code for AA1022, with the "AA02" segment replaced from
     /// oldInventoryClassCode to inventoryClassCode. currentCode is passed in as well. A full code
     /// rule ("UA_OutOfMaxLength") becomes ["OutOfMaxLength", message]; any other BusinessException
-    /// returns two nulls.
+    /// returns [null, message].
     /// </summary>
     public string[] GetVoucherNewCodeOnModifyingDateOrBizCode(string inventoryClassCode, string oldInventoryClassCode, string currentCode)
     {
@@ -1056,6 +1063,10 @@ public class BaseInfo_InventoryBatchUpdate : System.Web.UI.Page, System.Web.Sess
             {
                 messageArray[0] = "OutOfMaxLength";
                 messageArray[1] = this.GetGlobalResourceObject("AA", "AutoCodeIsNull").ToString();
+            }
+            else
+            {
+                messageArray[1] = ExceptionHandlerEngine.GetMessage(exception);
             }
             return messageArray;
         }
