@@ -179,7 +179,7 @@ $.fn.modal.defaults.maxHeight = function(){
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("style", "height: auto;padding-top: 5px;");
             System.Web.UI.IParserAccessor @__parser;
             @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
-            @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n            "));
+            @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                <div style=\"width: 100%\">\r\n                    <div style=\"width: 100%; table-layout: fixed; clear: both\">\r\n                        <iframe width=\"100%\" id=\"availIframe\" frameborder=\"0\" style=\"height: 350px; margin-bottom: 15px; margin-top: 5px\"></iframe>\r\n                    </div>\r\n                </div>\r\n            "));
 
             return @__ctrl;
         }
@@ -277,8 +277,7 @@ $.fn.modal.defaults.maxHeight = function(){
             @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
             // The static iframe availIframe has a fixed 350px height. Its content is loaded from
             // the client side, as no server code sets it.
-            @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n        <div style=\"height: auto; overflow-x: auto; width: 100%;\" id=\"voucherContainer\">\r\n            <div style=\"width: 100%\">\r\n              " +
-                        "  <div style=\"width: 100%; table-layout: fixed; clear: both\">\r\n                    <iframe width=\"100%\" id=\"availIframe\" frameborder=\"0\" style=\"height: 350px; margin-bottom: 15px; margin-top: 5px\"></iframe>\r\n                </div>\r\n            </div>\r\n        </div>\r\n        "));
+            @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n        <div style=\"height: auto; overflow-x: auto; width: 100%;\">\r\n            "));
             
             System.Web.UI.HtmlControls.HtmlGenericControl __ctrl1;
             __ctrl1 = this.__BuildControlvoucherContainer();
