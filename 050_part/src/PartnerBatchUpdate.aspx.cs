@@ -667,12 +667,12 @@ public class BaseInfo_PartnerBatchUpdate : System.Web.UI.Page, System.Web.Sessio
                                     getnewcode = GetVoucherNewCodeOnModifyingDateOrBizCode(partnerClassCode, districtCode, newpartnerTypeEnum.Code, partnerClassCode, districtCode, partnerTypeCode, partner.Code);
                                     if (getnewcode != null)
                                     {
-                                        if (getnewcode[0] == "OutOfMaxLength")
+                                        if (getnewcode[0] == "OutOfMaxLength" || getnewcode[0] == null)
                                         {
                                             strErrorMsg += "[" + HttpUtility.HtmlEncode(partner.Name) + "]" + getnewcode[1] + "<BR>";
                                             haveError = true;
                                             errorcout++;
-                                            break;
+                                            continue;
 
                                         }
                                         else
@@ -802,12 +802,12 @@ public class BaseInfo_PartnerBatchUpdate : System.Web.UI.Page, System.Web.Sessio
 
                                             if (getnewcode != null)
                                             {
-                                                if (getnewcode[0] == "OutOfMaxLength")
+                                                if (getnewcode[0] == "OutOfMaxLength" || getnewcode[0] == null)
                                                 {
                                                     strErrorMsg += "[" + HttpUtility.HtmlEncode(partner.Name) + "]" + getnewcode[1] + "<br/>";
                                                     haveError = true;
                                                     errorcout++;
-                                                    break;
+                                                    continue;
                                                 }
                                                 else
                                                 {
@@ -893,12 +893,12 @@ public class BaseInfo_PartnerBatchUpdate : System.Web.UI.Page, System.Web.Sessio
 
                                             if (getnewcode != null)
                                             {
-                                                if (getnewcode[0] == "OutOfMaxLength")
+                                                if (getnewcode[0] == "OutOfMaxLength" || getnewcode[0] == null)
                                                 {
                                                     strErrorMsg += "[" + HttpUtility.HtmlEncode(partner.Name) + "]" + getnewcode[1] + "<BR>";
                                                     haveError = true;
                                                     errorcout++;
-                                                    break;
+                                                    continue;
 
                                                 }
                                                 else
@@ -2395,6 +2395,10 @@ public class BaseInfo_PartnerBatchUpdate : System.Web.UI.Page, System.Web.Sessio
             {
                 result[0] = "OutOfMaxLength";
                 result[1] = this.GetGlobalResourceObject("AA", "AutoCodeIsNull").ToString();
+            }
+            else
+            {
+                result[1] = ExceptionHandlerEngine.GetMessage(ex);
             }
             return result;
         }
