@@ -742,6 +742,7 @@ public class CommonPage_CarryForward_CarryForward : Ufida.T.EAP.BasePage, IRequi
         {
             UIPLogManager.Log("期间结转--结转失败\n\t错误原因：" + ex.Message);
             this.Page.ClientScript.RegisterClientScriptBlock(this.GetType(), null, "TalertOnServer('" + ResourceHelper.GetResourceValue("SysManage", "SysManage2261") + ex.Message + "',5);window.close();", true);
+            throw;
         }
 
     }
@@ -943,7 +944,7 @@ public class CommonPage_CarryForward_CarryForward : Ufida.T.EAP.BasePage, IRequi
             }
         }
         string tempTime = System.DateTime.Now.ToString("yyyyMMddHHmmss");
-        string databasePath = backPath + AccNum + AccName + tempTime;
+        string databasePath = (backPath.EndsWith(@"\") ? backPath : backPath + @"\") + AccNum + AccName + tempTime;
         string backDialogTitle = AccNum + AccName + tempTime;
 
         AccountManager accountManager = new AccountManager();
