@@ -342,6 +342,17 @@ namespace Ufida.T.PU.UI
             string userID = userInfo.UserID.ToString();
             IHoldFunctionAuthService holdFunctionAuthService = ServiceFactory.getService() as IHoldFunctionAuthService;
             hdnCanLookPrice.Value = holdFunctionAuthService.IsHasAuth(userID, "AA4001", "Read").ToString();
+
+            if (!string.Equals(hdnCanLookPrice.Value, bool.TrueString, StringComparison.OrdinalIgnoreCase))
+            {
+                lblHighestPrice.Text = string.Empty;
+                lblLowestPrice.Text = string.Empty;
+                lblMostPrice.Text = string.Empty;
+                lblAvgPrice.Text = string.Empty;
+
+                this.GridDoc1.DataSource = data.Clone();
+                this.GridDoc1.DataBind();
+            }
         }
     }
 }

@@ -246,6 +246,16 @@ namespace Ufida.T.OM.UI
             IHoldFunctionAuthService queryService = ServiceFactory.getService() as IHoldFunctionAuthService;
             this.hdnCanLookPrice.Value = queryService.IsHasAuth(userId, "AA4001", "Read").ToString();
 
+            if (!string.Equals(this.hdnCanLookPrice.Value, bool.TrueString, StringComparison.OrdinalIgnoreCase))
+            {
+                this.lblHighestPrice.Text = string.Empty;
+                this.lblLowestPrice.Text = string.Empty;
+                this.lblMostPrice.Text = string.Empty;
+                this.lblAvgPrice.Text = string.Empty;
+
+                this.GridDoc1.DataSource = data.Clone();
+                this.GridDoc1.DataBind();
+            }
         }
 
         [AjaxPro.AjaxMethod()]
