@@ -552,6 +552,10 @@ public class CommonPage_RefDataSelect : System.Web.UI.UserControl
 
             }
         }
+        if (where.EndsWith(" and "))
+        {
+            where = where.Substring(0, where.Length - " and ".Length);
+        }
         return where;
     }
     #endregion
@@ -1508,6 +1512,7 @@ public class CommonPage_RefDataSelect : System.Web.UI.UserControl
     [AjaxMethod(HttpSessionStateRequirement.None)]
     public string GetXmlDataFromCustomQueryClause(string strSqlClause, string strText, string strWhere, string strSearch, int page, int pageSize, bool blnLoadAll, string strDBAccount, string strCategoryData, string strEndCodeValues)
     {
+        CheckUser();
         strDBAccount = string.Empty;
 
         strSqlClause = Unescape(strSqlClause);
