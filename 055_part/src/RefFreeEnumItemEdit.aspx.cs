@@ -70,8 +70,6 @@ public class CommonPage_CardDesigner_RefFreeEnumItemEdit : Ufida.T.EAP.BasePage,
             this.maxLength = GetMaxNameLength(myEnum.Id);
             this.rtbName.MaxLength = maxLength;
             this.Page.Title = myEnum.Title;
-
-            this.RegisterScript();
         }
         catch (Exception ex)
         {
@@ -330,6 +328,12 @@ public class CommonPage_CardDesigner_RefFreeEnumItemEdit : Ufida.T.EAP.BasePage,
         return iMaxNameLength;
     }
 
+    protected override void OnPreRender(EventArgs e)
+    {
+        base.OnPreRender(e);
+        this.RegisterScript();
+    }
+
     private void RegisterScript()
     {
         String strScript = "<script language='javascript'> ";
@@ -341,7 +345,7 @@ public class CommonPage_CardDesigner_RefFreeEnumItemEdit : Ufida.T.EAP.BasePage,
         // quotes cannot end the single-quoted literal early.
         strScript = strScript + "var strName='" + Ufida.T.EAP.Utils.Security.HttpInterceptor.HtmlEncode(this.strName.Replace(@"\", @"\\").Replace(@"""", @"\""").Replace(@"'", @"\'")) + "';";
         strScript = strScript + "var strID='" + Ufida.T.EAP.Utils.Security.HttpInterceptor.HtmlEncode(this.strID) + "';";
-        strScript += Ufida.T.EAP.Utils.Security.HttpInterceptor.HtmlEncode(this.strLoadJavaScript);
+        strScript += this.strLoadJavaScript;
         strScript = strScript + "</script>";
 
         // The block is registered under the key "ThemeName" only once per page, so a second call
