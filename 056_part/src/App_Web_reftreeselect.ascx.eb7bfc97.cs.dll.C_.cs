@@ -417,7 +417,7 @@ public class CommonPage_RefTreeSelect : System.Web.UI.UserControl
         else//获取值DTO 
         {
             //根据DTO名称去查询DTO结构；
-            sqlText = string.Format(sqlText,value);
+            sqlText = string.Format(sqlText,value.Replace("'", "''"));
             Ufida.T.EAP.Data.UFTable uftable = refSetService.GetRefSelectTreeTable(string.Empty, sqlText, string.Empty, false);
 
             //判断该结构类型是DTO（属目前唯一类型）
