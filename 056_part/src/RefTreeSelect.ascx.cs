@@ -9,6 +9,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using System.Text;
+using System.Linq;
 using Ufida.T.ReferenceSet.Implement;
 using Ufida.T.ReferenceSet.OutputProcessions;
 using System.Web.Script.Serialization;
@@ -208,11 +209,9 @@ public partial class CommonPage_RefTreeSelect : ConfirmPageUserControl
             //当用户点击“确定”时，将原有list数据一起作为选中的参照数据返回；
             for (var i = 0; i < codes.Length; i++)
             {
-                // Only arr[0] is compared, so a stored code equal to the first new selection is
-                // skipped while codes matching later entries are appended again. An empty arr
-                // throws here, and only when stored data exists. Splitting a string that ends in
-                // ";" yields a trailing empty element, which is appended as a bare ";".
-                if (codes[i] != arr[0].ToString())
+                // Stored codes that match any new selection are skipped, as are empty elements
+                // produced by a trailing ";".
+                if (codes[i] != "" && !arr.Cast<object>().Any(a => Convert.ToString(a) == codes[i]))
                    resultxtb.Append(codes[i] + ";");
             }
 
