@@ -14,6 +14,7 @@ using Ufida.T.TUFO.FormReport.UIP;
 using System.Text;
 
 using System.Xml;
+using System.Security;
 using Ufida.T.EAP.Aop;
 using Ufida.T.EAP.DataStruct.Context;
 
@@ -80,6 +81,7 @@ public partial class FormReport_ReportPage : FormReportControlerBase, IRequiresS
         string reportId = string.Empty;
         try
         {
+            reportId = _IReportInterface.GetReportId().ToString();
             ReportBasicDTO reportBasicDto = new ReportBasicDTO();
             reportBasicDto.CreateDate = DateTime.Now.Date;
             reportBasicDto.Createor = CurrentUser.PersonName;
@@ -587,10 +589,10 @@ public partial class FormReport_ReportPage : FormReportControlerBase, IRequiresS
         {
             foreach (FormReportCommon.DataItem f in ls)
             {
-                string newText = formulaModel.Replace("$row$",f.R);
-                newText = newText.Replace("$col$",f.C);
-                newText = newText.Replace("$formula$",f.F);
-                newText = newText.Replace("$title$",f.T);
+                string newText = formulaModel.Replace("$row$",SecurityElement.Escape(f.R));
+                newText = newText.Replace("$col$",SecurityElement.Escape(f.C));
+                newText = newText.Replace("$formula$",SecurityElement.Escape(f.F));
+                newText = newText.Replace("$title$",SecurityElement.Escape(f.T));
                 builder.Append(newText);
             }
             // Each item is rebuilt as a cell node holding the formula after keyword replacement.
