@@ -385,6 +385,8 @@ public partial class FormReport_ReportPage : FormReportControlerBase
         }
         catch (Exception e)
         {
+            logSrv.Warn("CreateReport,reportId:" + reportId + "," + e.ToString());
+            throw;
         }
 
     }
@@ -458,6 +460,8 @@ public partial class FormReport_ReportPage : FormReportControlerBase
         }
         catch (Exception e)
         {
+            logSrv.Warn("UpdateReport,reportId:" + reportId + "," + e.ToString());
+            throw;
         }
 
     }
