@@ -234,13 +234,15 @@ public partial class FormReport_ReportPage : Ufida.T.TUFO.FormReport.UIP.FormRep
         cellName = PageCommon.GetCellName();
 
         //获取服务
-        IAccount service = Ufida.T.EAP.Aop.ServiceFactory.getService() as IAccount;
-        // CurrentUser is dereferenced here before the null check below, so that check does not
-        // guard this call.
-        IsCarryPerioded = service.IsCarryPerioded(base.CurrentUser.DataSource);
-
         if (base.CurrentUser == null)
+        {
             base.HandleException();
+            return;
+        }
+
+        IAccount service = Ufida.T.EAP.Aop.ServiceFactory.getService() as IAccount;
+        // CurrentUser is dereferenced here after the null check above.
+        IsCarryPerioded = service.IsCarryPerioded(base.CurrentUser.DataSource);
 
         #region 参数
 
@@ -340,11 +342,14 @@ public partial class FormReport_ReportPage : Ufida.T.TUFO.FormReport.UIP.FormRep
         cellName = PageCommon.GetCellName();
 
         //获取服务
+        if (base.CurrentUser == null)
+        {
+            base.HandleException();
+            return;
+        }
+
         IAccount service = Ufida.T.EAP.Aop.ServiceFactory.getService() as IAccount;
         IsCarryPerioded = service.IsCarryPerioded(base.CurrentUser.DataSource);
-
-        if (base.CurrentUser == null)
-            base.HandleException();
 
         #region 参数
 
@@ -582,10 +587,9 @@ public partial class FormReport_ReportPage : Ufida.T.TUFO.FormReport.UIP.FormRep
 
         foreach (ToolButtonInfo info in menuToolBarList)
         {
-            // The first test is case-sensitive and the second compares the whole lowered name, so
-            // a name like "cmdExport" (capital E) matches neither; only names containing lowercase
-            // "export" or equal to "export" in any case grant export rights here.
-            if (info.Name.IndexOf("export") > -1 || info.Name.ToLower() == "export")
+            // The name is lowered before the test, so any name containing "export" in any case,
+            // such as "cmdExport", grants export rights here.
+            if (info.Name.ToLower().IndexOf("export") > -1 || info.Name.ToLower() == "export")
             {
                 exportAuth = true;
             }
