@@ -229,9 +229,9 @@ using PeriodDTO = Ufida.T.SM.PeriodSetting.DTO.PeriodDTO;
                             type = 1;
                         }
                     }
-                    // The tail after the last '&' is parsed only if at least one '&' was seen, so
-                    // a single pair with no '&' adds nothing.
-                    if (type == 1)
+                    // The tail after the last '&' is parsed, and a single pair with no '&' is
+                    // parsed whole when it holds a name before "=".
+                    if (type == 1 || strKeywords.IndexOf('=') > 0)
                     {
                         beginIndex = index;
                         int regLength = strKeywords.Length;
@@ -564,11 +564,17 @@ using PeriodDTO = Ufida.T.SM.PeriodSetting.DTO.PeriodDTO;
                                         if (string.Compare(keyWordsDTO.KeyName, "KeyProof", StringComparison.OrdinalIgnoreCase) != 0
                                             && string.Compare(keyWordsDTO.KeyName, "KeyMonthEnd", StringComparison.OrdinalIgnoreCase) != 0)
                                         {
-                                            // This branch adds the caller's own DTOs rather than
-                                            // copies, so the KeyYear, KeyMonth and KeyDeptName
-                                            // writes below change the entries in keywordsList for
-                                            // later formulas and callers.
-                                            dicKeyWordsList.Add(keyWordsDTO.KeyName, keyWordsDTO);
+                                            // This branch also copies each keyword, so the
+                                            // KeyYear, KeyMonth and KeyDeptName writes below stay
+                                            // local to this formula.
+                                            ReportKeyWordsDataDTO data = new ReportKeyWordsDataDTO();
+                                            data.ID = keyWordsDTO.ID;
+                                            data.Code = keyWordsDTO.Code;
+                                            data.Name = keyWordsDTO.Name;
+                                            data.KeyDataType = keyWordsDTO.KeyDataType;
+                                            data.KeyName = keyWordsDTO.KeyName;
+                                            data.KeyValue = keyWordsDTO.KeyValue;
+                                            dicKeyWordsList.Add(keyWordsDTO.KeyName, data);
                                         }
                                     }
 
@@ -595,9 +601,9 @@ using PeriodDTO = Ufida.T.SM.PeriodSetting.DTO.PeriodDTO;
 
                                     if (monthValue == "0" || yearValue == "0")
                                     {
-                                        // The eight-part branch replaces the part second from
-                                        // last, where the seven-part branch uses the last part.
-                                        formula = formula.Replace(arrFormulaObjAndMethod[arrFormulaObjAndMethod.Length - 2], "0");
+                                        // Like the seven-part branch, the eight-part branch
+                                        // replaces the last part, the sub-formula text.
+                                        formula = formula.Replace(arrFormulaObjAndMethod[arrFormulaObjAndMethod.Length - 1], "0");
                                         continue;
                                     }
 
