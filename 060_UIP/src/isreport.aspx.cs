@@ -70,7 +70,7 @@ public partial class FormReport_ReportPage : FormReportControlerBase, System.Web
                     if (reportFormulaCheckDTO.Formulas.Length > 0 && reportFormulaCheckDTO.ErrDescript.Length > 0)
                     {
                         //检查表
-                        js.Append("var formula=\"Check(\\\"" + reportFormulaCheckDTO.Formulas + "\\\",\\\"" + reportFormulaCheckDTO.ErrDescript + "\\\")\";alert(k);").Append("\r\n");
+                        js.Append("var formula=\"Check(\\\"" + reportFormulaCheckDTO.Formulas + "\\\",\\\"" + reportFormulaCheckDTO.ErrDescript + "\\\")\";").Append("\r\n");
                         js.Append("SetFormula(col,row,sheet,formula);").Append("\r\n");
                         js.Append("CalculateAll();").Append("\r\n");
 
@@ -456,6 +456,7 @@ public partial class FormReport_ReportPage : FormReportControlerBase, System.Web
             //获取公式及值
             foreach (KeyValuePair<string, string> kvp in detailFormulaList)
             {
+                DetailformulaValue = 0;
                 sb.Append("<FormulaValue Formula=\"" + HttpUtility.HtmlEncode(kvp.Key) + "\" >");
                 if (kvp.Value != string.Empty)
                 {
@@ -468,6 +469,7 @@ public partial class FormReport_ReportPage : FormReportControlerBase, System.Web
             //get公式的值
             foreach (KeyValuePair<string, string> kvp in getdataFormulaList)
             {
+                DetailformulaValue = 0;
                 sb.Append("<FormulaValue Formula=\"" + HttpUtility.HtmlEncode(kvp.Key) + "\" >");
                 if (kvp.Value != string.Empty)
                 {
@@ -484,7 +486,7 @@ public partial class FormReport_ReportPage : FormReportControlerBase, System.Web
 
             //超过2级子表查询的新公式表处理方式
             IReportFormulaValue iReportFormulaValue = ServiceFactory.getService() as IReportFormulaValue;
-            isSuc = iReportFormulaValue.UpdateReportFormulaValue(reportId, currentTemplateId, formulaValueList, curSheet);
+            isSuc = iReportFormulaValue.UpdateReportFormulaValue(reportId, currentTemplateId, formulaValueList, curSheet) && isSuc;
         }
         //去掉session
         TPContext.Current.Session.Remove("_saveTUFOData_d_ReportBasicDTO");
