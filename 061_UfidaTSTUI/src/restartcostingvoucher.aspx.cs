@@ -127,6 +127,7 @@ namespace Ufida.T.ST.UI
             catch (Exception ex)
             {
                 ExceptionHandler.HandleException(ex);
+                return;
             }
 
             // If either check finds a blocking document, the save stops without running the
