@@ -1399,7 +1399,7 @@ public partial class RestoreChoose : BasePage, IRequiresSessionState
                                     else
                                     {
                                         IAccountService svr = Ufida.T.EAP.Aop.ServiceFactory.getService() as IAccountService;
-                                        svr.UpdateUnOpenBCRetail(dbName);
+                                        svr.UpdateUnOpenBCRetail(accountInfo.DsName);
                                     }
                                     //缩短时间，先登录账套，再做相关处理
                                     this.AfterRestore();
@@ -1637,7 +1637,7 @@ public partial class RestoreChoose : BasePage, IRequiresSessionState
                             else
                             {
                                 IAccountService svr = Ufida.T.EAP.Aop.ServiceFactory.getService() as IAccountService;
-                                svr.UpdateUnOpenBCRetail(dbName);
+                                svr.UpdateUnOpenBCRetail(accountInfo.DsName);
                             }
 
                             this.AfterRestore();
@@ -1758,11 +1758,11 @@ public partial class RestoreChoose : BasePage, IRequiresSessionState
 
             if (!CurrentUser.IsAdmin)
             {
-                this.Label4.Text = @"<script language='javascript'>HideProcessBar('" + accountInfo.AccountName + @"');TalertOnServer('" + restorationSuccess + @"',5);closeTalert=function(){RestoreChoose.UnRegisterPage();window.parent.location.replace('../../login.html');}</script>";
+                this.Label4.Text = @"<script language='javascript'>HideProcessBar('" + HttpUtility.JavaScriptStringEncode(accountInfo.AccountName) + @"');TalertOnServer('" + restorationSuccess + @"',5);closeTalert=function(){RestoreChoose.UnRegisterPage();window.parent.location.replace('../../login.html');}</script>";
             }
             else
             {
-                this.Label4.Text = @"<script language='javascript'>HideProcessBar('" + accountInfo.AccountName + @"');TalertOnServer('" + restorationSuccess + @"',5);clickok=function(){ CloseWin(true); }</script>";
+                this.Label4.Text = @"<script language='javascript'>HideProcessBar('" + HttpUtility.JavaScriptStringEncode(accountInfo.AccountName) + @"');TalertOnServer('" + restorationSuccess + @"',5);clickok=function(){ CloseWin(true); }</script>";
             }
         }
         catch (System.Exception ex)
@@ -1935,7 +1935,7 @@ public partial class RestoreChoose : BasePage, IRequiresSessionState
             && AccountServer.CheckIfExistAccount(accountInfo.AccountNum))
         {
             this.HiddenFileName.Value = tempPath;
-            this.Label4.Text = @"<script language='javascript'>HideProcessBar('" + accountInfo.AccountNum + @"');TalertOnServer('" + ResourceHelper.GetResourceValue("Account", "Account1458") + @"',1);clickok=function(){    var div = document.getElementById('ProcessBar');div.style.display = '';div.style.visibility = 'visible';RestoreAccount('" + accountInfo.AccountNum + @"','" + accountInfo.AccountName + @"')};clickcancel=function(){ RestoreChoose.ClearSession(); return false;};</script>";
+            this.Label4.Text = @"<script language='javascript'>HideProcessBar('" + HttpUtility.JavaScriptStringEncode(accountInfo.AccountNum) + @"');TalertOnServer('" + ResourceHelper.GetResourceValue("Account", "Account1458") + @"',1);clickok=function(){    var div = document.getElementById('ProcessBar');div.style.display = '';div.style.visibility = 'visible';RestoreAccount('" + HttpUtility.JavaScriptStringEncode(accountInfo.AccountNum) + @"','" + HttpUtility.JavaScriptStringEncode(accountInfo.AccountName) + @"')};clickcancel=function(){ RestoreChoose.ClearSession(); return false;};</script>";
             return false;
         }
         return true;
