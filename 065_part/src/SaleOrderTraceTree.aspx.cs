@@ -295,8 +295,8 @@ public class SA_Report_SaleOrderTraceTool_SaleOrderTraceTree : System.Web.UI.Pag
             //子节点销售订单
             string tempColumn = " distinct SaleOrder.ID,SaleOrder.Code,SaleOrder.VoucherDate,SaleOrder.Department.Name,SaleOrder.Clerk.Name";
 
-            // The customer node repeats the department, clerk, maker and inventory permissions, so
-            // an order hidden at the root stays hidden when expanded.
+            // The customer node repeats the customer, department, clerk, maker and inventory
+            // permissions, so an order hidden at the root stays hidden when expanded.
             if (sql == string.Empty)
             {
                 sql = ("SaleOrder.idCustomer='" + EscapeSqlValue(id) + "'");
@@ -305,7 +305,13 @@ public class SA_Report_SaleOrderTraceTool_SaleOrderTraceTree : System.Web.UI.Pag
             {
                 sql = sql + (" and SaleOrder.idCustomer='" + EscapeSqlValue(id) + "'");
             }
-            string rowAuth = SAHelper.GetRowAuth("240");//部门
+            string rowAuth = SAHelper.GetRowAuth("75");//客户
+            if (!string.IsNullOrEmpty(rowAuth))
+            {
+                sql = sql + " and SaleOrder.idcustomer in (" + rowAuth + " )";
+            }
+
+            rowAuth = SAHelper.GetRowAuth("240");//部门
             if (!string.IsNullOrEmpty(rowAuth))
             {
                 sql = sql + "and ( SaleOrder.idDepartment is null or SaleOrder.idDepartment in (" + rowAuth + " ))";
