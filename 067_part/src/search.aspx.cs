@@ -441,7 +441,7 @@ public class FormReport_search : FormReportControlerBase
         string[] emptyPeriod = enablePeriod.Split('.');
         int enableYear = -1;
         int enablePeriods = -1;
-        if (emptyPeriod.Length > 0)
+        if (emptyPeriod.Length > 1)
         {
             enableYear = Convert.ToInt32(emptyPeriod[0]);
             enablePeriods = Convert.ToInt32(emptyPeriod[1]);
@@ -932,7 +932,7 @@ public class FormReport_search : FormReportControlerBase
         string[] emptyPeriod = enablePeriod.Split('.');
         int enableYear = -1;
         int enablePeriods = -1;
-        if (emptyPeriod.Length > 0)
+        if (emptyPeriod.Length > 1)
         {
             enableYear = Convert.ToInt32(emptyPeriod[0]);
             enablePeriods = Convert.ToInt32(emptyPeriod[1]);

@@ -220,7 +220,7 @@ public class FormReport_SearchCreate_Step2 : FormReportControlerBase, System.Web
         string[] enabledate = enabledateStr.Split('.');
         int EnableDateYear = -1;
         int EnableDatePeriod = -1;
-        if (enabledate.Length > 0)
+        if (enabledate.Length > 1)
         {
             EnableDateYear = Convert.ToInt32(enabledate[0]);
             EnableDatePeriod = Convert.ToInt32(enabledate[1]);
@@ -569,7 +569,7 @@ public class FormReport_SearchCreate_Step2 : FormReportControlerBase, System.Web
         int EnableDateYear = -1;
         int EnableDatePeriod = -1;
         GetAccountYear();
-        if (enabledate.Length > 0)
+        if (enabledate.Length > 1)
         {
             EnableDateYear = Convert.ToInt32(enabledate[0]);
             EnableDatePeriod = Convert.ToInt32(enabledate[1]);
