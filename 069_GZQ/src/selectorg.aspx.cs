@@ -471,7 +471,7 @@ public partial class SelectOrg : Page, System.Web.SessionState.IRequiresSessionS
             }
 
             //换绑云企业后更新企业列表中的企业编码数据
-            retailService.ChangePrinterOrgid(userInfo.OrgId, newOrgId, string.Empty);
+            retailService.ChangePrinterOrgid(oldOrgId, newOrgId, string.Empty);
 
             //参照语义变更---换绑云企业时判断并修改菜单级权限值
             try
