@@ -195,10 +195,10 @@ namespace Ufida.T.SM.MessageCenter.UI
         private void RegisterJS()
         {
             string messageRule = HttpGetter.GetString("messageRule");
-            messageRule = HttpInterceptor.HtmlEncode(messageRule);
+            messageRule = HttpUtility.JavaScriptStringEncode(HttpInterceptor.HtmlEncode(messageRule));
 
             string messageObject = HttpGetter.GetString("MessageObject");
-            messageObject = HttpInterceptor.HtmlEncode(messageObject);
+            messageObject = HttpUtility.JavaScriptStringEncode(HttpInterceptor.HtmlEncode(messageObject));
             this.Page.ClientScript.RegisterClientScriptBlock(typeof(Page)
                 , "mc"
                 , "<script type='text/javascript' language='javascript'>var messageRule='" + messageRule + "';messageObject='" + messageObject + "';</script>");
@@ -1154,7 +1154,7 @@ namespace Ufida.T.SM.MessageCenter.UI
 
                 if (item.EndsWith("(表体)]"))
                 {
-                    string value = item.Substring(1, item.IndexOf('.') - 1);
+                    string value = item.IndexOf('.') > 0 ? item.Substring(1, item.IndexOf('.') - 1) : string.Empty;
                     if (value.StartsWith("总"))
                     {
                         // Replace strips every "总" in the title, not just the leading one.
