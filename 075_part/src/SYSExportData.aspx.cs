@@ -93,6 +93,26 @@ public class SYSExportData : DialogPageBase, IRequiresSessionState
     private string _cacheDataKey = "exportData";
 
     /// <summary>
+    /// 按菜单读权限判断模板是否可导出（与页面列表的过滤一致）
+    /// </summary>
+    private bool CanReadTemplate(string voucherName)
+    {
+        foreach (string g in new string[] { "BaseRecord", "Price", "Beginning", "Voucher" })
+        {
+            IList<TemplateDTO> matched = new List<TemplateDTO>();
+            foreach (TemplateDTO t in dts.GetTemplateDtosByGroupName(g, DTSTypeEnum.INPUT))
+            {
+                if (t.Name.Equals(voucherName)) matched.Add(t);
+            }
+            if (matched.Count == 0) continue;
+            if (g == "BaseRecord" || g == "Price") return ExportBaseRecordFunctionAuth(matched) > 0;
+            if (g == "Beginning") return ExportBeginningFunctionAuth(matched) > 0;
+            return ExportVoucherFunctionAuth(matched) > 0;
+        }
+        return true;
+    }
+
+    /// <summary>
     /// 载入分组Radio
     /// </summary>
     /// <returns></returns>
@@ -825,6 +845,10 @@ public class SYSExportData : DialogPageBase, IRequiresSessionState
     [AjaxMethod]
     public string ExportDataMethod(string voucherName, string searchSql, string dispType, bool isContainStop)
     {
+        if (!CanReadTemplate(voucherName))
+        {
+            return "没有导出该模板的读取权限";
+        }
         searchSql = RequestInterceptor.Base64Decode(searchSql);
         //可导出的记录集合.zip文件名称
         ArrayList fileList = new ArrayList();
