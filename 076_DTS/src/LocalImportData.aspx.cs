@@ -825,7 +825,7 @@ public class SYSImportData : DialogPageBase
         try
         {
             IMutex _mutex = ServiceFactory.getService() as IMutex;
-            _mutex.LogoutFunction(Request.RawUrl, "SYS9102");
+            _mutex.LogoutFunction(url, "SYS9102");
         }
         catch (Exception)
         {
@@ -1092,6 +1092,11 @@ public class SYSImportData : DialogPageBase
                 uploadType = UploadType.PrintTemplate;
             }
             RegisterMutex(upLoads);
+            if (GetCache(cacheNameMutexKey, "bizCodeTb", false) == null)
+            {
+                SetCache(_cacheDataKey, _cacheDataKey, "if(top.window.befload)top.window.befload.style.display='none';", false);
+                return;
+            }
             //异步执行导入任务
             ExecUploadHandler handler = new ExecUploadHandler(ExecUpload);
             handler.BeginInvoke(files, upLoads, uploadType, args, new AsyncCallback(SetUploadResult), null);
@@ -1110,6 +1115,7 @@ public class SYSImportData : DialogPageBase
     /// <param name="upLoadInfo"></param>
     private void RegisterMutex(UpLoadCollection upLoadInfo)
     {
+        Hashtable heldTb = new Hashtable();
         try
         {
             IDTS idts = ServiceFactory.getService() as IDTS;
@@ -1117,7 +1123,7 @@ public class SYSImportData : DialogPageBase
             Hashtable bizCodeTb = new Hashtable();
             foreach (UpLoadInfo info in upLoadInfo)
             {
-                if (menuCodes.ContainsKey(info.Title) && !bizCodeTb.ContainsKey(info.Title))
+                if (menuCodes.ContainsKey(info.Title) && !bizCodeTb.ContainsKey(menuCodes[info.Title]))
                 {
                     bizCodeTb.Add(menuCodes[info.Title], info.Title);
                 }
@@ -1127,10 +1133,13 @@ public class SYSImportData : DialogPageBase
             foreach (string key in bizCodeTb.Keys)
             {
                 iMutex.RegisterFunctionByTask("", string.Format("{0}{1}", key, "01"), bizCodeTb[key] as string);
+                heldTb.Add(key, bizCodeTb[key]);
             }
         }
         catch (MutexException mex)
         {
+            ClearMutexByBizCode(heldTb);
+            RemoveCache(cacheNameMutexKey, false);
             string mutexMailStr = mex.MutexMessage;
             ClientScript.RegisterStartupScript(GetType(), "MutexError_js", "if(document.getElementById('dataload').style.display == 'block')document.getElementById('dataload').style.display = 'none';Talert('" + mutexMailStr + "');clickok = function (){ frameElement.modalDialog.modal('hide');}", true);
         }
@@ -1626,6 +1635,10 @@ public class SYSImportData : DialogPageBase
                         sw.Write(errorMsg);
                         files.Add(localFile);
                     }
+                }
+                if (upLoads.Count > 1)
+                {
+                    continue;
                 }
                 LoadData();
                 return js;

@@ -262,7 +262,7 @@ namespace Enterprise.Tests.SM
 
             string sid = Guid.NewGuid().ToString();
             UserSession session = new UserSession(sid);
-            session.setAttribute(ISessionConsts.SESSION_USER, new UserInfo { UserID = "demo", ID = 2, DataSource = "UFTData_demo", IsLogin = true });
+            session.setAttribute(ISessionConsts.SESSION_USER, new UserInfo { UserID = "demo", UserName = "demo", ID = 2, DataSource = "UFTData_demo", IsLogin = true });
             using (session.Register())
             {
                 SYSImportData page = Made(() => AAPage.Prepare<SYSImportData>("group=BaseRecord"));
