@@ -764,14 +764,15 @@ public class CommonPage_CardDesigner_TableDesign : Ufida.T.EAP.BasePage
 
                             if (dr["OrderModeName"] != null)
                             {
-                                // Sort text is mapped back to codes 0, 1 and 2. Any other text,
-                                // including an empty cell, stores 3.
+                                // Sort text is mapped back to codes 0, 1 and 2; a locked column
+                                // (code 3) keeps 3. Any other text, including an empty cell,
+                                // stores 3.
                                 switch (dr["OrderModeName"] + string.Empty)
                                 {
 
                                     case "升序": tci.SortDirection = 0; break;//升序
                                     case "降序": tci.SortDirection = 1; break;//降序
-                                    case "不排序": tci.SortDirection = 2; break;//不排序
+                                    case "无排序": tci.SortDirection = tci.SortDirection == 3 ? 3 : 2; break;//不排序
                                     default: tci.SortDirection = 3; break;//不可排序
                                 }
                             }
@@ -806,7 +807,7 @@ public class CommonPage_CardDesigner_TableDesign : Ufida.T.EAP.BasePage
                             {
                                 case "升序": tci.SortDirection = 0;break;//升序
                                 case "降序": tci.SortDirection = 1;break;//降序
-                                case "不排序": tci.SortDirection = 2;break;//不排序
+                                case "无排序": tci.SortDirection = tci.SortDirection == 3 ? 3 : 2;break;//不排序
                                 default: tci.SortDirection = 3;break;//不可排序
                             }
                         }
