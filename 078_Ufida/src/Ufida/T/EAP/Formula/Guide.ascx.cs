@@ -447,15 +447,14 @@ namespace Ufida.T.EAP.Formula
                 refFormulaTypes = formulaTypeService.GetRefFormulaType(subSysValue);
                 foreach (ReportFormulaTypeDTO refFormulaTypeItem in refFormulaTypes)
                 {
-                    refformulaTypetLs.Add(refFormulaTypeItem.TypeID.ToString().Trim());
+                    refformulaTypetLs.Add(refFormulaTypeItem.TypeID.ToString().ToLower().Trim());
                 }
                 List<ReportFormulaDTO> refFormula = formulaService.GetRefFormulas();
                 ReportFormulaTypeDTO newFormulaType;
                 foreach (ReportFormulaDTO refFormulaItem in refFormula)
                 {
-                    // Category ids were collected trimmed but with their original case, while the
-                    // formula's TypeID is lowered before comparison, so only categories whose ids
-                    // are already lowercase match.
+                    // Category ids were collected trimmed and lowered, and the formula's TypeID is
+                    // lowered before comparison, so the match ignores case.
                     if (refformulaTypetLs.Contains(refFormulaItem.TypeID.ToLower().Trim()))
                     {
                         newFormulaType = new ReportFormulaTypeDTO();
