@@ -16,11 +16,12 @@ public abstract partial class BaseInfo_TotalCopyBOM : VoucherBasePage
     /// 在需要使用的Page上调用RegisterAssembly、RegisterTypeForAjax方法，会自动合并js脚本
     /// 不然会有多个js脚本引入。
     /// </summary>
-    static BaseInfo_TotalCopyBOM()
+    protected override void OnInit(System.EventArgs e)
     {
-        // Runs once per type, before first use, so the Ajax proxy script is registered once rather
-        // than on every request, letting browser script call this page's server methods.
-        AjaxPro.Utility.RegisterTypeForAjax(typeof(BaseInfo_TotalCopyBOM));
+        // Runs on every request so each rendered page includes the Ajax proxy script,
+        // letting browser script call this page's server methods.
+        AjaxPro.Utility.RegisterTypeForAjax(typeof(BaseInfo_TotalCopyBOM), this);
+        base.OnInit(e);
     }
 
     /// <summary>
