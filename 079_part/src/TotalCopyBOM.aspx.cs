@@ -160,6 +160,14 @@ public partial class BaseInfo_TotalCopyBOM : System.Web.UI.Page
     {
         return IBS.GetRowAuth();
     }
+    private static string JsEncode(string s)
+    {
+        if (s == null)
+        {
+            return string.Empty;
+        }
+        return s.Replace("\\", "\\\\").Replace("'", "\\'").Replace("\"", "\\\"").Replace("\r", "\\r").Replace("\n", "\\n").Replace("<", "\\x3c").Replace(">", "\\x3e");
+    }
     [AjaxPro.AjaxMethod]
     public string GetRowAuth2()
     {
@@ -232,7 +240,7 @@ public partial class BaseInfo_TotalCopyBOM : System.Web.UI.Page
                 catch (Exception exep)
                 {
                     failinvname = ExceptionHandlerEngine.GetMessage(exep);
-                    failReason = "[" + bomdto.Inventory.Name + "]" + failinvname + "\\n";
+                    failReason = "[" + JsEncode(bomdto.Inventory.Name) + "]" + JsEncode(failinvname) + "\\n";
                     failflag = true;
                     //有错误的时候把拷贝过来的bom删除
                     if (bomIDs.Count > 0)
@@ -256,7 +264,7 @@ public partial class BaseInfo_TotalCopyBOM : System.Web.UI.Page
         catch (Exception ex)
         {
             string message = ExceptionHandlerEngine.GetMessage(ex);
-            ClientScript.RegisterStartupScript(this.GetType(), "eee", "MessageBox.Alert('d','" + message + "',ClickCancel);", true);
+            ClientScript.RegisterStartupScript(this.GetType(), "eee", "MessageBox.Alert('d','" + JsEncode(message) + "',ClickCancel);", true);
         }
 
     }
@@ -356,7 +364,7 @@ public partial class BaseInfo_TotalCopyBOM : System.Web.UI.Page
     {
         string newVersion = string.Empty;
 
-        LabelControl newVersionLbc = vh.WebVoucher.getLabelControl("NewVersion");
+        LabelControl newVersionLbc = vh == null ? null : vh.WebVoucher.getLabelControl("NewVersion");
         if (!string.IsNullOrEmpty(oldVersion))
         {
             //旧版本号为纯数字
@@ -446,7 +454,7 @@ public partial class BaseInfo_TotalCopyBOM : System.Web.UI.Page
                 }
             }
         }
-        if (newVersion.Length > newVersionLbc.MaxShowLength)
+        if (newVersionLbc != null && newVersion.Length > newVersionLbc.MaxShowLength)
         {
             newVersion = string.Empty;
             ClientScript.RegisterStartupScript(this.GetType(), "eee", "MessageBox.Alert('d','自动生成的新版本号超长！');", true);
