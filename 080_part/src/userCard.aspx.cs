@@ -1418,7 +1418,7 @@ public partial class SM_Privilege_UserCard : PrivilegePageBase
         }
 
         object obj = TPContext.Current.Session["UpdatedUserDto"];
-        if (obj != null)
+        if (obj != null && (dto.ID == null || string.IsNullOrEmpty(dto.ID.ToString())))
         {
             UserDTO tempUserDto = obj as UserDTO;
             dto.ID = tempUserDto.ID;
@@ -1548,7 +1548,7 @@ public partial class SM_Privilege_UserCard : PrivilegePageBase
             {
                 oldpas = ilogin.EncodeMD5(string.Empty).ToLower();
             }
-            if (action.Equals("modify") && UserPasswordChanged(dto) || action.Equals("add"))
+            if (action.Equals("add"))
             {
                 UserManager UserOpt = new UserManager();
                 UserOpt.EncryptPass(ref oldpas);
