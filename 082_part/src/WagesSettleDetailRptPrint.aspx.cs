@@ -40,7 +40,7 @@ public class DragDesign_WagesSettleDetailRptPrint : Ufida.T.EAP.BasePage, System
         if (!string.IsNullOrEmpty(key))
         {
             ICacheService cacheSer = ServiceFactory.getService() as ICacheService;
-            idPersons = cacheSer.Get(key, DataType.String, CacheLevel.Temp).ToString();
+            idPersons = Convert.ToString(cacheSer.Get(key, DataType.String, CacheLevel.Temp));
             // The cached list is read once and then deleted, so a reload with the same
             // cacheKeyIdPersons no longer finds the entry.
             cacheSer.Delete(key, DataType.String, CacheLevel.Temp);
