@@ -32,10 +32,12 @@ namespace Lanmeria.T.EAP.MicroService.MessageSubscribe.Host.redis
 
         public static void RemoveKey(RedisKey[] keys)
         {
-            // A new multiplexer is connected on every call and never disposed.
-            var _redis = ConnectionMultiplexer.Connect(_redisConfig);
-            var db = _redis.GetDatabase();
-            db.KeyDelete(keys);
+            // A new multiplexer is connected on every call and disposed afterwards.
+            using (var _redis = ConnectionMultiplexer.Connect(_redisConfig))
+            {
+                var db = _redis.GetDatabase();
+                db.KeyDelete(keys);
+            }
         }
         [Obsolete]
         public static long PubRefreshMsg(List<MsgBody> msgs)
@@ -54,12 +56,15 @@ namespace Lanmeria.T.EAP.MicroService.MessageSubscribe.Host.redis
                     if (String.IsNullOrEmpty(item.ID) == false && string.IsNullOrEmpty(item.Createtime) == false)
                         _handledMsgs.TryAdd(item.ID, item.Createtime);
                 }
-                ISubscriber subscriber = ConnectionMultiplexer.Connect(_redisConfig).GetSubscriber();
-                // The return value is how many subscribers received the message; 0 also means it
-                // failed here.
-                var num = subscriber.Publish(_channelName, msg, CommandFlags.None);
-                Log.Logger.Warning($"[Published messages success]:messages:{msg}");
-                return num;
+                using (var connection = ConnectionMultiplexer.Connect(_redisConfig))
+                {
+                    ISubscriber subscriber = connection.GetSubscriber();
+                    // The return value is how many subscribers received the message; 0 also means it
+                    // failed here.
+                    var num = subscriber.Publish(_channelName, msg, CommandFlags.None);
+                    Log.Logger.Warning($"[Published messages success]:messages:{msg}");
+                    return num;
+                }
             }
             catch (JsonSerializationException ex)
             {
