@@ -30,8 +30,8 @@ namespace Lanmeria.T.EAP.MicroService.MessageSubscribe.Services
         {
             try
             {
-                // Logs the whole payload in plain text at Warning level before it is encrypted.
-                Log.Warning(string.Format("SyncData: data【{0}】,state:【{1}】,typeName:【{2}】,address:【{3}】", data, state, typeName, GetAddress()));
+                // Logs the call details at Warning level; only the payload length is logged, not its content.
+                Log.Warning(string.Format("SyncData: dataLength【{0}】,state:【{1}】,typeName:【{2}】,address:【{3}】", data?.Length ?? 0, state, typeName, GetAddress()));
                 using (var handler = new HttpClientHandler { AutomaticDecompression = System.Net.DecompressionMethods.None })
                 using (var httpclient = new HttpClient(handler))
                 {
