@@ -19,6 +19,7 @@ namespace Lanmeria.T.EAP.MicroService.MessageSubscribe.infrastructure
         private static readonly string tcAppKey;
         private static readonly string tcAppSecret;
         private static readonly string tcAppId;
+        private static readonly HttpClient CiaHttpClient = new HttpClient();
 
         static CiaHttpHelper()
         {
@@ -44,15 +45,21 @@ namespace Lanmeria.T.EAP.MicroService.MessageSubscribe.infrastructure
             // The key, secret and card number go in the query string of a POST with no body.
             var paramStr = GenerateUrlAndParams(url, dic);
 
-            var httpClient = new HttpClient();
-            var request = new HttpRequestMessage(HttpMethod.Post, paramStr);
-            // Passes the trace id on so the remote call can be linked to it; 0 is sent if no trace
-            // started.
-            request.Headers.Add("tctraceid", TraceHelper.GetCurrentTraceId().ToString());
-            var res = httpClient.SendAsync(request);
-            // Blocks on .Result; an HTTP error status is not checked and its body is parsed like
-            // any other.
-            var responseString = res.Result.Content.ReadAsStringAsync().Result;
+            var httpClient = CiaHttpClient;
+            string responseString;
+            using (var request = new HttpRequestMessage(HttpMethod.Post, paramStr))
+            {
+                // Passes the trace id on so the remote call can be linked to it; 0 is sent if no trace
+                // started.
+                request.Headers.Add("tctraceid", TraceHelper.GetCurrentTraceId().ToString());
+                var res = httpClient.SendAsync(request);
+                // Blocks on .Result; an HTTP error status is not checked and its body is parsed like
+                // any other.
+                using (var response = res.Result)
+                {
+                    responseString = response.Content.ReadAsStringAsync().Result;
+                }
+            }
             TraceHelper.Log(new Dictionary<string, object> {
                 { "name","CiaHttpHelper.GetOrgSubscribesByCardNo"},
                 { "cardNo",cardNo},
