@@ -244,7 +244,7 @@ namespace Lanmeria.T.MiniProgram.BP
                 }
                 else
                 {
-                    logisticsRouteResponse.VoucherCode = deliveryDTO.DeliveryDetailDTOs[0]?.SourceVoucherCode;
+                    logisticsRouteResponse.VoucherCode = (deliveryDTO != null && deliveryDTO.DeliveryDetailDTOs != null && deliveryDTO.DeliveryDetailDTOs.Count > 0) ? deliveryDTO.DeliveryDetailDTOs[0]?.SourceVoucherCode : null;
                 }
             }
 
