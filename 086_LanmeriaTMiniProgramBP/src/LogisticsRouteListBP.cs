@@ -68,7 +68,7 @@ namespace Lanmeria.T.MiniProgram.BP
             }
             logMgr.Warn("LogisticsRouteListBP-Query结束" + System.DateTime.Now.ToString());
 
-            return pageLogisticsRouteListDetailResponses;
+            return requestInfo.PageInfo != null ? pageLogisticsRouteListDetailResponses : logisticsRouteListDetailResponses;
         }
 
         public void Convert(DeliveryDTO deliveryDTO, List<LogisticsRouteListDetailResponse> logisticsRouteListDetailResponses)
