@@ -197,8 +197,8 @@ namespace Lanmeria.T.MiniProgram.BP
                             dbSession.addParamenter(new SqlParameter("@contact", a.Contact));
                             dbSession.addParamenter(new SqlParameter("@phone", a.MobilePhone));
                             dbSession.addParamenter(new SqlParameter("@status", inviteInfo.Status));
-                            // Memo must not be null here, because Replace is called on it.
-                            dbSession.addParamenter(new SqlParameter("@memo", inviteInfo.Memo.Replace("'", " ")));
+                            // A null memo is stored as an empty string.
+                            dbSession.addParamenter(new SqlParameter("@memo", (inviteInfo.Memo ?? string.Empty).Replace("'", " ")));
                             dbSession.executeNonQuery(insertStr.ToString());
                         }
                     }
