@@ -634,9 +634,8 @@ WHERE SaleDeliveryDTO.ID IN ({String.Join(",", saleDeliveryIds).Replace(",,", ",
                     result.LogisticsNetworkName = logisticsNetwork.Name;
                 }
 
-                // LogisticsStatus is dereferenced without a null check, so every note must carry a
-                // logistics status.
-                result.LogisticsStatus = saleDeliveryDTO.LogisticsStatus.Id;
+                // A note without a logistics status gives null.
+                result.LogisticsStatus = saleDeliveryDTO.LogisticsStatus?.Id;
                 if (saleDeliveryDTO != null && saleDeliveryDTO.Idcustomer != null)
                 {
                     PartnerDTO partnerDTO = ServiceFactory.getService<IPartnerService>().FindByIdNoAuth(saleDeliveryDTO.Idcustomer);

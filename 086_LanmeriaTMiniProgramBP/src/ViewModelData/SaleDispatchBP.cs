@@ -291,7 +291,7 @@ namespace Lanmeria.T.MiniProgram.BP.ViewModelData
                 }
 
                 // 物流状态赋值
-                retInfo.LogisticsStatus = rDRecordDTO.LogisticsStatus.Id;
+                retInfo.LogisticsStatus = rDRecordDTO.LogisticsStatus?.Id;
 
                 // 运输车辆信息
                 retInfo.TransVehicleInfo = rDRecordDTO.TransVehicleInfo;

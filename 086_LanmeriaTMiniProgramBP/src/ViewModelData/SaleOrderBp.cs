@@ -925,7 +925,7 @@ GROUP BY tmpSaleorderNoSettleOrigAmount.idSaleOrderDTO
                 {
                     viewModelDataResponse.LogisticsNetworkName = logisticsNetworkDTO.Name;
                 }
-                viewModelDataResponse.LogisticsStatus = saleOrderDTO.LogisticsStatus.Id;
+                viewModelDataResponse.LogisticsStatus = saleOrderDTO.LogisticsStatus?.Id;
                 if (saleOrderDTO != null && saleOrderDTO.Idcustomer != null)
                 {
                     PartnerDTO partnerDTO = ServiceFactory.getService<IPartnerService>().FindByIdNoAuth(saleOrderDTO.Idcustomer);
