@@ -333,9 +333,9 @@ namespace Lanmeria.T.MiniProgram.BP.ViewModelData
                 detailResponse.TaxAmount = SCMFormat.FormatAmount(detailDTO.OrigTaxAmount ?? 0.0m).ToString();
                 detailResponse.DetailMemo = detailDTO.DetailMemo.ToStr(null);
                 ConvertDynamicDetail(detailDTO, detailResponse);
-                // A line counts as executed when SaleOrderIssueQuantity is not 0. Convert rolls
+                // A line counts as executed when SaleOrderIssueQuantity is set and not 0. Convert rolls
                 // this up into the header voucherExecuted flag.
-                SetDynamicFieldValue(detailResponse, "detailHasExecuted", detailDTO?.SaleOrderIssueQuantity != 0);
+                SetDynamicFieldValue(detailResponse, "detailHasExecuted", (detailDTO?.SaleOrderIssueQuantity ?? 0) != 0);
                 // A line has an upstream source when its source voucher type is set. This feeds
                 // the header hasUpperSource flag.
                 SetDynamicFieldValue(detailResponse, "hasUpperSource", detailDTO.IdsourceVoucherType != null);
