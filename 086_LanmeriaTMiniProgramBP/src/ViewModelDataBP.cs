@@ -172,7 +172,7 @@ namespace Lanmeria.T.MiniProgram.BP
                 {
                     // When several entries are marked, the loop keeps overwriting the result, so
                     // the last marked entry it reaches wins.
-                    for (int i = 0; i < images.Length - 1; i++)
+                    for (int i = 0; i < images.Length; i++)
                     {
                         if (images[i].Contains(":default"))
                         {
