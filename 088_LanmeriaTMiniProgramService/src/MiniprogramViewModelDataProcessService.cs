@@ -289,8 +289,10 @@ namespace Lanmeria.T.MiniProgram.Service
                     if (File.Exists(resultExcelPath)) File.Delete(resultExcelPath);
                     workbook.Save(resultExcelPath);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    logMgr.Error("MiniprogramViewModelDataProcessService", ex);
+                    return string.Empty;
                 }
             }
             OssPubBucketHelper ossHelper = new OssPubBucketHelper(userInfo.CloudUserId, userInfo.OrgId, "");
