@@ -61,7 +61,7 @@ where [id] not in (
             ";
                 DBSessionFactory.getDBSession().executeNonQuery(sql);
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
         }
 
         /// <summary>
