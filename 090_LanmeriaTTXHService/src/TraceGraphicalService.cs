@@ -236,9 +236,10 @@ namespace Lanmeria.T.TXH.Service
                                 }
                             }
                             busiDto.VoucherCount = subCount;
-                            busiDto.VoucherCode = itemBusi.Value[0].BusiTypeDto.Name + "(" + busiDto.VoucherCount + ")";
+                            string busiName = itemBusi.Value[0].BusiTypeDto != null ? itemBusi.Value[0].BusiTypeDto.Name : itemBusi.Value[0].VoucherType.Name;
+                            busiDto.VoucherCode = busiName + "(" + busiDto.VoucherCount + ")";
                             busiDto.Childs = subNodes;
-                            busiDto.ShowTitle = itemBusi.Value[0].BusiTypeDto.Name + "(" + busiDto.VoucherCount + ")";
+                            busiDto.ShowTitle = busiName + "(" + busiDto.VoucherCount + ")";
                             childs.Add(busiDto);
                             totalCount += subCount;
                         }
@@ -258,7 +259,7 @@ namespace Lanmeria.T.TXH.Service
                         subDto.VoucherCode = infoDTO.VoucherCode;
                         subDto.VoucherTypeCode = infoDTO.VoucherType.Code;
                         subDto.VoucherTypeName = infoDTO.VoucherType.Name;
-                        subDto.ShowTitle = subDto.VoucherTypeName + "(" + subDto.VoucherCount + ")";
+                        subDto.ShowTitle = infoDTO.VoucherCode;
                         if (!childs.Contains(subDto, TraceTreeDTOComparer.Default))
                         {
                             voucherCount++; ;
@@ -434,15 +435,15 @@ namespace Lanmeria.T.TXH.Service
         private NodeInfo ConvertDRToTraceInfoDto(DataRow dr)
         {
             NodeInfo nodeInfo = new NodeInfo();
-            if (!Equals(dr["Code"]))
+            if (!Equals(dr["Code"], DBNull.Value))
             {
                 nodeInfo.VoucherCode = dr["Code"].ToString();
             }
-            if (!Equals(dr["VoucherID"]))
+            if (!Equals(dr["VoucherID"], DBNull.Value))
             {
                 nodeInfo.VoucherID = dr["VoucherID"].ToString();
             }
-            if (!Equals(dr["busiTypeID"]))
+            if (!Equals(dr["busiTypeID"], DBNull.Value))
             {
                 BusiTypeDTO busiType = new BusiTypeDTO();
                 busiType.ID = dr["busiTypeID"];
@@ -450,7 +451,7 @@ namespace Lanmeria.T.TXH.Service
                 busiType.Name = dr["busiTypeName"].ToString();
                 nodeInfo.BusiTypeDto = busiType;
             }
-            if (!Equals(dr["voucherTypeCode"]))
+            if (!Equals(dr["voucherTypeCode"], DBNull.Value))
             {
                 IVoucherTypeService service = ServiceFactory.getService<IVoucherTypeService>();
                 VoucherTypeDTO dto = service.FindByCode(dr["voucherTypeCode"].ToString());
