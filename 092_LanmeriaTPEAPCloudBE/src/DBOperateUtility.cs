@@ -135,12 +135,20 @@ namespace Lanmeria.TP.EAP.Cloud.BE
             }
         }
         /// <summary>
-        /// Unlike the user-control query, this one opens its session inline and returns the table
-        /// directly.
+        /// Like the user-control query, this one begins no transaction and closes its session
+        /// before the table is returned.
         /// </summary>
         public static DataTable FindDataTable(string dataSource, string sql)
         {
-            return GetDBSession(dataSource).findDataTable(sql);
+            DBSession session = GetDBSession(dataSource);
+            try
+            {
+                return session.findDataTable(sql);
+            }
+            finally
+            {
+                session.close();
+            }
         }
         #endregion
 
