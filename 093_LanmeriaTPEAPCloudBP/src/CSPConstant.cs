@@ -81,11 +81,12 @@ namespace Lanmeria.TP.EAP.Cloud.BP
             {
                 CSPConstants = new Dictionary<string, object>();
             }
-            // The cache read replaces whatever reference CSPConstants held. The as-cast yields
+            // The loaded dictionary replaces whatever reference CSPConstants held once the load is
+            // complete. The as-cast yields
             // null both when the key is absent and when the cached object is not a
             // Dictionary<string, object>. Either case falls through to the settings service.
-            CSPConstants = DistributedCacheHelper.GetDistributedCache(configCacheKey) as Dictionary<string, object>;
-            if (CSPConstants == null)
+            var config = DistributedCacheHelper.GetDistributedCache(configCacheKey) as Dictionary<string, object>;
+            if (config == null)
             {
                 // The service component is resolved from the container on every load that misses
                 // the cache, not once per process.
@@ -100,7 +101,7 @@ namespace Lanmeria.TP.EAP.Cloud.BP
                     var jBasicSettingList = ret.getJsonValue().getString("ParameterList");
                     if (!string.IsNullOrEmpty(jBasicSettingList))
                     {
-                        CSPConstants = new Dictionary<string, object>();
+                        config = new Dictionary<string, object>();
                         foreach (var token in JArray.Parse(jBasicSettingList))
                         {
                             // Tokens that are not JSON objects, and objects without ParameterCode,
@@ -119,22 +120,23 @@ namespace Lanmeria.TP.EAP.Cloud.BP
                                 // The indexer overwrites, so a repeated ParameterCode keeps its
                                 // last value instead of throwing as Add would. A missing
                                 // ParameterValue stores the empty string set above.
-                                CSPConstants[param] = value;
+                                config[param] = value;
                             }
                         }
                     }
                     // Writing the dictionary back lets later loads skip the settings service call,
                     // in this process or any other that shares the cache.
-                    DistributedCacheHelper.UpdateDistributedCache(configCacheKey, CSPConstants);
+                    DistributedCacheHelper.UpdateDistributedCache(configCacheKey, config);
                 }
             }
             // After every load the dictionary is non-null, even when both the cache and the
             // service gave nothing. In that case the getters fall back to local configuration or
             // built-in defaults.
-            if (CSPConstants == null)
+            if (config == null)
             {
-                CSPConstants = new Dictionary<string, object>();
+                config = new Dictionary<string, object>();
             }
+            CSPConstants = config;
         }
 
         /// <summary>
