@@ -73,28 +73,27 @@ namespace Lanmeria.TP.EAP.Cloud.BP {
             // POST, PUT and DELETE all write a body; PUT and DELETE set Method afterwards.
             if (_requestContent.RequestType == HttpRequestTypeEnum.Post) {
                 _request = CreateHttpWebRequest(_requestContent.RelativeUrl);
+                SetSecretValue(_requestContent.HeadDataDic);   //设置密文
                 SetHeadData();    //设置请求头信息
                 SetPostData();    //设置POST数据
-                SetSecretValue(_requestContent.HeadDataDic);   //设置密文
             }
             else if (_requestContent.RequestType == HttpRequestTypeEnum.Put) {
                 _request = CreateHttpWebRequest(_requestContent.RelativeUrl);
+                SetSecretValue(_requestContent.HeadDataDic);   //设置密文
                 SetHeadData();    //设置请求头信息
                 SetPostData();    //设置POST数据
-                SetSecretValue(_requestContent.HeadDataDic);   //设置密文
                 _request.Method = "PUT";
             }
             else if (_requestContent.RequestType == HttpRequestTypeEnum.Delete) {
                 _request = CreateHttpWebRequest(_requestContent.RelativeUrl);
+                SetSecretValue(_requestContent.HeadDataDic);   //设置密文
                 SetHeadData();    //设置请求头信息
                 SetPostData();    //设置POST数据
-                SetSecretValue(_requestContent.HeadDataDic);   //设置密文
                 _request.Method = "DELETE";
             }
             else {
-                _requestUrl = _requestUrl.Substring(_requestUrl.IndexOf("?") + 1);  //获取url后的URL查询参数部分
-                _request = CreateHttpWebRequest(_requestContent.RelativeUrl + "?" + _requestUrl);
                 SetSecretValue(_requestContent.UrlDataDic);   //设置密文
+                _request = CreateHttpWebRequest(_requestUrl + (_requestUrl.IndexOf("?") >= 0 ? "&" : "?") + "timestamp=" + _requestContent.UrlDataDic["timestamp"] + "&signature=" + Uri.EscapeDataString(_requestContent.UrlDataDic["signature"]));
                 _request.Method = "GET";
             }
         }

@@ -191,7 +191,7 @@ namespace Enterprise.Tests.Cloud
         {
             Platform.Answers["GetPartnerCode"] = "{\"IsSuccess\":true,\"ErrorCode\":\"0\",\"Result\":{\"PartnerCode\":\"P1\"}}";
             Assert.Equal("P1", CSPHelper.GetParentPartnerCode("adm"));
-            Assert.StartsWith("/core/Rest/Service/v1/Privilege/GetPartnerCode?accessToken=adm&reqtime=", Call("GetPartnerCode").Item2);
+            Assert.StartsWith("/core/Rest/Service/v1/Privilege/GetPartnerCode?accessToken=adm&timestamp=", Call("GetPartnerCode").Item2);
             Platform.Answers.Clear();
             Assert.Equal("", CSPHelper.GetParentPartnerCode("adm"));
 
