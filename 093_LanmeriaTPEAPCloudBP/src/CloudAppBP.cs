@@ -170,7 +170,7 @@ namespace Lanmeria.TP.EAP.Cloud.BP
             {
                 ClearCloudAppDTOCache(dataSource);        // 更新缓存
                 CloudAppDTO oldDto = GetCloudAppDTO(dataSource);
-                UpdateCloudOrgId(dataSource, oldDto.OrgId, (CloudAppStateEnum)Int32.Parse(dto.State));
+                UpdateCloudOrgId(dataSource, oldDto == null ? null : oldDto.OrgId, (CloudAppStateEnum)Int32.Parse(dto.State));
             }
             catch (Exception ex)
             {
