@@ -125,7 +125,7 @@ namespace Lanmeria.TP.EAP.Cloud.BP
             CSPResponseContent responseInfo = cspBP.GetCloudOrgInfo(appDto.OrgId, CloudAppConst.cspAppCode_EapPub, adminTokenDto == null ? null : adminTokenDto.cloudAccessToken);
             var orgRespInfo = responseInfo.GetObject<CloudOrgDet>();
             DTOUtility.CopyProperties(orgRespInfo, appDto);
-            if (appDto.OrgUniqueCode == null || String.IsNullOrEmpty(orgUniqueCode))
+            if (String.IsNullOrEmpty(orgUniqueCode))
                 orgUniqueCode = new CloudAppBP().GenerateCloudOrgUniqeCodeByDataSource(AppUtility.Current.DataSource) + "-" + (int)((new Random()).NextDouble() * 100000);
             appDto.OrgUniqueCode = orgUniqueCode;
             CSPResponseContent csRes = cspBP.UpdateOrgUniqueCode(appDto, adminTokenDto == null ? null : adminTokenDto.cloudAccessToken);
