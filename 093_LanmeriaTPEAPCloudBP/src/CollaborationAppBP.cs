@@ -66,7 +66,7 @@ namespace Lanmeria.TP.EAP.Cloud.BP
         //
         private void UpdateDTO(string dataSource, CloudUserAppDTO dto, bool useCtrlTran = false)
         {
-            LogHelper.Info("UpdateDTO with dataSource:" + dataSource + "with CloudUserAppDTO data:" + JsonConvert.SerializeObject(dto));
+            LogHelper.Info("UpdateDTO with dataSource:" + dataSource + "with CloudUserAppDTO TUserId:" + dto.TUserId + " CloudUserId:" + dto.CloudUserId);
             CloudUserAppBE be = new CloudUserAppBE();
             dto.DataSource = dataSource;
 
@@ -157,7 +157,7 @@ namespace Lanmeria.TP.EAP.Cloud.BP
 
         private void LoadEncryToken(CloudUserAppDTO dto)
         {
-            LogHelper.Info("LoadEncryToken with dto:" + AppUtility.JsonToString(dto));
+            LogHelper.Info("LoadEncryToken with TUserId:" + dto?.TUserId + " CloudUserId:" + dto?.CloudUserId);
             // 如果token过期，调用UpdateCloudUserAppDTO
             if (dto != null && dto.BindState == CloudBindStateEnum.Bind)
             {
@@ -172,7 +172,7 @@ namespace Lanmeria.TP.EAP.Cloud.BP
         }
         private void LoadAccessToken(String dataSource, CloudUserAppDTO dto, bool useCtrlTran, bool reforce)
         {
-            LogHelper.Info("LoadAccessToken with dataSource:" + dataSource + "dto :" + AppUtility.JsonToString(dto) + "reforce:" + reforce);
+            LogHelper.Info("LoadAccessToken with dataSource:" + dataSource + "dto TUserId:" + dto?.TUserId + " CloudUserId:" + dto?.CloudUserId + "reforce:" + reforce);
             // 如果绑定且token过期，调用UpdateCloudUserAppDTO
             if (dto != null && dto.BindState == CloudBindStateEnum.Bind && (reforce || ((dto.CloudAccessToken == null || dto.CloudAccessToken.Length == 0) || CheckTokenExpired(dto))))
             {
@@ -200,7 +200,7 @@ namespace Lanmeria.TP.EAP.Cloud.BP
         }
         private void LoadAccessToken(String dataSource, List<CloudUserAppDTO> dtoList, bool useCtrlTran = false)
         {
-            LogHelper.Info("LoadAccessToken with dataSource:" + dataSource + "dtoList:" + AppUtility.JsonToString(dtoList));
+            LogHelper.Info("LoadAccessToken with dataSource:" + dataSource + "dtoList count:" + (dtoList == null ? 0 : dtoList.Count));
             CSPInteractBP cspBP = new CSPInteractBP();
             foreach (CloudUserAppDTO dto in dtoList)
             {
@@ -572,7 +572,7 @@ namespace Lanmeria.TP.EAP.Cloud.BP
             DateTime nCreatedTime;
             try
             {
-                LogHelper.Info("JoinCloudApp with tokenDto:" + AppUtility.JsonToString(tokenDto) + "tUserId:" + tUserId + "identify:" + identify);
+                LogHelper.Info("JoinCloudApp with cloudUserId:" + tokenDto.cloudUserId + "tUserId:" + tUserId);
                 nUpdateTime = DateTime.Now;
                 nCreatedTime = DateTime.Now;
                 BEUtil.Access.ExecStoreProcedure("bd_createUpdateCloudUserApp", new PropertyList(new object[]{
