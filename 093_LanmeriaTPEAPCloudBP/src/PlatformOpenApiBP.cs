@@ -23,7 +23,7 @@ namespace Lanmeria.TP.EAP.Cloud.BP
                 var queryBuilder = new System.Text.StringBuilder();
                 foreach (var item in parameters)
                 {
-                    queryBuilder.AppendFormat("&{0}={1}", item.Key, item.Value);
+                    queryBuilder.AppendFormat("&{0}={1}", Uri.EscapeDataString(item.Key), Uri.EscapeDataString(Convert.ToString(item.Value)));
                 }
                 UriBuilder builder = new UriBuilder(apiUrl)
                 {
