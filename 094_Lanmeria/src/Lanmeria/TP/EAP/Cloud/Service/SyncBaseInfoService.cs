@@ -40,7 +40,7 @@ namespace Lanmeria.TP.EAP.Cloud.Service
             // Only tables that carry the timestamp column get their latest timestamp recorded;
             // other tables are pushed and nothing more.
             var tsCol = data.Columns[EntitySyncConstants.TSColName];
-            if (tsCol != null)
+            if (tsCol != null && data.Rows.Count > 0)
             {
                 string maxTS = data.AsEnumerable().Max(i => i[tsCol]).ToString();     
                 // Recorded only after Emit returns, so a push that throws leaves the stored
