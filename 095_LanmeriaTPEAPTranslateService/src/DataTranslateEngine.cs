@@ -415,7 +415,7 @@ namespace Lanmeria.TP.EAP.Translate.Service
              * 不是dynamic对象
              * 不能检查一个Dto的对象(对Dto的对象来说根本不知道什么时候为空为非,它是为空为非)
              */
-            if (!parentObj.IsDto() && !parentObj.IsDynamic() && parentObj.MemberIsExist(memberName))
+            if (!parentObj.IsDto() && !parentObj.IsDynamic() && !parentObj.MemberIsExist(memberName))
             {
                 string strError = "“" + parentStruInfo.OPath + "”的类型无法创建成员(202111102337)";
                 log.Error(strError);
