@@ -909,7 +909,7 @@ namespace Lanmeria.TP.EAP.Translate.Service
             }
 
             // A null filter is treated as unrestricted.
-            if ((filterInfo != null && (filterInfo.FilterScope == FilterScope.HEAD ||
+            if ((filterInfo != null && (filterInfo.FilterScope == FilterScope.HEAD || filterInfo.FilterScope == FilterScope.DETAIL ||
                                         filterInfo.FilterScope == FilterScope.HEADANDDETAIL || filterInfo.IsFormula))
                 || filterInfo == null)
             {
@@ -969,6 +969,7 @@ namespace Lanmeria.TP.EAP.Translate.Service
 
                                 subTableStruct.Properties = new List<EntityStruInfo>();
                                 subTableStruct.HeadOrDetail = headOrDetail;
+                                subTableDic.Add(labelControl.RefLinkField, subTableStruct);
                             }
 
                             // 取得单据头中外键字段的信息
