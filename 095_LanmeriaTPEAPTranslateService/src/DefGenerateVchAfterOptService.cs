@@ -40,6 +40,7 @@ namespace Lanmeria.TP.EAP.Translate.Service
         private string _srcVoucherDetailDtoName = string.Empty;
         private string _defRelation = string.Empty;
         private string ruleCode = string.Empty;
+        private readonly object _syncRoot = new object();
         private readonly IVoucherService _voucherService = ServiceFactory.getService<IVoucherService>();
         private ILog log = LogManager.GetLogger(nameof(DefGenerateVchAfterOptService));
         private readonly IDataTranslateService _dataTranService = ServiceFactory.getService<IDataTranslateService>();
@@ -64,6 +65,14 @@ namespace Lanmeria.TP.EAP.Translate.Service
         /// <param name="voucherDTO"></param>
         private void PreCheckAndInit(DTO voucherDTO)
         {
+            _srcVoucherType = null;
+            _tarVoucherType = null;
+            _excessControlOptName = string.Empty;
+            _tarDetailName = string.Empty;
+            _srcVoucherDtoName = string.Empty;
+            _srcVoucherDetailDtoName = string.Empty;
+            _defRelation = string.Empty;
+            ruleCode = string.Empty;
             //生单时前置检查
             if (!IsSupportTopDefGenerateVch())
             {
@@ -91,7 +100,7 @@ namespace Lanmeria.TP.EAP.Translate.Service
                 _tarVoucherType = _persister.SearchByCode(new VoucherTypeDTO(), tarVoucherCode) as VoucherTypeDTO;
                 _srcVoucherType = _persister.SearchByID(new VoucherTypeDTO(), voucherDTO.GetFieldValue("idsourcevouchertype")) as VoucherTypeDTO;
                 // Only custom source document types go on to load a rule. For any other source
-                // type, the fields keep whatever values they already held.
+                // type, the rule fields keep their cleared values.
                 if (!_srcVoucherType.IsDevVch)
                 {
                     return;
@@ -155,6 +164,7 @@ namespace Lanmeria.TP.EAP.Translate.Service
         {
             // Errors are logged and not rethrown, so a failure in any of these steps never stops
             // the save. The steps after the failing one are skipped.
+            lock (_syncRoot)
             try
             {
                 // PreCheckAndInit must run first, because every later step reads the rule and type
@@ -175,6 +185,7 @@ namespace Lanmeria.TP.EAP.Translate.Service
         //修改保存单据的后置操作
         public void AfterUpdateDto(DTO voucherDTO)
         {
+            lock (_syncRoot)
             try
             {
                 PreCheckAndInit(voucherDTO);
@@ -190,6 +201,7 @@ namespace Lanmeria.TP.EAP.Translate.Service
         //删除的话 只要删除生单关系
         public void AfterDeleteDto(DTO voucherDTO)
         {
+            lock (_syncRoot)
             try
             {
                 PreCheckAndInit(voucherDTO);
@@ -280,7 +292,7 @@ namespace Lanmeria.TP.EAP.Translate.Service
                 idTarVoucherType = Convert.ToInt32(_tarVoucherType.ID);
                 tarVoucherTypeCode = _tarVoucherType.Code;
             }
-            IList tarDetailRows = voucherDTO.GetFieldValue(_tarDetailName) as IList;
+            IList tarDetailRows = (voucherDTO.IsWeakType ? voucherDTO.GetDynamicFieldValue(_tarDetailName) : voucherDTO.GetFieldValue(_tarDetailName)) as IList;
             //目标单据id
             tarVoucherId = !string.IsNullOrWhiteSpace(voucherDTO.GetFieldValue("ID")?.ToString() ?? "") ? Convert.ToInt32(voucherDTO.GetFieldValue("ID")) : 0;
             if (tarDetailRows != null && tarDetailRows.Count > 0)
@@ -405,7 +417,7 @@ namespace Lanmeria.TP.EAP.Translate.Service
                     }
                 }
                 //不足200的行数
-                if (tarDetailRows.Count % 200 != 0)
+                if (sqlDelete.Length > 0 || sqlInsert.Length > 0)
                 {
                     string sql = string.Empty;
                     if (!string.IsNullOrWhiteSpace(sqlDelete.ToString()))
@@ -507,9 +519,9 @@ namespace Lanmeria.TP.EAP.Translate.Service
                 IList oldDetailList = null;
                 if (oldVoucherDTO != null)
                 {
-                    oldDetailList = oldVoucherDTO.GetFieldValue(_tarDetailName) as IList;
+                    oldDetailList = (oldVoucherDTO.IsWeakType ? oldVoucherDTO.GetDynamicFieldValue(_tarDetailName) : oldVoucherDTO.GetFieldValue(_tarDetailName)) as IList;
                 }
-                IList currentDetailList = voucherDTO.GetFieldValue(_tarDetailName) as IList;
+                IList currentDetailList = (voucherDTO.IsWeakType ? voucherDTO.GetDynamicFieldValue(_tarDetailName) : voucherDTO.GetFieldValue(_tarDetailName)) as IList;
                 Dictionary<object, DTO> detailUpdateDetailsDic = new Dictionary<object, DTO>();
                 Dictionary<object, DTO> headUpdateDetailsDic = new Dictionary<object, DTO>();
                 string sourceVoucherId = string.Empty;
@@ -535,7 +547,7 @@ namespace Lanmeria.TP.EAP.Translate.Service
                                 // The head to write back to is taken from the last linked row.
                                 // This relies on every row pointing to the same source head.
                                 sourceVoucherId = sourceHeadId?.ToString();
-                                var sourceDetailDTO = GetUpdateSourceDetail(sourceDetailId);
+                                var sourceDetailDTO = detailUpdateDetailsDic.Values.FirstOrDefault(d => d.ID?.ToString() == sourceDetailId.ToString()) ?? GetUpdateSourceDetail(sourceDetailId);
                                 if (sourceDetailDTO != null && currentDetailDTO.Status != DTOStatus.Unchaged)
                                 {
                                     if (currentDetailDTO.Status == DTOStatus.New)
