@@ -469,7 +469,7 @@ namespace Lanmeria.TP.EAP.Translate.Service.Util
                         curObj = TranslateEngine.CreateMemberIfNotExist(parentObj, subEntityStru, propName, 0);
 
                         //最后再重新设置值
-                        Utils.SetMember(parentObj, propName, memberValue);
+                        Utils.SetMember(parentObj, propName, curObj);
                     }
                     // A list member is entered at the item chosen by the registered index for the
                     // structure's ExpPath. A missing registration throws.
