@@ -70,7 +70,11 @@ namespace Lanmeria.TP.EAP.Translate.Service.Util
                     }
                     else
                     {
-                        end = start;
+                        end = memberPath.IndexOf(".", start);
+                        if (end == -1)
+                        {
+                            end = memberPath.Length;
+                        }
                     }
                 }
                 else
@@ -106,7 +110,7 @@ namespace Lanmeria.TP.EAP.Translate.Service.Util
                 }
 
                 matchStructPathStartIndex = end;
-                start = memberPath.IndexOf(".", end + 1);
+                start = memberPath.IndexOf(".", Math.Min(end + 1, memberPath.Length));
             }
 
             if (varInfo == null || varInfo.Stru == null)
@@ -203,7 +207,11 @@ namespace Lanmeria.TP.EAP.Translate.Service.Util
                     }
                     else
                     {
-                        end = start;
+                        end = memberPath_Nosys.IndexOf(".", start);
+                        if (end == -1)
+                        {
+                            end = memberPath_Nosys.Length;
+                        }
                     }
                 }
                 else
@@ -239,7 +247,7 @@ namespace Lanmeria.TP.EAP.Translate.Service.Util
                 }
 
                 matchStructPathStartIndex = end;
-                start = memberPath_Nosys.IndexOf(".", end + 1);
+                start = memberPath_Nosys.IndexOf(".", Math.Min(end + 1, memberPath_Nosys.Length));
             }
 
             return varInfo;
