@@ -64,7 +64,7 @@ namespace Lanmeria.TP.Staticize.UIP
         /// <returns></returns>
         public static string FixUrl(string url)
         {
-            string appPath = System.Web.HttpContext.Current.Request.ApplicationPath.ToString();
+            string appPath = System.Web.HttpContext.Current.Request.ApplicationPath.ToString().TrimEnd('/');
             if (url.Substring(0, 1) == "~")
                 return appPath + url.Substring(1);
             else if (url.Substring(0, 1) == "/")
@@ -186,9 +186,8 @@ namespace Lanmeria.TP.Staticize.UIP
         /// <returns>Item1模板Url,Item2模板数据</returns>
         public static Tuple<string, Dictionary<string, object>> UrlToData(string url)
         {
-            // The whole URL is decoded first, so encoded '&', '=' or '?' in values become
-            // separators when split.
-            url = System.Web.HttpUtility.UrlDecode(url);
+            // The URL is split before decoding; the path and each key and value are decoded
+            // separately.
             if (url == null) throw new ArgumentNullException("template url is null");
 
             //全格式是：~/?对象类型=对象名字&对象参数名1=对象参数值1&对象参数名2=对象参数值2。
@@ -200,9 +199,9 @@ namespace Lanmeria.TP.Staticize.UIP
                 var parts = url.Split(new char[] { '?', '&' }, StringSplitOptions.RemoveEmptyEntries);
                 // With no parameters, the dictionary is null rather than empty.
                 if (parts.Length == 1)
-                    return new Tuple<string, Dictionary<string, object>>(url, null);
+                    return new Tuple<string, Dictionary<string, object>>(System.Web.HttpUtility.UrlDecode(url), null);
 
-                string path = parts[0];
+                string path = System.Web.HttpUtility.UrlDecode(parts[0]);
                 Dictionary<string, object> dic = new Dictionary<string, object>();
                 parts.Skip(1).All(s =>
                 {
@@ -214,8 +213,8 @@ namespace Lanmeria.TP.Staticize.UIP
                     try
                     {
                         // A failed unescape is logged and the raw key and value are kept.
-                        key = Uri.UnescapeDataString(key);
-                        value = Uri.UnescapeDataString(value);
+                        key = System.Web.HttpUtility.UrlDecode(key);
+                        value = System.Web.HttpUtility.UrlDecode(value);
                     }
                     catch (Exception ex)
                     {
