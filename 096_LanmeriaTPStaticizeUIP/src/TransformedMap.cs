@@ -30,11 +30,11 @@ namespace Lanmeria.TP.Staticize.UIP
 			// Keys are bare file names without query or folder, so two addresses sharing a file
 			// name in different folders share one entry and the first one added is kept.
 			var key = GetStaticFileName(staticUrl);
-			// The lock is taken only when the key looks absent, and the check is repeated inside
-			// it so concurrent adds cannot insert the same key twice.
-			if (!_dic.ContainsKey(key))
+			// The lock is taken for every add, and the key is checked inside it so concurrent
+			// adds cannot insert the same key twice.
+			lock (_obj)
 			{
-				lock (_obj)
+				if (!_dic.ContainsKey(key))
 				{
 					if (!_dic.ContainsKey(key))
 					{
@@ -51,10 +51,13 @@ namespace Lanmeria.TP.Staticize.UIP
 
 			// The stored address loses its own query and takes the query of the static address
 			// instead; unknown names come back unchanged.
-			if (_dic.ContainsKey(key)) 
-				return StaticizeUtility.RemoveUrlParams(_dic[key]) + queryStr;
-			else
-				return staticUrl;
+			lock (_obj)
+			{
+				if (_dic.ContainsKey(key)) 
+					return StaticizeUtility.RemoveUrlParams(_dic[key]) + queryStr;
+				else
+					return staticUrl;
+			}
 		}
 
 		#region 静态辅助方法
