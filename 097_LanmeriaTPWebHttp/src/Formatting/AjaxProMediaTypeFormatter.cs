@@ -55,8 +55,12 @@ namespace Lanmeria.TP.Web.Http.Formatting
             }
             Encoding encoding = this.SelectCharacterEncoding(content == null ? null : content.Headers);
             CheckNull(encoding, "encoding");
-            byte[] bytes = new byte[readStream.Length];
-            readStream.Read(bytes, 0, (int)readStream.Length);
+            byte[] bytes;
+            using (MemoryStream buffer = new MemoryStream())
+            {
+                readStream.CopyTo(buffer);
+                bytes = buffer.ToArray();
+            }
             return JavaScriptDeserializer.DeserializeFromJson(encoding.GetString(bytes), type);
         }
 
