@@ -57,7 +57,7 @@ namespace Lanmeria.TP.Web.Http.Formatting
 
                     var jsonText = effectiveEncoding.GetString(memoryStream.ToArray());
                     var contentBytes = effectiveEncoding.GetBytes(jsonText);
-                    if (jsonText.Length < 10240)
+                    if (jsonText.Length < 10240 || (HttpContext.Current.Request.Headers["Accept-Encoding"] ?? string.Empty).IndexOf("gzip", StringComparison.OrdinalIgnoreCase) < 0)
                     {
                         writeStream.Write(contentBytes, 0, contentBytes.Length);
                     }
@@ -66,6 +66,7 @@ namespace Lanmeria.TP.Web.Http.Formatting
                         //Gzip
                         HttpContext.Current.Response.AppendHeader("Content-Encoding", "gzip");
                         ICSharpCode.SharpZipLib.GZip.GZipOutputStream gZipOutput = new ICSharpCode.SharpZipLib.GZip.GZipOutputStream(writeStream);
+                        gZipOutput.IsStreamOwner = false;
                         gZipOutput.SetLevel(9);
                         gZipOutput.Write(contentBytes, 0, contentBytes.Length);
                         gZipOutput.Finish();
@@ -94,8 +95,12 @@ namespace Lanmeria.TP.Web.Http.Formatting
             {
                 throw new ArgumentNullException("effectiveEncoding");
             }
-            byte[] bytes = new byte[readStream.Length];
-            readStream.Read(bytes, 0, (int)readStream.Length);
+            byte[] bytes;
+            using (var bodyStream = new MemoryStream())
+            {
+                readStream.CopyTo(bodyStream);
+                bytes = bodyStream.ToArray();
+            }
             var jsonText = effectiveEncoding.GetString(bytes);
             if (type == typeof(string)) //不需要json化
             {
