@@ -25,9 +25,8 @@ namespace Lanmeria.TP.Web.Http.Formatting
 
         protected override Task SerializeToStreamAsync(System.IO.Stream stream, TransportContext context)
         {
-            // Always writes with the first global formatter, ignoring this content's own
-            // formatter. An empty Formatters collection throws ArgumentOutOfRangeException.
-            var f = GlobalConfiguration.Configuration.Formatters[0];
+            // Writes with this content's own formatter.
+            var f = Formatter;
             return f.WriteToStreamAsync(ObjectType, Value, stream, this, context);
         }
     }
