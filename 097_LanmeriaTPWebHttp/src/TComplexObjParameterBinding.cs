@@ -84,7 +84,12 @@ namespace Lanmeria.TP.Web.Http
 
             var dic = request.Properties["TApi_ComplexObjParameterBinding"] as Dictionary<string, object>;
 
-            object value = dic[descriptor.ParameterName];
+            object value;
+            if (dic == null || !dic.TryGetValue(descriptor.ParameterName, out value))
+            {
+                SetValue(actionContext, descriptor.DefaultValue);
+                return;
+            }
             //当结果是string时不能通过json反序列化进行解析,否则会被""包含住
             Type destinationType2 = descriptor.ParameterType;
             Object tmp = null;
