@@ -803,9 +803,9 @@ namespace Smart.Web.UI.WebControls
 			}
 			Page.Response.Charset = ("GB2312");
 			Page.Response.AppendHeader("Content-Disposition","attachment;filename="+file+".xls");  
-			// The charset header says GB2312, but the body is encoded as UTF-7, so the declared
-			// charset and the real bytes differ.
-			Page.Response.ContentEncoding = Encoding.GetEncoding("utf-7");  
+			// The charset header says GB2312, and the body is encoded as GB2312, so the declared
+			// charset and the real bytes agree.
+			Page.Response.ContentEncoding = Encoding.GetEncoding("GB2312");  
 			Page.Response.ContentType = "application/ms-excel";
 			StringWriter strWriter = new StringWriter();  
 			HtmlTextWriter htmlWriter = new HtmlTextWriter(strWriter);
