@@ -48,12 +48,11 @@ namespace Smart.Web.UI.WebControls
             }
             if (listColumns != null && listColumns.Count > 0)
             {
+                int colIndex=0;
                 foreach (SmartGridColumn col in listColumns)
                 {
-                    // colIndex is declared inside the loop, so it goes back to 0 for every column
-                    // and each frozen COL is written with index="0". The colIndex++ at the end of
-                    // the body never carries over to the next column.
-                    int colIndex=0;
+                    // colIndex is declared before the loop, so it counts the frozen COLs written
+                    // so far, starting at 0.
                     // For an Excel export, hidden columns are left out entirely. Otherwise they
                     // are written with a hidden flag and a CSS class so the layout still contains
                     // them.
@@ -133,9 +132,12 @@ namespace Smart.Web.UI.WebControls
             {
                 foreach (SmartGridColumn col in listColumns)
                 {
-                    // This loop does not skip hidden columns during an Excel export, but the COL
-                    // loop above does. In an export, the number of TDs can therefore be larger
-                    // than the number of COLs.
+                    // Like the COL loop above, this loop skips hidden columns during an Excel
+                    // export, so the number of TDs matches the number of COLs.
+                    if (IsExport2Excel && !col.Visible)
+                    {
+                        continue;
+                    }
                     output.Write("<TD class=\"" + TDVisibleCls(col.Visible) + FrozenTotalCellStyleName + " frozenCellBgColor \" ><" + TDChildTag + ">&nbsp;</" + TDChildTag + "></TD>");
                 }
             }
