@@ -446,7 +446,7 @@ namespace Smart.Web.UI.WebControls
 					{
 						column.MaxLength = (int)row["ColumnSize"];
 					}
-					if (row["NumericPrecision"] != null)
+					if (!(row["NumericPrecision"] is DBNull))
 					{
 						column.Precision = (short)row["NumericPrecision"];
 					}
@@ -470,9 +470,11 @@ namespace Smart.Web.UI.WebControls
 			}
 			else if (dataSource is XmlElement)
 			{
-				// Columns come from the attributes of the first child only; attributes present
-				// only on later rows get no column.
-				XmlElement firstRow = (XmlElement)((XmlElement)dataSource).FirstChild;
+				// Columns come from the attributes of the first child element only; attributes
+				// present only on later rows get no column.
+				XmlElement firstRow = ((XmlElement)dataSource).SelectSingleNode("*") as XmlElement;
+				if (firstRow != null)
+				{
 				XmlAttributeCollection attributes = firstRow.Attributes;
 				foreach (XmlAttribute attribute in attributes)
 				{
@@ -481,6 +483,7 @@ namespace Smart.Web.UI.WebControls
 					column.ColumnName = attribute.Name;
 					column.AutoGened = true;
 					Columns.Add(column);
+				}
 				}
 			}
 			else
@@ -882,7 +885,7 @@ namespace Smart.Web.UI.WebControls
             element.SetAttribute("RowState", r.RowState.ToString());
 
 
-            if (!this.smartCreated)
+            if (!this.smartCreated && i == 0)
             {
                 this.elO = null;
             }
