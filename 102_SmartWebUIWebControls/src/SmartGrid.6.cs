@@ -51,7 +51,7 @@ namespace Smart.Web.UI.WebControls
 			{
 				return typeof(string);
 			}
-			else if (t == "money")
+			else if (t == "money" || t == "percent")
 			{
 				return typeof(decimal);
 			}
