@@ -24,7 +24,7 @@ namespace Smart.Web.UI.WebControls
             // Maps each first-row header cell's ID to its position in that row. If an ID repeats,
             // the first position wins. Only cells with more than one attribute take part.
             System.Collections.Generic.Dictionary<string, int> hidStsrtIndex = new System.Collections.Generic.Dictionary<string, int>();
-            if (SmartMultirowHeaderXml != null && SmartMultirowHeaderXml.ChildNodes.Count >= 0)
+            if (SmartMultirowHeaderXml != null && SmartMultirowHeaderXml.ChildNodes.Count > 0)
             {
                 // Only the first child of the multi-row header XML is scanned, so the positions
                 // are first-row positions.
@@ -87,14 +87,10 @@ namespace Smart.Web.UI.WebControls
                     col.Sizeable = false;
                     sVisible = " style=\"\"";
                 }
-                string headerText = col.HeaderText;
-                // The flag records that the header text has been encoded, so a second render does
-                // not encode it again.
-                if (!col.IsHeaderTextHtmlEncodeed)
-                {
-                    headerText = HttpContext.Current.Server.HtmlEncode(col.HeaderText);
-                    col.IsHeaderTextHtmlEncodeed = true;
-                }
+                // The header text is encoded for the T attribute on every render; HeaderText itself
+                // stays as set, since the header cells write it as markup.
+                string headerText = HttpContext.Current.Server.HtmlEncode(col.HeaderText);
+                col.IsHeaderTextHtmlEncodeed = true;
                 // The single-letter attribute names are read on the client, so they must stay as
                 // they are. FT is left out when the format is empty or "Amount".
                 output.Write("<col index=\"" + index.ToString() + "\" width=\"" + width + "\"  IsMergeColumn=\"" + col.IsMergeColumn.ToString() + "\"" + (col.IsGroupColumn ? " IsGroupColumn=\"" + col.IsGroupColumn.ToString() + "\"" : string.Empty) + (string.IsNullOrEmpty(col.BooleanText) ? string.Empty : "BT=\"" + col.BooleanText + "\" ") + " AS=\"" + col.AllowSorting.ToString() + "\" align=\"" + col.HorizontalAlign.ToString().ToLower() + "\" A=\"" + col.ColumnName + "\" T=\"" + headerText + "\" B=" + TypeConvert2(col.DataType) + (col.Sizeable ? " R=true" : string.Empty) + (col.SortDirection != SortDirection.None ? " S=" + (col.SortDirection == SortDirection.Asc ? "ASC" : "DESC") : string.Empty) + sVisible + " C=\"" + col.Scale.ToString() + "\" " + (((col.Format != string.Empty) && (col.Format != "Amount")) ? "FT=\"" + col.Format + "\"" : string.Empty) + " CT=\"" + col.ColumnType + "\"  SHCB=\"" + col.ShowHeadCheckBox.ToString() + "\"  IsControlValidDecimal=\"" + col.IsControlValidDecimal.ToString() + "\" " + (string.IsNullOrEmpty(col.AttachmentType) ? string.Empty : " AttachmentType=\"" + col.AttachmentType + "\" ") + " />");
@@ -526,7 +522,7 @@ namespace Smart.Web.UI.WebControls
                     string sStyle = string.Empty;
                     if (col.EditMode == EditMode.Embedding)
                     {
-                        output.Write(" value=\"" + sCellText + "\"");
+                        output.Write(" value=\"" + HttpContext.Current.Server.HtmlEncode(sCellText) + "\"");
                         sStyle = "PADDING:0px;";
                     }
 
@@ -557,7 +553,7 @@ namespace Smart.Web.UI.WebControls
                         // An empty cell gets a non-breaking space so that it keeps its height.
                         // Boolean columns show their mapped text, and all other text is
                         // HTML-encoded.
-                        if (sCellText.Length == 0)
+                        if (string.IsNullOrEmpty(sCellText))
                         {
                             sCellText = "&nbsp;";
                         }
