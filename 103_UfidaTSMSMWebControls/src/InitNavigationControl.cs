@@ -306,6 +306,11 @@ namespace Ufida.T.SM.SMWebControls
                 handler(this, e);
         }
 
+        private static string EscapeJsString(string value)
+        {
+            return (value ?? string.Empty).Replace("\\", "\\\\").Replace("'", "\\'");
+        }
+
         /// <summary>
         /// The stylesheet link is written first, ahead of the outer div, on every render.
         /// </summary>
@@ -419,15 +424,14 @@ namespace Ufida.T.SM.SMWebControls
                                 // back.
                                 if (!(string.IsNullOrEmpty(this.OnNavNodeClicked)))
                                 {
-                                    // Values are placed inside single-quoted script strings as
-                                    // they are, so any quote in Text, Value or the URL ends the
-                                    // string early.
-                                    strJsFun = "var node = new Object(); node.PageUrl = '" + navPageUrl +
-                                               "'; node.Value = '" + nodeItem.Value + "'; node.Text = '" +
-                                               nodeItem.Text + "';" + this.OnNavNodeClicked + "(node); return false;";
+                                    // Values are escaped before being placed inside single-quoted
+                                    // script strings.
+                                    strJsFun = "var node = new Object(); node.PageUrl = '" + EscapeJsString(navPageUrl) +
+                                               "'; node.Value = '" + EscapeJsString(nodeItem.Value) + "'; node.Text = '" +
+                                               EscapeJsString(nodeItem.Text) + "';" + this.OnNavNodeClicked + "(node); return false;";
                                 }
                                 else
-                                    strJsFun = "CreateTab('" + navPageUrl + "', '" + nodeItem.Text + "', '" + nodeItem.Value + "'); return false;";
+                                    strJsFun = "CreateTab('" + EscapeJsString(navPageUrl) + "', '" + EscapeJsString(nodeItem.Text) + "', '" + EscapeJsString(nodeItem.Value) + "'); return false;";
                                 linkButton.OnClientClick = strJsFun;
                             }
                             // NoRight nodes are disabled and their click is suppressed. Any status
