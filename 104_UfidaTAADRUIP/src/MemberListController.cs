@@ -767,7 +767,7 @@ namespace Ufida.T.AA.DR.UIP
                     else 
                     {endDate="12-31";}
 
-                    if (DateTime.Parse(beginDate) > DateTime.Parse(endDate))
+                    if (DateTime.Parse("2000-" + beginDate) > DateTime.Parse("2000-" + endDate))
                     {
                         strSql = strSql + " and ((right(left(CONVERT(char,birthdate,120),10),5)>='" + beginDate + "' and right(left(CONVERT(char,birthdate,120),10),5)<='12-31') or(right(left(CONVERT(char,birthdate,120),10),5)>='01-01' and right(left(CONVERT(char,birthdate,120),10),5)<='" + endDate + "')) ";
                     }
