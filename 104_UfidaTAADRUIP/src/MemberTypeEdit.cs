@@ -508,9 +508,9 @@ namespace Ufida.T.AA.DR.UIP
             ids = ids.TrimEnd(',');
             foreach (StorageRuleDTO storageRuleDTO in dto.StorageRuleDetails)
             {
-                // Only rows already saved and still kept are checked; new and deleted rows never
-                // enter the date maps or the queries.
-                if (storageRuleDTO.Status != DTOStatus.Deleted && storageRuleDTO.Status != DTOStatus.New)
+                // Only rows still kept are checked; deleted rows never enter the date maps or the
+                // queries.
+                if (storageRuleDTO.Status != DTOStatus.Deleted)
                 {
                     // FullAmount.ToString() follows the current culture, so the '.' split only
                     // trims decimals where '.' is the decimal separator.
@@ -662,7 +662,7 @@ namespace Ufida.T.AA.DR.UIP
             idsIFSR = idsIFSR.TrimEnd(',');
             foreach (IntegralForStorageRuleDTO storageRuleDTO in dto.IntegralForStorageRuleDetails)
             {
-                if (storageRuleDTO.Status != DTOStatus.Deleted && storageRuleDTO.Status != DTOStatus.New)
+                if (storageRuleDTO.Status != DTOStatus.Deleted)
                 {
                     string key = storageRuleDTO.FullIntegral.ToString();
                     if (key.Contains('.'))
@@ -775,12 +775,13 @@ namespace Ufida.T.AA.DR.UIP
             // unchanged.
             if (datetimeList.Count > 1)
             {
-                // Only the first range is compared against each later range; ranges are inclusive
+                // Each range is compared against each later range; ranges are inclusive
                 // at both ends.
-                DateTime effecdate = datetimeList[0][0];
-                DateTime enddate = datetimeList[0][1];
-                for (int i = 1; i < datetimeList.Count; i++)
+                for (int j = 0; j < datetimeList.Count - 1; j++)
+                for (int i = j + 1; i < datetimeList.Count; i++)
                 {
+                    DateTime effecdate = datetimeList[j][0];
+                    DateTime enddate = datetimeList[j][1];
                     DateTime effecDate = datetimeList[i][0];
                     DateTime endDate = datetimeList[i][1];
                     // Each of the three tests below adds one on its own, so a single pair can add

@@ -55,7 +55,18 @@ namespace Enterprise.Tests.AADR
                 string.Format(rule, 2, 50, "2100", "01", "31"), string.Format(rule, 1, 50, "2100", "01", "31"));
 
             // 1-10 May against 5-20 May: the end of the first and the start of the second each fall
-            // in the other range; the new 2100 rule is not compared.
+            // in the other range; the new 2100 rule is compared too, and its range is the same as
+            // the saved one's (start, end and start each fall in the other).
+            Assert.Equal("{\"value\":{\"Disposable\":2,\"Cumulative\":3}}", Call("MemberTypeEdit", "StorageCheck", "{\"dto\":{\"StorageRuleDetails\":[" + rules + "]}}"));
+        }
+
+        [Fact]
+        public void MemberTypeStorageCheckComparesEachRangeWithTheLaterOnes()
+        {
+            string rule = "{{\"Status\":2,\"FullAmount\":100,\"StorageType\":{{\"Id\":\"2099\"}},\"EffectiveDate\":\"2024-05-{0}T00:00:00\",\"ExpirationDate\":\"2024-05-{1}T00:00:00\"}}";
+            string rules = string.Join(",", string.Format(rule, "01", "05"), string.Format(rule, "10", "20"), string.Format(rule, "15", "25"));
+
+            // Only 10-20 May and 15-25 May overlap: the end of the one and the start of the other.
             Assert.Equal("{\"value\":{\"Disposable\":2}}", Call("MemberTypeEdit", "StorageCheck", "{\"dto\":{\"StorageRuleDetails\":[" + rules + "]}}"));
         }
 
