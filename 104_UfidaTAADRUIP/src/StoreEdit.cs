@@ -176,6 +176,7 @@ namespace Ufida.T.AA.DR.UIP
                     ActionFinishTip = GetGlobalResourceObject("AADR", "AADR_Store_00001").ToString();
                     //update
                     Update(dto);
+                    var savedDTO = dto;
 
                     // Chooses which record the card shows after saving. An empty value or an
                     // unknown value reloads the record that was just saved.
@@ -210,14 +211,14 @@ namespace Ufida.T.AA.DR.UIP
                     SetDTO(dto);
                     State = CommonVoucherState.Browse;
 
-                    // Uses the business type of the reloaded DTO, and falls back to the stored
+                    // Uses the business type of the saved DTO, and falls back to the stored
                     // value. The archive sync runs only for that one type ID and only after the
                     // update has succeeded.
-                    var businessType = dto.BusinessType ?? dbDTO.BusinessType;
+                    var businessType = savedDTO.BusinessType ?? dbDTO.BusinessType;
                     if (businessType != null && businessType.Id.Equals("57547", StringComparison.CurrentCultureIgnoreCase))
                     {
                         var syncArchiveService = ServiceFactory.getService() as ISyncDataCommonService;
-                        syncArchiveService.NewSingleArchiveSyncTableAllSolution(dto.AliName);
+                        syncArchiveService.NewSingleArchiveSyncTableAllSolution(savedDTO.AliName);
                     }
 
                     return;
