@@ -175,7 +175,7 @@ namespace Ufida.T.EAP.Aop.Client
             IEnumerator it = null;
             lock (BOARDCAST_LOCK)
             {
-                it = broadcastListeners.GetEnumerator();
+                it = new ArrayList(broadcastListeners).GetEnumerator();
             }
 
             ArrayList objs = (ArrayList) eventInfo.getContent();
