@@ -182,14 +182,22 @@ namespace Ufida.T.EAP.Aop.Dynamic
         /// <param name="temp">缺省参数</param>
         public void NormalAyncInvoke(Object temp)
         {
-            // Runs on a thread-pool thread and ignores its argument. It reads Method and
-            // MethodMessage when it runs, not when it was queued. innerCuid is copied onto the
+            // Runs on a thread-pool thread. The call passed as its argument is invoked; without
+            // one it reads Method and MethodMessage when it runs. innerCuid is copied onto the
             // worker thread only when it is set.
             if (innerCuid != null)
             {
                 AyncListener.currentCuid = innerCuid;
             }
-            this.NormalInvoke(this.Method, this.MethodMessage.Args, true);
+            IMethodCallMessage queued = temp as IMethodCallMessage;
+            if (queued != null)
+            {
+                this.NormalInvoke(queued.MethodBase, queued.Args, true);
+            }
+            else
+            {
+                this.NormalInvoke(this.Method, this.MethodMessage.Args, true);
+            }
         }
         public Object PersistInvoke(MethodBase method, Object[] args, bool needFreeCuid)
         {
@@ -235,7 +243,15 @@ namespace Ufida.T.EAP.Aop.Dynamic
                 {
                     AyncListener.currentCuid = innerCuid;
                 }
-                PersistInvoke(Method, MethodMessage.Args, true);
+                IMethodCallMessage queued = temp as IMethodCallMessage;
+                if (queued != null)
+                {
+                    PersistInvoke(queued.MethodBase, queued.Args, true);
+                }
+                else
+                {
+                    PersistInvoke(Method, MethodMessage.Args, true);
+                }
             }
         }
         private void SetCallContext()
@@ -321,8 +337,8 @@ namespace Ufida.T.EAP.Aop.Dynamic
                 MethodBase methodBase = call.MethodBase;
                 bool flag = true;
                 Object[] _args = call.Args;
-                // The call is kept in fields so that queued work items can read it; they use
-                // whatever values are present when they run.
+                // The call is also kept in fields; queued work items receive the call itself as
+                // their argument.
                 this.MethodMessage = call;
                 this.Method = methodBase;
                 // Without a UserContext in the logical call context, flag stays true and the call
@@ -382,7 +398,7 @@ namespace Ufida.T.EAP.Aop.Dynamic
                             }
                             else
                             {
-                                ThreadPool.QueueUserWorkItem(new WaitCallback(PersistAyncInvoke));
+                                ThreadPool.QueueUserWorkItem(new WaitCallback(PersistAyncInvoke), call);
                                 return new ReturnMessage(null, null, 0, call.LogicalCallContext, (IMethodCallMessage)message);
                             }
                         }
@@ -430,7 +446,7 @@ namespace Ufida.T.EAP.Aop.Dynamic
                         {
                             if (listener.AyncServiceKey.Equals(InnerConstant.SERVICE_ASYNC_IDKEY))
                             {
-                                ThreadPool.QueueUserWorkItem(new WaitCallback(NormalAyncInvoke));
+                                ThreadPool.QueueUserWorkItem(new WaitCallback(NormalAyncInvoke), call);
                                 return new ReturnMessage(null, null, 0, call.LogicalCallContext, (IMethodCallMessage)message);
                             }
                             else
@@ -528,11 +544,11 @@ namespace Ufida.T.EAP.Aop.Dynamic
                                 }
                                 // These checks only validate. The queued work still invokes the
                                 // intercepted method, not mi2.
-                                ThreadPool.QueueUserWorkItem(new WaitCallback(NormalAyncInvoke));
+                                ThreadPool.QueueUserWorkItem(new WaitCallback(NormalAyncInvoke), call);
                                 return new ReturnMessage(null, null, 0, call.LogicalCallContext, (IMethodCallMessage)message);
                             }
                             // Without the handler interface, the call is queued with no checks.
-                            ThreadPool.QueueUserWorkItem(new WaitCallback(NormalAyncInvoke));
+                            ThreadPool.QueueUserWorkItem(new WaitCallback(NormalAyncInvoke), call);
                             return new ReturnMessage(null, null, 0, call.LogicalCallContext, (IMethodCallMessage)message);
                         }
                         else
@@ -551,7 +567,7 @@ namespace Ufida.T.EAP.Aop.Dynamic
                                 if (listener.AyncServiceKey.Equals(InnerConstant.SERVICE_ASYNC_IDKEY))
                                 {
                                     //监听异步事件 ，其为函数式接口，为异步监听提供了可靠地运行支持
-                                    ThreadPool.QueueUserWorkItem(new WaitCallback(NormalAyncInvoke));
+                                    ThreadPool.QueueUserWorkItem(new WaitCallback(NormalAyncInvoke), call);
                                     return new ReturnMessage(null, null, 0, call.LogicalCallContext, (IMethodCallMessage)message);
                                 }
                                 else
