@@ -72,6 +72,7 @@ namespace Ufida.T.EAP.Aop.Dynamic
         /// <param name="parameters">进行http调用目标方法的参数列表，类型为Object[]类型</param>
         public void AyncInvoke(MethodBase method, Object[] parameters)
         {
+            this.clientServiceWorker.ProxyTarget = proxyTarget;
             this.clientServiceWorker.InvokeWorkAync(method, parameters);
         }
 

@@ -103,6 +103,7 @@ namespace Ufida.T.EAP.Aop.Dynamic
         {
             // Each queued call also gets its own worker.
             HttpCallServiceWorker clientServiceWorker = new HttpCallServiceWorker();
+            clientServiceWorker.ProxyTarget = proxyTarget;
             clientServiceWorker.InvokeWorkAync(method, parameters);
         }
 
