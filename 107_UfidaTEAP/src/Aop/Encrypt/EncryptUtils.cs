@@ -86,7 +86,13 @@ namespace Ufida.T.EAP.Aop.Encrypt
             Byte[] bytIn = Convert.FromBase64String(Source);
             try
             {
-                return Decrypt(Source, this.Key);
+                MemoryStream ms = new MemoryStream(bytIn, 0, bytIn.Length);
+                mobjCryptoService.Key = GetLegalKey();
+                mobjCryptoService.IV = GetLegalIV();
+                ICryptoTransform decrypto = mobjCryptoService.CreateDecryptor();
+                CryptoStream cs = new CryptoStream(ms, decrypto, CryptoStreamMode.Read);
+                StreamReader sr = new StreamReader(cs, UTF8Encoding.UTF8);
+                return sr.ReadToEnd();
             }
             catch(Exception e)
             {
