@@ -101,17 +101,19 @@ namespace Ufida.T.EAP.Aop.Encrypt
                     int startIndex = 0;
                     // 定义最后的返回值   
                     string endString = "";
+                    List<byte> plainBytes = new List<byte>();
                     while (szCipherText.Length - startIndex > length)
                     {
                         temp = rsa.Decrypt(Retrun128Bytes(szCipherText, startIndex), false);
-                        endString += encoding_mode.GetString(temp);
+                        plainBytes.AddRange(temp);
                         startIndex += length;
                     }
                     if (startIndex != szCipherText.Length - 0)
                     {
                         temp = rsa.Decrypt(SubBytes(szCipherText, startIndex), false);
-                        endString += encoding_mode.GetString(temp);
+                        plainBytes.AddRange(temp);
                     }
+                    endString = encoding_mode.GetString(plainBytes.ToArray());
                     return endString;
                 }
             }
