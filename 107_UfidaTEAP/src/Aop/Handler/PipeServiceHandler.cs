@@ -30,6 +30,10 @@ namespace Ufida.T.EAP.Aop.Handler
 		}
 
 		public void invokeAndSend(object obj) {
+			invokeAndSend(obj, pipeConnection);
+		}
+
+		private void invokeAndSend(object obj, ServerPipeConnection conn) {
 			//dispatch the event for executing in a threadpool
 			UEventInfo info = (UEventInfo)obj;
 			//dispatch the request
@@ -41,15 +45,19 @@ namespace Ufida.T.EAP.Aop.Handler
 				}
 			}
 			//send the result back
-			sendMessage(info);
+			sendMessage(info, conn);
 		}
 
 		public override void sendMessage(UEventInfo info) {
-			if (pipeConnection == null) return;
+			sendMessage(info, pipeConnection);
+		}
+
+		private void sendMessage(UEventInfo info, ServerPipeConnection conn) {
+			if (conn == null) return;
 			if (info == null) return;
 			try {
-				pipeConnection.Write(info);
-				pipeConnection.WaitForPipeDrain();
+				conn.Write(info);
+				conn.WaitForPipeDrain();
 			} catch (Exception e) {
 				log.Error(e.Message,e);
 			}
@@ -68,8 +76,9 @@ namespace Ufida.T.EAP.Aop.Handler
 							break;
 						}
 						info.StartTime = DateTime.Now;
+						ServerPipeConnection conn = pipeConnection;
 				
-						pipeManager.Pool.Queue(new ThreadPoolExecute(invokeAndSend),info);
+						pipeManager.Pool.Queue(new ThreadPoolExecute(delegate(object o) { invokeAndSend(o, conn); }),info);
 						lastAccessTime = DateTime.Now;
 					}
 
@@ -122,6 +131,7 @@ namespace Ufida.T.EAP.Aop.Handler
 			if (log.IsDebugEnabled) log.Debug("Dispose(" + disposing + ")");
 			if (!this.disposed) {
 				if (disposing) {
+					listening = false;
 					try {
 						Close();
 					} catch (Exception e) {
