@@ -66,6 +66,7 @@ namespace Ufida.T.EAP.Aop.Handler
 
 					socket.BeginReceive( socketChannel,  0,  1, SocketFlags.None,
 						new AsyncCallback(OnReceiveHeadData), new object[] { socket, message });
+					result = false;
 				}
 				catch (Exception e) {
 					log.Error(e.Message,e);
@@ -85,6 +86,7 @@ namespace Ufida.T.EAP.Aop.Handler
 
 					socket.BeginReceive(socketChannel, 0, 1, SocketFlags.None,
 						new AsyncCallback(OnReceiveHeadData), new object[] { socket, message });
+					result = false;
 				}
 				catch (Exception e)
 				{
@@ -192,6 +194,7 @@ namespace Ufida.T.EAP.Aop.Handler
 						idleTime = 0;
 						clientSocket.BeginReceive(socketChannel, 0, AppRuntimeEnv.PUB_BUFFER_SIZE, SocketFlags.None,
 							new AsyncCallback(OnReceiveBodyData), new object[] { clientSocket, info });
+						return;
 					}
 				}
 				else if (readed == 2)
@@ -210,8 +213,8 @@ namespace Ufida.T.EAP.Aop.Handler
 					new AsyncCallback(OnReceiveHeadData), new object[] { clientSocket, message });
 				}catch(Exception ex)
 				{
-					clientSocket.BeginReceive(socketChannel, 0, 0, 0,
-						new AsyncCallback(OnReceiveHeadData), new object[] { clientSocket, info });
+					log.Error(ex.Message, ex);
+					this.setNetDisConnected();
 				}
 			}
 		}
@@ -233,14 +236,15 @@ namespace Ufida.T.EAP.Aop.Handler
 				try
 				{
 					int received = clientSocket.EndReceive(ar);
-					int preceived = 0;
+					int preceived = pars.Length > 2 ? (int)pars[2] : 0;
+					if (received > 0) received += preceived;
 					while (received > 0 && received < 65535)
 					{
-						if (received < BaseData.NETWORK_MESSAGE_LEN && preceived < 1)
+						if (received < BaseData.NETWORK_MESSAGE_LEN)
 						{
 							preceived = received;
 							clientSocket.BeginReceive(socketChannel, received, BaseData.NETWORK_MESSAGE_LEN - received, SocketFlags.None,
-								new AsyncCallback(OnReceiveBodyData), new object[] { clientSocket, info });
+								new AsyncCallback(OnReceiveBodyData), new object[] { clientSocket, info, preceived });
 							return;
 						}
 
@@ -271,6 +275,9 @@ namespace Ufida.T.EAP.Aop.Handler
 						break;
 					}
 
+					if (!this.disconnectFlag)
+						clientSocket.BeginReceive(socketChannel, 0, 1, SocketFlags.None,
+							new AsyncCallback(OnReceiveHeadData), new object[] { clientSocket, new BaseData() });
 				}
 				catch (Exception except)
 				{
@@ -573,7 +580,7 @@ namespace Ufida.T.EAP.Aop.Handler
 				this.disconnectFlag = true;
 				if (log.IsInfoEnabled)
 				{
-					log.Info("Connection Close, Client " + ((IPEndPoint)socket.RemoteEndPoint).Address + ":" + ((IPEndPoint)socket.RemoteEndPoint).Port);
+					log.Info("Connection Close, Client " + this.IpStr);
 				}
 
 				this.shutdown();
@@ -583,6 +590,7 @@ namespace Ufida.T.EAP.Aop.Handler
 		}
 		public void shutdown() {
 			this.notifyDisconnectionListener();
+			this.cm.connHeartCheck -= new EventHandler(connManager_connHeartCheck);
 			int currentConnection = -1;
 			currentConnection = this.cm.DecConnection();
 
@@ -654,7 +662,7 @@ namespace Ufida.T.EAP.Aop.Handler
 							this.setNetDisConnected();
 						}
 					} catch (Exception e) {
-						log.Warn("DisConnect. Client " + (this.socket.RemoteEndPoint as IPEndPoint).ToString() + " CUID=" + Events.AbstractEvent.getLogCuid(cuid));
+						log.Warn("DisConnect. Client " + this.IpStr + " CUID=" + Events.AbstractEvent.getLogCuid(cuid));
 						this.setNetDisConnected();
 					}
 
