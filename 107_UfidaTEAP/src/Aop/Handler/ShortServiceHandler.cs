@@ -143,8 +143,8 @@ namespace Ufida.T.EAP.Aop.Handler
 
                     BaseData message = new BaseData();
 
-                    clientSocket.BeginReceive(socketChannel, 0, 1, SocketFlags.None,
-                        new AsyncCallback(OnReceiveHeadData), new object[] { clientSocket, message });
+                    clientSocket.BeginReceive(socketChannel, 0, BaseData.NETWORK_MESSAGE_LEN, SocketFlags.None,
+                        new AsyncCallback(OnReceiveBodyData), new object[] { clientSocket, message });
 				}
             }
             catch (Exception e)
@@ -177,15 +177,16 @@ namespace Ufida.T.EAP.Aop.Handler
 				{
 					int received = clientSocket.EndReceive(ar);
 
-					int preceived = 0;
+					int preceived = pars.Length > 2 ? (int)pars[2] : 0;
+					if (received > 0) received += preceived;
 					while (received > 0 && received < 65535)
 					{
 
-						if (received < BaseData.NETWORK_MESSAGE_LEN && preceived < 1)
+						if (received < BaseData.NETWORK_MESSAGE_LEN)
 						{
 							preceived = received;
 							clientSocket.BeginReceive(socketChannel, received, BaseData.NETWORK_MESSAGE_LEN - received, SocketFlags.None,
-								new AsyncCallback(OnReceiveBodyData), new object[] { clientSocket, info });
+								new AsyncCallback(OnReceiveBodyData), new object[] { clientSocket, info, received });
 							return;
 						}
 						MemoryStream st = new MemoryStream(socketChannel);
@@ -414,6 +415,8 @@ namespace Ufida.T.EAP.Aop.Handler
             CurrentConnection = cm.DecConnection();
 
             IdentifyPool.removeIdentifyListeners(this);
+
+            cm.connHeartCheck -= new EventHandler(connManager_connHeartCheck);
 
             try {
                 socket.Shutdown(SocketShutdown.Both);
