@@ -84,5 +84,20 @@ namespace Enterprise.Tests.EAP
 
             Assert.Equal("error,,checkCode:201007121755", error.Message);
         }
+
+        [Fact]
+        public void CallOfAnUnknownUserIsRefused()
+        {
+            ClientConstants.httpcallUrl = site.Client.BaseAddress + "HttpCallService.aspx";
+            ClientConstants.connUser = "nobody";
+            ClientConstants.connPassword = "secret";
+            HttpCallServiceWorker worker = new HttpCallServiceWorker();
+            worker.ProxyTarget = typeof(IEnumService).FullName;
+
+            WebException error = Assert.Throws<WebException>(() => worker.InvokeWork(typeof(IEnumService).GetMethod("ConcreteExportData"), new object[] { "Enum", "" }));
+
+            Assert.StartsWith("error,", error.Message);
+            Assert.EndsWith(",checkCode:201007121755", error.Message);
+        }
     }
 }

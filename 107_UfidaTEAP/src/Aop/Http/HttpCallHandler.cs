@@ -43,7 +43,11 @@ namespace Ufida.T.EAP.Aop.Http
             message = "";
             if (user != null && user.Trim().Length > 0 && password != null && password.Trim().Length > 0)
             {
-                return true;
+                Ufida.T.EAP.Portal.login.L_login_impl point = new Ufida.T.EAP.Portal.login.L_login_impl();
+                if (point.login(user, password, out message) == LoginStatus.Success)
+                    return true;
+                log.Debug("error:check user/password failed");
+                return false;
             }
             else
             {
