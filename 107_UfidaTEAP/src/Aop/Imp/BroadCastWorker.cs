@@ -120,11 +120,12 @@ namespace Ufida.T.EAP.Aop.Imp
             int threadId = context.getThreadId();
 
             // One UEventInfo is kept per session and thread, under SESSION_KEY_PREFIX followed by
-            // the thread id. It is created and stored on the first broadcast from that thread. The
+            // the thread id. It is created and stored on the first broadcast from that thread, and
+            // again whenever info, message or target differ from the stored one. The
             // session's event list receives it on every broadcast, whether it was just created or
             // was already stored.
             UEventInfo eventinfo = session.GetSessionKeyValue<UEventInfo>(GlobalContext.SESSION_KEY_PREFIX + threadId);
-            if (eventinfo == null)
+            if (eventinfo == null || !object.Equals(eventinfo.Info, info) || eventinfo.Message != message || eventinfo.Indentify != indentify)
             {
                 //创建新的对象并加入到set
                 eventinfo = getEvent(info, message, indentify);
