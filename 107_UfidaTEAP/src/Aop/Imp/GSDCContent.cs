@@ -135,8 +135,8 @@ namespace Ufida.T.EAP.Aop.Imp
             object _value;
             lock (CONTEXT_LOCK)
             {
-                // The global table is touched only when the local one has no value for the key. A
-                // key with a local value is removed locally only.
+                // The global table is touched when the local one has no value for the key, or when
+                // the key is a string. Other keys with a local value are removed locally only.
                 _value = values[key];
                 //对象被移除
                 if (_value == null)
@@ -146,6 +146,10 @@ namespace Ufida.T.EAP.Aop.Imp
                 else
                 {
                     values.Remove(key);
+                    if (key is string)
+                    {
+                        GlobalShareHashtable.removeAttribute(key);
+                    }
                 }
             }
         }
