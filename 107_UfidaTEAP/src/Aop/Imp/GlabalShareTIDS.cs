@@ -38,10 +38,13 @@ namespace Ufida.T.EAP.Aop.Imp
         /// <param name="session">被移除的Session</param>
         private void SessionContext_onSessionRemoved(string sessionID, UserSession session)
         {
+            lock (INSTANCE_LOCK)
+            {
             object obj = sessionIDCuids[sessionID];
             if (obj != null)
             {
                 sessionIDCuids.Remove(sessionID);
+            }
             }
         }
         /// <summary>
@@ -59,6 +62,8 @@ namespace Ufida.T.EAP.Aop.Imp
         /// <param name="parentid">父线程ID</param>
         public static void putRootTid(int tid, int parentid)
         {
+            lock (INSTANCE_LOCK)
+            {
             if(tids.ContainsKey(parentid))
             {
                 // A child is mapped to its parent when the parent is known; otherwise tid becomes
@@ -71,6 +76,7 @@ namespace Ufida.T.EAP.Aop.Imp
             {
                 tids.Add(tid, tid);
             }
+            }
         }
         /// <summary>
         /// 将本地sessionId对应远程调用的cuid放入
@@ -80,7 +86,10 @@ namespace Ufida.T.EAP.Aop.Imp
         public static void putSessionIDCuid(string sessionid, string cuid)
         {
             // Add throws ArgumentException when the session id is already mapped.
-            sessionIDCuids.Add(sessionid, cuid);
+            lock (INSTANCE_LOCK)
+            {
+                sessionIDCuids.Add(sessionid, cuid);
+            }
         }
         /// <summary>
         /// 获取调用上下文ID
@@ -99,7 +108,10 @@ namespace Ufida.T.EAP.Aop.Imp
         public static void putTidCuid(int tid, string cuid)
         {
             // Add throws on an existing tid, so callers check getCuid first.
-            tidCuids.Add(tid, cuid);
+            lock (INSTANCE_LOCK)
+            {
+                tidCuids.Add(tid, cuid);
+            }
         }
         /// <summary>
         /// 获取调用的上下文ID
@@ -117,8 +129,11 @@ namespace Ufida.T.EAP.Aop.Imp
         /// <param name="tid">线程ID</param>
         public static void removeTid(int tid)
         {
-            tids.Remove(tid);
-            tidCuids.Remove(tid);
+            lock (INSTANCE_LOCK)
+            {
+                tids.Remove(tid);
+                tidCuids.Remove(tid);
+            }
         }
         /// <summary>
         /// 根据远程调用的cuid移除调用上下文Id和线程Id等映射
@@ -126,6 +141,8 @@ namespace Ufida.T.EAP.Aop.Imp
         /// <param name="cuid">远程调用的cuid</param>
         public static void removeCuid(string cuid)
         {
+            lock (INSTANCE_LOCK)
+            {
             List<int> list = new List<int>();
             List<string> sessionList = new List<string>();
             // Matching keys are collected first and removed afterwards, because changing a
@@ -157,6 +174,7 @@ namespace Ufida.T.EAP.Aop.Imp
             foreach (string sessionKey in sessionList)
             {
                 sessionIDCuids.Remove(sessionKey);
+            }
             }
         }
         /// <summary>
