@@ -1,6 +1,7 @@
 using System;
 using Ufida.T.EAP.Aop.Session;
 using Ufida.T.EAP.Aop.Spec;
+using Ufida.T.EAP.Aop.Util;
 using Ufida.T.EAP.DataStruct.Context;
 using Xunit;
 
@@ -36,6 +37,25 @@ namespace Enterprise.Tests.EAP
 
                 Assert.Null(SessionManager.getSession(session.Cuid));
                 Assert.Null(TPContext.Current.User);
+            }
+        }
+
+        [Fact]
+        public void SessionKeptInTheMutexStoreIsLoadedBack()
+        {
+            UserSession session = SignedIn("u3");
+            new DiskStore(null, null).getMemoryStoreTemplate().store(session.Cuid, session);
+            ConfigUtil.EnableMutex = true;
+            try
+            {
+                SessionManager.LoadSession(session.Cuid, null);
+
+                Assert.Same(session, SessionManager.SessionDictionary[session.Cuid]);
+            }
+            finally
+            {
+                ConfigUtil.EnableMutex = false;
+                SessionManager.ClearSessionByID(session.Cuid);
             }
         }
     }

@@ -366,7 +366,7 @@ namespace Ufida.T.EAP.Aop.Session
         public static void LoadSession(string cuid,UserSession session)
         {
             // ServiceFactory passes null as session, so no refresh happens there. A disk copy that
-            // is found is deleted from disk and is not put into contexts here.
+            // is found is deleted from disk and put into contexts here.
             if (ConfigUtil.EnableMutex)
             {
                 AopLog.Info("mutex store enabled... load session from disk store at " + ConfigUtil.DiskStorePath);
@@ -383,6 +383,7 @@ namespace Ufida.T.EAP.Aop.Session
                         //合并保存数据集
                         tctx.getDataStore().refreshDataStore();
                     }
+                    contexts[cuid] = tctx;
                 }
             }
         }
