@@ -45,8 +45,8 @@ namespace Ufida.T.EAP.Aop.Util
 					// create an instance and replace hsData.
 					if(SC == null)
 					{
+						hsData = Hashtable.Synchronized(new Hashtable());
 						SC = new InterGSDCContent();
-						hsData = new Hashtable();
 					}
 				}
 			}
