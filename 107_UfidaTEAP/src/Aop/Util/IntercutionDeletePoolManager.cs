@@ -26,6 +26,8 @@ namespace Ufida.T.EAP.Aop.Util
         /// </summary>
         /// <returns></returns>
         private static Hashtable GetDeleteCallContext() {
+            if (AppRuntimeEnv.IntercutionMode == false)
+                return SessionCacheManager.getHtContext(AppRuntimeEnv.Handler_Cust).getLocalSessionAOPManifoldCache().getCache(AopManifoldSubit.INTERCUTIONDELETEPOOLMANAGER);
             Hashtable deletes = SessionCacheManager.getHtContext(ContextCacheKeys.INTERCUTIONDELETEPOOLMANAGER);
             return deletes;
         }
@@ -41,6 +43,7 @@ namespace Ufida.T.EAP.Aop.Util
             try
             {
 				Hashtable deletespool = GetDeleteCallContext();
+				if (deletespool == null) return false;
 				if (deletespool.ContainsKey(key)) return true;
 				foreach (DictionaryEntry entry in deletespool)
                 {
