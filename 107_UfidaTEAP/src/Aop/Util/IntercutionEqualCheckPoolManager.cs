@@ -24,6 +24,8 @@ namespace Ufida.T.EAP.Aop.Util
         /// </summary>
         /// <returns></returns>
         private static Hashtable GetEqualCheckCallContext() {
+            if (AppRuntimeEnv.IntercutionMode == false)
+                return SessionCacheManager.getHtContext(AppRuntimeEnv.Handler_Cust).getLocalSessionAOPManifoldCache().getCache(AopManifoldSubit.INTERCUTIONEQUALCHECKPOOLMANAGER);
             Hashtable equalChecks = SessionCacheManager.getHtContext(ContextCacheKeys.INTERCUTIONEQUALCHECKPOOLMANAGER);
             return equalChecks;
         }
@@ -36,6 +38,7 @@ namespace Ufida.T.EAP.Aop.Util
         public static bool IsEqualing(Object key)
         {
 			Hashtable equalCheckpool = GetEqualCheckCallContext();
+            if (equalCheckpool == null) return false;
             foreach (DictionaryEntry entry in equalCheckpool)
             {
                 if (key is MetaClass && entry.Key is MetaClass)
@@ -54,6 +57,7 @@ namespace Ufida.T.EAP.Aop.Util
 		public static bool IsEqualingWithMySelf(Object key)
 		{
 			Hashtable equalCheckpool = GetEqualCheckCallContext();
+			if (equalCheckpool == null) return false;
 			foreach (DictionaryEntry entry in equalCheckpool) {
 				if (key is MetaClass && entry.Key is MetaClass) {
                     if (Globals.isEqualPk(key,entry.Key))
