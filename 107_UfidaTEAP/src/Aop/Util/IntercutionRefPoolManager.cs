@@ -25,12 +25,18 @@ namespace Ufida.T.EAP.Aop.Util
 		/// <returns></returns>
         private static Hashtable GetRefCallContext()
         {
-            Hashtable refs = SessionCacheManager.getHtContext(ContextCacheKeys.INTERCUTIONREFPOOLMANAGER);
+            Hashtable refs;
+            if (AppRuntimeEnv.IntercutionMode == false)
+                refs = SessionCacheManager.getHtContext(AppRuntimeEnv.Handler_Cust).getLocalSessionAOPManifoldCache().getCache(AopManifoldSubit.INTERCUTIONREFPOOLMANAGER);
+            else
+                refs = SessionCacheManager.getHtContext(ContextCacheKeys.INTERCUTIONREFPOOLMANAGER);
             return refs;
         }
 		//查询Ref   
 		public static bool IsRefing(Object key) {
 			Hashtable refspool = GetRefCallContext();
+            if (refspool == null)
+                return false;
             if(refspool.ContainsKey(key))
             return true;
 			foreach (DictionaryEntry entry in refspool)
@@ -91,6 +97,8 @@ namespace Ufida.T.EAP.Aop.Util
 		public static bool IsRefed(Object key) {
             try
             {
+                if (GetRefCallContext() == null)
+                    return false;
                 foreach (DictionaryEntry entry in GetRefCallContext())
                 {
                     if (!(entry.Key is BaseBmf))
