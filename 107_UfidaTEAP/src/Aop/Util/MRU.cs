@@ -22,10 +22,10 @@ namespace Ufida.T.EAP.Aop.Util
 		HybridDictionary m_linkToKey;
 		static readonly TimeSpan outOfDateTimeSpan = new TimeSpan(0, 0, 0, 0, (((((System.Int32)(63236508000000000).GetHashCode() >> 31) | 1) * (63236508000000000).GetHashCode()) - (((((System.Int32)(63236508000000000).GetHashCode() >> 31) | 1) * (63236508000000000).GetHashCode()) / 1000) * (1000)));
 		/// <summary>
-		/// Stays null until SyncRoot is set. Add, Remove, ClearAll, the indexer setter and expiry
-		/// all lock on it, and locking on null throws.
+		/// Starts as a private object and can be replaced by setting SyncRoot. Add, Remove, ClearAll,
+		/// the indexer setter and expiry all lock on it, and locking on null throws.
 		/// </summary>
-		Object syncRoot = null;
+		Object syncRoot = new Object();
 		private ILog ffLog = null;
 		private ILog otLog = null;
 		#endregion
@@ -131,7 +131,7 @@ namespace Ufida.T.EAP.Aop.Util
 		{
 			lock (SyncRoot)
 			{
-				Dictionary.Add(key, value);
+				OnInsert(key, value);
 			}
 		}
 
@@ -148,6 +148,12 @@ namespace Ufida.T.EAP.Aop.Util
                 // Removing a key that is not present does nothing.
                 if(Dictionary.Contains(key))
 				    Dictionary.Remove(key);
+				DoublyLinkedListNode node = m_list[key];
+				if (node != null)
+				{
+					m_list.MoveLast(node);
+					m_list.TrimLast();
+				}
 			}
 		}
 
@@ -156,6 +162,7 @@ namespace Ufida.T.EAP.Aop.Util
 			lock (SyncRoot)
 			{
 				Dictionary.Clear();
+				m_list = new DoubleLinkedList();
 			}
 		}
 
@@ -188,6 +195,8 @@ namespace Ufida.T.EAP.Aop.Util
 						try
 						{
 							Dictionary.Remove(tempNode.Key);
+							m_list.MoveLast(tempNode);
+							m_list.TrimLast();
 						}
 						catch (Exception oe)
 						{
@@ -196,9 +205,8 @@ namespace Ufida.T.EAP.Aop.Util
 					}
 					else
 					{
-						// Prev is read before MoveLast relinks the node.
+						// Live entries keep their place; the walk moves on to Prev.
 						DoublyLinkedListNode tempNode1 = tempNode.Prev;
-						m_list.MoveLast(tempNode);
 						tempNode = tempNode1;
 					}
 				}
@@ -276,8 +284,9 @@ namespace Ufida.T.EAP.Aop.Util
 				// Sized to Count and filled in dictionary enumeration order.
 				T.D.VSSiteMessage[] vssite = new T.D.VSSiteMessage[this.Count];
 				int i = 0;
-				foreach (VSSiteMessageViewOBJ vss in this.Dictionary.Values)
+				foreach (DoublyLinkedListNode vssNode in this.Dictionary.Values)
 				{
+					VSSiteMessageViewOBJ vss = (VSSiteMessageViewOBJ)vssNode.Value;
 					T.D.VSSiteMessage vViewSite = new T.D.VSSiteMessage();
 					vViewSite.SiteId = vss.SiteId;
 					vViewSite.Domain = vss.Domain;
@@ -297,8 +306,9 @@ namespace Ufida.T.EAP.Aop.Util
 			{
 				T.D.VSSiteMessage[] vssite = new T.D.VSSiteMessage[this.Count];
 				int i = 0;
-				foreach (VSSiteMessageViewOBJ vss in this.Dictionary.Values)
+				foreach (DoublyLinkedListNode vssNode in this.Dictionary.Values)
 				{
+					VSSiteMessageViewOBJ vss = (VSSiteMessageViewOBJ)vssNode.Value;
 					T.D.VSSiteMessage vViewSite = new T.D.VSSiteMessage();
 					vViewSite.SiteId = vss.SiteId;
 					vViewSite.Domain = vss.Domain;
@@ -328,7 +338,7 @@ namespace Ufida.T.EAP.Aop.Util
 				foreach (string key in this.Keys)
 				{
 					string s = "";
-					T.AppServer.AppProviderRuleBean rule = (T.AppServer.AppProviderRuleBean)this.Dictionary[key];
+					T.AppServer.AppProviderRuleBean rule = (T.AppServer.AppProviderRuleBean)((DoublyLinkedListNode)this.Dictionary[key]).Value;
 					foreach (string provider in rule.Provider)
 					{
 						// Listing stops at the first null provider, so entries after it are not
