@@ -29,6 +29,7 @@ namespace Ufida.T.EAP.Aop.Util
         {
             try
             {
+                while (true)
                 {
                     Object[] objs = null;
                     // getEvent returns null after waking on an empty queue, so keep asking until a
