@@ -67,7 +67,7 @@ namespace Ufida.T.EAP.Aop.Util
 
         public static ServicesLoader getInstance()
         {
-            if (CONSTANTS == null)
+            if (CONSTANTS == null || !IsServicesInited)
             {
                 lock (typeof(ServicesLoader))
                 {
@@ -75,8 +75,16 @@ namespace Ufida.T.EAP.Aop.Util
                     {
                         CONSTANTS = new ServicesLoader();
                         IsServicesInited = false;
-                        CONSTANTS.LoadCacheSyn();
-                        CONSTANTS.LoadApps();
+                        try
+                        {
+                            CONSTANTS.LoadCacheSyn();
+                            CONSTANTS.LoadApps();
+                        }
+                        catch
+                        {
+                            CONSTANTS = null;
+                            throw;
+                        }
                         IsServicesInited = true;
                         if (LogUtil.exceptionIsOpen())
                         {
@@ -510,7 +518,7 @@ namespace Ufida.T.EAP.Aop.Util
 
         private void hashServiceNames()
         {
-            Hashtable c = classNames;
+            Hashtable c = normalServices;
 
             ServicesLoader in_sysLoader = ServicesLoader.getInstance();
             //保存系统服务
@@ -623,6 +631,7 @@ namespace Ufida.T.EAP.Aop.Util
                     }
                 }
                 catch { }
+                finally { tw.Close(); }
             }
         }
         private void innerHashServiceNames(ServiceInfo info, Hashtable classNames)
