@@ -402,28 +402,28 @@ namespace Ufida.T.EAP.Aop.Util
             bytes[start++] = info.longConn;
             bytes[start++] = info.isSwitch;
             bytes[start++] = info.webCall;
-            int preserve = start;
+            int preserve = start++;
             if (info.sessionid != null && info.sessionid.Length > 0)
             {
                 Array.Copy(getUIDBytesByString(info.sessionid), 0, bytes, start, info.sessionid.Length);
                 start += info.sessionid.Length;
             }
-            bytes[preserve] = (byte)(start - preserve );//session的长度
+            bytes[preserve] = (byte)(start - preserve - 1);//session的长度
             //为了兼容老的帧格式
-            preserve = start;
+            preserve = start++;
             if (info.username != null && info.username.Length > 0)
             {
                 Array.Copy(getUIDBytesByString(info.username), 0, bytes, start, info.username.Length);
                 start += info.username.Length;
             }
-            bytes[preserve] = (byte)(start - preserve);
-            preserve = start;
+            bytes[preserve] = (byte)(start - preserve - 1);
+            preserve = start++;
             if (info.password != null && info.password.Length > 0)
             {
                 Array.Copy(getUIDBytesByString(info.password), 0, bytes, start, info.password.Length);
                 start += info.password.Length;
             }
-            bytes[preserve] = (byte)(start - preserve);
+            bytes[preserve] = (byte)(start - preserve - 1);
 
 
             Array.Copy(getIntbytes(info.sessionout), 0, bytes, start, 4);
@@ -440,15 +440,15 @@ namespace Ufida.T.EAP.Aop.Util
             try
             {
                 RegisterInfo info = new RegisterInfo();
-                info.cuids = new Byte[bytes.Length - end][];
+                info.cuids = new Byte[1][];
 
-                for (int i = 0; i < bytes.Length - end; i = i + 32)
+                for (int i = 0; i < 32; i = i + 32)
                 {
                     byte[] cuid = new byte[32];
                     Array.Copy(bytes, i, cuid, 0, 32);
                     info.cuids[i / 32] = cuid;
                 }
-                start = bytes.Length - end + 3;
+                start = 32 + 3;
                 info.sessionid = getDataFromBytes(bytes, ref start);
                 info.username = getDataFromBytes(bytes, ref start);
                 info.password = getDataFromBytes(bytes, ref start);
@@ -540,7 +540,7 @@ namespace Ufida.T.EAP.Aop.Util
                 {
                     args[pi.Position] = null;
                 }
-                index++;
+                if (pi.ParameterType.IsByRef) index++;
             }
         }
 
@@ -1062,8 +1062,8 @@ namespace Ufida.T.EAP.Aop.Util
             {
                 size = stream.Read(datas, 0, 1024);
                 ms.Write(datas, 0, size);
-            } while (size == 1024);
-            return ms.GetBuffer();
+            } while (size > 0);
+            return ms.ToArray();
         }
 
         public static byte[] EngyptData(byte[] datas)
