@@ -42,10 +42,10 @@ namespace Ufida.T.EAP.Aop.Util
                 return SerializeList((IList)fromObject);
             else if (fromObject is IDictionary)
                 return SerializeDictionary((IDictionary)fromObject);
-            else if (fromObject is ICollection)
-                return SerializeCollection((ICollection)fromObject);
             else if (fromObject is BitArray)
                 return SerializeBitArray((BitArray)fromObject);
+            else if (fromObject is ICollection)
+                return SerializeCollection((ICollection)fromObject);
             else
                 return SerializeObject(fromObject);
         }
@@ -142,9 +142,10 @@ namespace Ufida.T.EAP.Aop.Util
                 return null;
 
             Stack retval = new Stack();
-            foreach (object item in values)
+            object[] items = values.ToArray();
+            for (int i = items.Length - 1; i >= 0; i--)
             {
-                retval.Push(copy(item));
+                retval.Push(copy(items[i]));
             }
             return retval;
         }
