@@ -86,7 +86,7 @@ namespace Ufida.T.EAP.Aop.Util
                                 // add N intervals per event.
                                 Thread.Sleep(dispatcher_sendinterval);
                             }
-                            while (Broadcastqueue.Count < threadnum - 1)
+                            while (Broadcastqueue.Count < threadnum)
                             {
                                 LogP.Debug("广播分线程数：" + threadnum + ",完成的线程数" + Broadcastqueue.Count);
                                 Thread.Sleep(100);
