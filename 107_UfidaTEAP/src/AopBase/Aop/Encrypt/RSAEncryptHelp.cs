@@ -77,19 +77,19 @@ namespace Ufida.T.EAP.AopBase.Aop.Encrypt
                 StringBuilder stringBuilder = new StringBuilder();
                 while (num2 < bytes.Length - num)
                 {
-                    string value = Convert.ToBase64String(Encoding.ASCII.GetBytes(Encoding.Unicode.GetString(bytes, num2, num)));
+                    string value = Convert.ToBase64String(bytes, num2, num);
                     num2 += num;
                     stringBuilder.Append(RSAEncryptHelp.EncryptString(value, updBigInteger, updBigInteger2));
                     stringBuilder.Append(";");
                 }
                 if (num2 == bytes.Length - num)
                 {
-                    string value = Convert.ToBase64String(Encoding.ASCII.GetBytes(Encoding.Unicode.GetString(bytes, num2, num)));
+                    string value = Convert.ToBase64String(bytes, num2, num);
                     stringBuilder.Append(RSAEncryptHelp.EncryptString(value, updBigInteger, updBigInteger2));
                 }
                 else
                 {
-                    string value = Convert.ToBase64String(Encoding.ASCII.GetBytes(Encoding.Unicode.GetString(bytes, num2, bytes.Length - num2)));
+                    string value = Convert.ToBase64String(bytes, num2, bytes.Length - num2);
                     stringBuilder.Append(RSAEncryptHelp.EncryptString(value, updBigInteger, updBigInteger2));
                 }
                 LogManager.ForSource("RSA").Debug("RSAEncryptString over" + DateTime.Now.ToLocalTime().ToString());
