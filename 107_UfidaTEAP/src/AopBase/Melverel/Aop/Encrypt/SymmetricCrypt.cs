@@ -102,10 +102,10 @@ namespace Ufida.T.EAP.AopBase.Melverel.Aop.Encrypt
                 catch (Exception ex)
                 {
                     LogManager.ForSource("SymmetricCrypt").Error("解密出错，带解密字符串=[" + Source + "]", ex);
-                    return (text + ";1").Split(';');
+                    return new string[] { text ?? "", "1" };
                 }
             }
-            return (text + ";0").Split(';');
+            return new string[] { text ?? "", "0" };
         }
         private SymmetricAlgorithm _cryptoService;
         private string _key;
