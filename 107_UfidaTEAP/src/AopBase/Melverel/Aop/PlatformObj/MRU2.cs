@@ -107,6 +107,7 @@ namespace Ufida.T.EAP.AopBase.Melverel.Aop.PlatformObj
 		        Interlocked.Add(ref this._cacheSize, 1L);
 		        TriggerOvercapacityCompaction();
 		    }
+		    this.StartScanForExpiredItems();
 			
 		}
 
@@ -153,6 +154,7 @@ namespace Ufida.T.EAP.AopBase.Melverel.Aop.PlatformObj
 		public void ClearAll()
 		{
 			this._entries.Clear();
+			Interlocked.Exchange(ref this._cacheSize, 0L);
 		}
 
 		/// <summary>
