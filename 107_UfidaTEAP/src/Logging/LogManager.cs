@@ -104,11 +104,14 @@ namespace Ufida.T.EAP.Logging
                     m_ZipStream.PutNextEntry(objZipEntry);
                     m_ZipStream.SetLevel(6);
                     byte[] bytes = new byte[M];
-                    objFileStream.Read(bytes, 0, bytes.Length);
+                    int count;
                     m_Crc.Reset();
-                    m_Crc.Update(bytes);
                     objZipEntry.Size = objFileStream.Length;
-                    m_ZipStream.Write(bytes, 0, bytes.Length);
+                    while ((count = objFileStream.Read(bytes, 0, bytes.Length)) > 0)
+                    {
+                        m_Crc.Update(new ArraySegment<byte>(bytes, 0, count));
+                        m_ZipStream.Write(bytes, 0, count);
+                    }
                     objFileStream.Close();
                     // Unlike the one-argument form, this deletes the source file once its entry is
                     // written.
@@ -372,7 +375,11 @@ namespace Ufida.T.EAP.Logging
         public static void addStatToCache(string logString)
         {
             //新增日志结果
-            LogManager.loggList.Add(logString);
+            lock (addStatLock)
+            {
+                if (LogManager.statList == null) LogManager.statList = new ArrayList();
+                LogManager.statList.Add(logString);
+            }
         }
 
         #endregion
@@ -429,9 +436,9 @@ namespace Ufida.T.EAP.Logging
         {
             var path = logFile.filename;
 
-            SysIO.StreamWriter writer = new SysIO.StreamWriter(path, false, Encoding.Unicode);
+            SysIO.StreamWriter writer = new SysIO.StreamWriter(path, true, Encoding.Unicode);
 
-            while (logFile.safeQueue.Count > 0)
+            while (logFile.safeQueue.Count == 0)
             {
                 Thread.Sleep(50);
             }
@@ -440,8 +447,8 @@ namespace Ufida.T.EAP.Logging
             if (returnVal)
             {
                 writer.WriteLine(str);
-                writer.Close();
             }
+            writer.Close();
         }
         private void writeToFile(LogFile logFile)
         {
@@ -450,8 +457,8 @@ namespace Ufida.T.EAP.Logging
                 //开个线程，一直查，其他线程可以不停加东西进去。
                 var path = logFile.filename;
 
-                SysIO.StreamWriter writer = new SysIO.StreamWriter(path, false, Encoding.Unicode);
-                while (logFile.safeQueue.Count > 0)
+                SysIO.StreamWriter writer = new SysIO.StreamWriter(path, true, Encoding.Unicode);
+                while (logFile.safeQueue.Count == 0)
                 {
                     Thread.Sleep(50);
                 }
@@ -462,6 +469,7 @@ namespace Ufida.T.EAP.Logging
                     writer.WriteLine(str);
                     writer.Flush();
                 }
+                writer.Close();
             }
         }
         
