@@ -12,7 +12,7 @@ namespace Ufida.T.EAP.Logging
     public sealed class StatManager
     {
         private static string logFileName;
-        private static ArrayList loggList;
+        private static ArrayList loggList = new ArrayList();
         private static object writeLock = new object();
         private static object addLogLock = new object();
         private static int flushTime = 1;
@@ -95,7 +95,10 @@ namespace Ufida.T.EAP.Logging
         public static void addLogToCache(string logString)
         {
             //新增日志结果
-            StatManager.loggList.Add(logString);
+            lock (addLogLock)
+            {
+                StatManager.loggList.Add(logString);
+            }
         }
 
         #endregion
