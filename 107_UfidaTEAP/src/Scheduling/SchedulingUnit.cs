@@ -52,7 +52,7 @@ namespace Ufida.T.EAP.Scheduling
         /// <summary>
         /// The log.
         /// </summary>
-        private static ILog log = null;
+        private static ILog log = LogManager.GetLogger(typeof(SchedulingUnit));
         /// <summary>
         /// The timer.
         /// </summary>
@@ -157,7 +157,7 @@ namespace Ufida.T.EAP.Scheduling
         private volatile bool running = false;
         /// <summary>
         /// Job body supplied by subclasses. The timer path calls it through NoThrowRun, so anything
-        /// it throws is dropped there.
+        /// it throws is logged and dropped there.
         /// </summary>
         public abstract void run();
         /// <summary>
@@ -261,7 +261,7 @@ namespace Ufida.T.EAP.Scheduling
         /// <summary>
         /// On .NET Framework 4 and later, this attribute lets the catch below also receive
         /// corrupted-state exceptions such as access violations. Every failure from run() ends here
-        /// with no log entry.
+        /// and is written to the log.
         /// </summary>
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
         public void NoThrowRun()
@@ -270,8 +270,9 @@ namespace Ufida.T.EAP.Scheduling
             {
                 run();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                log.error("任务 " + name + " 执行发生异常" + ex.ToString(), ex);
                 return;
             }
         }
