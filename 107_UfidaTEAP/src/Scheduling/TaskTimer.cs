@@ -13,7 +13,7 @@ namespace Ufida.T.EAP.Scheduling
         /// <summary>
         /// The Log
         /// </summary>
-        private static ILog log = null;
+        private static ILog log = LogManager.GetLogger(typeof(TaskTimer));
 
         /// <summary>
         /// Schedules the task according to its trigger.
@@ -46,7 +46,7 @@ namespace Ufida.T.EAP.Scheduling
             {
                 // This is the milliseconds from now to the target time; for example, a target 1.5
                 // s ahead gives 1500. The Timer constructor throws for a value of 0 or less, or
-                // above Int32.MaxValue (about 24.8 days). The empty catch then drops the schedule,
+                // above Int32.MaxValue (about 24.8 days). The catch then logs and drops the schedule,
                 // so a time already reached is never run.
                 Double interval = time.Subtract(DateTime.Now).TotalMilliseconds;
 
@@ -59,8 +59,10 @@ namespace Ufida.T.EAP.Scheduling
                 // handler attached.
                 task.Timer.Enabled = true;
             }
-            catch (Exception)
+            catch (Exception exp)
             {
+                if (log != null)
+                    log.error("调度任务发生异常" + exp.ToString(), exp);
             }
         }
 
@@ -99,8 +101,10 @@ namespace Ufida.T.EAP.Scheduling
                 schedulerTask.task.Timer.Elapsed += new ElapsedEventHandler(schedulerTask.task.OnTimedEvent);
                 schedulerTask.task.Timer.Enabled = true;
             }
-            catch (Exception)
+            catch (Exception exp)
             {
+                if (log != null)
+                    log.error("调度任务发生异常" + exp.ToString(), exp);
             }
         }
 
