@@ -115,8 +115,12 @@ namespace Ufida.T.EAP.Scheduling.Triggers
                             {
                                 foreach (int temp_second in seconds)
                                 {
-                                    // An impossible combination, such as month 2 with day 30,
-                                    // throws here. The constructor does not catch it.
+                                    // A day past the end of its month, such as month 2 with
+                                    // day 30, is skipped.
+                                    if (temp_day > DateTime.DaysInMonth(temp_year, temp_month))
+                                    {
+                                        continue;
+                                    }
                                     result = new DateTime(temp_year, temp_month,
                                         temp_day, temp_hour, temp_minute, temp_second);
                                     if (result.Subtract(DateTime.Now).TotalMilliseconds >= 0)
@@ -148,6 +152,7 @@ namespace Ufida.T.EAP.Scheduling.Triggers
                 // next index up advances and every lower index resets to 0. For example, hours {8,
                 // 20} with single values elsewhere: the first call gives the 20:00 combination,
                 // and the second returns default(DateTime).
+            advance:
                 if ((this.index_second + 1) <= (this.seconds.Length - 1))
                 {
                     this.index_second++;
@@ -191,12 +196,20 @@ namespace Ufida.T.EAP.Scheduling.Triggers
                 {
                     // Once every combination has been used, this returns default(DateTime), which
                     // is always in the past. CompositeTrigger.insert drops it.
-                    return result;
+                    return new DateTime();
                 }
 
-                // Indexes are already advanced. If this combination is invalid and throws, the
-                // catch returns now plus one day, and the next call moves past that combination.
+                // Indexes are already advanced. A day past the end of its month, or a time
+                // already past, moves on to the next combination.
+                if (days[index_day] > DateTime.DaysInMonth(years[index_year], months[index_month]))
+                {
+                    goto advance;
+                }
                 result = new DateTime(years[index_year], months[index_month], days[index_day], hours[index_hour], minutes[index_minute], seconds[index_second]);
+                if (result < DateTime.Now)
+                {
+                    goto advance;
+                }
 
                 return result;
             }
