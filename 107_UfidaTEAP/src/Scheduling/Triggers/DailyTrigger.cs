@@ -27,7 +27,7 @@ namespace Ufida.T.EAP.Scheduling.Triggers
         /// <returns></returns>
         public DateTime next()
         {
-            // calendar is never moved. For example, built at 10:00 for 09:00, it returns tomorrow
+            // calendar is moved forward by whole days once it has passed. For example, built at 10:00 for 09:00, it returns tomorrow
             // 09:00. A time exactly equal to now returns now.
             if (calendar.Subtract(DateTime.Now).TotalMilliseconds >= 0)
             {
@@ -35,7 +35,11 @@ namespace Ufida.T.EAP.Scheduling.Triggers
             }
             else
             {
-                return calendar.AddDays(1);
+                while (calendar.Subtract(DateTime.Now).TotalMilliseconds < 0)
+                {
+                    calendar = calendar.AddDays(1);
+                }
+                return calendar;
             }
         }
     }
