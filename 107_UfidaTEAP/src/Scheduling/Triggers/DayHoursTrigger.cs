@@ -40,6 +40,8 @@ namespace Ufida.T.EAP.Scheduling.Triggers
             }
             else
             {
+                while (this.calendar.Subtract(DateTime.Now).TotalMilliseconds < 0)
+                {
                 // After the last listed hour, move to hours[0] on the next day, keeping minute and
                 // second. For example, {8, 20} gives 08:00 tomorrow once today's 20:00 has passed.
                 if (this.index >= this.hours.Length - 1)
@@ -52,12 +54,13 @@ namespace Ufida.T.EAP.Scheduling.Triggers
                 }
                 else
                 {
-                    // Advances one listed hour per call. For example, built at 21:00 with {8, 20},
-                    // the first call returns today 20:00, which is already past.
+                    // Advances one listed hour per step until the time is not past. For example, built
+                    // at 21:00 with {8, 20}, the first call returns 08:00 tomorrow.
                     this.calendar = new DateTime(this.calendar.Year, this.calendar.Month, this.calendar.Day,
                         this.hours[this.index + 1], this.calendar.Minute, calendar.Second);
                     index++;
                     result = calendar;
+                }
                 }
             }
             return result;
