@@ -38,8 +38,12 @@ namespace Ufida.T.EAP.Scheduling.Triggers
         public DateTime next()
         {
             DateTime result = new DateTime();
-            // calendar is fixed at construction, and at most one hour is added. For example, built
-            // at 10:05 with minute 30, a call at 11:45 returns 11:30.
+            // calendar is advanced by whole hours until at most one hour behind now, then at most one
+            // more hour is added. For example, built at 10:05 with minute 30, a call at 11:45 returns 12:30.
+            while (calendar.AddHours(1) < DateTime.Now)
+            {
+                calendar = calendar.AddHours(1);
+            }
             if (calendar.Subtract(DateTime.Now).TotalMilliseconds >= 0)
             {
                 result = calendar;
