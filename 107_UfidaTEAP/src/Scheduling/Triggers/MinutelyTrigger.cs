@@ -37,8 +37,13 @@ namespace Ufida.T.EAP.Scheduling.Triggers
         public DateTime next()
         {
             DateTime result = new DateTime();
-            // calendar is fixed at construction, and at most one minute is added. For example,
-            // built at 10:00:20 with second 30, a call at 10:02:00 returns 10:01:30.
+            // calendar is moved forward in whole minutes to the last point not after now, and at most one minute is added. For example,
+            // built at 10:00:20 with second 30, a call at 10:02:00 returns 10:02:30.
+            DateTime now = DateTime.Now;
+            if (calendar.AddMinutes(1) < now)
+            {
+                calendar = calendar.AddMinutes(Math.Floor(now.Subtract(calendar).TotalMinutes));
+            }
             if (calendar.Subtract(DateTime.Now).TotalMilliseconds >= 0)
             {
                 result = calendar;
