@@ -18,8 +18,8 @@ namespace Ufida.T.EAP.Scheduling.Triggers
         /// <param name="second"></param>
         public MonthlyTrigger(int day, int hour, int minute, int second)
         {
-            // Throws if day does not exist in the current month, such as 31 in a 30-day month.
-            calendar = new DateTime(DateTime.Now.Year, DateTime.Now.Month, day, hour, minute, second);
+            // Stored in a 31-day month so that any day from 1 to 31 can be kept; only day and time are used.
+            calendar = new DateTime(2000, 1, day, hour, minute, second);
         }
 
         /// <summary>
@@ -28,17 +28,25 @@ namespace Ufida.T.EAP.Scheduling.Triggers
         /// <returns></returns>
         public DateTime next()
         {
-            // Only the day of month is compared, not the time. For example, with day 15, a call on
-            // the 15th returns this month's date even after its time, and a call on any other day
-            // returns next month's 15th.
-            if (calendar.Day == DateTime.Now.Day)
+            // Returns this month's occurrence if it is still ahead, otherwise next month's. A day
+            // beyond the end of a month falls on that month's last day.
+            DateTime now = DateTime.Now;
+            DateTime current = occurrenceIn(now.Year, now.Month);
+            if (current > now)
             {
-                return calendar;
+                return current;
             }
             else
             {
-                return calendar.AddMonths(1);
+                DateTime following = new DateTime(now.Year, now.Month, 1).AddMonths(1);
+                return occurrenceIn(following.Year, following.Month);
             }
+        }
+
+        private DateTime occurrenceIn(int year, int month)
+        {
+            int day = Math.Min(calendar.Day, DateTime.DaysInMonth(year, month));
+            return new DateTime(year, month, day, calendar.Hour, calendar.Minute, calendar.Second);
         }
     }
 }
