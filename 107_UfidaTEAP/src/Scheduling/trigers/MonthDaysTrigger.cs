@@ -25,9 +25,20 @@ namespace Ufida.T.EAP.Scheduling.trigers
         public MonthDaysTrigger(int[] days, int hour, int minute, int second)
         {
             this.days = days;
-            // The first candidate is today at the given time, not days[0]. The list is consulted
-            // only after that time has passed.
-            calendar = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, hour, minute, second);
+            // The first candidate is the first listed day not before today, at the given time. Past
+            // the last listed day it is days[0] of the next month.
+            DateTime now = DateTime.Now;
+            this.index = Array.FindIndex(days, d => d >= now.Day);
+            if (this.index < 0)
+            {
+                DateTime nextMonth = new DateTime(now.Year, now.Month, 1).AddMonths(1);
+                calendar = new DateTime(nextMonth.Year, nextMonth.Month, days[0], hour, minute, second);
+                this.index = 0;
+            }
+            else
+            {
+                calendar = new DateTime(now.Year, now.Month, days[this.index], hour, minute, second);
+            }
         }
 
         /// <summary>
@@ -51,14 +62,14 @@ namespace Ufida.T.EAP.Scheduling.trigers
                     calendar = calendar.AddMonths(1);
                     calendar = new DateTime(calendar.Year, calendar.Month, this.days[0], calendar.Hour, calendar.Minute, calendar.Second);
                     this.index = 0;
-                    result = calendar;
+                    result = next();
                 }
                 else
                 {
-                    // Advances one listed day per call, even if that day is also already past.
+                    // Advances one listed day and repeats while that day is also already past.
                     calendar = new DateTime(calendar.Year, calendar.Month, this.days[this.index + 1], calendar.Hour, calendar.Minute, calendar.Second);
                     this.index++;
-                    result = calendar;
+                    result = next();
                 }
             }
             return result;
