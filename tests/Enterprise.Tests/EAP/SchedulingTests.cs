@@ -2,6 +2,7 @@ using System;
 using System.Threading;
 using Ufida.T.EAP.Scheduling;
 using Ufida.T.EAP.Scheduling.Triggers;
+using Ufida.T.EAP.Scheduling.trigers;
 using Xunit;
 
 namespace Enterprise.Tests.EAP
@@ -26,6 +27,34 @@ namespace Enterprise.Tests.EAP
             DateTime next = new DailyTrigger(past.Hour, past.Minute, past.Second).next();
 
             Assert.Equal(new DateTime(past.Year, past.Month, past.Day, past.Hour, past.Minute, past.Second).AddDays(1), next);
+        }
+
+        [Fact]
+        public void MonthlyTriggerOnItsDayPastItsTimeRunsNextMonth()
+        {
+            DateTime now = DateTime.Now;
+            DateTime next = new MonthlyTrigger(now.Day, 0, 0, 0).next();
+
+            Assert.True(next > now);
+            Assert.Equal(new DateTime(now.Year, now.Month, 1).AddMonths(1).Month, next.Month);
+        }
+
+        [Fact]
+        public void MonthDaysTriggerRunsOnlyOnAListedDay()
+        {
+            int day = DateTime.Now.Day % 28 + 1;
+            DateTime next = new MonthDaysTrigger(new int[] { day }, 23, 59, 59).next();
+
+            Assert.Equal(day, next.Day);
+        }
+
+        [Fact]
+        public void WeeklyTriggerRunsOnItsWeekday()
+        {
+            DateTime next = new WeeklyTrigger((int)DayOfWeek.Friday, 12, 0, 0).next();
+
+            Assert.Equal(DayOfWeek.Friday, next.DayOfWeek);
+            Assert.True(next > DateTime.Now);
         }
 
         [Fact]

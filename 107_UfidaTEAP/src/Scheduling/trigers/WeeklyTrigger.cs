@@ -30,9 +30,9 @@ namespace Ufida.T.EAP.Scheduling.trigers
                 needday = dw.GetHashCode();
             }
             DateTime time = DateTime.Now.AddDays(needday);
-            // Only the day of month is returned. The month and year of the shifted date are
-            // dropped.
-            return time.Day;
+            // The offset in days from today is returned, so the month and year of the shifted
+            // date are kept by the caller.
+            return needday;
         }
 
         /// <summary>
@@ -47,10 +47,9 @@ namespace Ufida.T.EAP.Scheduling.trigers
             DayOfWeek dw = new DayOfWeek();
             dw = (DayOfWeek)dayofWeek;
             int day = getDayOfWeek(dw);
-            calendar = new DateTime(DateTime.Now.Year, DateTime.Now.Month, day, 0, 0, 0, 0);
-            // The date is taken in the current month, then moved dayofWeek more days, before the
-            // time of day is applied.
-            calendar = calendar.AddDays(dayofWeek);
+            // The date is today moved by the offset to the target weekday, before the time of
+            // day is applied.
+            calendar = DateTime.Now.Date.AddDays(day);
             calendar = new DateTime(calendar.Year, calendar.Month, calendar.Day, hour, minute, second);
         }
 
@@ -60,15 +59,19 @@ namespace Ufida.T.EAP.Scheduling.trigers
         /// <returns></returns>
         public DateTime next()
         {
-            // This uses a strict > comparison. calendar is never moved, so the result is either
-            // calendar or calendar plus 7 days.
+            // This uses a strict > comparison. When calendar is not in the future, it is moved
+            // forward by whole weeks until it is.
             if (calendar.Subtract(DateTime.Now).TotalMilliseconds > 0)
             {
                 return calendar;
             }
             else
             {
-                return calendar.AddDays(7);
+                while (calendar.Subtract(DateTime.Now).TotalMilliseconds <= 0)
+                {
+                    calendar = calendar.AddDays(7);
+                }
+                return calendar;
             }
         }
     }
