@@ -40,7 +40,7 @@ namespace Ufida.T.EAP.Scheduling.trigers
             {
                 result = calendar;
             }
-            else
+            else while (calendar.Subtract(DateTime.Now).TotalMilliseconds <= 0)
             {
                 // After the last listed month, move to months[0] of the next year, keeping the
                 // current day and time.
