@@ -27,15 +27,19 @@ namespace Ufida.T.EAP.Scheduling.trigers
         /// <returns></returns>
         public DateTime next()
         {
-            // This uses a strict > comparison. calendar is fixed at construction, so every call
-            // after it passes returns the same date one year later.
+            // This uses a strict > comparison. Once calendar has passed, it is moved forward a year
+            // at a time until it lies in the future.
             if (calendar.Subtract(DateTime.Now).TotalMilliseconds > 0)
             {
                 return calendar;
             }
             else
             {
-                return calendar.AddYears(1);
+                while (calendar.Subtract(DateTime.Now).TotalMilliseconds <= 0)
+                {
+                    calendar = calendar.AddYears(1);
+                }
+                return calendar;
             }
         }
     }
