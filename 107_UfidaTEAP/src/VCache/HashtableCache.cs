@@ -110,13 +110,14 @@ namespace Ufida.T.EAP.VCache
 		{
 			get
 			{
-				if(!valueHash.Contains(key))
+				ICloneable cached = (ICloneable)this.valueHash[key];
+				if(cached == null)
 				{
 					return null;
 				}
 				// Each read returns a new clone, so callers can change the result without touching
-				// the cached entry. Contains and the read are two separate calls.
-				return (ICloneable)((ICloneable)(this.valueHash[key])).Clone(); 
+				// the cached entry. The entry is read once, and that same object is cloned.
+				return (ICloneable)cached.Clone(); 
 			}
 			set{this.Add(key, value);}
 		}

@@ -82,7 +82,7 @@ namespace Ufida.T.EAP.VCache
 				// Each session entry holds an LRUCache of that session's data.
 				LRUCache sub = (LRUCache)cache[cacheKey];
 			
-				obj = sub[key];
+				obj = (sub == null) ? null : sub[key];
 
 				return obj;
 			}
