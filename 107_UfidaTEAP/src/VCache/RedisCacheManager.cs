@@ -36,15 +36,15 @@ namespace Ufida.T.EAP.VCache
                 rwl.AcquireWriterLock(0x1388);
                 // Checked again under the writer lock, because another thread may have finished
                 // Init between the reader lock being released and the writer lock being taken.
-                if (INSTANCE == null)
+                if ((INSTANCE == null) || (redisAccessor == null))
                 {
                     redisAccessor = UFRedisApplication.Instance.RedisAccessor;
                     if (redisAccessor == null)
                     {
                         Log.Debug("[ERROR] Cache Manager Init  ==redisAccessor : null");
                     }
-                    // Initialisation is marked done even when the accessor is null. After that,
-                    // Init never reloads the accessor.
+                    // Initialisation is marked done even when the accessor is null. A later
+                    // Init tries to load the accessor again while it is still null.
                     INSTANCE = "init_finish";
                     Log.Debug("【OK】 Cache Manager Init Finish.");
                 }
@@ -116,7 +116,10 @@ namespace Ufida.T.EAP.VCache
             {
                 rwl.ReleaseReaderLock();
             }
-            this.CacheName = cacheName;
+            if (!globalCache)
+            {
+                this.CacheName = cacheName;
+            }
             // Stored statically. A later instance created with globalCache true reads this name
             // inside its locked section.
             CacheManagerName = this.CacheName;
@@ -141,9 +144,8 @@ namespace Ufida.T.EAP.VCache
 
         public static void RemoveCache(string cacheName)
         {
-            // No wildcard is added, so the keys matched depend on how the accessor's Keys treats
-            // the pattern.
-            string subNamePattern = cacheName + "_";
+            // A trailing wildcard matches every key under this cache name.
+            string subNamePattern = cacheName + "_*";
             foreach (string key in GetKeys(subNamePattern))
             {
                 redisAccessor.DeleteString(key);
@@ -187,7 +189,7 @@ namespace Ufida.T.EAP.VCache
         public static void RemoveRegionCache(string cacheName)
         {
             // Region keys use "::" as the separator, for example "SECSSION_CACHE::".
-            string subNamePattern = cacheName + "::";
+            string subNamePattern = cacheName + "::*";
             foreach (string key in GetKeys(subNamePattern))
             {
                 redisAccessor.DeleteString(key);
@@ -309,6 +311,10 @@ namespace Ufida.T.EAP.VCache
         public static void SetMemoryCache(string cacheName, ICache cacheData)
         {
             Log.Debug("for SetMemoryCache");
+            if ((Ufida.T.EAP.Core.AppSession.Current != null) && (Ufida.T.EAP.Core.AppSession.Current.Cache == null))
+            {
+                Ufida.T.EAP.Core.AppSession.Current.Cache = new ConcurrentDictionary<string, ICache>();
+            }
             // Only written when the session Cache is exactly a ConcurrentDictionary<string,
             // ICache>, not a subclass.
             if ((Ufida.T.EAP.Core.AppSession.Current != null) && (Ufida.T.EAP.Core.AppSession.Current.Cache.GetType() == typeof(ConcurrentDictionary<string, ICache>)))
@@ -338,6 +344,10 @@ namespace Ufida.T.EAP.VCache
 
         public string GetString(string key)
         {
+            if (redisAccessor == null)
+            {
+                Init();
+            }
             return redisAccessor.GetString(GenerateCacheKey(this.CacheName) + key);
         }
 

@@ -25,6 +25,16 @@ namespace Enterprise.Tests.EAP
         }
 
         [Fact]
+        public void RemoveCacheDropsTheEntriesOfTheCache()
+        {
+            RedisCacheManager.StringSet("Rates_zh-CNusd", "7.1");
+
+            RedisCacheManager.RemoveCache("Rates");
+
+            Assert.Null(RedisCacheManager.StringGet("Rates_zh-CNusd"));
+        }
+
+        [Fact]
         public void LruCacheHoldsItsSizeDroppingTheLeastRecentlyAdded()
         {
             LRUCache cache = new LRUCache("Units", 2);
@@ -35,6 +45,18 @@ namespace Enterprise.Tests.EAP
             Assert.Equal(2, cache.Count);
             Assert.False(cache.Contains("kg"));
             Assert.True(cache.Contains("s"));
+        }
+
+        [Fact]
+        public void MruCacheHoldsAnAddedKeyUntilItIsRemoved()
+        {
+            Ufida.T.EAP.Aop.Util.MRU cache = new Ufida.T.EAP.Aop.Util.MRU(3, "Units");
+            cache.Add("kg", "kilogram");
+            Assert.Equal("kilogram", ((Ufida.T.EAP.Aop.Util.DoublyLinkedListNode)cache["kg"]).Value);
+
+            cache.Remove("kg");
+
+            Assert.Null(cache["kg"]);
         }
     }
 }
