@@ -2225,7 +2225,7 @@ namespace Ufida.T.EAP.Portal.UIP
                 return "";
             }
             string result = ExcuteSqlCode(CCRetailMenuDAC.SQLCode_GetRelationCCMenu);
-            DataTable dtResult = new DataTable();
+            DataTable dtResult = string.IsNullOrEmpty(result) ? new DataTable() : JsonConvert.DeserializeObject<DataTable>(result);
             Dictionary<string, string> dictResult = new Dictionary<string, string>();
             foreach (DataRow row in dtResult.Rows)
             {
@@ -2603,13 +2603,16 @@ namespace Ufida.T.EAP.Portal.UIP
             return "unavailible";
         }
         /// <summary>
-        /// Static: the first evaluation decides for all later calls in this process, whatever
-        /// ProductSN later users have.
+        /// Static: the result is kept per ProductSN, so each product decides for its own later
+        /// calls in this process.
         /// </summary>
         static bool? IsHW = null;
+        private static ConcurrentDictionary<string, bool> HWByProductSN = new ConcurrentDictionary<string, bool>();
         private string IsGalvorioSys()
         {
-            if (IsHW == null)
+            string productSNKey = LoginUserInfo.ProductSN ?? "";
+            bool cachedHW;
+            if (!HWByProductSN.TryGetValue(productSNKey, out cachedHW))
             {
                 var portalSetService = ServiceFactory.GetService<Ufida.T.EAP.Portal.Interface.IPortalSet>();
                 var dicPortalSetting = portalSetService.GetPortalSetupConfig("PortalSetup");
@@ -2629,9 +2632,10 @@ namespace Ufida.T.EAP.Portal.UIP
                     }
                 }
                 IsHW = galvorio;
+                HWByProductSN[productSNKey] = galvorio;
                 return galvorio ? "availible" : "unavailible";
             }
-            return IsHW.Value ? "availible" : "unavailible";
+            return cachedHW ? "availible" : "unavailible";
         }
         [AjaxPro.AjaxMethod]
         public string ShowCreateAccount()
