@@ -98,6 +98,10 @@ namespace Ufida.T.EAP.Rest
         }
         public string CreateToken(string sessionid, string username, string accnum, string clientType, string fromIp, string loginDate)
         {
+            if (_loginSrv == null)
+            {
+                _loginSrv = LoginServiceFactory.GetService();
+            }
             LoginDTO retVal = _loginSrv.Login(sessionid, username, accnum, clientType, fromIp, loginDate);
             return retVal.SerialNumber;
         }
