@@ -19,14 +19,14 @@ namespace Ufida.T.EAP.Rest
         public DateTime LoginDate { get; set; }
         public string Token { get; private set; }
         public CookieCollection cookies { get; set; }
-        public string AuthStr { get { return "Token=" + Siger.EncryptSHA1(Token, 1) + ";Session=" + cookies[0].Value + ";User=" + User + ";Password;" + Password + ";Account;" + Account; } }
+        public string AuthStr { get { return "Token=" + Siger.EncryptSHA1(Token, 1) + ";Session=" + cookies[0].Value + ";User=" + User + ";Password=" + Password + ";Account=" + Account; } }
         public RestCaller() { }
         /// <summary>
         /// 获取Token
         /// </summary>
         public void GetToken(Action<object> success, Action<object> error)
         {
-            var data = new Dictionary<string, string> { { "CallType", "GetLoginInfo" }, { "User", "admin1" }, { "Password", "YOUR_PASSWORD_HASH".ToUpper() }, { "Format", "json" } };
+            var data = new Dictionary<string, string> { { "CallType", "GetLoginInfo" }, { "User", User }, { "Password", Password?.ToUpper() }, { "Format", "json" } };
             Request(data, result => { Token = ((dynamic)result).Token; LoginDate = ((dynamic)result).LoginDate; success(result); }, ex => error(ex));
         }
         /// <summary>
