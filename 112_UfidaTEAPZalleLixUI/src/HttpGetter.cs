@@ -31,9 +31,8 @@ namespace Ufida.T.EAP.ZalleLix.UI
             // GetString returns "" for a missing parameter and throws on a pattern match. Either
             // way no ID is returned.
             String id = HttpGetter.GetString(requestParam);
-            // Only upper-case hex digits match, because the pattern is case-sensitive here. A
-            // lower-case GUID falls through to the integer check and then throws.
-            Regex guidRegEx = new Regex("^[A-F0-9]{8}(-[A-F0-9]{4}){3}-[A-F0-9]{12}$", RegexOptions.Compiled);
+            // Hex digits match in either case, because the pattern ignores case.
+            Regex guidRegEx = new Regex("^[A-F0-9]{8}(-[A-F0-9]{4}){3}-[A-F0-9]{12}$", RegexOptions.Compiled | RegexOptions.IgnoreCase);
             if (guidRegEx.IsMatch(id))
             {
                 return id;
@@ -45,7 +44,7 @@ namespace Ufida.T.EAP.ZalleLix.UI
             {
                 return id;
             }
-            // Reached for "", lower-case GUIDs, and any other text. Callers must catch this
+            // Reached for "" and any other text. Callers must catch this
             // exception.
             throw new Exception("不是有效ID");
         }
@@ -136,8 +135,11 @@ namespace Ufida.T.EAP.ZalleLix.UI
             {
                 return "";
             }
-            // This overload strips tags but does not run StrRegex, so values that GetString would
-            // reject are returned here.
+            // Like GetString, this overload runs StrRegex before stripping tags.
+            if (Regex.IsMatch(request, HttpGetter.StrRegex, RegexOptions.IgnoreCase))
+            {
+                throw new Exception("有危险数据！");
+            }
             return HttpContentFilter.Replace(request);
         }
         /// <summary>

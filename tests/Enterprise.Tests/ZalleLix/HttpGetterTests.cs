@@ -25,13 +25,13 @@ namespace Enterprise.Tests.ZalleLix
         }
 
         [Fact]
-        public void GetIDTakesUpperCaseGuidsAndIntegersOnly()
+        public void GetIDTakesGuidsAndIntegersOnly()
         {
             Request("g=0A1B2C3D-0000-1111-2222-333344445555&i=-5&l=0a1b2c3d-0000-1111-2222-333344445555&t=abc");
 
             Assert.Equal("0A1B2C3D-0000-1111-2222-333344445555", HttpGetter.GetID("g"));
             Assert.Equal("-5", HttpGetter.GetID("i"));
-            Assert.Throws<Exception>(() => HttpGetter.GetID("l"));
+            Assert.Equal("0a1b2c3d-0000-1111-2222-333344445555", HttpGetter.GetID("l"));
             Assert.Throws<Exception>(() => HttpGetter.GetID("t"));
             Assert.Throws<Exception>(() => HttpGetter.GetID("missing"));
         }
