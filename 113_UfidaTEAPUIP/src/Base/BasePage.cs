@@ -197,8 +197,8 @@ namespace Ufida.T.EAP.UIP.Base
                     string userName = TPContext.Current.User.UserName;
                     if (string.IsNullOrEmpty(dataSource) || string.IsNullOrEmpty(userName))
                     {
-                        // The exception is caught below, and the bare sub key is returned instead,
-                        // so with an expired session every user shares the unprefixed key.
+                        // The exception is logged below and passed on to the caller, so no key is
+                        // built for an expired session.
                         throw new SessionException("会话已过期！");
                     }
 
@@ -218,6 +218,7 @@ namespace Ufida.T.EAP.UIP.Base
             {
                 logSrv.Error(ex.Message);
                 logSrv.Error(ex.StackTrace);
+                throw;
             }
 
             return subKey;
