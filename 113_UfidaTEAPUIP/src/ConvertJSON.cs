@@ -47,7 +47,7 @@ namespace Ufida.T.EAP.UIP
                                 value = "false";
                             }
                         }
-                        if (column.DataType.ToString() == "System.Guid")
+                        if (column.DataType.ToString() == "System.Guid" && !string.IsNullOrEmpty(value))
                         {
                             rowData[column.ColumnName] = new System.Guid(value);
                         }
@@ -110,7 +110,7 @@ namespace Ufida.T.EAP.UIP
                                 value = "false";
                             }
                         }
-                        if (column.DataType.ToString() == "System.Guid")
+                        if (column.DataType.ToString() == "System.Guid" && !string.IsNullOrEmpty(value))
                         {
                             rowData[column.ColumnName] = new System.Guid(value);
                         }
@@ -164,7 +164,7 @@ namespace Ufida.T.EAP.UIP
                                 value = "false";
                             }
                         }
-                        if (column.DataType.ToString() == "System.Guid")
+                        if (column.DataType.ToString() == "System.Guid" && !string.IsNullOrEmpty(value))
                         {
                             rowData[column.ColumnName] = new System.Guid(value);
                         }
@@ -202,7 +202,7 @@ namespace Ufida.T.EAP.UIP
                                 string value = null;
                                 if (row[column.ColumnName] == null)
                                 {
-                                    if (column.DataType == typeof(int))
+                                    if (column.DataType.IsValueType)
                                     {
                                         rowData[column.ColumnName] = DBNull.Value;
                                     }
@@ -228,7 +228,7 @@ namespace Ufida.T.EAP.UIP
                                         value = "false";
                                     }
                                 }
-                                if (column.DataType.ToString() == "System.Guid")
+                                if (column.DataType.ToString() == "System.Guid" && !string.IsNullOrEmpty(value))
                                 {
                                     rowData[column.ColumnName] = new System.Guid(value);
                                 }

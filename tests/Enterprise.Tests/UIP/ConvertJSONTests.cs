@@ -47,5 +47,18 @@ namespace Enterprise.Tests.UIP
 
             Assert.Equal(new object[] { "B2", DBNull.Value, DBNull.Value }, dt.Rows[0].ItemArray);
         }
+
+        [Fact]
+        public void AMissingGuidAndANullNumberLeaveTheirCellsEmpty()
+        {
+            DataTable dt = ConvertJSON.ConvertJSONObjectToDataTable(Posted("{" + Columns + ",'Rows':[{'Code':'A1','Done':'true'}]}"), new List<string>());
+            Assert.Equal(new object[] { "A1", DBNull.Value, true, DBNull.Value }, dt.Rows[0].ItemArray);
+
+            DataTable schema = new DataTable();
+            schema.Columns.Add("Code", typeof(string));
+            schema.Columns.Add("Qty", typeof(decimal));
+            dt = ConvertJSON.ConvertJSONObjectToDataTable(schema, Posted("{'Rows':[{'Code':'B2','Qty':null}]}"), new List<string>());
+            Assert.Equal(new object[] { "B2", DBNull.Value }, dt.Rows[0].ItemArray);
+        }
     }
 }
