@@ -27,6 +27,14 @@ namespace Ufida.T.EAP.UIP
             {
                 jsUrl = HttpContext.Current.Server.UrlDecode(HttpContext.Current.Request.QueryString["JSRSURL"] ?? "");
             }
+            if (!IsAllowedRSUrl(rsUrl))
+            {
+                rsUrl = null;
+            }
+            if (!IsAllowedRSUrl(jsUrl))
+            {
+                jsUrl = null;
+            }
             if (jsUrl == null)
             {
                 jsUrl = rsUrl;
@@ -157,13 +165,27 @@ namespace Ufida.T.EAP.UIP
                             rootPath = HttpContext.Current.Request.ApplicationPath + "/";
                         }
                     }
-                    _rootPath = rootPath;
+                    if (handler != null) _rootPath = rootPath;
                 }
                 return rootPath;
             }
         }
 
         static string _rootPath = null;
+
+        private static bool IsAllowedRSUrl(string url)
+        {
+            if (string.IsNullOrEmpty(url))
+            {
+                return true;
+            }
+            if (url.StartsWith("/") && !url.StartsWith("//") && !url.StartsWith("/\\"))
+            {
+                return true;
+            }
+            string configured = GetRSURL();
+            return !string.IsNullOrEmpty(configured) && string.Equals(url.TrimEnd('/'), configured.TrimEnd('/'), StringComparison.OrdinalIgnoreCase);
+        }
 
 
         [AjaxMethod]
