@@ -39,7 +39,7 @@ namespace Ufida.T.EAP.WF.Print
             {
                 // Skipped if the layout already has the control, so repeated calls do not add
                 // duplicates.
-                if (field.Name == "WFAuditor")
+                if (field.Name == "headrootnode_wfauditor")
                 {
                     hasProcessCtl = true;
                     break;
