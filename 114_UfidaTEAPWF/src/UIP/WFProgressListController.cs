@@ -399,11 +399,11 @@ namespace Ufida.T.EAP.WF.UIP
                     {
                         positionUserList.AddRange(userItem.UserIds);
                     }
-                    positionUserList = positionUserList.Distinct().ToList();
+                    positionUserList = positionUserList.Select(m => m.ToLower()).Distinct().ToList();
                     foreach (var userId in positionUserList)
                     {
-                        // Looked up without lower-casing, so a position user ID in upper case will
-                        // not be found and its row is omitted.
+                        // IDs were lower-cased above to match the dictionary keys; an ID the
+                        // service did not return is omitted.
                         if (dic.ContainsKey(userId))
                         {
                             // Position rows show the person name instead of the task's user name.

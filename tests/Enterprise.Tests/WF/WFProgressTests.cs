@@ -122,6 +122,17 @@ namespace Enterprise.Tests.WF
             Assert.Equal(new[] { "Ann|S2|A2", "Bo|S1|终审通过" }, Rows(new WFProgressListController().GetDataSource("SA01", "6")));
         }
 
+        [Fact]
+        public void PositionUsersAreFoundWhateverTheCaseOfTheirIds()
+        {
+            WLServices.Answers["IAccountOptionService.GetAccountInfo"] = a => new AccInformationDTO { Value = "0" };
+            WLServices.Answers["IWFAuditService.GetWFAuditLogs_All"] = a => new List<WFAuditLog>();
+            WLServices.Answers["IWFAuditService.GetUnHandledWFTasks"] = a => new List<WFTask> { new WFTask { UserID = "P1", AuditorType = (int)AuditorType.Positon, DepartmentId = 3 } };
+            WLServices.Answers["IWFAuditService.GetDepPositionUsers"] = a => new List<DepPositionUsers> { new DepPositionUsers { PositionId = "P1", DepartmentId = 3, UserIds = { "U3" } } };
+
+            Assert.Equal(new[] { "Sys （系统用户）|待审|" }, Rows(new WFProgressListController().GetDataSource("SA01", "5")));
+        }
+
         /// <summary>
         /// A voucher whose type has a workflow gets the approver field and the progress table in its
         /// print layout, and its printed DTOs (integer IDs only) their values; others get nothing.
@@ -144,6 +155,15 @@ namespace Enterprise.Tests.WF
             Assert.Equal("SA01:5", printed.GetFieldValue("headrootnode_wfauditor"));
             Assert.IsType<DataTable>(printed.GetFieldValue("WFAuditProgress"));
             Assert.Null(other.GetFieldValue("headrootnode_wfauditor"));
+        }
+
+        [Fact]
+        public void ALayoutLoadedAgainKeepsOneApprover()
+        {
+            VoucherInfo order = new VoucherInfo { Name = "销售订单", ID = 7 };
+            new LoadWFPrintInfoAppHandler().AppEventHandler(null, new AppEventArgs(order));
+            new LoadWFPrintInfoAppHandler().AppEventHandler(null, new AppEventArgs(order));
+            Assert.Equal(new[] { "headrootnode_wfauditor" }, order.LabelControls.Select(c => c.FieldName));
         }
     }
 }
