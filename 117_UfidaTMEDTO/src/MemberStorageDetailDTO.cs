@@ -286,9 +286,11 @@ namespace Ufida.T.ME.DTO
 			dto.idmemberStorageDTO = this.idmemberStorageDTO;
 			if (memberStorage != null) dto.memberStorage = (Ufida.T.ME.DTO.MemberStorageDTO)(this.memberStorage as Ufida.T.EAP.Domains.DTO).Clone();
 			dto.idmemberType = this.idmemberType;
-			// memberTypeBefore and idmemberTypeBefore, like storageType, are not copied, so the
-			// clone leaves them at their defaults.
+			// memberTypeBefore and idmemberTypeBefore, like storageType, are copied as well.
 			if (memberType != null) dto.memberType = (Ufida.T.AA.DR.DTO.MemberTypeDTO)(this.memberType as Ufida.T.EAP.Domains.DTO).Clone();
+			dto.storageType = this.storageType;
+			dto.idmemberTypeBefore = this.idmemberTypeBefore;
+			if (memberTypeBefore != null) dto.memberTypeBefore = (Ufida.T.AA.DR.DTO.MemberTypeDTO)(this.memberTypeBefore as Ufida.T.EAP.Domains.DTO).Clone();
 
 			
 			
