@@ -699,6 +699,26 @@ namespace Ufida.T.ME.DTO {
 			if(this.marketingOrgan != null){
                 item.marketingOrgan = (MarketingOrganDTO)this.marketingOrgan.Clone();
 			}
+			item.idcustomer = this.idcustomer;
+			if(this.customer != null){
+                item.customer = (PartnerDTO)this.customer.Clone();
+			}
+			item.idsettleCustomer = this.idsettleCustomer;
+			if(this.settleCustomer != null){
+                item.settleCustomer = (PartnerDTO)this.settleCustomer.Clone();
+			}
+			item.idRetail = this.idRetail;
+			item.retailCode = this.retailCode;
+			if(this.retail != null){
+                item.retail = (RetailDTO)this.retail.Clone();
+			}
+			item.idArapReceivePayment = this.idArapReceivePayment;
+			item.arapReceivePaymentCode = this.arapReceivePaymentCode;
+			if(this.arapReceivePayment != null){
+                item.arapReceivePayment = (ArapReceivePaymentDTO)this.arapReceivePayment.Clone();
+			}
+			item.externalCode = this.externalCode;
+			item.personName = this.personName;
 			// The item lists already start empty, so cloned lines are appended to empty lists. Any
 			// line whose clone copies its parent voucher brings along a separate voucher copy.
 			foreach(var de in details){
