@@ -160,14 +160,6 @@ public partial class BaseInfo_TotalCopyBOM : System.Web.UI.Page
     {
         return IBS.GetRowAuth();
     }
-    private static string JsEncode(string s)
-    {
-        if (s == null)
-        {
-            return string.Empty;
-        }
-        return s.Replace("\\", "\\\\").Replace("'", "\\'").Replace("\"", "\\\"").Replace("\r", "\\r").Replace("\n", "\\n").Replace("<", "\\x3c").Replace(">", "\\x3e");
-    }
     [AjaxPro.AjaxMethod]
     public string GetRowAuth2()
     {
@@ -240,7 +232,7 @@ public partial class BaseInfo_TotalCopyBOM : System.Web.UI.Page
                 catch (Exception exep)
                 {
                     failinvname = ExceptionHandlerEngine.GetMessage(exep);
-                    failReason = "[" + JsEncode(bomdto.Inventory.Name) + "]" + JsEncode(failinvname) + "\\n";
+                    failReason = "[" + HttpUtility.JavaScriptStringEncode(bomdto.Inventory.Name) + "]" + HttpUtility.JavaScriptStringEncode(failinvname) + "\\n";
                     failflag = true;
                     //有错误的时候把拷贝过来的bom删除
                     if (bomIDs.Count > 0)
@@ -264,7 +256,7 @@ public partial class BaseInfo_TotalCopyBOM : System.Web.UI.Page
         catch (Exception ex)
         {
             string message = ExceptionHandlerEngine.GetMessage(ex);
-            ClientScript.RegisterStartupScript(this.GetType(), "eee", "MessageBox.Alert('d','" + JsEncode(message) + "',ClickCancel);", true);
+            ClientScript.RegisterStartupScript(this.GetType(), "eee", "MessageBox.Alert('d','" + HttpUtility.JavaScriptStringEncode(message) + "',ClickCancel);", true);
         }
 
     }

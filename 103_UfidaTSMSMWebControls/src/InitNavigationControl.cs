@@ -306,11 +306,6 @@ namespace Ufida.T.SM.SMWebControls
                 handler(this, e);
         }
 
-        private static string EscapeJsString(string value)
-        {
-            return (value ?? string.Empty).Replace("\\", "\\\\").Replace("'", "\\'");
-        }
-
         /// <summary>
         /// The stylesheet link is written first, ahead of the outer div, on every render.
         /// </summary>
@@ -426,12 +421,12 @@ namespace Ufida.T.SM.SMWebControls
                                 {
                                     // Values are escaped before being placed inside single-quoted
                                     // script strings.
-                                    strJsFun = "var node = new Object(); node.PageUrl = '" + EscapeJsString(navPageUrl) +
-                                               "'; node.Value = '" + EscapeJsString(nodeItem.Value) + "'; node.Text = '" +
-                                               EscapeJsString(nodeItem.Text) + "';" + this.OnNavNodeClicked + "(node); return false;";
+                                    strJsFun = "var node = new Object(); node.PageUrl = '" + HttpUtility.JavaScriptStringEncode(navPageUrl) +
+                                               "'; node.Value = '" + HttpUtility.JavaScriptStringEncode(nodeItem.Value) + "'; node.Text = '" +
+                                               HttpUtility.JavaScriptStringEncode(nodeItem.Text) + "';" + this.OnNavNodeClicked + "(node); return false;";
                                 }
                                 else
-                                    strJsFun = "CreateTab('" + EscapeJsString(navPageUrl) + "', '" + EscapeJsString(nodeItem.Text) + "', '" + EscapeJsString(nodeItem.Value) + "'); return false;";
+                                    strJsFun = "CreateTab('" + HttpUtility.JavaScriptStringEncode(navPageUrl) + "', '" + HttpUtility.JavaScriptStringEncode(nodeItem.Text) + "', '" + HttpUtility.JavaScriptStringEncode(nodeItem.Value) + "'); return false;";
                                 linkButton.OnClientClick = strJsFun;
                             }
                             // NoRight nodes are disabled and their click is suppressed. Any status

@@ -446,19 +446,11 @@ using PeriodDTO = Ufida.T.SM.PeriodSetting.DTO.PeriodDTO;
                                             // The seven-part branch copies each keyword, so the
                                             // year, month and company written below stay local to
                                             // this formula.
-                                            ReportKeyWordsDataDTO data = new ReportKeyWordsDataDTO();
-                                            data.ID = keyWordsDTO.ID;
-                                            data.Code = keyWordsDTO.Code;
-                                            data.Name = keyWordsDTO.Name;
-                                            data.KeyDataType = keyWordsDTO.KeyDataType;
-                                            data.KeyName = keyWordsDTO.KeyName;
-                                            data.KeyValue = keyWordsDTO.KeyValue;
-
                                             // Add throws on a duplicate KeyName and sits outside
                                             // the try, so two keywords with the same name end the
                                             // whole call. KeyProof and KeyMonthEnd are never
                                             // passed on to the cross-report query.
-                                            dicKeyWordsList.Add(keyWordsDTO.KeyName, data);
+                                            dicKeyWordsList.Add(keyWordsDTO.KeyName, CopyKeyWord(keyWordsDTO));
                                         }
                                     }
 
@@ -567,14 +559,7 @@ using PeriodDTO = Ufida.T.SM.PeriodSetting.DTO.PeriodDTO;
                                             // This branch also copies each keyword, so the
                                             // KeyYear, KeyMonth and KeyDeptName writes below stay
                                             // local to this formula.
-                                            ReportKeyWordsDataDTO data = new ReportKeyWordsDataDTO();
-                                            data.ID = keyWordsDTO.ID;
-                                            data.Code = keyWordsDTO.Code;
-                                            data.Name = keyWordsDTO.Name;
-                                            data.KeyDataType = keyWordsDTO.KeyDataType;
-                                            data.KeyName = keyWordsDTO.KeyName;
-                                            data.KeyValue = keyWordsDTO.KeyValue;
-                                            dicKeyWordsList.Add(keyWordsDTO.KeyName, data);
+                                            dicKeyWordsList.Add(keyWordsDTO.KeyName, CopyKeyWord(keyWordsDTO));
                                         }
                                     }
 
@@ -710,6 +695,21 @@ using PeriodDTO = Ufida.T.SM.PeriodSetting.DTO.PeriodDTO;
             }
 
             return value;
+        }
+
+        /// <summary>
+        /// 复制关键字: a copy of the keyword, so the values written to it stay local to one formula.
+        /// </summary>
+        private static ReportKeyWordsDataDTO CopyKeyWord(ReportKeyWordsDataDTO keyWordsDTO)
+        {
+            ReportKeyWordsDataDTO data = new ReportKeyWordsDataDTO();
+            data.ID = keyWordsDTO.ID;
+            data.Code = keyWordsDTO.Code;
+            data.Name = keyWordsDTO.Name;
+            data.KeyDataType = keyWordsDTO.KeyDataType;
+            data.KeyName = keyWordsDTO.KeyName;
+            data.KeyValue = keyWordsDTO.KeyValue;
+            return data;
         }
 
         /// <summary>
