@@ -169,7 +169,7 @@ namespace Ufida.T.WL.UIP
                     throw new BusinessException("存货编码为空时，不可录入【计量单位】");
                 }//如存货为空，则自由项不能录入
                 // With no inventory, the import is refused if any free-item dimension configured
-                // for this biz code is empty in the row's non-hidden fields.
+                // for this biz code is filled in the row's non-hidden fields.
                 Dictionary<string, object> unHideField = GetDictionaryValue(dto);
                 if (unHideField.Count > 0)
                 {
@@ -180,7 +180,7 @@ namespace Ufida.T.WL.UIP
                     {
                         var field = item.Field;
                         if (item.DataType.Equals("FreeItem", StringComparison.OrdinalIgnoreCase)
-                             && string.IsNullOrEmpty(GetFreeItemValue(unHideField, field)))
+                             && !string.IsNullOrEmpty(GetFreeItemValue(unHideField, field)))
                         {
                             invFreeItem = true;
                             break;

@@ -399,6 +399,13 @@ namespace Enterprise.Tests.WL
                 Assert.Equal("存货编码[I9]不存在！", Assert.Throws<BusinessException>(() => import.CheckForImport(failed)).Message);
                 Assert.Equal("存货编码为空时，不可录入计量单位", Assert.Throws<BusinessException>(() => import.CheckForImport(new WarehousingLogisticsPriceSettingDTO { Unit = new UnitDTO() })).Message);
 
+                Answer("IPBCCommon.GetScoreMatchingRuleSettingDimensionLst", args => new List<Ufida.T.PBC.DTO.ScoreMatchingRuleSettingDimensionDTO> { new Ufida.T.PBC.DTO.ScoreMatchingRuleSettingDimensionDTO { Field = "freeitem0", DataType = "FreeItem" } });
+                WarehousingLogisticsPriceSettingDTO noInventory = new WarehousingLogisticsPriceSettingDTO();
+                noInventory.SetFieldValue("pubuserdefnvc1", "x");
+                import.CheckForImport(noInventory);
+                noInventory.SetFieldValue("freeitem0", "red");
+                Assert.Equal("存货编码为空时，导入模板里【自由项】不可录入", Assert.Throws<BusinessException>(() => import.CheckForImport(noInventory)).Message);
+
                 InventoryDTO inventory = new InventoryDTO { ID = 5, Name = "i5", IsUseSettlePieceWage = false };
                 Answer("IInventoryService.FindById", args => inventory);
                 Assert.Contains("不是【核算计件工资】的存货", Assert.Throws<BusinessException>(() => import.CheckForImport(new WarehousingLogisticsPriceSettingDTO { Inventory = inventory })).Message);
