@@ -96,10 +96,15 @@ namespace Ufida.T.WL.UIP
             if (base.Action == "Delete")
             {
                 base.MutexManager.RegisterMutex("05");
-                base.ExecuteAjaxAction(ctx);
-                // The mutex is cleared only when the base call returns normally; an exception
-                // thrown by the delete skips this line.
-                base.MutexManager.ClearMutex("05");
+                try
+                {
+                    base.ExecuteAjaxAction(ctx);
+                }
+                finally
+                {
+                    // The mutex is cleared whether the base call returns normally or throws.
+                    base.MutexManager.ClearMutex("05");
+                }
             }
             else
             {
