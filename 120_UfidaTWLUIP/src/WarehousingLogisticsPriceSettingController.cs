@@ -219,10 +219,13 @@ namespace Ufida.T.WL.UIP
                     break;
                 case "Delete":
                     // Delete holds mutex "05" for the duration of the base call. If that call
-                    // throws, the mutex is not cleared here.
+                    // throws, the mutex is still cleared.
                     this.MutexManager.RegisterMutex("05");//互斥：操作日志 05
-                    base.ExecuteAjaxAction(ctx);
-                    this.MutexManager.ClearMutex("05");
+                    try {
+                        base.ExecuteAjaxAction(ctx);
+                    } finally {
+                        this.MutexManager.ClearMutex("05");
+                    }
                     return;
                 default:
                     base.ExecuteAjaxAction(ctx);

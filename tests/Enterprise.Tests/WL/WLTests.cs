@@ -278,7 +278,7 @@ namespace Enterprise.Tests.WL
         }
 
         [Fact]
-        public void PriceDeleteHoldsTheLogMutexAndKeepsItWhenTheDeleteFails()
+        public void PriceDeleteHoldsTheLogMutexAndClearsItAlsoWhenTheDeleteFails()
         {
             using (SignedIn(false).Register())
             {
@@ -294,7 +294,7 @@ namespace Enterprise.Tests.WL
                 WLServices.Calls.Clear();
                 Answer("IEntityService.Delete", args => { throw new BusinessException("in use"); });
                 Assert.ThrowsAny<Exception>(() => new WarehousingLogisticsPriceSettingController().ExecuteAjaxActionInternal("Delete", new Dictionary<string, object> { { "IDs", "7" } }));
-                Assert.DoesNotContain(WLServices.Calls, c => c.StartsWith("IMutex.ClearMutex"));
+                Assert.Equal("IMutex.ClearMutex(T1,05)", WLServices.Calls[WLServices.Calls.Count - 1]);
             }
         }
 
