@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="App_Code.cs2pt1458c.1.cs" Inherits="DragDesign_RefVoucherList" EnableEventValidation="false" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="RefVoucherList.aspx.cs" Inherits="DragDesign_RefVoucherList" EnableEventValidation="false" %>
 <%@ Register Assembly="Enterprise" Namespace="Ufida.T.EAP.WebControls.Grid" TagPrefix="grid" %>
 <!DOCTYPE html>
 <html>
