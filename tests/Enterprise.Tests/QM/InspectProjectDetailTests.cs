@@ -52,7 +52,7 @@ namespace Enterprise.Tests.QM
         [Fact]
         public void TheDetailPageRegistersItsQueriesAndAnswersThem()
         {
-            string html = site.Get("041_8gp1/src/_8gp1-/InspectProjectDetail.aspx?InspectDetailCount=3");
+            string html = site.Get("041_8gp1/src/Page/InspectProjectDetail.aspx?InspectDetailCount=3");
             Assert.Contains("/ajaxpro/QM_QualityInspect_Page_InspectProjectDetail,Enterprise.ashx", html);
             Assert.Contains("id=\"btnSaveData\"", html);
             Assert.Equal("[]", site.Call("QM_QualityInspect_Page_InspectProjectDetail", "GetAllInspectResultEnumItemValueList", "{}")["value"].ToString());
