@@ -1,4 +1,4 @@
-namespace xj193hskaldi2ngl
+namespace ILReader
 {
     /// <summary>
     /// Visits a decoded instruction by the kind of its operand (OpCodeInstruction.Accept).

@@ -1,4 +1,4 @@
-namespace xj193hskaldi2ngl
+namespace ILReader
 {
     /// <summary>
     /// Resolves the metadata tokens of decoded instructions (held by the Inline*Instruction kinds).

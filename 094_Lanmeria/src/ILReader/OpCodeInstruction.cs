@@ -1,7 +1,7 @@
 using System;
 using System.Reflection;
 using System.Reflection.Emit;
-namespace xj193hskaldi2ngl
+namespace ILReader
 {
  /// <summary>
  /// Base of the decoded instruction kinds; each subclass passes itself to the visitor method for
