@@ -378,8 +378,7 @@ namespace UFIDA.U9.SM.UIP.web.shadow.admin.account
         {
             string hostAndPort = AccountManager.GetHostAndPort();
             IAccount iAccount = (IAccount)Aop.ServiceFactory.getService(new Aop.CallParas(hostAndPort));
-            string s = iAccount.CheckDBDataPath(path);
-            return s;
+            return iAccount.CheckDBDataPath(path);
         }
 
         /// <summary>
@@ -521,8 +520,7 @@ namespace UFIDA.U9.SM.UIP.web.shadow.admin.account
             }
 
             IAccountService accountService = Aop.ServiceFactory.getService() as IAccountService;
-            bool result = accountService.IsDechRds();
-            return result;
+            return accountService.IsDechRds();
         }
 
         [AjaxMethod]
@@ -553,8 +551,7 @@ namespace UFIDA.U9.SM.UIP.web.shadow.admin.account
             }
 
             IAccount account = Aop.ServiceFactory.getService<IAccount>();
-            object result = account.CheckCloudBak(string.Empty);
-            return result;
+            return account.CheckCloudBak(string.Empty);
         }
 
         /// <summary>

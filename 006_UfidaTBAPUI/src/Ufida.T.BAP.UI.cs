@@ -69,9 +69,9 @@ namespace Ufida.T.BAP.UI
         /// </summary>
         protected override Ufida.T.BAP.Web.Base.ControllerContext GetControllerContext()
         {
-            Ufida.T.BAP.Web.Base.ControllerContext controller = new Ufida.T.BAP.Web.Base.ControllerContext();
-            controller.View = this;
-            return controller;
+            Ufida.T.BAP.Web.Base.ControllerContext context = new Ufida.T.BAP.Web.Base.ControllerContext();
+            context.View = this;
+            return context;
         }
         
         /// <summary>

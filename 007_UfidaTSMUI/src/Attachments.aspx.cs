@@ -223,9 +223,9 @@ namespace Ufida.T.SM.UI
                 }
                 else if (mode.ToLower() == "deletejpg")
                 {
-                    IGLAIVoucherAttachmentService globockChecker = ServiceFactory.getService<IGLAIVoucherAttachmentService>();
+                    IGLAIVoucherAttachmentService voucherAttachmentService = ServiceFactory.getService<IGLAIVoucherAttachmentService>();
 
-                    globockChecker.DeleteAttachmentbyCurrentUser();
+                    voucherAttachmentService.DeleteAttachmentbyCurrentUser();
 
 
                 }
@@ -239,8 +239,8 @@ namespace Ufida.T.SM.UI
 
                     if (this.Page.Request.QueryString["isfirst"] != null && this.Page.Request.QueryString["isfirst"] == "true")
                     {
-                        IGLAIVoucherAttachmentService globockChecker = ServiceFactory.getService<IGLAIVoucherAttachmentService>();
-                        globockChecker.DeleteAttachmentbyCurrentUser();
+                        IGLAIVoucherAttachmentService voucherAttachmentService = ServiceFactory.getService<IGLAIVoucherAttachmentService>();
+                        voucherAttachmentService.DeleteAttachmentbyCurrentUser();
 
                     }
 
@@ -647,8 +647,7 @@ namespace Ufida.T.SM.UI
                 long pos = stream.Seek(0, SeekOrigin.Begin);
                 stream.Seek(0, SeekOrigin.Begin);
 
-                int test = stream.ReadByte();
-                firstByte = Convert.ToByte(test);
+                firstByte = Convert.ToByte(stream.ReadByte());
                 secondByte = Convert.ToByte(stream.ReadByte());
                 if (stream.Length >= 3)
                 {
@@ -907,7 +906,7 @@ namespace Ufida.T.SM.UI
             string uploadPath = this.oss.MoveFileFromTmp(fileName, _cate1, _cate2, category, tmp);
 
             // 获取文件后缀名
-            string tpyes = System.IO.Path.GetExtension(fileName);
+            string fileType = System.IO.Path.GetExtension(fileName);
             //获取文件大小
             long fileSize = long.Parse(HttpInterceptor.HtmlEncode(this.Page.Request.QueryString["fileSize"]));
             AttachmentInfo attachmentInfo = new AttachmentInfo();
@@ -917,7 +916,7 @@ namespace Ufida.T.SM.UI
             attachmentInfo.Creater = userName;
             attachmentInfo.CreateTime = DateTime.Now;
             attachmentInfo.FileName = fileName;
-            attachmentInfo.FileType = tpyes;
+            attachmentInfo.FileType = fileType;
             attachmentInfo.FileSize = fileSize;
             attachmentInfo.FileContent = null;
             attachmentInfo.ViewCount = 0;
@@ -957,10 +956,10 @@ namespace Ufida.T.SM.UI
             {
                 attachmentService.UploadAttachment(attachmentInfo);
                 //写入暂存
-                IGLAIVoucherAttachmentService globockChecker = ServiceFactory.getService<IGLAIVoucherAttachmentService>();
+                IGLAIVoucherAttachmentService voucherAttachmentService = ServiceFactory.getService<IGLAIVoucherAttachmentService>();
                 gLAIVoucherAttachmentDTO.IdAttachmentInfo = attachmentInfo.ID;
                 gLAIVoucherAttachmentDTO.UserId = user.UserID;
-                globockChecker.Create(gLAIVoucherAttachmentDTO);
+                voucherAttachmentService.Create(gLAIVoucherAttachmentDTO);
 
             }
             catch (Exception e)

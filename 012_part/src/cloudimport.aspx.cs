@@ -773,9 +773,7 @@ public class FormReport_CloudImport : FormReportControlerBase, System.Web.Sessio
             }
         }
 
-        string bdata = Convert.ToBase64String(btCLL);
-
-        return bdata;
+        return Convert.ToBase64String(btCLL);
 
     }
     /// <summary>

@@ -688,40 +688,40 @@ public partial class ColumnSetCtrl : System.Web.UI.UserControl
         tbWidth.Visible = false;
         grid.Columns.Add(tbWidth);
 
-        MelverelColumn tbgc7 = new MelverelColumn("Align", string.Empty);
-        tbgc7.Visible = false;
-        grid.Columns.Add(tbgc7);
-        ComboColumn dpgc2 = new ComboColumn("AlignName", "对齐方式");
-        dpgc2.ReadOnly = false;
-        dpgc2.Visible = false;
-        dpgc2.DataType = typeof(string).ToString();
-        dpgc2.Width = Unit.Pixel(80);
+        MelverelColumn tbgcAlign = new MelverelColumn("Align", string.Empty);
+        tbgcAlign.Visible = false;
+        grid.Columns.Add(tbgcAlign);
+        ComboColumn dpgcAlignName = new ComboColumn("AlignName", "对齐方式");
+        dpgcAlignName.ReadOnly = false;
+        dpgcAlignName.Visible = false;
+        dpgcAlignName.DataType = typeof(string).ToString();
+        dpgcAlignName.Width = Unit.Pixel(80);
         // The visible combo shows AlignName, and valueColumn ties the chosen value back to the
         // hidden Align column added just before it.
-        dpgc2.ExtendedProperties = "<?xml version='1.0'?><Info valueColumn='Align'/>";
-        grid.Columns.Add(dpgc2);
-        System.Web.UI.WebControls.DropDownList ddlAlign = dpgc2.ControlEditor as System.Web.UI.WebControls.DropDownList;
+        dpgcAlignName.ExtendedProperties = "<?xml version='1.0'?><Info valueColumn='Align'/>";
+        grid.Columns.Add(dpgcAlignName);
+        System.Web.UI.WebControls.DropDownList ddlAlign = dpgcAlignName.ControlEditor as System.Web.UI.WebControls.DropDownList;
         ddlAlign.Items.Add(new System.Web.UI.WebControls.ListItem("左对齐", "0"));
         ddlAlign.Items.Add(new System.Web.UI.WebControls.ListItem("右对齐", "1"));
         ddlAlign.Items.Add(new System.Web.UI.WebControls.ListItem("中间对齐", "2"));
 
-        MelverelColumn tbgc8 = new MelverelColumn("OrderMode", string.Empty);
-        tbgc8.Visible = false;
-        grid.Columns.Add(tbgc8);
-        ComboColumn dpgc3 = new ComboColumn("OrderModeName", "排序");
+        MelverelColumn tbgcOrderMode = new MelverelColumn("OrderMode", string.Empty);
+        tbgcOrderMode.Visible = false;
+        grid.Columns.Add(tbgcOrderMode);
+        ComboColumn dpgcOrderModeName = new ComboColumn("OrderModeName", "排序");
         if (Request.QueryString["ShowOrderMode"] != null && Request.QueryString["ShowOrderMode"] == "0")
         {
-            dpgc3.Visible = false;
+            dpgcOrderModeName.Visible = false;
         }
 
-        dpgc3.ReadOnly = false;
-        dpgc3.DataType = typeof(string).ToString();
-        dpgc3.Width = Unit.Pixel(50);
+        dpgcOrderModeName.ReadOnly = false;
+        dpgcOrderModeName.DataType = typeof(string).ToString();
+        dpgcOrderModeName.Width = Unit.Pixel(50);
         // The chosen sort value is written to the hidden OrderMode column, and the empty item
         // means no sort.
-        dpgc3.IDColumn = "OrderMode";
-        grid.Columns.Add(dpgc3);
-        System.Web.UI.WebControls.DropDownList ddlAOrder = dpgc3.ControlEditor as System.Web.UI.WebControls.DropDownList;
+        dpgcOrderModeName.IDColumn = "OrderMode";
+        grid.Columns.Add(dpgcOrderModeName);
+        System.Web.UI.WebControls.DropDownList ddlAOrder = dpgcOrderModeName.ControlEditor as System.Web.UI.WebControls.DropDownList;
         ddlAOrder.Items.Add(new System.Web.UI.WebControls.ListItem("升序", "ASC"));
         ddlAOrder.Items.Add(new System.Web.UI.WebControls.ListItem("降序", "DESC"));
         ddlAOrder.Items.Add(new System.Web.UI.WebControls.ListItem("无排序", string.Empty));
@@ -748,26 +748,26 @@ public partial class ColumnSetCtrl : System.Web.UI.UserControl
         displayOldGc.Visible = false;
         grid.Columns.Add(displayOldGc);
 
-        TextBoxColumn tbgc3 = new TextBoxColumn("IsMergeColumn", string.Empty);
-        tbgc3.DataType = typeof(string).ToString();
-        tbgc3.ReadOnly = true;
-        tbgc3.Width = Unit.Pixel(100);
-        tbgc3.Visible = false;
-        grid.Columns.Add(tbgc3);
+        TextBoxColumn tbgcIsMergeColumn = new TextBoxColumn("IsMergeColumn", string.Empty);
+        tbgcIsMergeColumn.DataType = typeof(string).ToString();
+        tbgcIsMergeColumn.ReadOnly = true;
+        tbgcIsMergeColumn.Width = Unit.Pixel(100);
+        tbgcIsMergeColumn.Visible = false;
+        grid.Columns.Add(tbgcIsMergeColumn);
 
-        MelverelColumn tbgc5 = new MelverelColumn("ColPos", string.Empty);
+        MelverelColumn tbgcColPos = new MelverelColumn("ColPos", string.Empty);
 
-        tbgc5.Visible = false;
-        grid.Columns.Add(tbgc5);
+        tbgcColPos.Visible = false;
+        grid.Columns.Add(tbgcColPos);
 
 
-        MelverelColumn tbgc6 = new MelverelColumn("Key", string.Empty);
-        tbgc6.Visible = false;
-        grid.Columns.Add(tbgc6);
+        MelverelColumn tbgcKey = new MelverelColumn("Key", string.Empty);
+        tbgcKey.Visible = false;
+        grid.Columns.Add(tbgcKey);
 
-        MelverelColumn tbgc12 = new MelverelColumn("Field", string.Empty);
-        tbgc12.Visible = false;
-        grid.Columns.Add(tbgc12);
+        MelverelColumn tbgcField = new MelverelColumn("Field", string.Empty);
+        tbgcField.Visible = false;
+        grid.Columns.Add(tbgcField);
 
         MelverelColumn tbgcType = new MelverelColumn("FieldType", string.Empty);
         tbgcType.Visible = false;

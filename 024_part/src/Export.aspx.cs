@@ -136,10 +136,9 @@ public class FormReport_Export : FormReportControlerBase, System.Web.SessionStat
         else {
             this.exportResult = "文件生成失败" + "\r\n";
         }
-        string s1 = compressManagePath;
         // The zip path is always set here, even when no file was built, so the caller's length
         // check passes; DownFile then skips it if the file does not exist.
-        this.targetZipFile = Path.Combine(templeFileRoot, s1.Trim() + ".zip");
+        this.targetZipFile = Path.Combine(templeFileRoot, compressManagePath.Trim() + ".zip");
         if (sourceFileList.Count > 0) {
             new FormReportCommon().BuildZipFile(sourceFileList, templeFileRoot, ref this.targetZipFile);
         }

@@ -42,12 +42,12 @@ public class GL_UserDefinedTransform_Guide : FormReportControlerBase, System.Web
     protected System.Web.UI.HtmlControls.HtmlForm form1;
     protected string formulaTextId;
 
-    IFuncDefinitionService iFuncDefinitionService = ServiceFactory.getService<IFuncDefinitionService>() as IFuncDefinitionService;
-    IReportFormulaType reportFormulaTypeService = ServiceFactory.getService<IReportFormulaType>() as IReportFormulaType;
-    IReportFormula reportFormulaService = ServiceFactory.getService<IReportFormula>() as IReportFormula;
-    IFormulaExpert formulaExpertService = ServiceFactory.getService<IFormulaExpert>() as IFormulaExpert;
-    IReportFormulaExtend reportFormulaExtendService = ServiceFactory.getService<IReportFormulaExtend>() as IReportFormulaExtend;
-    IReportFormulaEngine formulaService = ServiceFactory.getService<IReportFormulaEngine>() as IReportFormulaEngine;
+    IFuncDefinitionService iFuncDefinitionService = ServiceFactory.getService<IFuncDefinitionService>();
+    IReportFormulaType reportFormulaTypeService = ServiceFactory.getService<IReportFormulaType>();
+    IReportFormula reportFormulaService = ServiceFactory.getService<IReportFormula>();
+    IFormulaExpert formulaExpertService = ServiceFactory.getService<IFormulaExpert>();
+    IReportFormulaExtend reportFormulaExtendService = ServiceFactory.getService<IReportFormulaExtend>();
+    IReportFormulaEngine formulaService = ServiceFactory.getService<IReportFormulaEngine>();
 
     protected string pageTitle = string.Empty;
     protected string currFormulaTypeId = string.Empty;

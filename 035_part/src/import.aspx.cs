@@ -2199,8 +2199,7 @@ public class FormReport_Import : FormReportControlerBase, IRequiresSessionState 
             }
 
         }
-        string strValue1 = Convert.ToBase64String(bt);
-        return strValue1;
+        return Convert.ToBase64String(bt);
     }
 
 

@@ -402,7 +402,7 @@ public class FormReport_ImportSingleDataFile : FormReportControlerBase , IRequir
                 File.Delete(templeFileRoot1 + "KeyWords.xml");
                 XmlNodeList nodeList = root.SelectNodes("KeyItem");
                 List<ReportKeyWordsDataDTO> keyWordsDataList = GetKeyWords(nodeList, templateId);
-                var xxx = File.ReadAllBytes(templeFileRoot1 + destFilePathName);
+                var templateData = File.ReadAllBytes(templeFileRoot1 + destFilePathName);
                 File.Delete(destFilePath);
                 File.Delete(templeFileRoot1 + destFilePathName);
                 List<ReportTemplateModelDTO> modelList = new List<ReportTemplateModelDTO>();
@@ -454,7 +454,7 @@ public class FormReport_ImportSingleDataFile : FormReportControlerBase , IRequir
                 }
 
                 theTemplateFormatDTO.TemplateID = templateId;
-                theTemplateFormatDTO.TemplateData = xxx;
+                theTemplateFormatDTO.TemplateData = templateData;
                 theTemplateFormatDTO.UpdateID = templateId;
                 result = templateService.ImportTemplate(theTemplateBasicDTO, modelList, theTemplateFormatDTO, TemplateFlagDTO.Saved);
                 if (result)
@@ -542,7 +542,7 @@ public class FormReport_ImportSingleDataFile : FormReportControlerBase , IRequir
                         string objStr = "var obj = getGBill(\"" + PageCommon.GetCellName() + "\"); ";
                         script.Append(objStr);
 
-                        CellScriptCreator cellScriptCreator = (CellScriptCreator)new CellScriptCreator("objCell");
+                        CellScriptCreator cellScriptCreator = new CellScriptCreator("objCell");
                         string loginScript = cellScriptCreator.Login();
                         script.Append(loginScript);
 
@@ -634,7 +634,7 @@ public class FormReport_ImportSingleDataFile : FormReportControlerBase , IRequir
                         string objStr = "var obj = getGBill(\"" + PageCommon.GetCellName() + "\"); ";
                         script.Append(objStr);
 
-                        CellScriptCreator cellScriptCreator = (CellScriptCreator)new CellScriptCreator("objCell");
+                        CellScriptCreator cellScriptCreator = new CellScriptCreator("objCell");
                         string loginScript = cellScriptCreator.Login();
                         script.Append(loginScript);
 
@@ -759,8 +759,7 @@ public class FormReport_ImportSingleDataFile : FormReportControlerBase , IRequir
                 }
             }
         }
-        string s = Convert.ToBase64String(bt);
-        return s;
+        return Convert.ToBase64String(bt);
     }
 
     private void ImportReportData()
@@ -935,7 +934,7 @@ public class FormReport_ImportSingleDataFile : FormReportControlerBase , IRequir
                                     string objStr = "var objCell = document.getElementById(\"" + PageCommon.GetCellName() + "\");";
                                     script.Append(objStr);
 
-                                    CellScriptCreator cellScriptCreator = (CellScriptCreator)new CellScriptCreator("objCell");
+                                    CellScriptCreator cellScriptCreator = new CellScriptCreator("objCell");
                                     string loginScript = cellScriptCreator.Login();
                                     script.Append(loginScript);
                                     //获取模板  
@@ -1168,7 +1167,7 @@ public class FormReport_ImportSingleDataFile : FormReportControlerBase , IRequir
                                     string objStr = "var objCell = await BillOneHelper.GetPackedBillOne(\"" + PageCommon.GetCellName() + "\");";
                                     script.Append(objStr);
 
-                                    CellScriptCreator cellScriptCreator = (CellScriptCreator)new CellScriptCreator("objCell");
+                                    CellScriptCreator cellScriptCreator = new CellScriptCreator("objCell");
                                     string loginScript = cellScriptCreator.Login();
                                     script.Append(loginScript);
                                     //获取模板  

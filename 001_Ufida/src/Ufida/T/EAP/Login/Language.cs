@@ -35,15 +35,15 @@ namespace Ufida.T.EAP.Login
         /// </summary>
         public SortedList GetLanguageInfo()
         {
-            SortedList __list = new SortedList();
-            XmlDocument __xmlDoc = new XmlDocument();
-            __xmlDoc.Load(HttpContext.Current.Server.MapPath(LANGUAGE_PATH));
+            SortedList list = new SortedList();
+            XmlDocument xmlDoc = new XmlDocument();
+            xmlDoc.Load(HttpContext.Current.Server.MapPath(LANGUAGE_PATH));
 
-            foreach (XmlNode __xmlNodeMenu in __xmlDoc.DocumentElement.ChildNodes)
+            foreach (XmlNode languageNode in xmlDoc.DocumentElement.ChildNodes)
             {
-                __list.Add(__xmlNodeMenu.Attributes["Name"].Value, __xmlNodeMenu.Attributes["Id"].Value);
+                list.Add(languageNode.Attributes["Name"].Value, languageNode.Attributes["Id"].Value);
             }
-            return __list;
+            return list;
         }
     }
 }    

@@ -114,8 +114,7 @@ namespace Ufida.T.CodeBehind.DR.Member.MemberIntegral
             var service = Ufida.T.EAP.Aop.ServiceFactory.getService() as Ufida.T.ME.Interface.IIntegralAdjust;
             // Assumes the service also implements IEntityService for the DTO; otherwise the cast
             // yields null and the call throws.
-            Ufida.T.ME.DTO.IntegralAdjustDTO dto = (service as IEntityService<ME.DTO.IntegralAdjustDTO>).GetInstance(arges);
-            return dto;
+            return (service as IEntityService<ME.DTO.IntegralAdjustDTO>).GetInstance(arges);
         }
 
         /// <summary>

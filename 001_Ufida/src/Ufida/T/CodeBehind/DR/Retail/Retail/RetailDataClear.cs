@@ -66,8 +66,7 @@ namespace Ufida.T.CodeBehind.DR.Retail.Retail
 
             var time = value;
             var service = ServiceFactory.getService() as IRetail;
-            var Result = service.ClearRetailData(time);
-            return Result;
+            return service.ClearRetailData(time);
         }
     }
 }
