@@ -81,7 +81,7 @@ public partial class QM_QualityInspect_Page_InspectProjectDetail : Ufida.T.EAP.B
                 Ufida.T.EAP.WebControls.Grid.MelverelGrid melverelGrid = this.WebVoucher1.Grids[0];
                 Ufida.T.EAP.SystemObject.MelverelGrid.TableInfo table = melverelGrid.TableInfo;
                 Ufida.T.EAP.SystemObject.TableColumnInfo column = new Ufida.T.EAP.SystemObject.TableColumnInfo();
-                TableColumnGroupInfo columnGrpoup = new TableColumnGroupInfo();
+                TableColumnGroupInfo columnGroup = new TableColumnGroupInfo();
                 for (int i = 0; i < inspectDetailCounts; i++)
                 {
                     column = this.AddTableColumn("detail_" + (i + 1).ToString(), (i + 1).ToString(), -1, false, true, false);
@@ -89,8 +89,8 @@ public partial class QM_QualityInspect_Page_InspectProjectDetail : Ufida.T.EAP.B
                     column.EnumName = "InspectResult";
                     column.FieldType = "Enum";
                     column.DefaultValue = "";
-                    columnGrpoup = this.AddColumnGroup("detail_" + (i + 1).ToString(), (i + 1).ToString(), column);
-                    table.ColumnGroups.Add(columnGrpoup);
+                    columnGroup = this.AddColumnGroup("detail_" + (i + 1).ToString(), (i + 1).ToString(), column);
+                    table.ColumnGroups.Add(columnGroup);
                     table.Columns.Add(column);
                 }
                 melverelGrid.LoadTableInfo(table);
@@ -209,18 +209,18 @@ public partial class QM_QualityInspect_Page_InspectProjectDetail : Ufida.T.EAP.B
     public System.Collections.Generic.IList<QualityInspectProjectDetailDTO> GetInspectProjectDetails(string idQInspectProjects)
     {
         if (string.IsNullOrEmpty(idQInspectProjects)) { return null; }
-        System.Collections.Generic.IList<QualityInspectProjectDetailDTO> qualityInspectProjectDetailDTORestultList = new System.Collections.Generic.List<QualityInspectProjectDetailDTO>();
+        System.Collections.Generic.IList<QualityInspectProjectDetailDTO> qualityInspectProjectDetailDTOResultList = new System.Collections.Generic.List<QualityInspectProjectDetailDTO>();
         string idList = BuildIdInList(idQInspectProjects);
-        if (idList.Length == 0) { return qualityInspectProjectDetailDTORestultList; }
+        if (idList.Length == 0) { return qualityInspectProjectDetailDTOResultList; }
         IList qualityInspectProjectDetailDTOList = qualityInspectCommonService.FindInspectProjectDetails(String.Empty, " idQualityInspectProjectDTO in (" + idList + ")");
         if (qualityInspectProjectDetailDTOList != null && qualityInspectProjectDetailDTOList.Count > 0)
         {
             foreach (QualityInspectProjectDetailDTO qualityInspectProjectDetailDTO in qualityInspectProjectDetailDTOList)
             {
-                qualityInspectProjectDetailDTORestultList.Add(qualityInspectProjectDetailDTO);
+                qualityInspectProjectDetailDTOResultList.Add(qualityInspectProjectDetailDTO);
             }
         }
-        return qualityInspectProjectDetailDTORestultList;
+        return qualityInspectProjectDetailDTOResultList;
     }
 
     /// <summary>

@@ -238,9 +238,9 @@ public class IntelligentIdentity : Ufida.T.EAP.BasePage, System.Web.SessionState
             }
 
             IAccount iAccount = ServiceFactory.getService<IAccount>();
-            bool flag = iAccount.IsCarryPerioded(user.DataSource);
+            bool isCarryPerioded = iAccount.IsCarryPerioded(user.DataSource);
 
-            if (flag) {
+            if (isCarryPerioded) {
                 GridView1.Columns[0].Visible = false;
                 ReadOnly = true;
 
@@ -550,7 +550,7 @@ public class IntelligentIdentity : Ufida.T.EAP.BasePage, System.Web.SessionState
         Encoding retEncoding = defaultEncoding;
         if (stream != null && stream.Length >= 2)
         {
-            byte[] sytes = new byte[4];
+            byte[] headBytes = new byte[4];
             byte nb0 = 0;
             byte nb1 = 0;
             byte nb2 = 0;
@@ -570,13 +570,13 @@ public class IntelligentIdentity : Ufida.T.EAP.BasePage, System.Web.SessionState
                 nb3 = Convert.ToByte(stream.ReadByte());
             }
             stream.Seek(pos, SeekOrigin.Begin); //返回到流开始位置    
-            sytes[0] = nb0;
-            sytes[1] = nb1;
-            sytes[2] = nb2;
-            sytes[3] = nb3;
+            headBytes[0] = nb0;
+            headBytes[1] = nb1;
+            headBytes[2] = nb2;
+            headBytes[3] = nb3;
 
             //通过指定字节获取编码设置    
-            retEncoding = GetEncoding(sytes);
+            retEncoding = GetEncoding(headBytes);
         }
         return retEncoding;
     }
@@ -868,8 +868,8 @@ public class IntelligentIdentity : Ufida.T.EAP.BasePage, System.Web.SessionState
                         string resourceKey = string.Empty;
                         if (errorCode.IndexOf("_") > 0)
                         {
-                            int unisApID = errorCode.IndexOf("_");
-                            resourceKey = errorCode.Substring(0, unisApID);
+                            int separatorIndex = errorCode.IndexOf("_");
+                            resourceKey = errorCode.Substring(0, separatorIndex);
                         }
                         else
                         {
@@ -936,8 +936,8 @@ public class IntelligentIdentity : Ufida.T.EAP.BasePage, System.Web.SessionState
     {
         string fileName = Page.Request.QueryString["fileName"];
         string saveFileName = System.Guid.NewGuid().ToString().ToLower() + (fileName.LastIndexOf(".") >= 0 ? fileName.Substring(fileName.LastIndexOf(".")) : string.Empty);
-        string _fileType = System.IO.Path.GetExtension(fileName);//文件类型
-        string resType = this.GetResType(_fileType);
+        string fileType = System.IO.Path.GetExtension(fileName);//文件类型
+        string resType = this.GetResType(fileType);
         string uploadUrl = oss.MoveFileFromTmp(fileName, "SA", "IntelligentIdentity", resType, saveFileName);
         long fileSize = long.Parse(Page.Request.QueryString["fileSize"]);
         AttachmentInfo att = new AttachmentInfo()
@@ -948,7 +948,7 @@ public class IntelligentIdentity : Ufida.T.EAP.BasePage, System.Web.SessionState
             Creater = userName,
             CreateTime = DateTime.Now,
             FileName = fileName,
-            FileType = _fileType,
+            FileType = fileType,
             FileSize = fileSize,
             FileContent = null,
             ViewCount = 0,

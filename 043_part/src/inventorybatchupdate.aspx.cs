@@ -478,9 +478,9 @@ public class BaseInfo_InventoryBatchUpdate : System.Web.UI.Page, System.Web.Sess
             string PartnerUpdate = this.GetGlobalResourceObject("AA", "PartnerBatchUpdateError03").ToString(); //修改数据条数较大，是否继续;
             string PartnerUpdatepercent = this.GetGlobalResourceObject("AA", "PartnerBatchUpdateError04").ToString(); //修改数据条数较大，是否继续执行，修改将在执行完自动检查，并告知条目完整性
             string msg = this.GetGlobalResourceObject("AA", "BatchUpdateAllowNoneError").ToString();
-            string msg1 = this.GetGlobalResourceObject("AA", "BatchUpdateBeyondLengthError").ToString();
-            string msg2 = this.GetGlobalResourceObject("AA", "BatchUpdateWrongEnumError").ToString();
-            string msg3 = this.GetGlobalResourceObject("AA", "BatchUpdateReadOnlyError").ToString();
+            string beyondLengthError = this.GetGlobalResourceObject("AA", "BatchUpdateBeyondLengthError").ToString();
+            string wrongEnumError = this.GetGlobalResourceObject("AA", "BatchUpdateWrongEnumError").ToString();
+            string readOnlyError = this.GetGlobalResourceObject("AA", "BatchUpdateReadOnlyError").ToString();
             RefComboBox UpdateItemRef = WebVoucher1.FindControl("UpdateItem") as RefComboBox;
 
             // The maps are rebuilt on every click because each postback creates a new page
@@ -502,7 +502,7 @@ public class BaseInfo_InventoryBatchUpdate : System.Web.UI.Page, System.Web.Sess
             {
 
                 if(hasEnumError){
-                    Page.ClientScript.RegisterStartupScript(this.GetType(), "eee", "MessageBox.Alert('d','" + msg2 + "');", true);
+                    Page.ClientScript.RegisterStartupScript(this.GetType(), "eee", "MessageBox.Alert('d','" + wrongEnumError + "');", true);
                 }else{
                     Page.ClientScript.RegisterStartupScript(this.GetType(), "eee", "MessageBox.Alert('d','" + EmptyText + "');", true);
                 }           
@@ -516,10 +516,10 @@ public class BaseInfo_InventoryBatchUpdate : System.Web.UI.Page, System.Web.Sess
             }
 
             //必输校验:
-            bool b1 = CheckMustRecordForUserDefineItem();
-            bool b2 = CheckMustRecordForVoucherControls();
+            bool userDefineItemsRecorded = CheckMustRecordForUserDefineItem();
+            bool voucherControlsRecorded = CheckMustRecordForVoucherControls();
 
-            if (!b1 || !b2)
+            if (!userDefineItemsRecorded || !voucherControlsRecorded)
             {
 
                 Page.ClientScript.RegisterStartupScript(this.GetType(), "eee", "MessageBox.Alert('d','" + msg + "',DisableGIF());", true);
@@ -538,7 +538,7 @@ public class BaseInfo_InventoryBatchUpdate : System.Web.UI.Page, System.Web.Sess
             if (!allowEdit)
             {
 
-                Page.ClientScript.RegisterStartupScript(this.GetType(), "eee", "MessageBox.Alert('d','" + msg3 + "',DisableGIF());", true);
+                Page.ClientScript.RegisterStartupScript(this.GetType(), "eee", "MessageBox.Alert('d','" + readOnlyError + "',DisableGIF());", true);
 
                 if (UpdateItemRef != null)
                 {
@@ -553,7 +553,7 @@ public class BaseInfo_InventoryBatchUpdate : System.Web.UI.Page, System.Web.Sess
             if (!maxLength)
             {
 
-                Page.ClientScript.RegisterStartupScript(this.GetType(), "eee", "MessageBox.Alert('d','" + msg1 + "',DisableGIF());", true);
+                Page.ClientScript.RegisterStartupScript(this.GetType(), "eee", "MessageBox.Alert('d','" + beyondLengthError + "',DisableGIF());", true);
 
                 if (UpdateItemRef != null)
                 {
@@ -568,8 +568,8 @@ public class BaseInfo_InventoryBatchUpdate : System.Web.UI.Page, System.Web.Sess
 
             //helpref value
             string refvalue = string.Empty;
-            bool refSucess = CheckRefValueForUserDefineItem(out refvalue);
-            if (!refSucess)
+            bool refSuccess = CheckRefValueForUserDefineItem(out refvalue);
+            if (!refSuccess)
             {
 
                 // refvalue is built from resource text and field metadata. It is HTML-encoded and
@@ -586,8 +586,7 @@ public class BaseInfo_InventoryBatchUpdate : System.Web.UI.Page, System.Web.Sess
             }
 
             //计算错误:
-            bool flag = CheckCalcError();
-            if (!flag)
+            if (!CheckCalcError())
             {
                 Page.ClientScript.RegisterStartupScript(this.GetType(), "eee", "MessageBox.Alert('d','" + PartnerUpdate + "',DisableGIF());", true);
                 if (UpdateItemRef != null)

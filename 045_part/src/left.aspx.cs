@@ -154,26 +154,26 @@ public class FormReport_Ref_left : FormReportControlerBase, System.Web.SessionSt
         TreeNodeInfo tnode = null;
         // -1 means no level has been seen yet. The first row returned then sets the level that
         // every later row must match.
-        int tempLevel = -1;
-        int nextLevel;//当前树层级
+        int firstLevel = -1;
+        int currentLevel;//当前树层级
         bool isLeaf = false;
         foreach (DataRow dr in dtRef.DataTable.Rows)
         {
             isLeaf = Convert.ToBoolean(dr["isType"]);
-            nextLevel = (Convert.ToInt32(dr["TypeLevel"]));
-            if (tempLevel == -1)
+            currentLevel = (Convert.ToInt32(dr["TypeLevel"]));
+            if (firstLevel == -1)
             {
-                tempLevel = nextLevel;
+                firstLevel = currentLevel;
             }
             // Only rows on the same level as the first row become nodes, so deeper rows in the
             // same result are dropped. This keeps each call to one level of the lazily loaded
             // tree, and it relies on the service returning the wanted level first.
-            if (nextLevel == tempLevel)
+            if (currentLevel == firstLevel)
             {
                 tnode = new TreeNodeInfo();
                 tnode.Text = dr["Name"].ToString();
                 tnode.Value = dr["value"].ToString();
-                tnode.Level = nextLevel.ToString();
+                tnode.Level = currentLevel.ToString();
                 // The leaf flag comes from IsEndNode, so the client knows whether a node can be
                 // expanded further.
                 tnode.IsLeaf = Convert.ToBoolean(dr["IsEndNode"]);
@@ -316,8 +316,8 @@ public class FormReport_Ref_left : FormReportControlerBase, System.Web.SessionSt
         // kind of node was expanded.
         if (tncList.Count == 0)
         {
-            ITemplateInterface service1 = ServiceFactory.getService() as ITemplateInterface;
-            List<ReportTemplateBasicDTO> templates = service1.GetTemplateBasicByTypeID(Ufida.T.TUFO.FormReport.DTO.ReportSubSysDTO.AP, value);
+            ITemplateInterface templateService = ServiceFactory.getService() as ITemplateInterface;
+            List<ReportTemplateBasicDTO> templates = templateService.GetTemplateBasicByTypeID(Ufida.T.TUFO.FormReport.DTO.ReportSubSysDTO.AP, value);
 
             foreach (ReportTemplateBasicDTO t in templates)
             {

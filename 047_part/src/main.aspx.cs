@@ -68,8 +68,8 @@ public class FormReport_Refmain : FormReportControlerBase, System.Web.SessionSta
 
     protected void Page_Load(object sender, EventArgs e)
     {
-        bool isT = TUFOPrintHelper.IsTplusBrowser();
-        if (isT)
+        bool isTplusBrowser = TUFOPrintHelper.IsTplusBrowser();
+        if (isTplusBrowser)
         {
             Page_Load_Old(sender, e);
             return;
@@ -106,9 +106,9 @@ public class FormReport_Refmain : FormReportControlerBase, System.Web.SessionSta
     private void InitRelyJs()
     {
 
-        bool isT = TUFOPrintHelper.IsTplusBrowser();
+        bool isTplusBrowser = TUFOPrintHelper.IsTplusBrowser();
 
-        if (isT)
+        if (isTplusBrowser)
         {
             this.refWindowbaseJsPath = "../js/RefWindowbase.js";
             this.mainJsPath = "../js/migrateJs/main/main_New.js";
@@ -395,8 +395,7 @@ public class FormReport_Refmain : FormReportControlerBase, System.Web.SessionSta
             }
         }
 
-        string end = Convert.ToBase64String(b);
-        return end;
+        return Convert.ToBase64String(b);
     }
 
 }

@@ -608,8 +608,8 @@ public class BaseInfo_PartnerBatchUpdate : System.Web.UI.Page, System.Web.Sessio
             //处理修改结果
             UFTable[] tbReturn = new UFTable[2];//右侧返回结果集合
             bool useupdateService = true;//记录是走哪条线路
-            int noerrorcout = 0;//记录未发生错误的个数
-            int errorcout = 0;//记录未成功的个数
+            int noErrorCount = 0;//记录未发生错误的个数
+            int errorCount = 0;//记录未成功的个数
             switch (UpdateItemNum)
             {
                 #region 枚举类型处理
@@ -638,7 +638,7 @@ public class BaseInfo_PartnerBatchUpdate : System.Web.UI.Page, System.Web.Sessio
                             string haschanged = "0";
                             if (partner.GetDynamicFieldValue("HasEverChanged") != null)
                             {
-                                if (((object)partner.GetDynamicFieldValue("HasEverChanged")).ToString() == "1")
+                                if (partner.GetDynamicFieldValue("HasEverChanged").ToString() == "1")
                                 {
                                     haschanged = "1";
                                 }
@@ -671,7 +671,7 @@ public class BaseInfo_PartnerBatchUpdate : System.Web.UI.Page, System.Web.Sessio
                                         {
                                             strErrorMsg += "[" + HttpUtility.HtmlEncode(partner.Name) + "]" + getnewcode[1] + "<BR>";
                                             haveError = true;
-                                            errorcout++;
+                                            errorCount++;
                                             continue;
 
                                         }
@@ -717,14 +717,14 @@ public class BaseInfo_PartnerBatchUpdate : System.Web.UI.Page, System.Web.Sessio
                             try
                             {
                                 partnerService.Update(partner);
-                                noerrorcout++;
+                                noErrorCount++;
                             }
                             catch (BusinessException ex)
                             {
                                 string errorMsg = ExceptionHandlerEngine.GetMessage(ex);
                                 strErrorMsg += "[" + HttpUtility.HtmlEncode(partner.Name) + "]"+ errorMsg + "<BR>";
                                 haveError = true;
-                                errorcout++;
+                                errorCount++;
                                 continue;
                             }
                         }
@@ -806,7 +806,7 @@ public class BaseInfo_PartnerBatchUpdate : System.Web.UI.Page, System.Web.Sessio
                                                 {
                                                     strErrorMsg += "[" + HttpUtility.HtmlEncode(partner.Name) + "]" + getnewcode[1] + "<br/>";
                                                     haveError = true;
-                                                    errorcout++;
+                                                    errorCount++;
                                                     continue;
                                                 }
                                                 else
@@ -817,18 +817,18 @@ public class BaseInfo_PartnerBatchUpdate : System.Web.UI.Page, System.Web.Sessio
                                         }
                                     }
                                     partner.IdpartnerClass = RefId;
-                                    partner.PartnerClass = (PartnerClassDTO)newpartnerClass;
+                                    partner.PartnerClass = newpartnerClass;
                                     try
                                     {
                                         partnerService.Update(partner);
-                                        noerrorcout++;
+                                        noErrorCount++;
                                     }
                                     catch (BusinessException ex)
                                     {
                                         string errorMsg = ExceptionHandlerEngine.GetMessage(ex);
                                         strErrorMsg += "[" + HttpUtility.HtmlEncode(partner.Name) + "]" + errorMsg + "<br/>";
                                         haveError = true;
-                                        errorcout++;
+                                        errorCount++;
                                         continue;
                                     }
                                 }
@@ -897,7 +897,7 @@ public class BaseInfo_PartnerBatchUpdate : System.Web.UI.Page, System.Web.Sessio
                                                 {
                                                     strErrorMsg += "[" + HttpUtility.HtmlEncode(partner.Name) + "]" + getnewcode[1] + "<BR>";
                                                     haveError = true;
-                                                    errorcout++;
+                                                    errorCount++;
                                                     continue;
 
                                                 }
@@ -909,7 +909,7 @@ public class BaseInfo_PartnerBatchUpdate : System.Web.UI.Page, System.Web.Sessio
                                         }
                                     }
                                     partner.Iddistrict = RefId;
-                                    partner.District = (DistrictDTO)newdistrict;
+                                    partner.District = newdistrict;
                                     try
                                     {
                                         partnerService.Update(partner);
@@ -919,7 +919,7 @@ public class BaseInfo_PartnerBatchUpdate : System.Web.UI.Page, System.Web.Sessio
                                         string errorMsg = ExceptionHandlerEngine.GetMessage(ex);
                                         strErrorMsg += "[" + HttpUtility.HtmlEncode(partner.Name) + "]" + errorMsg + "<BR>";
                                         haveError = true;
-                                        errorcout++;
+                                        errorCount++;
                                         continue;
                                     }
 
@@ -1225,7 +1225,7 @@ public class BaseInfo_PartnerBatchUpdate : System.Web.UI.Page, System.Web.Sessio
                             string errorMsg = ExceptionHandlerEngine.GetMessage(ex);
                             strErrorMsg += "[" + HttpUtility.HtmlEncode(partner.Name) + "]" + errorMsg + "<BR>";
                             haveError = true;
-                            errorcout++;
+                            errorCount++;
                         }
                     }
                     useupdateService = false;
@@ -1325,7 +1325,7 @@ public class BaseInfo_PartnerBatchUpdate : System.Web.UI.Page, System.Web.Sessio
             }
             else
             {
-                strError = string.Format(this.GetGlobalResourceObject("AA", "AA_BatchUpdate_Result").ToString(), noerrorcout.ToString(), errorcout.ToString()) + "<br/>";
+                strError = string.Format(this.GetGlobalResourceObject("AA", "AA_BatchUpdate_Result").ToString(), noErrorCount.ToString(), errorCount.ToString()) + "<br/>";
                 strError += this.GetGlobalResourceObject("AA", "AA_BatchUpdate_ErrorListTitle").ToString() + "<br/>";
                 strError += strErrorMsg;
             }

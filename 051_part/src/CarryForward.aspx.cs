@@ -646,8 +646,7 @@ public class CommonPage_CarryForward_CarryForward : Ufida.T.EAP.BasePage, IRequi
     public bool IsDechRds()
     {
         IAccountService accountService = ServiceFactory.getService() as IAccountService;
-        bool status = accountService.IsDechRds();
-        return status;
+        return accountService.IsDechRds();
     }
 
     /// <summary>
@@ -777,8 +776,7 @@ public class CommonPage_CarryForward_CarryForward : Ufida.T.EAP.BasePage, IRequi
     {
         VersionTypeEnum versionType = AccountManager.GetSetupVersion();
         string strVersion = Convert.ToString(versionType);
-        bool isUsed = account.CheckIfExistAccount(AccountNum, strVersion);
-        return isUsed;
+        return account.CheckIfExistAccount(AccountNum, strVersion);
 
     }
 
@@ -801,8 +799,7 @@ public class CommonPage_CarryForward_CarryForward : Ufida.T.EAP.BasePage, IRequi
         originalTerminalPeriod.IYear = nYear;
         originalTerminalPeriod.IID = nPeriod;
         ICarryForward carryForwardService = ServiceFactory.getService() as ICarryForward;
-        bool isValid = carryForwardService.CheckDiskSpace(OriginalAccount, originalTerminalPeriod);
-        return isValid;
+        return carryForwardService.CheckDiskSpace(OriginalAccount, originalTerminalPeriod);
     }
 
     /// <summary>

@@ -125,7 +125,7 @@ namespace Ufida.T.PU.UI
                 isMergeByTaxPrice = true;
             }
 
-            DataTable dd = new DataTable();
+            DataTable priceTable = new DataTable();
 
             if (!isAccrualByPurchaseBill)
             {
@@ -142,9 +142,9 @@ namespace Ufida.T.PU.UI
 
                 oql = SetMarketingOrganIDWhereSql(oql, MarketingOrganID, false);
 
-                dd = this.purchaseArrivalService.FindHistoryPrice(oql, isMergeByTaxPrice).DataTable;
+                priceTable = this.purchaseArrivalService.FindHistoryPrice(oql, isMergeByTaxPrice).DataTable;
 
-                this.GridDoc1.DataSource = dd;
+                this.GridDoc1.DataSource = priceTable;
                 this.GridDoc1.DataBind();
             }
             else
@@ -162,13 +162,13 @@ namespace Ufida.T.PU.UI
 
                 oql = SetMarketingOrganIDWhereSql(oql, MarketingOrganID, true);
 
-                dd = this.purchaseInvoiceService.FindHistoryPrice(oql, isMergeByTaxPrice).DataTable;
+                priceTable = this.purchaseInvoiceService.FindHistoryPrice(oql, isMergeByTaxPrice).DataTable;
 
-                this.GridDoc1.DataSource = dd;
+                this.GridDoc1.DataSource = priceTable;
                 this.GridDoc1.DataBind();
             }
 
-            SetFootValue(dd, isMergeByTaxPrice, !isAccrualByPurchaseBill); // 合计行计算
+            SetFootValue(priceTable, isMergeByTaxPrice, !isAccrualByPurchaseBill); // 合计行计算
 
         }
 
@@ -220,7 +220,7 @@ namespace Ufida.T.PU.UI
         /// <param name="isAccrualByPurchaseArrival"></param>
         private void SetFootValue(DataTable data, bool isMergeByTaxPrice, bool isAccrualByPurchaseArrival)
         {
-            decimal? hightPriceValue = new decimal(0);
+            decimal? highestPriceValue = new decimal(0);
 
             decimal? lowestPriceValue = new decimal(0);
 
@@ -241,7 +241,7 @@ namespace Ufida.T.PU.UI
             int count = 0;
             if (data.Rows.Count > 0)
             {
-                hightPriceValue = data.Rows[0][priceFieldName] as decimal?;
+                highestPriceValue = data.Rows[0][priceFieldName] as decimal?;
 
                 lowestPriceValue = data.Rows[0][priceFieldName] as decimal?;
 
@@ -263,9 +263,9 @@ namespace Ufida.T.PU.UI
 
                 price = price == null ? 0 : price;
 
-                if (price > hightPriceValue)
+                if (price > highestPriceValue)
                 {
-                    hightPriceValue = price;
+                    highestPriceValue = price;
                 }
 
                 if (price < lowestPriceValue)
@@ -308,7 +308,7 @@ namespace Ufida.T.PU.UI
 
             if (isAccrualByPurchaseArrival)
             {
-                lblHighestPrice.Text = SCMFormat.FormatPrice(hightPriceValue).ToString();
+                lblHighestPrice.Text = SCMFormat.FormatPrice(highestPriceValue).ToString();
 
                 lblLowestPrice.Text = SCMFormat.FormatPrice(lowestPriceValue).ToString();
 
@@ -317,7 +317,7 @@ namespace Ufida.T.PU.UI
             }
             else
             {
-                lblHighestPrice.Text = SCMFormat.FormatInvoicePrice(hightPriceValue).ToString();
+                lblHighestPrice.Text = SCMFormat.FormatInvoicePrice(highestPriceValue).ToString();
 
                 lblLowestPrice.Text = SCMFormat.FormatInvoicePrice(lowestPriceValue).ToString();
 

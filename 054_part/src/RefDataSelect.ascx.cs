@@ -341,14 +341,14 @@ public class CommonPage_RefDataSelect : System.Web.UI.UserControl
             bp.RegCtlCss(this.Page);
 
             #region 是否可添加自定义数据开关
-            string blcorverstr = TQueryString("refPopCover").ToLower();
-            if (blcorverstr == "true")
+            string refPopCoverText = TQueryString("refPopCover").ToLower();
+            if (refPopCoverText == "true")
             {
                 blcover = true;
                 cbCover1.Style.Add("display", "");
                 cbCover1.Checked = true;
             }
-            else if (blcorverstr == "false")
+            else if (refPopCoverText == "false")
             {
                 blcover = false;
                 cbCover1.Style.Add("display", "");
@@ -698,12 +698,12 @@ public class CommonPage_RefDataSelect : System.Web.UI.UserControl
 
         string parentNode = parentid + string.Empty != string.Empty ? parentid.ToString() : string.Empty;
         string showName = string.Empty;
-        TreeNodeInfo treNode = null;
+        TreeNodeInfo treeNode = null;
         List<TreeNodeInfo> nodeList = new List<TreeNodeInfo>();
 
-        string nodeIdeny = string.Empty;
+        string parentNodeId = string.Empty;
         string nodeLevel = string.Empty;
-        string nodeSonIdendy = string.Empty;
+        string parentNodeCode = string.Empty;
 
         bool tcodeExists = dtRightTreeData.Columns.Contains("TCode");
         foreach (DataRow rRight in dtRightTreeData.Rows)
@@ -714,11 +714,11 @@ public class CommonPage_RefDataSelect : System.Web.UI.UserControl
                 {
                     if (parentNode.IndexOf(":") > 0)
                     {
-                        nodeIdeny = parentNode.Split(':')[1];
+                        parentNodeId = parentNode.Split(':')[1];
                         nodeLevel = parentNode.Split(':')[2];
                     }
 
-                    if (parentid.StartsWith(dtRightTreeData.TableName) && string.Compare(rRight["IdParent"].ToString(),nodeIdeny, true) == 0&& string.Compare(rRight["Depth"].ToString(), nodeLevel, true)==0)
+                    if (parentid.StartsWith(dtRightTreeData.TableName) && string.Compare(rRight["IdParent"].ToString(),parentNodeId, true) == 0&& string.Compare(rRight["Depth"].ToString(), nodeLevel, true)==0)
                     {
                         string strVal = rRight["Value"] + string.Empty != string.Empty ? rRight["Value"].ToString() : string.Empty;
                         string strText = rRight["Text"] + string.Empty != string.Empty ? rRight["Text"].ToString() : string.Empty;
@@ -734,17 +734,17 @@ public class CommonPage_RefDataSelect : System.Web.UI.UserControl
                         }
 
 
-                        treNode = CreateNode_AddTableNameToNodeText(strText, false, strVal, dtRightTreeData.TableName, isEndNode, valueID);
-                        treNode.Attributes.Add("IsRightTree","true");
+                        treeNode = CreateNode_AddTableNameToNodeText(strText, false, strVal, dtRightTreeData.TableName, isEndNode, valueID);
+                        treeNode.Attributes.Add("IsRightTree","true");
                         if (isEndNode == "0")
                         {
-                            treNode.IsLeaf = false;
+                            treeNode.IsLeaf = false;
                         }
                         else
                         {
-                            treNode.IsLeaf = true;
+                            treeNode.IsLeaf = true;
                         }
-                        nodeList.Add(treNode);
+                        nodeList.Add(treeNode);
                     }
                 }
             }
@@ -757,17 +757,17 @@ public class CommonPage_RefDataSelect : System.Web.UI.UserControl
                     {
                         if (parentNode + string.Empty != string.Empty)
                         {
-                            nodeSonIdendy = parentNode;
-                            if (nodeSonIdendy.IndexOf(":") > 0)
+                            parentNodeCode = parentNode;
+                            if (parentNodeCode.IndexOf(":") > 0)
                             {
-                                nodeSonIdendy = nodeSonIdendy.Split(':')[1];
+                                parentNodeCode = parentNodeCode.Split(':')[1];
                             }
 
                             if (parentid.StartsWith(dtLeftTreeData.TableName))
                             {
-                                if (string.Compare(rRight["RelationCodeField"].ToString(), nodeSonIdendy, true) == 0
+                                if (string.Compare(rRight["RelationCodeField"].ToString(), parentNodeCode, true) == 0
                                     ||
-                                    string.Compare(rRight["RelationCodeField"].ToString().Replace("{", string.Empty).Replace("}", string.Empty), nodeSonIdendy, true) == 0)
+                                    string.Compare(rRight["RelationCodeField"].ToString().Replace("{", string.Empty).Replace("}", string.Empty), parentNodeCode, true) == 0)
                                 {
                                     string strVal = rRight["Value"] + string.Empty != string.Empty ? rRight["Value"].ToString() : string.Empty;
                                     string strText = rRight["Text"] + string.Empty != string.Empty ? rRight["Text"].ToString() : string.Empty;
@@ -782,17 +782,17 @@ public class CommonPage_RefDataSelect : System.Web.UI.UserControl
                                         strText = showName + " " + strText;
                                     }
 
-                                    treNode = CreateNode_AddTableNameToNodeText(strText, false, strVal, dtRightTreeData.TableName, isEndNode, valueID);
-                                    treNode.Attributes.Add("IsRightTree", "true");
+                                    treeNode = CreateNode_AddTableNameToNodeText(strText, false, strVal, dtRightTreeData.TableName, isEndNode, valueID);
+                                    treeNode.Attributes.Add("IsRightTree", "true");
                                     if (isEndNode == "0")
                                     {
-                                        treNode.IsLeaf = false;
+                                        treeNode.IsLeaf = false;
                                     }
                                     else
                                     {
-                                        treNode.IsLeaf = true;
+                                        treeNode.IsLeaf = true;
                                     }
-                                    nodeList.Add(treNode);
+                                    nodeList.Add(treeNode);
                                 }
                             }
                         }
@@ -806,14 +806,14 @@ public class CommonPage_RefDataSelect : System.Web.UI.UserControl
 
     private TreeNodeInfo CreateNode_AddTableNameToNodeText(string strName, bool expanded, string strCode, string strTableName, string strIsEndNode, string strID)
     {
-        TreeNodeInfo treeNodInfo = new TreeNodeInfo();
+        TreeNodeInfo treeNode = new TreeNodeInfo();
 
-        treeNodInfo.Text = strName;
-        treeNodInfo.Value = strTableName + ":" + strCode.Trim();
-        treeNodInfo.Attributes.Add("IsEndNode", strIsEndNode);
-        treeNodInfo.Attributes.Add("ValueID",strID);
+        treeNode.Text = strName;
+        treeNode.Value = strTableName + ":" + strCode.Trim();
+        treeNode.Attributes.Add("IsEndNode", strIsEndNode);
+        treeNode.Attributes.Add("ValueID",strID);
 
-        return treeNodInfo;
+        return treeNode;
     }
     /// <summary>
     /// 初次加载节点生成方法
@@ -1053,8 +1053,7 @@ public class CommonPage_RefDataSelect : System.Web.UI.UserControl
         try
         {
             var service = Ufida.T.EAP.Aop.ServiceFactory.getService() as Ufida.T.EAP.Interface.IDTODictService;
-            Ufida.T.EAP.Domains.DTOInfo msg = service.getDtoByName(strCategoryData, strDBAccount);
-            return msg;
+            return service.getDtoByName(strCategoryData, strDBAccount);
         }
         catch (Exception ex)
         {

@@ -65,12 +65,12 @@ public partial class FormReport_ReportPage : FormReportControlerBase
             clientScript = clientScript.Length > 0 ? clientScript + PageCellReset + cellToBillCreateText + ScriptResult + F7string + HotKeys + IsTemplateReference : PageCellReset + cellToBillCreateText + ScriptResult + F7string + HotKeys + IsTemplateReference;
 
             //兼容HTML5浏览器
-            StringBuilder scriptBuilder0 = new StringBuilder();
-            scriptBuilder0.Append(@" async function ReportPageClientScript(){ ");
-            scriptBuilder0.Append(clientScript);
-            scriptBuilder0.Append("}");
-            scriptBuilder0.Append(@" ReportPageClientScript(); ");
-            this.clientScript = scriptBuilder0.ToString();
+            StringBuilder clientScriptBuilder = new StringBuilder();
+            clientScriptBuilder.Append(@" async function ReportPageClientScript(){ ");
+            clientScriptBuilder.Append(clientScript);
+            clientScriptBuilder.Append("}");
+            clientScriptBuilder.Append(@" ReportPageClientScript(); ");
+            this.clientScript = clientScriptBuilder.ToString();
         }
         catch (System.Exception)
         { }
@@ -87,7 +87,7 @@ public partial class FormReport_ReportPage : FormReportControlerBase
             ITemplateInterface ReportTemplateInterface = ServiceFactory.getService() as ITemplateInterface;
             List<ReportTemplateFormulasDTO> formulasDTO = ReportTemplateInterface.GetTemplateFormulasByID(this.PageId); //取不定行
             List<ReportTemplateModelDTO> templateModelDTO = ReportTemplateInterface.GetTemplateModelByID(this.PageId);
-            String resultExpted = String.Empty;
+            String resultExpected = String.Empty;
             StringBuilder buffer = new StringBuilder();
             buffer.Append("try{ var xmlData='';");
             int templateModelIndex = 0;
@@ -97,8 +97,8 @@ public partial class FormReport_ReportPage : FormReportControlerBase
                 {
                     templateModelIndex = templateModelDTO.Count - 1;
                 }
-                resultExpted = this.CalcReport(this.PageId, _SearchCriteriaList, formulaDTO.Sheet, formulaDTO, this.updateId, templateModelDTO[templateModelIndex].Rows, templateModelDTO[templateModelIndex].Cols);
-                buffer.Append("xmlData='" + resultExpted + "';");
+                resultExpected = this.CalcReport(this.PageId, _SearchCriteriaList, formulaDTO.Sheet, formulaDTO, this.updateId, templateModelDTO[templateModelIndex].Rows, templateModelDTO[templateModelIndex].Cols);
+                buffer.Append("xmlData='" + resultExpected + "';");
                 buffer.Append("ShowReportData(xmlData," + formulaDTO.Sheet + ");ResetTable();");
                 templateModelIndex++;
             }
@@ -118,19 +118,19 @@ public partial class FormReport_ReportPage : FormReportControlerBase
         StringBuilder scriptMarkCell = new StringBuilder();
         if (!String.IsNullOrEmpty(aiSessionkey) && aiSessionkey.IndexOf("GL_AI_ReCalcTUFOData") > -1)
         {
-            Ufida.T.GL.Interface.IDataCheckService ss = ServiceFactory.getService() as Ufida.T.GL.Interface.IDataCheckService;
-            var cache = ss.GetSessionValue(aiSessionkey) as List<String>;
+            Ufida.T.GL.Interface.IDataCheckService dataCheckService = ServiceFactory.getService() as Ufida.T.GL.Interface.IDataCheckService;
+            var cache = dataCheckService.GetSessionValue(aiSessionkey) as List<String>;
             scriptMarkCell.Append("var markCells=[");
             if (cache != null && cache.Count > 0)
             {
                 string markCellAJson = string.Empty;
-                int ss1 = scriptMarkCell.Length;
+                int startLength = scriptMarkCell.Length;
                 foreach (var mks in cache)
                 {
                     markCellAJson = getMarkCellJson(mks);
                     if (!string.IsNullOrEmpty(markCellAJson))
                     {
-                        if (scriptMarkCell.Length > ss1)
+                        if (scriptMarkCell.Length > startLength)
                         {
                             scriptMarkCell.Append(",");
                         }
@@ -224,11 +224,11 @@ public partial class FormReport_ReportPage : FormReportControlerBase
         clientScript = clientScript.Length > 0 ? clientScript + PageCellReset + ScriptResult + ScriptOpen + Rows + Cols + IsTemplateReference : PageCellReset + ScriptResult + ScriptOpen + Rows + Cols + IsTemplateReference;
 
         //兼容HTML5浏览器
-        StringBuilder scriptBuilder0 = new StringBuilder();
-        scriptBuilder0.Append("(async function(){");
-        scriptBuilder0.Append(clientScript);
-        scriptBuilder0.Append("})();");
-        this.clientScript = scriptBuilder0.ToString();
+        StringBuilder clientScriptBuilder = new StringBuilder();
+        clientScriptBuilder.Append("(async function(){");
+        clientScriptBuilder.Append(clientScript);
+        clientScriptBuilder.Append("})();");
+        this.clientScript = clientScriptBuilder.ToString();
         this.calcReportjs = scriptBuilder.ToString();
 
         this.calcReportjs = MarkDeffrence(calcReportjs);
@@ -240,8 +240,8 @@ public partial class FormReport_ReportPage : FormReportControlerBase
     /// <returns></returns>
     private List<ReportKeyWordsDataDTO> GetReportKeyWordsData()
     {
-        ISearchService ss = ServiceFactory.getService() as ISearchService;
-        SearchPlanInfo plan = ss.GetCurrentSearchPlan("TUFO_" + this.PageId, SearchStyle.QueryDialog, CurrentUser.UserID);
+        ISearchService searchService = ServiceFactory.getService() as ISearchService;
+        SearchPlanInfo plan = searchService.GetCurrentSearchPlan("TUFO_" + this.PageId, SearchStyle.QueryDialog, CurrentUser.UserID);
 
         String nodeName = "<k>";
         StringBuilder builder = new StringBuilder();
@@ -374,7 +374,7 @@ public partial class FormReport_ReportPage : FormReportControlerBase
         ITemplateInterface ReportTemplateInterface = ServiceFactory.getService() as ITemplateInterface;
         List<ReportTemplateFormulasDTO> formulasDTO = ReportTemplateInterface.GetTemplateFormulasByID(this.templateId); //取不定行
         List<ReportTemplateModelDTO> templateModelDTO = ReportTemplateInterface.GetTemplateModelByID(this.templateId);
-        String resultExpted = String.Empty;
+        String resultExpected = String.Empty;
         StringBuilder builder = new StringBuilder();
         int templateModelIndex = 0;
         foreach (ReportTemplateFormulasDTO formulaDTO in formulasDTO)
@@ -383,8 +383,8 @@ public partial class FormReport_ReportPage : FormReportControlerBase
             {
                 templateModelIndex = templateModelDTO.Count - 1;
             }
-            resultExpted = this.CalcReport(this.templateId, _SearchCriteriaList, formulaDTO.Sheet, formulaDTO, this.updateId, templateModelDTO[templateModelIndex].Rows, templateModelDTO[templateModelIndex].Cols);
-            builder.AppendFormat("{0}", resultExpted);
+            resultExpected = this.CalcReport(this.templateId, _SearchCriteriaList, formulaDTO.Sheet, formulaDTO, this.updateId, templateModelDTO[templateModelIndex].Rows, templateModelDTO[templateModelIndex].Cols);
+            builder.AppendFormat("{0}", resultExpected);
             templateModelIndex++;
         }
 
@@ -430,7 +430,7 @@ public partial class FormReport_ReportPage : FormReportControlerBase
             ITemplateInterface ReportTemplateInterface = ServiceFactory.getService() as ITemplateInterface;
             List<ReportTemplateFormulasDTO> formulasDTO = ReportTemplateInterface.GetTemplateFormulasByID(this.PageId); //取不定行
             List<ReportTemplateModelDTO> templateModelDTO = ReportTemplateInterface.GetTemplateModelByID(this.PageId);
-            String resultExpted = String.Empty;
+            String resultExpected = String.Empty;
             StringBuilder buffer = new StringBuilder();
             buffer.Append("try{ var xmlData='';");
             int templateModelIndex = 0;
@@ -440,8 +440,8 @@ public partial class FormReport_ReportPage : FormReportControlerBase
                 {
                     templateModelIndex = templateModelDTO.Count - 1;
                 }
-                resultExpted = this.CalcReport(this.PageId, _SearchCriteriaList, formulaDTO.Sheet, formulaDTO, this.updateId, templateModelDTO[templateModelIndex].Rows, templateModelDTO[templateModelIndex].Cols);
-                buffer.Append("xmlData='" + resultExpted + "';");
+                resultExpected = this.CalcReport(this.PageId, _SearchCriteriaList, formulaDTO.Sheet, formulaDTO, this.updateId, templateModelDTO[templateModelIndex].Rows, templateModelDTO[templateModelIndex].Cols);
+                buffer.Append("xmlData='" + resultExpected + "';");
                 buffer.Append("ShowReportData(xmlData," + formulaDTO.Sheet + ");ResetTable();");
                 templateModelIndex++;
             }

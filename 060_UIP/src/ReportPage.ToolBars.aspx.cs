@@ -980,7 +980,7 @@ public partial class FormReport_ReportPage : Ufida.T.TUFO.FormReport.UIP.FormRep
 
         List<ToolButtonInfo> lstToolBtn = new List<ToolButtonInfo>();
         //返回菜单对象列表前初始化第一级菜单
-        ToolButtonInfo ToolBtnInfoFist = new ToolButtonInfo();
+        ToolButtonInfo toolBtnInfoFirst = new ToolButtonInfo();
 
         List<ToolButtonInfo> lstSubBtn = new List<ToolButtonInfo>();
 
@@ -991,23 +991,23 @@ public partial class FormReport_ReportPage : Ufida.T.TUFO.FormReport.UIP.FormRep
             if (string.Compare(Convert.ToString(dr["Visibility"]), "true", StringComparison.OrdinalIgnoreCase) == 0 && Convert.ToString(dr["ParentId"]).Length < 1)
             {
                 lstSubBtn = new List<ToolButtonInfo>();
-                ToolBtnInfoFist = new ToolButtonInfo();
-                ToolBtnInfoFist.SetData(dr);
-                ToolBtnInfoFist.Name = dr["OperationName"].ToString();
-                lstSubBtn = StructBtnList(buttonTable, ToolBtnInfoFist, hasSendEmail, hasImport, hasExport);
+                toolBtnInfoFirst = new ToolButtonInfo();
+                toolBtnInfoFirst.SetData(dr);
+                toolBtnInfoFirst.Name = dr["OperationName"].ToString();
+                lstSubBtn = StructBtnList(buttonTable, toolBtnInfoFirst, hasSendEmail, hasImport, hasExport);
 
                 //当子菜单存在的时候，将子菜单赋给菜单
                 if (lstSubBtn.Count > 0)
                 {
-                    ToolBtnInfoFist.Items = lstSubBtn;
+                    toolBtnInfoFirst.Items = lstSubBtn;
                 }
 
                 //菜单加入列表中
-                if (this.IsAccountManager() || (hasSendEmail || ToolBtnInfoFist.Name.ToLower() != "sendemail")
-                    && (hasImport || ToolBtnInfoFist.Name.ToLower().IndexOf("import") <= -1)
-                    && (hasExport || ToolBtnInfoFist.Name.ToLower().IndexOf("export") <= -1))
+                if (this.IsAccountManager() || (hasSendEmail || toolBtnInfoFirst.Name.ToLower() != "sendemail")
+                    && (hasImport || toolBtnInfoFirst.Name.ToLower().IndexOf("import") <= -1)
+                    && (hasExport || toolBtnInfoFirst.Name.ToLower().IndexOf("export") <= -1))
                 {
-                    lstToolBtn.Add(ToolBtnInfoFist);
+                    lstToolBtn.Add(toolBtnInfoFirst);
                 }
 
             }

@@ -128,9 +128,9 @@ public partial class FormReport_ReportPage : FormReportControlerBase
         logSrv.Warn("SetICacheService,key:" + sessionId + ",value:" + Convert.ToString(value));
 
 
-        object ist = ICacheService.Get(sessionId, Ufida.T.EAP.Cache.Interface.DataType.String);
+        object cachedValue = ICacheService.Get(sessionId, Ufida.T.EAP.Cache.Interface.DataType.String);
 
-        if (ist == null)
+        if (cachedValue == null)
         {
             logSrv.Warn("GetICacheService,立即取值,返回为null,key:" + sessionId);
         }
@@ -241,7 +241,7 @@ public partial class FormReport_ReportPage : FormReportControlerBase
 
         string tId = templateId;
         ReportTemplateFormulasDTO formula = new ReportTemplateFormulasDTO();
-        List<ReportTemplateFormulasDTO> forumulaList = new List<ReportTemplateFormulasDTO>();
+        List<ReportTemplateFormulasDTO> formulaList = new List<ReportTemplateFormulasDTO>();
         ReportTemplateModelDTO model = new ReportTemplateModelDTO();
         List<ReportTemplateModelDTO> modelList = new List<ReportTemplateModelDTO>();
         ITemplateInterface templateService = ServiceFactory.getService() as ITemplateInterface;
@@ -268,7 +268,7 @@ public partial class FormReport_ReportPage : FormReportControlerBase
             formula.Sheet = curSheet;
             formula.UpdateID = updateID;
             formula.SheetName = string.Empty;
-            forumulaList.Add(formula);
+            formulaList.Add(formula);
 
             //大小
             templateStyle = string.Empty;
@@ -293,7 +293,7 @@ public partial class FormReport_ReportPage : FormReportControlerBase
 
         TPContext.Current.Session["_saveTUFOData_basicDTO"] = templateBasic;
         TPContext.Current.Session["_saveTUFOData_ReportTemplateFormatDTO"] = f;
-        TPContext.Current.Session["_saveTUFOData_formulaList"] = forumulaList;
+        TPContext.Current.Session["_saveTUFOData_formulaList"] = formulaList;
         TPContext.Current.Session["_saveTUFOData_modelList"] = modelList;
         _IOperationLog.AddLog(BringType.hasnt, "FIR01", "Edit", "修改T-UFO模板" + templateBasic.Code, Status.hasnt, templateBasic.MenuCode, "修改T-UFO模板" + templateBasic.Name);
     }
@@ -524,8 +524,7 @@ public partial class FormReport_ReportPage : FormReportControlerBase
                 }
             }
         }
-        string a = Convert.ToBase64String(retBytes);
-        return a;
+        return Convert.ToBase64String(retBytes);
     }
     #endregion
 }

@@ -554,10 +554,10 @@ public partial class FormReport_ReportPage : Ufida.T.TUFO.FormReport.UIP.FormRep
                 // TryParse leaves keywordId at 0 when PageId is not an integer, such as a GUID, so
                 // the lookup then runs for keyword 0.
                 int.TryParse(PageId, out keywordId);
-                IKeyWords keyordsService = Ufida.T.EAP.Aop.ServiceFactory.getService() as IKeyWords;
+                IKeyWords keyWordsService = Ufida.T.EAP.Aop.ServiceFactory.getService() as IKeyWords;
                 // The result is negated: a report that has a "KeyAccount" search item for the
                 // given data type hides the restricted buttons.
-                rtn = !keyordsService.HasReportSearchItem(keywordId, "KeyAccount", isCreate ? ReportKeyWordsDataTypeDTO.QueryCreate : ReportKeyWordsDataTypeDTO.ExportExcel);//是否因为没权限的原因导致不显示
+                rtn = !keyWordsService.HasReportSearchItem(keywordId, "KeyAccount", isCreate ? ReportKeyWordsDataTypeDTO.QueryCreate : ReportKeyWordsDataTypeDTO.ExportExcel);//是否因为没权限的原因导致不显示
             }
         }
         return rtn;

@@ -29,8 +29,8 @@ namespace Ufida.T.ST.UI
         /// These start empty on every request because the page object is rebuilt per request; the
         /// save handler fills them only for the current postback.
         /// </summary>
-        List<Guid> ListProdut = new List<Guid>();
-        List<Guid> LitWarehouse = new List<Guid>();
+        List<Guid> inventoryIds = new List<Guid>();
+        List<Guid> warehouseIds = new List<Guid>();
         protected void Page_Load(object sender, EventArgs e)
         {
             if (!IsPostBack)
@@ -77,12 +77,12 @@ namespace Ufida.T.ST.UI
             {
                 foreach (AfreshPriceInventoryDTO dto in ListWarehouse)
                 {
-                    var lt = from item in ListProduct where item.IsSelected == true select item;
+                    var selectedProducts = from item in ListProduct where item.IsSelected == true select item;
                     // Runs once per warehouse row, before that row's own selection is checked. So
                     // any grid with warehouse rows but no selected item stops here. An empty
                     // warehouse grid skips this check and fails the single-warehouse check
                     // instead.
-                    if (lt.Count() <= 0)
+                    if (selectedProducts.Count() <= 0)
                     {
                         CommonMethod.ShowMessage("请选择要计价的仓库和存货！", Page.GetType().FullName, this);
                         return;
@@ -97,31 +97,31 @@ namespace Ufida.T.ST.UI
                         {
                             // The same selected items are revisited for every selected warehouse,
                             // so this check keeps each inventory Guid only once.
-                            if (ListProdut.Contains((Guid)pdto.RefInventory) == false)
+                            if (inventoryIds.Contains((Guid)pdto.RefInventory) == false)
                             {
-                                ListProdut.Add((Guid)pdto.RefInventory);
+                                inventoryIds.Add((Guid)pdto.RefInventory);
                             }
 
 
                         }
 
                     }
-                    if (LitWarehouse.Contains((Guid)dto.RefWarehouse) == false)
+                    if (warehouseIds.Contains((Guid)dto.RefWarehouse) == false)
                     {
-                        LitWarehouse.Add((Guid)dto.RefWarehouse);
+                        warehouseIds.Add((Guid)dto.RefWarehouse);
                     }
                 }
 
 
                 // Exactly one selected warehouse is allowed, because "Warehouses" takes a single
                 // Guid rather than a list.
-                if (LitWarehouse.Count > 1 || LitWarehouse.Count == 0)
+                if (warehouseIds.Count > 1 || warehouseIds.Count == 0)
                 {
                     CommonMethod.ShowMessage("请选择一个仓库！", Page.GetType().FullName, this);
                     return;
                 }
-                FilterCondition.Add("Warehouses", LitWarehouse[0]);
-                FilterCondition.Add("Items", ListProdut);
+                FilterCondition.Add("Warehouses", warehouseIds[0]);
+                FilterCondition.Add("Items", inventoryIds);
             }
 
             catch (Exception ex)

@@ -2144,8 +2144,7 @@ private VoucherType voucherType = new VoucherType();
     {
         get
         {
-            SessionCacheBase seessionCache = SessionCacheHelper.UserCache as SessionCacheBase;
-            return seessionCache;
+            return SessionCacheHelper.UserCache as SessionCacheBase;
         }
     }
 

@@ -173,25 +173,25 @@ public class FormReport_search : FormReportControlerBase
 
     private void InitPageForm()
     {
-        bool flag = true;
+        bool isTemplateId = true;
         if (PageCommon.IsGuidValidate(templateId))
         {
             ITemplateInterface service = ServiceFactory.getService() as ITemplateInterface;
             ReportTemplateBasicDTO templateBasicDTO = service.GetTemplateBasicByID(templateId);
             // A GUID that finds no template, or finds one with an empty name, marks the ID as not
-            // a template (flag false).
+            // a template (isTemplateId false).
             if (templateBasicDTO != null && templateBasicDTO.Name.Length > 0)
             {
                 typeName = this.Server.HtmlEncode(templateBasicDTO.Name);
             }
             else
             {
-                flag = false;
+                isTemplateId = false;
             }
         }
         else if (templateId == string.Empty)
         { 
-            flag = false;
+            isTemplateId = false;
         }
 
         string queryTemplateId = templateId;
@@ -200,7 +200,7 @@ public class FormReport_search : FormReportControlerBase
 
         // A single valid template loads its own keywords directly. A comma list, a type ID or an
         // empty ID goes through the merging branch below.
-        if (!isMoreIds && flag != false && templateId.Length > 0)
+        if (!isMoreIds && isTemplateId != false && templateId.Length > 0)
         {
             Datalist = keyWordsService.GetTemplateKeyWords(queryTemplateId);
         }
@@ -208,7 +208,7 @@ public class FormReport_search : FormReportControlerBase
         {
             // When the ID is not a usable template, it is treated as a type ID and expanded into a
             // comma-separated list of template IDs from that type and its subtypes.
-            if (!flag)
+            if (!isTemplateId)
             {
                 queryTemplateId = GetTemplateIdsByTypeId(templateId);     
             }
@@ -343,9 +343,9 @@ public class FormReport_search : FormReportControlerBase
         IReportType service = ServiceFactory.getService() as IReportType;
         List<ReportTypeDTO> queryScopeList = service.GetReportTypeByParentID(parentID);
         List<ReportTypeDTO> querySecondScopeList = new List<ReportTypeDTO>();
-        foreach (var testType in queryScopeList)
+        foreach (var reportType in queryScopeList)
         {
-            List<ReportTypeDTO> typeList = service.GetReportTypeByParentID(testType.TypeID);
+            List<ReportTypeDTO> typeList = service.GetReportTypeByParentID(reportType.TypeID);
             if (typeList != null && typeList.Count != 0)
             {
                 querySecondScopeList.AddRange(typeList);
@@ -381,8 +381,8 @@ public class FormReport_search : FormReportControlerBase
         else
         {
             selectTypeList=GetReportTypeDTOListByParentID(typeId);
-            ReportTypeDTO testType = service.GetReportTypeByID(typeId);
-            selectTypeList.Add(testType);
+            ReportTypeDTO reportType = service.GetReportTypeByID(typeId);
+            selectTypeList.Add(reportType);
         }
 
         if (selectTypeList != null)
@@ -1234,7 +1234,7 @@ public class FormReport_search : FormReportControlerBase
 
         //变量初始化
 
-        StringBuilder keyText2 = new StringBuilder();
+        StringBuilder keysQueryText = new StringBuilder();
 
         StringBuilder keyText = new StringBuilder();
 
@@ -1259,14 +1259,14 @@ public class FormReport_search : FormReportControlerBase
 
         // keysQuery lists only the template keywords, starting at 0, for the condition tab. "keys"
         // covers the query tab, fixed fields first.
-        keyText2.Append("var keysQuery = new Array(" + Datalist.Count + ");").Append("\r\n");
+        keysQueryText.Append("var keysQuery = new Array(" + Datalist.Count + ");").Append("\r\n");
 
         int i = 0;
         foreach (ReportKeyWordsDataDTO dto in Datalist)
         {
             keyText.Append("keys[" + beginIndex + "] = \"" + dto.KeyName + "\";").Append("\r\n");
 
-            keyText2.Append("keysQuery[" + i + "] = \"" + dto.KeyName + "\";").Append("\r\n");
+            keysQueryText.Append("keysQuery[" + i + "] = \"" + dto.KeyName + "\";").Append("\r\n");
 
             beginIndex++;
             i++;
@@ -1283,7 +1283,7 @@ public class FormReport_search : FormReportControlerBase
             searchctrl.Visible = false;
         }
 
-        keyStr = keyText2.ToString();
+        keyStr = keysQueryText.ToString();
         findkeyStr = keyText.ToString();
     }
 

@@ -246,7 +246,7 @@ public class FormReport_SearchCreate_Step2 : FormReportControlerBase, System.Web
                     case "keyproof":
                         {
                             //凭证标志
-                            CheckBox cb = (CheckBox)searchControl.FilterControls[dataDto.KeyName].SearcherControl1 as CheckBox;
+                            CheckBox cb = (CheckBox)searchControl.FilterControls[dataDto.KeyName].SearcherControl1;
                             cb.Checked = false;
                             if (entity.Value == "1")
                             {
@@ -257,7 +257,7 @@ public class FormReport_SearchCreate_Step2 : FormReportControlerBase, System.Web
                     case "keyyear":
                         {
                             companyTable = periodService.GetYears();
-                            month = (RefComboBox)searchControl.FilterControls[dataDto.KeyName].SearcherControl1 as RefComboBox;
+                            month = (RefComboBox)searchControl.FilterControls[dataDto.KeyName].SearcherControl1;
                             month.OnComboClick = "onYearComboClickHandler";
                             if (month != null && companyTable != null && companyTable.DataTable != null)
                             {
@@ -298,7 +298,7 @@ public class FormReport_SearchCreate_Step2 : FormReportControlerBase, System.Web
                         {
                             List<PeriodDTO> periodDTOs = periodService.GetPeriodOnlyList(CurrentUser.AccountantYear) as List<PeriodDTO>;
                             companyTable = periodService.GetYears();
-                            month = (RefComboBox)searchControl.FilterControls[dataDto.KeyName].SearcherControl1 as RefComboBox;
+                            month = (RefComboBox)searchControl.FilterControls[dataDto.KeyName].SearcherControl1;
                             if (month != null && companyTable != null && companyTable.DataTable != null)
                             {
                                 if (month.EnumItems == null || month.EnumItems.Count == 0)
@@ -391,7 +391,7 @@ public class FormReport_SearchCreate_Step2 : FormReportControlerBase, System.Web
                                 table.Clear();
                             }
 
-                            TextBox txt = (TextBox)searchControl.FilterControls[dataDto.KeyName].SearcherControl1 as TextBox;
+                            TextBox txt = (TextBox)searchControl.FilterControls[dataDto.KeyName].SearcherControl1;
                             if (txt != null)
                             {
                                 txt.Text = companyName;
@@ -400,7 +400,7 @@ public class FormReport_SearchCreate_Step2 : FormReportControlerBase, System.Web
                         break;
                     case "keyaccount":
                         {
-                            month = (RefComboBox)searchControl.FilterControls[dataDto.KeyName].SearcherControl1 as RefComboBox;
+                            month = (RefComboBox)searchControl.FilterControls[dataDto.KeyName].SearcherControl1;
                             if (month != null)
                             {
                                 IAccount table = ServiceFactory.getService() as IAccount;
@@ -422,10 +422,10 @@ public class FormReport_SearchCreate_Step2 : FormReportControlerBase, System.Web
                         break;
                     case "keyaccounttype":
                         {
-                            month = (RefComboBox)searchControl.FilterControls[dataDto.KeyName].SearcherControl1 as RefComboBox;
+                            month = (RefComboBox)searchControl.FilterControls[dataDto.KeyName].SearcherControl1;
                             if (month != null)
                             {
-                                IMultiCompanyClass dimcapper = ServiceFactory.getService() as IMultiCompanyClass;
+                                IMultiCompanyClass multiCompanyService = ServiceFactory.getService() as IMultiCompanyClass;
                                 string cardNumber = string.Empty;
                                 if (ServerConstants.GetDeploymentType() == TPDeployment.DeploymentType.ManyCards)
                                 {
@@ -433,7 +433,7 @@ public class FormReport_SearchCreate_Step2 : FormReportControlerBase, System.Web
                                     cardNumber = userInfo.CardNo;
                                 }
                                 IList<EnumItem> monthDataItems = new List<EnumItem>();
-                                IList<MultiCompanyClassDTO> tableDims = dimcapper.GetAll(cardNumber);
+                                IList<MultiCompanyClassDTO> tableDims = multiCompanyService.GetAll(cardNumber);
                                 foreach (MultiCompanyClassDTO multiCompany in tableDims)
                                 {
                                     EnumItem dataItem = new EnumItem();
@@ -606,24 +606,24 @@ public class FormReport_SearchCreate_Step2 : FormReportControlerBase, System.Web
     {
         int keyNums = 0;
         int keyIdNums = -1;
-        StringBuilder sb1 = new StringBuilder();
-        StringBuilder sb2 = new StringBuilder();
+        StringBuilder keysQueryText = new StringBuilder();
+        StringBuilder keysText = new StringBuilder();
         keyNums = Datalist.Count + 5;
         keyIdNums = 5;
 
-        sb2.Append("var keys = new Array(" + keyNums + ");").Append("\r\n");
-        sb2.Append("keys[0] = \"reportName\";").Append("\r\n");
-        sb2.Append("keys[1] = \"createDate\";").Append("\r\n");
-        sb2.Append("keys[2] = \"createToDate\";").Append("\r\n");
-        sb2.Append("keys[3] = \"createor\";").Append("\r\n");
-        sb2.Append("keys[4] = \"ReportFlag\";").Append("\r\n");
+        keysText.Append("var keys = new Array(" + keyNums + ");").Append("\r\n");
+        keysText.Append("keys[0] = \"reportName\";").Append("\r\n");
+        keysText.Append("keys[1] = \"createDate\";").Append("\r\n");
+        keysText.Append("keys[2] = \"createToDate\";").Append("\r\n");
+        keysText.Append("keys[3] = \"createor\";").Append("\r\n");
+        keysText.Append("keys[4] = \"ReportFlag\";").Append("\r\n");
 
-        sb1.Append("var keysQuery = new Array(" + Datalist.Count + ");").Append("\r\n");
+        keysQueryText.Append("var keysQuery = new Array(" + Datalist.Count + ");").Append("\r\n");
         int sumIds = 0;
         foreach (ReportKeyWordsDataDTO item in Datalist)
         {
-            sb2.Append("keys[" + keyIdNums + "] = \"" + item.KeyName + "\";").Append("\r\n");
-            sb1.Append("keysQuery[" + sumIds + "] = \"" + item.KeyName + "\";").Append("\r\n");
+            keysText.Append("keys[" + keyIdNums + "] = \"" + item.KeyName + "\";").Append("\r\n");
+            keysQueryText.Append("keysQuery[" + sumIds + "] = \"" + item.KeyName + "\";").Append("\r\n");
             keyIdNums++;
             sumIds++;
         }
@@ -636,8 +636,8 @@ public class FormReport_SearchCreate_Step2 : FormReportControlerBase, System.Web
             }
             searchctrl.Visible = false;
         }
-        keyStr = sb1.ToString();
-        findkeyStr = sb2.ToString();
+        keyStr = keysQueryText.ToString();
+        findkeyStr = keysText.ToString();
     }
 
     private string GetKeyName(List<ReportKeyWordsDTO> list, string keyName)

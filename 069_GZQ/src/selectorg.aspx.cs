@@ -201,8 +201,8 @@ public partial class SelectOrg : Page, System.Web.SessionState.IRequiresSessionS
 
         if (TPContext.Current.Session[sessionKey] != null)
         {
-            Tuple<string, CloudUserTokenDTO, string> tuple1 = TPContext.Current.Session[sessionKey] as Tuple<string, CloudUserTokenDTO, string>;
-            if (!tuple1.Item1.Equals(authCode, StringComparison.CurrentCulture))
+            Tuple<string, CloudUserTokenDTO, string> cachedToken = TPContext.Current.Session[sessionKey] as Tuple<string, CloudUserTokenDTO, string>;
+            if (!cachedToken.Item1.Equals(authCode, StringComparison.CurrentCulture))
             {
                 TPContext.Current.Session[sessionKey] = null;
             }

@@ -103,18 +103,18 @@ using PeriodDTO = Ufida.T.SM.PeriodSetting.DTO.PeriodDTO;
                 {
                     foreach (XmlNode node in xmlDocument.DocumentElement.ChildNodes)
                     {
-                        foreach (ReportKeyWordsDataDTO temp in temModelList)
+                        foreach (ReportKeyWordsDataDTO templateKeyWord in temModelList)
                         {
                             // Element names match template keywords ignoring case, but the
                             // template's spelling is stored. A repeated element adds one entry per
                             // occurrence.
-                            if (string.Compare(node.Name, temp.KeyName, StringComparison.OrdinalIgnoreCase) == 0)
+                            if (string.Compare(node.Name, templateKeyWord.KeyName, StringComparison.OrdinalIgnoreCase) == 0)
                             {
-                                ReportKeyWordsDataDTO list = new ReportKeyWordsDataDTO();
-                                list.KeyName = temp.KeyName;
+                                ReportKeyWordsDataDTO keyValue = new ReportKeyWordsDataDTO();
+                                keyValue.KeyName = templateKeyWord.KeyName;
                                 // Values come URL-encoded from the browser and are decoded here.
-                                list.KeyValue = Server.UrlDecode(node.InnerText);
-                                reportKeyValueList.Add(list);
+                                keyValue.KeyValue = Server.UrlDecode(node.InnerText);
+                                reportKeyValueList.Add(keyValue);
                             }
                         }
                     }
@@ -136,43 +136,43 @@ using PeriodDTO = Ufida.T.SM.PeriodSetting.DTO.PeriodDTO;
             List<ReportKeyWordsDataDTO> temModelList = this.keyWordsService.GetTemplateKeyWords(templateId);
             List<ReportKeyWordsDataDTO> reportKeyValueList = new List<ReportKeyWordsDataDTO>();
 
-            foreach (ReportKeyWordsDataDTO temp in temModelList)
+            foreach (ReportKeyWordsDataDTO templateKeyWord in temModelList)
             {
-                ReportKeyWordsDataDTO list = new ReportKeyWordsDataDTO();
+                ReportKeyWordsDataDTO keyValue = new ReportKeyWordsDataDTO();
 
-                list.ID = temp.ID != null ? temp.ID.ToString() : string.Empty;
-                list.KeyName = temp.KeyName;
+                keyValue.ID = templateKeyWord.ID != null ? templateKeyWord.ID.ToString() : string.Empty;
+                keyValue.KeyName = templateKeyWord.KeyName;
 
-                switch (temp.KeyName)
+                switch (templateKeyWord.KeyName)
                 {
                     case "KeyAccount":
-                        list.KeyValue = sortAccountString(temp.KeyValue);
+                        keyValue.KeyValue = sortAccountString(templateKeyWord.KeyValue);
                         break;
                     case "KeyAccountType":
-                        list.KeyValue = sortAccountString(temp.KeyValue);
+                        keyValue.KeyValue = sortAccountString(templateKeyWord.KeyValue);
                         break;
                     case "KeyProof":
-                        if (temp.KeyValue == "1")
+                        if (templateKeyWord.KeyValue == "1")
                         {
-                            list.KeyValue = "Y";
+                            keyValue.KeyValue = "Y";
                         }
-                        else if (temp.KeyValue == "0")
+                        else if (templateKeyWord.KeyValue == "0")
                         {
-                            list.KeyValue = "N";
+                            keyValue.KeyValue = "N";
                         }
                         else
                         {
-                            list.KeyValue = temp.KeyValue;
+                            keyValue.KeyValue = templateKeyWord.KeyValue;
                         }
                         break;
                     default:
-                        list.KeyValue = temp.KeyValue;
+                        keyValue.KeyValue = templateKeyWord.KeyValue;
                         break;
                 }
-                list.KeyDataType = temp.KeyDataType;
-                list.SortId = temp.SortId;
-                list.Ts = temp.Ts;
-                reportKeyValueList.Add(list);
+                keyValue.KeyDataType = templateKeyWord.KeyDataType;
+                keyValue.SortId = templateKeyWord.SortId;
+                keyValue.Ts = templateKeyWord.Ts;
+                reportKeyValueList.Add(keyValue);
 
             }
 
@@ -721,17 +721,17 @@ using PeriodDTO = Ufida.T.SM.PeriodSetting.DTO.PeriodDTO;
         private string GetFormulaResult(FormulaTypeFlag _FormulaTypeFlag, string orientFormula)
         {
             string formulaResult = string.Empty;
-            string temp = string.Empty;
+            string functionName = string.Empty;
             string replaceText = string.Empty;
             // Indexed by DayOfWeek, where Sunday is 0.
-            string[] str = { "星期日", "星期一", "星期二", "星期三", "星期四", "星期五", "星期六" };
+            string[] weekdayNames = { "星期日", "星期一", "星期二", "星期三", "星期四", "星期五", "星期六" };
             if (_FormulaTypeFlag == FormulaTypeFlag.DateFunc)
             {
                 // Only the name before the first "(" selects the function. An unknown name gives
                 // an empty result.
                 int functionLeftIndex = orientFormula.IndexOf("(");
-                temp = orientFormula.Substring(0, functionLeftIndex);
-                switch (temp.ToLower())
+                functionName = orientFormula.Substring(0, functionLeftIndex);
+                switch (functionName.ToLower())
                 {
                     case "tyear":
                         formulaResult = "{ufo}$T" + this.CurrentUser.LoginDate.Year.ToString();
@@ -747,7 +747,7 @@ using PeriodDTO = Ufida.T.SM.PeriodSetting.DTO.PeriodDTO;
                         break;
                     case "tweek":
                         // The weekday name has no "{ufo}$T" prefix, unlike the other date results.
-                        formulaResult = str[Convert.ToInt32(this.CurrentUser.LoginDate.DayOfWeek.ToString("d"))].ToString();
+                        formulaResult = weekdayNames[Convert.ToInt32(this.CurrentUser.LoginDate.DayOfWeek.ToString("d"))].ToString();
                         break;
                 }
             }
@@ -755,8 +755,8 @@ using PeriodDTO = Ufida.T.SM.PeriodSetting.DTO.PeriodDTO;
             {
                 // Both "name()" and name("") forms are replaced. Quotes and plus signs are then
                 // removed from the whole text.
-                replaceText = orientFormula.Replace(temp + "()", formulaResult);
-                replaceText = replaceText.Replace(temp + "(\"\")", formulaResult);
+                replaceText = orientFormula.Replace(functionName + "()", formulaResult);
+                replaceText = replaceText.Replace(functionName + "(\"\")", formulaResult);
                 formulaResult = replaceText.Replace("\"", String.Empty);
                 formulaResult = formulaResult.Replace("+", String.Empty);
             }
@@ -791,7 +791,7 @@ using PeriodDTO = Ufida.T.SM.PeriodSetting.DTO.PeriodDTO;
             // The list is shared across all DTOs, so each DTO's result also includes the formulas
             // collected from earlier ones.
             List<string> list = new List<string>();
-            string temp = string.Empty;
+            string formulaXml = string.Empty;
             string formula = string.Empty;
             Dictionary<string, string> saveItems = new Dictionary<string, string>();
             Dictionary<int, Dictionary<string, string>> sheetAndFormList = new Dictionary<int, Dictionary<string, string>>();
@@ -800,13 +800,13 @@ using PeriodDTO = Ufida.T.SM.PeriodSetting.DTO.PeriodDTO;
             {
                 // The whole XML is lowercased, so element and attribute names are matched in lower
                 // case. Only the first child, and only when it is named "sheet", is read.
-                temp = dto.FormulaText.ToLower();
+                formulaXml = dto.FormulaText.ToLower();
 
                 try
                 {
                     XmlDocument doc = new XmlDocument();
                     doc.XmlResolver = null;
-                    doc.LoadXml(temp);
+                    doc.LoadXml(formulaXml);
 
                     XmlElement root = doc.DocumentElement;
                     if (root.ChildNodes.Count > 0 && root.ChildNodes[0].Name.ToLower() == "sheet")
