@@ -394,10 +394,10 @@ public class SYSExportData : DialogPageBase, IRequiresSessionState
             }
             else
             {
-                string fxcd = GetVoucherTypeByVoucherName(templates[i].Name);
-                if (!string.IsNullOrEmpty(fxcd))
+                string voucherType = GetVoucherTypeByVoucherName(templates[i].Name);
+                if (!string.IsNullOrEmpty(voucherType))
                 {
-                    if (fxcd.ToLower() == "SA04".ToLower())
+                    if (voucherType.ToLower() == "SA04".ToLower())
                     { 
                         //销售出库单和组装形态转换单共用模板
                         enable = service.IsHasAuth(userDto.ID.ToString(), "SA04", "Read") || service.IsHasAuth(userDto.ID.ToString(), "SA17", "Read");
@@ -405,7 +405,7 @@ public class SYSExportData : DialogPageBase, IRequiresSessionState
                     else
                     {
                         //用户是否有读取权限
-                        enable = service.IsHasAuth(userDto.ID.ToString(), fxcd, "Read");
+                        enable = service.IsHasAuth(userDto.ID.ToString(), voucherType, "Read");
                     }
                 }
                 else 
@@ -544,11 +544,11 @@ public class SYSExportData : DialogPageBase, IRequiresSessionState
             }
             else
             {
-                string fxcd = GetVoucherTypeByVoucherName(templates[i].Name);
-                if (!string.IsNullOrEmpty(fxcd))
+                string voucherType = GetVoucherTypeByVoucherName(templates[i].Name);
+                if (!string.IsNullOrEmpty(voucherType))
                 {
                     //用户是否有读取权限
-                    enable = service.IsHasAuth(userDto.ID.ToString(), fxcd, "Read");
+                    enable = service.IsHasAuth(userDto.ID.ToString(), voucherType, "Read");
                 }
                 else
                 {
@@ -767,11 +767,11 @@ public class SYSExportData : DialogPageBase, IRequiresSessionState
         {
             string sid = HttpContext.Current.Session.SessionID;
            
-            object objflag = GetCache(GetCacheKey(sid), "HasClick");
-            if (objflag != null)
+            object hasClick = GetCache(GetCacheKey(sid), "HasClick");
+            if (hasClick != null)
             {
                 RemoveCache(GetCacheKey(sid), "HasClick");
-                return objflag.ToString();
+                return hasClick.ToString();
             }
             else
             {

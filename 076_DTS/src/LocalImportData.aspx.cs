@@ -420,8 +420,8 @@ public class SYSImportData : DialogPageBase
         IHoldFunctionAuthService iHfa = ServiceFactory.getService() as IHoldFunctionAuthService;
         IUserService us = (IUserService)ServiceFactory.getService();
         UserDTO userDto = us.GetCurrentUser();
-        int coun = templates.Count;
-        for (int i = coun - 1; i >= 0; i--)
+        int count = templates.Count;
+        for (int i = count - 1; i >= 0; i--)
         {
             bool auth = false;
             if (templates[i].Name.Equals("DocImportExport"))
@@ -465,8 +465,8 @@ public class SYSImportData : DialogPageBase
         IHoldFunctionAuthService iHfa = ServiceFactory.getService() as IHoldFunctionAuthService;
         IUserService us = (IUserService)ServiceFactory.getService();
         UserDTO userDto = us.GetCurrentUser();
-        int coun = templates.Count;
-        for (int i = coun - 1; i >= 0; i--)
+        int count = templates.Count;
+        for (int i = count - 1; i >= 0; i--)
         {
             bool auth = false;
             if (!string.IsNullOrWhiteSpace(templates[i].MenuCode))
@@ -486,8 +486,8 @@ public class SYSImportData : DialogPageBase
         IHoldFunctionAuthService iHfa = ServiceFactory.getService() as IHoldFunctionAuthService;
         IUserService us = (IUserService)ServiceFactory.getService();
         UserDTO userDto = us.GetCurrentUser();
-        int coun = templates.Count;
-        for (int i = coun - 1; i >= 0; i--)
+        int count = templates.Count;
+        for (int i = count - 1; i >= 0; i--)
         {
             bool auth = false;
             if(!string.IsNullOrWhiteSpace(templates[i].MenuCode))
@@ -507,8 +507,8 @@ public class SYSImportData : DialogPageBase
         IHoldFunctionAuthService iHfa = ServiceFactory.getService() as IHoldFunctionAuthService;
         IUserService us = (IUserService)ServiceFactory.getService();
         UserDTO userDto = us.GetCurrentUser();
-        int coun = templates.Count;
-        for (int i = coun - 1; i >= 0; i--)
+        int count = templates.Count;
+        for (int i = count - 1; i >= 0; i--)
         {
             bool auth = false;
             if (templates[i].Name.Equals("AMAssetBeginningVoucherDepr") || templates[i].Name.Equals("AMAssetBeginningVoucherAmor") ||
@@ -580,8 +580,8 @@ public class SYSImportData : DialogPageBase
         }
         IHoldFunctionAuthService iHfa = ServiceFactory.getService() as IHoldFunctionAuthService;        
         UFTable utable = iHfa.GetFunctionAuthInfo(userDto.ID.ToString(), menus);
-        int coun = tempImport.Rows.Count;
-        for (int i = coun - 1; i >= 0; i--)
+        int count = tempImport.Rows.Count;
+        for (int i = count - 1; i >= 0; i--)
         {
             string newCode = string.Empty;
             if (tempImport.Rows[i]["code"].ToString() == "AM102010" || tempImport.Rows[i]["code"].ToString() == "AM102020"
@@ -729,8 +729,8 @@ public class SYSImportData : DialogPageBase
                         HttpPostedFile file = files[i];
                         string uuidFileName = file.FileName;
                         UploadParam uploadParam = UploadParam.BuildUploadParam(timestampstr + "_" + uuidFileName, file.InputStream,
-                            (UploadPosition) UploadPosition.GeneratePosition,
-                            (UniquePathType) UniquePathType.UniqueFileName);
+                            UploadPosition.GeneratePosition,
+                            UniquePathType.UniqueFileName);
                         string localFile = TPlusFileHelper.Upload(uploadParam);
                         inputFiles.Add(localFile);
                     }
@@ -954,21 +954,21 @@ public class SYSImportData : DialogPageBase
     /// <returns></returns>
     private string GetRestartCostStr()
     {
-        string repastr = "ST1001,ST1002,ST1021,ST1022";
+        string restartCostCodes = "ST1001,ST1002,ST1021,ST1022";
         IAccountOptionService iApp = ServiceFactory.getService() as IAccountOptionService;
         AccInformationDTO purchase = iApp.GetAccountInfo("PU", "PUWorkflow");
         AccInformationDTO sale = iApp.GetAccountInfo("SA", "SAWorkflow");
         //启用了复杂采购流程
         if (purchase != null && purchase.Value != null && purchase.Value == "1")
         {
-            repastr += "PU03,";
+            restartCostCodes += "PU03,";
         }
         //启用了复杂销售流程
         if (sale != null && sale.Value != null && sale.Value == "1")
         {
-            repastr += "SA04,";
+            restartCostCodes += "SA04,";
         }
-        return repastr;
+        return restartCostCodes;
     }
     #endregion
 
@@ -1318,8 +1318,7 @@ public class SYSImportData : DialogPageBase
                 ClientScript.RegisterStartupScript(GetType(), "filetypeerror_js",
                                                    "if(document.getElementById('dataload').style.display == 'block')document.getElementById('dataload').style.display = 'none';Talert('" + ex.Message + "');clickok = function (){ frameElement.modalDialog.modal('hide');}",
                                                    true);
-                List<string> empty = new List<string>();
-                return empty;
+                return new List<string>();
             }
             if (!string.IsNullOrEmpty(fName))
             {
@@ -1328,7 +1327,7 @@ public class SYSImportData : DialogPageBase
                 for (int j = 10; j > 0; j--)
                 {
                     UploadParam param = UploadParam.BuildUploadParamWithTimeSpan(fName, info.FUpload.FileContent,
-                        (UploadPosition) UploadPosition.GeneratePosition);
+                        UploadPosition.GeneratePosition);
                     localFile = TPlusFileHelper.Upload(param);
                     if (File.Exists(localFile))
                     {

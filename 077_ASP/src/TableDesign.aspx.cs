@@ -708,7 +708,7 @@ public class CommonPage_CardDesigner_TableDesign : Ufida.T.EAP.BasePage
     /// </summary>
     private TableInfo GetTableChangedInfo(TableInfo tbinfo)
     {
-        MelverelGrid dgTemp = (MelverelGrid)MelverelGrid1;
+        MelverelGrid dgTemp = MelverelGrid1;
         DataTable dt = (DataTable)dgTemp.DataSource;
 
         if (dt != null)

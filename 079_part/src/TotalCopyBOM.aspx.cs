@@ -33,9 +33,9 @@ using Ufida.T.BAP.Web.Util;
 public partial class BaseInfo_TotalCopyBOM : System.Web.UI.Page
 {
     #region 变量
-    private IBOMService IBS = ServiceFactory.getService<IBOMService>() as IBOMService;
-    private IInventoryService IIS = ServiceFactory.getService<IInventoryService>() as IInventoryService;
-    private IEnumService iEnumService = ServiceFactory.getService<IEnumService>() as IEnumService;
+    private IBOMService bomService = ServiceFactory.getService<IBOMService>();
+    private IInventoryService inventoryService = ServiceFactory.getService<IInventoryService>();
+    private IEnumService iEnumService = ServiceFactory.getService<IEnumService>();
     private string ddw = "1=1 ";
     private string refwhere = "1=1 ";
     private Dictionary<string, string> dic = new Dictionary<string, string>();
@@ -158,12 +158,12 @@ public partial class BaseInfo_TotalCopyBOM : System.Web.UI.Page
     #region 通用方法
     private string GetRowAuth()
     {
-        return IBS.GetRowAuth();
+        return bomService.GetRowAuth();
     }
     [AjaxPro.AjaxMethod]
     public string GetRowAuth2()
     {
-        return IBS.GetRowAuth2();
+        return bomService.GetRowAuth2();
     }
 
     
@@ -198,7 +198,7 @@ public partial class BaseInfo_TotalCopyBOM : System.Web.UI.Page
             TextBox newVersion = vh.WebVoucher.FindControl("NewVersion") as TextBox;
             string originalBOMID = ChildBOM.Value.ToString();
             string version = newVersion.Text;
-            BOMDTO bomDTO = IBS.FindById(originalBOMID);
+            BOMDTO bomDTO = bomService.FindById(originalBOMID);
             while (!ValidateVersionOut(bomDTO, version))
             {
                 strMsg = this.GetGlobalResourceObject("AA", "TotalCopyBOMVersionDiff").ToString();
@@ -225,7 +225,7 @@ public partial class BaseInfo_TotalCopyBOM : System.Web.UI.Page
                 BOMDTO bomdto = bomDTOs[i];
                 try
                 {
-                    IBS.CreateForTotalCopy(bomdto);
+                    bomService.CreateForTotalCopy(bomdto);
 
                     bomIDs.Add("'" + bomdto.ID.ToString() + "'");
                 }
@@ -239,7 +239,7 @@ public partial class BaseInfo_TotalCopyBOM : System.Web.UI.Page
                     {
                         string strBomIDs = string.Empty;
                         strBomIDs = string.Join(",", bomIDs.ToArray());
-                        IBS.DeleteBOMByID(strBomIDs);
+                        bomService.DeleteBOMByID(strBomIDs);
                     }
                     break;
                 }
@@ -291,7 +291,7 @@ public partial class BaseInfo_TotalCopyBOM : System.Web.UI.Page
             string bomID = Request.QueryString["BOMID"].ToString();//BOM的ID
             try
             {
-                bomInfoDTO = IBS.FindById(bomID);
+                bomInfoDTO = bomService.FindById(bomID);
             }
             catch (Exception)
             {
@@ -299,7 +299,7 @@ public partial class BaseInfo_TotalCopyBOM : System.Web.UI.Page
             }
             if (bomInfoDTO != null && bomInfoDTO.Idinventory != null)
             {
-                TCBdto = this.IIS.FindTotalUpdateParaById(bomInfoDTO.Idinventory.ToString());
+                TCBdto = this.inventoryService.FindTotalUpdateParaById(bomInfoDTO.Idinventory.ToString());
                 TCBdto.OldVersion = bomInfoDTO.Version;
                 TCBdto.SetDynamicFieldValue("BOMID", bomID);
                 //获取该物料目前已有版本最大的，对这个版本号进行生成新的版本号
@@ -314,14 +314,14 @@ public partial class BaseInfo_TotalCopyBOM : System.Web.UI.Page
     public InventoryDTO getInvInfo(string invID)
     {
         InventoryDTO invDTO = new InventoryDTO();
-        invDTO = IIS.FindById(invID);
+        invDTO = inventoryService.FindById(invID);
         return invDTO;
     }
     [AjaxPro.AjaxMethodAttribute]
     public BOMDTO getBOMInfo(string invID)
     {
         BOMDTO BOMDTOinfo = new BOMDTO();
-        UFTable uft = IBS.FindTable("bomdto.idInventory = '" + (invID ?? string.Empty).Replace("'", "''") + "' and bomdto.isDefaultBOM = 1");
+        UFTable uft = bomService.FindTable("bomdto.idInventory = '" + (invID ?? string.Empty).Replace("'", "''") + "' and bomdto.isDefaultBOM = 1");
 
         if (uft.Count > 0)
         {
@@ -334,7 +334,7 @@ public partial class BaseInfo_TotalCopyBOM : System.Web.UI.Page
     public BOMDTO getBOMInfoByID(string BOMID)
     {
         BOMDTO BOMDTOinfo = new BOMDTO();
-        BOMDTOinfo = IBS.FindById(BOMID);
+        BOMDTOinfo = bomService.FindById(BOMID);
         return BOMDTOinfo;
     }
     /// <summary>
@@ -344,8 +344,7 @@ public partial class BaseInfo_TotalCopyBOM : System.Web.UI.Page
     /// <returns></returns>
     public string getFinalOldVersion(string invId)
     {
-        string version = IIS.getFinalOldVersion(invId);
-        return version;
+        return inventoryService.getFinalOldVersion(invId);
     }
     /// <summary>
     /// 生成新的版本
@@ -468,7 +467,7 @@ public partial class BaseInfo_TotalCopyBOM : System.Web.UI.Page
         List<BOMDTO> bomDTOChildsTemp = new List<BOMDTO>();
         //根据原始BOMID获得物料清单对象
         BOMDTO originalBOMDTO = new BOMDTO();
-        originalBOMDTO = IBS.FindByIdNoAuth(originalBOMID);
+        originalBOMDTO = bomService.FindByIdNoAuth(originalBOMID);
         //新BOMDTO按原始BOM拷贝，再修改需要修改的属性信息
         //为新BOMDTO的ID赋值
         originalBOMDTO.ID = newBOMID;
@@ -601,7 +600,7 @@ public partial class BaseInfo_TotalCopyBOM : System.Web.UI.Page
         string tempFreeitemWhere = getFreeitemInfo(bomdto, "BOMDTO");
         string sqlWhere = " BOMDTO.Version='" + tempVersion + "' and BOMDTO.idinventory='" + bomdto.Inventory.ID + "' " + tempFreeitemWhere;
 
-        UFTable uft = IBS.FindTable("BOMDTO.id", sqlWhere);
+        UFTable uft = bomService.FindTable("BOMDTO.id", sqlWhere);
         if (uft != null)
         {
             if (uft.DataTable.Rows.Count > 0)
@@ -630,7 +629,7 @@ public partial class BaseInfo_TotalCopyBOM : System.Web.UI.Page
         string tempFreeitemWhere = getFreeitemInfo(bomdto, "BOMDTO");
         string sqlWhere = " BOMDTO.Version='" + tempVersion + "' and BOMDTO.idinventory='" + bomdto.Inventory.ID + "' and BOMDTO.ID<>'" + bomdto.ID + "' " + tempFreeitemWhere;
 
-        UFTable uft = IBS.FindTable("BOMDTO.id", sqlWhere);
+        UFTable uft = bomService.FindTable("BOMDTO.id", sqlWhere);
         if (uft != null)
         {
             if (uft.DataTable.Rows.Count > 0)

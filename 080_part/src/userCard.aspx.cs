@@ -65,7 +65,7 @@ public partial class SM_Privilege_UserCard : PrivilegePageBase
 {
     private IOperationService _IOperationService = ServiceFactory.getService() as IOperationService;
     private IAccount accountService = ServiceFactory.getService() as IAccount;
-    private IMarketingOrganService marketSerivce = ServiceFactory.getService() as IMarketingOrganService;
+    private IMarketingOrganService marketService = ServiceFactory.getService() as IMarketingOrganService;
     private IUserDefineArticleService userDefine = ServiceFactory.getService() as IUserDefineArticleService;
     private IEnumService ienum = ServiceFactory.getService() as IEnumService;
     private IOperationLogService oprtLog = ServiceFactory.getService() as IOperationLogService;
@@ -168,13 +168,13 @@ public partial class SM_Privilege_UserCard : PrivilegePageBase
                     UserDTO userDto = userService.FindById(userid) as UserDTO;
                     if (userDto != null && userDto.IdMarketingOrgan != null)
                     {//根据所登录用户的 机构 id  查询marketDto.IdMarketingOrgan;作为复制保存时的机构
-                        marketDto = marketSerivce.FindById(userDto.IdMarketingOrgan);
+                        marketDto = marketService.FindById(userDto.IdMarketingOrgan);
                         udto.SetFieldValue("IdMarketingOrgan", marketDto);
                     }
                 }
                 else
                 {//由总账页面点击添加业务（或者客户、供应商）员时查询出业务范围是集团的 机构  作为信息显示
-                    marketDto = marketSerivce.FindById(1);
+                    marketDto = marketService.FindById(1);
                     udto.SetFieldValue("IdMarketingOrgan", marketDto);
                 }
             }
@@ -183,7 +183,7 @@ public partial class SM_Privilege_UserCard : PrivilegePageBase
             // 添加总部管理员时所在的机构默认为总部职能部门
             if (udto.IsHeadQuarters )
             {
-                IList ilstMarket = marketSerivce.FindList("*", "MarketingOrganDTO.IsHeaderQuaters = 1");
+                IList ilstMarket = marketService.FindList("*", "MarketingOrganDTO.IsHeaderQuaters = 1");
                 if (ilstMarket.Count > 0)
                 {
                     marketDto = ilstMarket[0] as MarketingOrganDTO;
@@ -336,10 +336,10 @@ public partial class SM_Privilege_UserCard : PrivilegePageBase
                 uifuncs.AddItem(nodeItem);
             }
         }
-        string scrip = uifuncs.GetScript();
+        string itemsScript = uifuncs.GetScript();
         {
             string toolbarScript = @"$T.Bap.UI.Toolbar.Create('toolbarContainer','OnToolerClickedHander',{0});";
-            toolbarScript = string.Format(toolbarScript, scrip);
+            toolbarScript = string.Format(toolbarScript, itemsScript);
             this.Page.ClientScript.RegisterStartupScript(this.Page.GetType(), "__toolbar", toolbarScript, true);
         }
     }
@@ -578,8 +578,7 @@ public partial class SM_Privilege_UserCard : PrivilegePageBase
     private bool IsNetJoin()
     {
         INetJoinIPReporter ipReporter = ServiceFactory.getService() as INetJoinIPReporter;
-        bool ret = ipReporter.CheckNetWork();
-        return ret;
+        return ipReporter.CheckNetWork();
     }
 
     private void LoadDTO(string uid)
@@ -636,7 +635,7 @@ public partial class SM_Privilege_UserCard : PrivilegePageBase
             object objMarket = dto.GetFieldValue("IdMarketingOrgan");
             if (objMarket != null && objMarket.ToString() != string.Empty)
             {
-                marketDto = marketSerivce.FindById(objMarket.ToString());
+                marketDto = marketService.FindById(objMarket.ToString());
                 udto.SetFieldValue("IdMarketingOrgan", marketDto);
             }
             // 当手机号为空时，用邮箱给手机号赋值
@@ -686,14 +685,14 @@ public partial class SM_Privilege_UserCard : PrivilegePageBase
     /// <returns></returns>
     private bool CheckReUserExist(string userName)
     {
-        bool isredu = false;
+        bool isDuplicate = false;
         Ufida.T.EAP.Data.UFTable reUsertab = new Ufida.T.EAP.Data.UFTable();
         reUsertab = us.GetUserByName(userName);
         if (reUsertab.Count > 0)
         {//检查在登录名字上没有重复
-            isredu = true;
+            isDuplicate = true;
         }
-        return isredu;
+        return isDuplicate;
     }
 
     /// <summary>
@@ -957,8 +956,7 @@ public partial class SM_Privilege_UserCard : PrivilegePageBase
     public string GetOpenApps()
     {
         ISMRetailService iSMRetailService = ServiceFactory.getService() as ISMRetailService;
-        string openAppCodes = iSMRetailService.GetOpenApps(string.Empty);
-        return openAppCodes;
+        return iSMRetailService.GetOpenApps(string.Empty);
     }
 
     [AjaxMethod]
@@ -1187,8 +1185,8 @@ public partial class SM_Privilege_UserCard : PrivilegePageBase
                     {
                         //判断是否最后一个主管不允许更改
                         string lastuid = string.Empty;
-                        bool isl = IsLastAccountManager(ref lastuid);
-                        if (isl)
+                        bool isLastManager = IsLastAccountManager(ref lastuid);
+                        if (isLastManager)
                         {
                                 //如果是最后一个主管只允许权限管理中心手工收回
                                 if ((groupId.ToUpper() != this.masterGroupId && lastuid.Equals(temp.ID.ToString(), StringComparison.CurrentCultureIgnoreCase)))
@@ -1599,7 +1597,7 @@ public partial class SM_Privilege_UserCard : PrivilegePageBase
         }
         if (temp.IdMarketingOrgan == null)
         {
-            IList ilstMarket = marketSerivce.FindList("*", "MarketingOrganDTO.IsHeaderQuaters = 1");
+            IList ilstMarket = marketService.FindList("*", "MarketingOrganDTO.IsHeaderQuaters = 1");
             if (ilstMarket.Count > 0)
             {
                 marketDto = ilstMarket[0] as MarketingOrganDTO;

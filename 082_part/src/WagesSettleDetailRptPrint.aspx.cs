@@ -127,7 +127,7 @@ public class DragDesign_WagesSettleDetailRptPrint : Ufida.T.EAP.BasePage, System
         Table.Columns.Add("ItemCode");
         Table.Columns.Add("ItemName");
 
-        string filder = string.Empty;
+        string codeList = string.Empty;
         // A null or empty idPersons still yields one empty code, so the filter becomes code in
         // ('') and the grid loads with no rows instead of building invalid SQL.
         string[] strRows = (idPersons ?? string.Empty).Split(',');
@@ -135,10 +135,10 @@ public class DragDesign_WagesSettleDetailRptPrint : Ufida.T.EAP.BasePage, System
         {
             // Single quotes are doubled so each code stays inside its quoted SQL literal; for
             // input A1,B'2 the list becomes 'A1','B''2'.
-            filder += string.Format("'{0}',", str.Replace("'", "''"));
+            codeList += string.Format("'{0}',", str.Replace("'", "''"));
         }
         string sql = "code in ({0}) order by code";
-        sql = string.Format(sql, filder.TrimEnd(','));
+        sql = string.Format(sql, codeList.TrimEnd(','));
         IPersonService perSer = ServiceFactory.getService() as IPersonService;
         Ufida.T.EAP.Data.UFTable upTable = perSer.FindTable("id,code,name", sql);
         // Rows come back ordered by code; any code that matches no employee simply produces no

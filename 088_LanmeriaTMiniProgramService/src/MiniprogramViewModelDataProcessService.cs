@@ -45,14 +45,14 @@ namespace Lanmeria.T.MiniProgram.Service
         private bool SecurityCheck(MiniProgramViewModelDataRequest requestInfo)
         {
             IInterceptService interceptService = ServiceFactory.getService<IInterceptService>();
-            bool isMobileBray = interceptService.InterceptCheck(requestInfo.RequestMobile, 200);
-            bool voucherStateBray = interceptService.InterceptCheck(requestInfo.VoucherState, 200);
-            bool shipStatusBray = interceptService.InterceptCheck(requestInfo.ShipStatus, 200);
-            bool voucherInStockStateBray = interceptService.InterceptCheck(requestInfo.VoucherInStockState, 200);
-            bool idBusinessTypeBray = interceptService.InterceptCheck(requestInfo.IdBusinessType, 200);
-            bool executeStateBray = interceptService.InterceptCheck(requestInfo.ExecuteState, 200);
-            bool partnerInfosBray = interceptService.InterceptCheck(requestInfo.PartnerInfos, 200);
-            return isMobileBray || voucherStateBray || shipStatusBray || voucherInStockStateBray || idBusinessTypeBray || executeStateBray|| partnerInfosBray;
+            bool mobileIntercepted = interceptService.InterceptCheck(requestInfo.RequestMobile, 200);
+            bool voucherStateIntercepted = interceptService.InterceptCheck(requestInfo.VoucherState, 200);
+            bool shipStatusIntercepted = interceptService.InterceptCheck(requestInfo.ShipStatus, 200);
+            bool voucherInStockStateIntercepted = interceptService.InterceptCheck(requestInfo.VoucherInStockState, 200);
+            bool idBusinessTypeIntercepted = interceptService.InterceptCheck(requestInfo.IdBusinessType, 200);
+            bool executeStateIntercepted = interceptService.InterceptCheck(requestInfo.ExecuteState, 200);
+            bool partnerInfosIntercepted = interceptService.InterceptCheck(requestInfo.PartnerInfos, 200);
+            return mobileIntercepted || voucherStateIntercepted || shipStatusIntercepted || voucherInStockStateIntercepted || idBusinessTypeIntercepted || executeStateIntercepted|| partnerInfosIntercepted;
         }
 
         /// <summary>

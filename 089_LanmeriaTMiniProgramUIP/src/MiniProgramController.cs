@@ -337,8 +337,7 @@ namespace Lanmeria.T.MiniProgram.UIP
         public ResultBase OpenApp()
         {
             // No work is done here. The caller always gets an empty default result.
-            ResultBase resultBase = new ResultBase();
-            return resultBase;
+            return new ResultBase();
         }
         [HttpGet]
         public ResultBase IsOpenCloudApp()

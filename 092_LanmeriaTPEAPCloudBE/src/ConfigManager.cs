@@ -184,8 +184,7 @@ namespace Lanmeria.TP.EAP.Cloud.BE
                 // directly.
                 return cache[cacheName].Clone() as Hashtable;
             }
-            Hashtable table = new Hashtable();
-            return table;
+            return new Hashtable();
         }
 
         private static void Update(Hashtable table, string cacheName)

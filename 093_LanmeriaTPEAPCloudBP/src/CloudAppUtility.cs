@@ -100,8 +100,7 @@ namespace Lanmeria.TP.EAP.Cloud.BP
         {
             EapAccountInterface accountBE = new EapAccountInterface();
             DataSourceDTO dstDto = accountBE.GetDataSourceInfo(dataSource);
-            AccountStruct accountStruct = accountBE.GetAccount(dstDto.AccountID);
-            return accountStruct;
+            return accountBE.GetAccount(dstDto.AccountID);
         }
         public static bool IsUserAccManagerAuth(string tUserId)
         {

@@ -289,8 +289,7 @@ namespace Lanmeria.TP.EAP.Cloud.BP
         {
             LogHelper.Info("GetDTOsByAllTUserId with ***loadToken*** " + loadToken);
             CloudUserAppBE be = new CloudUserAppBE();
-            List<CloudUserAppDTO> dtoList = be.GetDTOsByAllTUserId();
-            return dtoList;
+            return be.GetDTOsByAllTUserId();
         }
         public Dictionary<string, CloudUserAppDTO> GetDTOsDicByAllTUserId(bool loadToken = true)
         {
@@ -305,8 +304,7 @@ namespace Lanmeria.TP.EAP.Cloud.BP
         public List<CloudUserAppDTO> GetDTOsByAllPersonId()
         {
             CloudUserAppBE be = new CloudUserAppBE();
-            List<CloudUserAppDTO> dtoList = be.GetDTOsByAllPersonId();
-            return dtoList;
+            return be.GetDTOsByAllPersonId();
         }
         public Dictionary<string, CloudUserAppDTO> GetDTOsDicByAllPersonId()
         {
@@ -480,9 +478,7 @@ namespace Lanmeria.TP.EAP.Cloud.BP
         public List<CloudUserAppDTO> GetDTOsByCloudUserNames(string dataSource, List<string> cloudUserNames)
         {
             CloudUserAppBE be = new CloudUserAppBE();
-            List<CloudUserAppDTO> dtoList = be.GetDTOsByCloudUserNames(dataSource, cloudUserNames);
-
-            return dtoList;
+            return be.GetDTOsByCloudUserNames(dataSource, cloudUserNames);
         }
         private string ListToString(List<string> list)
         {

@@ -49,7 +49,7 @@ namespace Lanmeria.TP.EAP.Translate.Service
         /// 存储函数名称字典
         /// 系统定义的函数名和函数实际名称的映射
         /// </summary>
-        private Dictionary<string, string> _dicFuntionName = new Dictionary<string, string>()
+        private Dictionary<string, string> _dicFunctionName = new Dictionary<string, string>()
         {
             {EntityType.BOOL,TranslatePreKey.RuntimeKey+".GetBoolMember(\"%memberPath%\")"},
             {EntityType.DATE,TranslatePreKey.RuntimeKey+".GetDateMember(\"%memberPath%\")"},
@@ -252,9 +252,9 @@ namespace Lanmeria.TP.EAP.Translate.Service
             }
 
             string funName = string.Empty;
-            if (_dicFuntionName.ContainsKey(info.EntityType))
+            if (_dicFunctionName.ContainsKey(info.EntityType))
             {
-                funName = _dicFuntionName[info.EntityType];
+                funName = _dicFunctionName[info.EntityType];
             }
 
             funName = funName.Replace("%memberPath%", fullPath);
@@ -288,18 +288,18 @@ namespace Lanmeria.TP.EAP.Translate.Service
                 TranslateRuleInfo existRule = _processInfo.TranslateRuleList.FirstOrDefault<TranslateRuleInfo>(t => t.Expression == fullExp);
                 if (existRule != null)
                 {
-                    if (_dicFuntionName.ContainsKey(existRule.TargetFieldType))
+                    if (_dicFunctionName.ContainsKey(existRule.TargetFieldType))
                     {
-                        return _dicFuntionName[existRule.TargetFieldType]?.Replace("%memberPath%", fullPath);
+                        return _dicFunctionName[existRule.TargetFieldType]?.Replace("%memberPath%", fullPath);
                     }
                 }
                 throw new Exception("“" + fullPath + "”无效，无法找到相关信息。");
             }
 
             string funName = string.Empty;
-            if (_dicFuntionName.ContainsKey(info.EntityType))
+            if (_dicFunctionName.ContainsKey(info.EntityType))
             {
-                funName = _dicFuntionName[info.EntityType];
+                funName = _dicFunctionName[info.EntityType];
             }
 
             funName = funName.Replace("%memberPath%", fullPath);
@@ -346,11 +346,11 @@ namespace Lanmeria.TP.EAP.Translate.Service
             if (ext.Rule.TranslateRuleType == TranslateRuleTypeVal.Copy)
             {
                 string sourceExpString = GenGetMemberExp(ext.Rule.Source, TranslatePreKey.SrcKey);
-                string desdesc = ext.Rule.ExpressionDesc;
+                string ruleDesc = ext.Rule.ExpressionDesc;
                 expInfo = new RunExpInfo()
                 {
                     ExpressionText = GenTargetSetValueExp(ruleStru, sourceExpString),
-                    ExpressionDesc = ext.ExpPathDesc + " = " + desdesc
+                    ExpressionDesc = ext.ExpPathDesc + " = " + ruleDesc
                 };
             }else if(ext.Rule.TranslateRuleType == TranslateRuleTypeVal.Expression)
             {
@@ -433,42 +433,42 @@ namespace Lanmeria.TP.EAP.Translate.Service
                 throw new Exception(strError);
             }
 
-            object chileObj = parentObj.GetObjectMember(memberName);
+            object childObj = parentObj.GetObjectMember(memberName);
             //如果存在且不是列表对象，直接返回
-            if (chileObj != null && !chileObj.IsListObject())
+            if (childObj != null && !childObj.IsListObject())
             {
-                return chileObj;
+                return childObj;
             }
 
             //不存在
-            if (chileObj == null)
+            if (childObj == null)
             {
                 // The caller's delegate gets the first chance to build the object. The structure's
                 // own factory is used only when the delegate is absent or returns null.
                 if (_createObjectDelegate != null)
                 {
-                    chileObj = _createObjectDelegate(new CreateObjParam() { CreateType = properyStru.GetTypeByStruInfo(), Parent = parentObj, IsInList = false });
+                    childObj = _createObjectDelegate(new CreateObjParam() { CreateType = properyStru.GetTypeByStruInfo(), Parent = parentObj, IsInList = false });
                 }
 
-                if (chileObj == null)
+                if (childObj == null)
                 {
                     //内部实现
-                    chileObj = properyStru.CreateObject();
+                    childObj = properyStru.CreateObject();
                 }
 
-                parentObj.SetMember(memberName, chileObj);
+                parentObj.SetMember(memberName, childObj);
             }
 
             //就是说对象是链表对象且目标数量不为0
-            if (chileObj.IsListObject() && listCount > 0)
+            if (childObj.IsListObject() && listCount > 0)
             {
                 //先得到链表的方法
-                System.Reflection.MethodInfo methodInfo = chileObj.GetType().GetMethod("Add");
+                System.Reflection.MethodInfo methodInfo = childObj.GetType().GetMethod("Add");
                 //得现有链表中的元素数量
-                int count = Convert.ToInt32(chileObj.GetType().GetProperty("Count").GetValue(chileObj));
+                int count = Convert.ToInt32(childObj.GetType().GetProperty("Count").GetValue(childObj));
 
                 //得到单个元素的类型
-                Type itemType = Utils.GetEnumerableGenericArgumentType(chileObj.GetType());
+                Type itemType = Utils.GetEnumerableGenericArgumentType(childObj.GetType());
 
                 // Appends the missing rows. For example, with count 2 and listCount 5, three items
                 // are added. When count is already at or above listCount, the loop does nothing.
@@ -499,11 +499,11 @@ namespace Lanmeria.TP.EAP.Translate.Service
                         }
                     }
 
-                    methodInfo.Invoke(chileObj, new object[] { item });
+                    methodInfo.Invoke(childObj, new object[] { item });
                 }
             }
 
-            return chileObj;
+            return childObj;
         }
 
         /// <summary>

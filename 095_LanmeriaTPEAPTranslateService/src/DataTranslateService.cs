@@ -58,12 +58,12 @@ namespace Lanmeria.TP.EAP.Translate.Service
             
             // The value returned by Create is used as the parent key for every rule below. The
             // process row must be created before its rules.
-            object isno = npersister.Create(processInfo);
+            object processInfoId = npersister.Create(processInfo);
             foreach (var item in processInfo.TranslateRuleList)
             {
                 // Each rule is re-pointed at the newly created process, whatever IdprocessInfo it
                 // came in with.
-                item.IdprocessInfo = isno;
+                item.IdprocessInfo = processInfoId;
                 npersister.Create(item);
             }
             // The scheme is read back from storage, so the caller gets what was actually stored,

@@ -210,9 +210,9 @@ where ABS(ISNULL(pab.totalInQuantity, 0)) > 0)
 
             // 深度搜索的按单号搜，直接赋值给单号
             // 为了代码兼容，requestInfo.SearchDetail = true
-            if (requestInfo.SearchDetail || !string.IsNullOrEmpty((requestInfo as RequestBase).VoucherCode))
+            if (requestInfo.SearchDetail || !string.IsNullOrEmpty(requestInfo.VoucherCode))
             {
-                stringBuilder.AppendLine(" AND PurchaseArrivalDTO.code = '" + Tools.SqlReplace((requestInfo as RequestBase).VoucherCode) + "' ");
+                stringBuilder.AppendLine(" AND PurchaseArrivalDTO.code = '" + Tools.SqlReplace(requestInfo.VoucherCode) + "' ");
 
             }
             IList l = service.FindList(stringBuilder.ToString());

@@ -719,55 +719,55 @@ from (
         /// <returns>返回明细对象</returns>
         private MiniProgramViewModelDetailResponse ConvertDetail(PurchaseOrderDetailDTO detailDTO, ref decimal totalAmount, ref decimal totalTaxAmount)
         {
-            MiniProgramViewModelDetailResponse MiniProgramViewModelDetailResponse = new MiniProgramViewModelDetailResponse();
+            MiniProgramViewModelDetailResponse miniProgramViewModelDetailResponse = new MiniProgramViewModelDetailResponse();
             if (detailDTO != null)
             {
-                MiniProgramViewModelDetailResponse.Id = detailDTO.ID;
-                MiniProgramViewModelDetailResponse.InventoryBarCode = ((SCMVoucherDetailBaseDTO)detailDTO).InventoryBarCode;
+                miniProgramViewModelDetailResponse.Id = detailDTO.ID;
+                miniProgramViewModelDetailResponse.InventoryBarCode = ((SCMVoucherDetailBaseDTO)detailDTO).InventoryBarCode;
                 if (((SCMVoucherDetailBaseDTO)detailDTO).Inventory != null)
                 {
-                    MiniProgramViewModelDetailResponse.InventoryCodeName = "【" + ((SCMVoucherDetailBaseDTO)detailDTO).Inventory.Code + "】" + ((SCMVoucherDetailBaseDTO)detailDTO).Inventory.Name;
-                    MiniProgramViewModelDetailResponse.InventoryCode = ((SCMVoucherDetailBaseDTO)detailDTO).Inventory.Code;
-                    MiniProgramViewModelDetailResponse.InventoryName = ((SCMVoucherDetailBaseDTO)detailDTO).Inventory.Name;
-                    MiniProgramViewModelDetailResponse.InventorySpecification = ((SCMVoucherDetailBaseDTO)detailDTO).Inventory.Specification;
-                    MiniProgramViewModelDetailResponse.InventoryImageFile = ((SCMVoucherDetailBaseDTO)detailDTO).Inventory.ImageFile;
-                    MiniProgramViewModelDetailResponse.InventoryDefaultImageUrl = GetInventoryDefaultImageUrl(((SCMVoucherDetailBaseDTO)detailDTO).Inventory.ImageFile);
+                    miniProgramViewModelDetailResponse.InventoryCodeName = "【" + ((SCMVoucherDetailBaseDTO)detailDTO).Inventory.Code + "】" + ((SCMVoucherDetailBaseDTO)detailDTO).Inventory.Name;
+                    miniProgramViewModelDetailResponse.InventoryCode = ((SCMVoucherDetailBaseDTO)detailDTO).Inventory.Code;
+                    miniProgramViewModelDetailResponse.InventoryName = ((SCMVoucherDetailBaseDTO)detailDTO).Inventory.Name;
+                    miniProgramViewModelDetailResponse.InventorySpecification = ((SCMVoucherDetailBaseDTO)detailDTO).Inventory.Specification;
+                    miniProgramViewModelDetailResponse.InventoryImageFile = ((SCMVoucherDetailBaseDTO)detailDTO).Inventory.ImageFile;
+                    miniProgramViewModelDetailResponse.InventoryDefaultImageUrl = GetInventoryDefaultImageUrl(((SCMVoucherDetailBaseDTO)detailDTO).Inventory.ImageFile);
                 }
                 // Unit must be set on every line, because its name is appended to both quantities
                 // without a null check.
-                MiniProgramViewModelDetailResponse.Quantity = SCMFormat.FormatQuantityIsControlQuantityValidDecimal(((SCMVoucherDetailBaseDTO)detailDTO).Quantity.HasValue ? ((SCMVoucherDetailBaseDTO)detailDTO).Quantity : decimal.Zero).ToString() + ((SCMVoucherDetailBaseDTO)detailDTO).Unit.Name;
-                MiniProgramViewModelDetailResponse.CountQuantity = SCMFormat.FormatQuantityIsControlQuantityValidDecimal(detailDTO.CountQuantity.HasValue ? detailDTO.CountQuantity : decimal.Zero).ToString() + ((SCMVoucherDetailBaseDTO)detailDTO).Unit.Name;
-                MiniProgramViewModelDetailResponse.Freeitem0 = ((DTO)detailDTO).GetDynamicFieldValue("freeitem0") == null ? null : ((DTO)detailDTO).GetDynamicFieldValue("freeitem0").ToString();
-                MiniProgramViewModelDetailResponse.Freeitem1 = ((DTO)detailDTO).GetDynamicFieldValue("freeitem1") == null ? null : ((DTO)detailDTO).GetDynamicFieldValue("freeitem1").ToString();
-                MiniProgramViewModelDetailResponse.Freeitem2 = ((DTO)detailDTO).GetDynamicFieldValue("freeitem2") == null ? null : ((DTO)detailDTO).GetDynamicFieldValue("freeitem2").ToString();
-                MiniProgramViewModelDetailResponse.Freeitem3 = ((DTO)detailDTO).GetDynamicFieldValue("freeitem3") == null ? null : ((DTO)detailDTO).GetDynamicFieldValue("freeitem3").ToString();
-                MiniProgramViewModelDetailResponse.Freeitem4 = ((DTO)detailDTO).GetDynamicFieldValue("freeitem4") == null ? null : ((DTO)detailDTO).GetDynamicFieldValue("freeitem4").ToString();
-                MiniProgramViewModelDetailResponse.Freeitem5 = ((DTO)detailDTO).GetDynamicFieldValue("freeitem5") == null ? null : ((DTO)detailDTO).GetDynamicFieldValue("freeitem5").ToString();
-                MiniProgramViewModelDetailResponse.Freeitem6 = ((DTO)detailDTO).GetDynamicFieldValue("freeitem6") == null ? null : ((DTO)detailDTO).GetDynamicFieldValue("freeitem6").ToString();
-                MiniProgramViewModelDetailResponse.Freeitem7 = ((DTO)detailDTO).GetDynamicFieldValue("freeitem7") == null ? null : ((DTO)detailDTO).GetDynamicFieldValue("freeitem7").ToString();
-                MiniProgramViewModelDetailResponse.Freeitem8 = ((DTO)detailDTO).GetDynamicFieldValue("freeitem8") == null ? null : ((DTO)detailDTO).GetDynamicFieldValue("freeitem8").ToString();
-                MiniProgramViewModelDetailResponse.Freeitem9 = ((DTO)detailDTO).GetDynamicFieldValue("freeitem9") == null ? null : ((DTO)detailDTO).GetDynamicFieldValue("freeitem9").ToString();
-                MiniProgramViewModelDetailResponse.Price = SCMFormat.FormatPriceIsControlPriceValidDecimal(((PuDetailDTO)detailDTO).OrigDiscountPrice);
-                MiniProgramViewModelDetailResponse.TaxPrice = SCMFormat.FormatPriceIsControlPriceValidDecimal(((PuDetailDTO)detailDTO).OrigTaxPrice);
-                MiniProgramViewModelDetailResponse.Amount = SCMFormat.FormatAmount(((PuDetailBaseDTO)detailDTO).OrigDiscountAmount.HasValue ? ((PuDetailBaseDTO)detailDTO).OrigDiscountAmount : decimal.Zero).ToString();
-                MiniProgramViewModelDetailResponse.TaxAmount = SCMFormat.FormatAmount(((PuDetailBaseDTO)detailDTO).OrigTaxAmount.HasValue ? ((PuDetailBaseDTO)detailDTO).OrigTaxAmount : decimal.Zero).ToString();
+                miniProgramViewModelDetailResponse.Quantity = SCMFormat.FormatQuantityIsControlQuantityValidDecimal(((SCMVoucherDetailBaseDTO)detailDTO).Quantity.HasValue ? ((SCMVoucherDetailBaseDTO)detailDTO).Quantity : decimal.Zero).ToString() + ((SCMVoucherDetailBaseDTO)detailDTO).Unit.Name;
+                miniProgramViewModelDetailResponse.CountQuantity = SCMFormat.FormatQuantityIsControlQuantityValidDecimal(detailDTO.CountQuantity.HasValue ? detailDTO.CountQuantity : decimal.Zero).ToString() + ((SCMVoucherDetailBaseDTO)detailDTO).Unit.Name;
+                miniProgramViewModelDetailResponse.Freeitem0 = ((DTO)detailDTO).GetDynamicFieldValue("freeitem0") == null ? null : ((DTO)detailDTO).GetDynamicFieldValue("freeitem0").ToString();
+                miniProgramViewModelDetailResponse.Freeitem1 = ((DTO)detailDTO).GetDynamicFieldValue("freeitem1") == null ? null : ((DTO)detailDTO).GetDynamicFieldValue("freeitem1").ToString();
+                miniProgramViewModelDetailResponse.Freeitem2 = ((DTO)detailDTO).GetDynamicFieldValue("freeitem2") == null ? null : ((DTO)detailDTO).GetDynamicFieldValue("freeitem2").ToString();
+                miniProgramViewModelDetailResponse.Freeitem3 = ((DTO)detailDTO).GetDynamicFieldValue("freeitem3") == null ? null : ((DTO)detailDTO).GetDynamicFieldValue("freeitem3").ToString();
+                miniProgramViewModelDetailResponse.Freeitem4 = ((DTO)detailDTO).GetDynamicFieldValue("freeitem4") == null ? null : ((DTO)detailDTO).GetDynamicFieldValue("freeitem4").ToString();
+                miniProgramViewModelDetailResponse.Freeitem5 = ((DTO)detailDTO).GetDynamicFieldValue("freeitem5") == null ? null : ((DTO)detailDTO).GetDynamicFieldValue("freeitem5").ToString();
+                miniProgramViewModelDetailResponse.Freeitem6 = ((DTO)detailDTO).GetDynamicFieldValue("freeitem6") == null ? null : ((DTO)detailDTO).GetDynamicFieldValue("freeitem6").ToString();
+                miniProgramViewModelDetailResponse.Freeitem7 = ((DTO)detailDTO).GetDynamicFieldValue("freeitem7") == null ? null : ((DTO)detailDTO).GetDynamicFieldValue("freeitem7").ToString();
+                miniProgramViewModelDetailResponse.Freeitem8 = ((DTO)detailDTO).GetDynamicFieldValue("freeitem8") == null ? null : ((DTO)detailDTO).GetDynamicFieldValue("freeitem8").ToString();
+                miniProgramViewModelDetailResponse.Freeitem9 = ((DTO)detailDTO).GetDynamicFieldValue("freeitem9") == null ? null : ((DTO)detailDTO).GetDynamicFieldValue("freeitem9").ToString();
+                miniProgramViewModelDetailResponse.Price = SCMFormat.FormatPriceIsControlPriceValidDecimal(((PuDetailDTO)detailDTO).OrigDiscountPrice);
+                miniProgramViewModelDetailResponse.TaxPrice = SCMFormat.FormatPriceIsControlPriceValidDecimal(((PuDetailDTO)detailDTO).OrigTaxPrice);
+                miniProgramViewModelDetailResponse.Amount = SCMFormat.FormatAmount(((PuDetailBaseDTO)detailDTO).OrigDiscountAmount.HasValue ? ((PuDetailBaseDTO)detailDTO).OrigDiscountAmount : decimal.Zero).ToString();
+                miniProgramViewModelDetailResponse.TaxAmount = SCMFormat.FormatAmount(((PuDetailBaseDTO)detailDTO).OrigTaxAmount.HasValue ? ((PuDetailBaseDTO)detailDTO).OrigTaxAmount : decimal.Zero).ToString();
                 // The formatted strings are parsed back so the totals add up exactly the values
                 // displayed. This relies on FormatAmount output being parseable by decimal.Parse
                 // in the current culture.
-                totalAmount += decimal.Parse(MiniProgramViewModelDetailResponse.Amount);
-                totalTaxAmount += decimal.Parse(MiniProgramViewModelDetailResponse.TaxAmount);
+                totalAmount += decimal.Parse(miniProgramViewModelDetailResponse.Amount);
+                totalTaxAmount += decimal.Parse(miniProgramViewModelDetailResponse.TaxAmount);
 
-                MiniProgramViewModelDetailResponse.DetailMemo = detailDTO.DetailMemo;
+                miniProgramViewModelDetailResponse.DetailMemo = detailDTO.DetailMemo;
                 //明细未提交数量
-                MiniProgramViewModelDetailResponse.NoDeliveryQuantity = ((detailDTO?.Quantity ?? 0) - (detailDTO?.CountQuantity ?? 0)).FormatQuantityIsControlQuantityValidDecimal().ToStr();
+                miniProgramViewModelDetailResponse.NoDeliveryQuantity = ((detailDTO?.Quantity ?? 0) - (detailDTO?.CountQuantity ?? 0)).FormatQuantityIsControlQuantityValidDecimal().ToStr();
 
-                ConvertDynamicDetail(detailDTO, MiniProgramViewModelDetailResponse);
+                ConvertDynamicDetail(detailDTO, miniProgramViewModelDetailResponse);
                 // A line counts as executed whenever its counted quantity is non-zero. It counts
                 // as sourced whenever it names a source voucher type.
-                SetDynamicFieldValue(MiniProgramViewModelDetailResponse, "detailHasExecuted", ((detailDTO?.CountQuantity ?? 0) != 0));
-                SetDynamicFieldValue(MiniProgramViewModelDetailResponse, "hasUpperSource", ((detailDTO?.IdsourceVoucherType != null)));
+                SetDynamicFieldValue(miniProgramViewModelDetailResponse, "detailHasExecuted", ((detailDTO?.CountQuantity ?? 0) != 0));
+                SetDynamicFieldValue(miniProgramViewModelDetailResponse, "hasUpperSource", ((detailDTO?.IdsourceVoucherType != null)));
             }
-            return MiniProgramViewModelDetailResponse;
+            return miniProgramViewModelDetailResponse;
         }
         #endregion
     }

@@ -375,21 +375,21 @@ where idQueryPriceDTO in (" + (queryPriceIds != null && queryPriceIds.Count > 0 
                     List<QueryPriceVendorDetailDTO> queryPriceVendorDetailDTOs = new List<QueryPriceVendorDetailDTO>();
                     foreach (DataRow row in vendorRows)
                     {
-                        QueryPriceVendorDetailDTO QueryPriceVendorDetailDTO = new QueryPriceVendorDetailDTO();
-                        QueryPriceVendorDetailDTO.ID = Tools.GetDataRowString(row, "id");
-                        QueryPriceVendorDetailDTO.Code = Tools.GetDataRowString(row, "code");
-                        QueryPriceVendorDetailDTO.IdQueryPriceDTO = Tools.GetDataRowString(row, "idQueryPriceDTO");
-                        QueryPriceVendorDetailDTO.IdPartner = Tools.GetDataRowString(row, "idpartner");
-                        QueryPriceVendorDetailDTO.IsNoModify = Tools.GetDataRowString(row, "isNoModify");
-                        QueryPriceVendorDetailDTO.Contact = Tools.GetDataRowString(row, "Contact");
-                        QueryPriceVendorDetailDTO.TelephoneNo = Tools.GetDataRowString(row, "TelephoneNo");
-                        QueryPriceVendorDetailDTO.HasQuotation = row["HasQuotation"].ToStr(null) == "1";
-                        QueryPriceVendorDetailDTO.HasBidWinningOrder = row["HasBidWinningOrder"].ToStr(null) == "1";
-                        QueryPriceVendorDetailDTO.HasBidWinningResult = row["HasBidWinningResult"].ToStr(null) == "1";
-                        QueryPriceVendorDetailDTO.IsWinBid = row["IsWinBid"].ToStr(null) == "1";
-                        QueryPriceVendorDetailDTO.QuotePriceVoucherCode = Tools.GetDataRowString(row, "QuotePriceVoucherCode");
+                        QueryPriceVendorDetailDTO queryPriceVendorDetailDTO = new QueryPriceVendorDetailDTO();
+                        queryPriceVendorDetailDTO.ID = Tools.GetDataRowString(row, "id");
+                        queryPriceVendorDetailDTO.Code = Tools.GetDataRowString(row, "code");
+                        queryPriceVendorDetailDTO.IdQueryPriceDTO = Tools.GetDataRowString(row, "idQueryPriceDTO");
+                        queryPriceVendorDetailDTO.IdPartner = Tools.GetDataRowString(row, "idpartner");
+                        queryPriceVendorDetailDTO.IsNoModify = Tools.GetDataRowString(row, "isNoModify");
+                        queryPriceVendorDetailDTO.Contact = Tools.GetDataRowString(row, "Contact");
+                        queryPriceVendorDetailDTO.TelephoneNo = Tools.GetDataRowString(row, "TelephoneNo");
+                        queryPriceVendorDetailDTO.HasQuotation = row["HasQuotation"].ToStr(null) == "1";
+                        queryPriceVendorDetailDTO.HasBidWinningOrder = row["HasBidWinningOrder"].ToStr(null) == "1";
+                        queryPriceVendorDetailDTO.HasBidWinningResult = row["HasBidWinningResult"].ToStr(null) == "1";
+                        queryPriceVendorDetailDTO.IsWinBid = row["IsWinBid"].ToStr(null) == "1";
+                        queryPriceVendorDetailDTO.QuotePriceVoucherCode = Tools.GetDataRowString(row, "QuotePriceVoucherCode");
 
-                        queryPriceVendorDetailDTOs.Add(QueryPriceVendorDetailDTO);
+                        queryPriceVendorDetailDTOs.Add(queryPriceVendorDetailDTO);
                     }
 
                     if (!queryPriceVendors.ContainsKey(queryPriceId))

@@ -451,8 +451,7 @@ namespace Lanmeria.T.MiniProgram.BP.ViewModelData
         {
             // The untyped service is cast with as, so a service of another type leaves
             // saleDispatch null.
-            object obj = ServiceFactory.getService();
-            ISaleDispatch saleDispatch = obj as ISaleDispatch;
+            ISaleDispatch saleDispatch = ServiceFactory.getService() as ISaleDispatch;
             IList tempList = saleDispatch.FindList("code='" + Tools.SqlReplace(vouchercode) + "'");
             // Only the first record with the given code is checked. If no record matches, the
             // answer is false.

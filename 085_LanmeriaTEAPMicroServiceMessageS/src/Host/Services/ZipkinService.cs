@@ -60,9 +60,9 @@ namespace Lanmeria.T.EAP.MicroService.MessageSubscribe.Host.Services
                 // Example: milliseconds 1700000000000 plus random 42 padded to 000042 gives
                 // 1700000000000000042, which still fits in a long.
                 long t = (long)(DateTime.UtcNow - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalMilliseconds;
-                int num = new Random(Guid.NewGuid().GetHashCode()).Next(0, 1000000);
-                string str2 = num.ToString("000000");
-                var traceId = long.Parse(t.ToString() + str2);
+                int randomPart = new Random(Guid.NewGuid().GetHashCode()).Next(0, 1000000);
+                string randomDigits = randomPart.ToString("000000");
+                var traceId = long.Parse(t.ToString() + randomDigits);
                 return traceId;
             }
             catch (Exception ex)

@@ -61,9 +61,9 @@ namespace Lanmeria.T.EAP.MicroService.MessageSubscribe.Host.redis
                     ISubscriber subscriber = connection.GetSubscriber();
                     // The return value is how many subscribers received the message; 0 also means it
                     // failed here.
-                    var num = subscriber.Publish(_channelName, msg, CommandFlags.None);
+                    var receiverCount = subscriber.Publish(_channelName, msg, CommandFlags.None);
                     Log.Logger.Warning($"[Published messages success]:messages:{msg}");
-                    return num;
+                    return receiverCount;
                 }
             }
             catch (JsonSerializationException ex)

@@ -1926,15 +1926,15 @@ namespace Ufida.T.SM.MessageCenter.UI
                         string solutionID = string.Empty;
                         IMessage service2 = ServiceFactory.getService() as IMessage;
                         //根据预警编码查询预警对应的查询方案
-                        string yBH = service2.GetMessageTypeByCode(enumItem.Code);
-                        if (!string.IsNullOrEmpty(yBH))
+                        string alertDefinition = service2.GetMessageTypeByCode(enumItem.Code);
+                        if (!string.IsNullOrEmpty(alertDefinition))
                         {
                             // Reads the fourth comma-separated part of the alert definition and
                             // takes the digits after "SolutionID=". No match gives an empty id and
                             // no columns.
-                            string[] ss = yBH.Split(',');
-                            string YBH = ss[3];
-                            solutionID = System.Text.RegularExpressions.Regex.Match(YBH, @"SolutionID\s*=\s*(\d+)\s*", System.Text.RegularExpressions.RegexOptions.IgnoreCase).Groups[1].Value;
+                            string[] ss = alertDefinition.Split(',');
+                            string solutionPart = ss[3];
+                            solutionID = System.Text.RegularExpressions.Regex.Match(solutionPart, @"SolutionID\s*=\s*(\d+)\s*", System.Text.RegularExpressions.RegexOptions.IgnoreCase).Groups[1].Value;
                             if (!string.IsNullOrEmpty(solutionID))
                             {
                                 ReportSolution solution = service.GetReportSolution(solutionID, "");

@@ -81,12 +81,12 @@ namespace Lanmeria.TP.EAP.Cloud.Service
         {
 
             string lst_cacheKey_cloud = AccountInfoKey.CreateKey_AccCode(idAccount);
-            string lsc = Ufida.T.CloudAuthentication.Utility.CacheUtility.Get(Ufida.T.CloudAuthentication.Utility.CacheName.LOCALCACHE,
+            string cachedAccount = Ufida.T.CloudAuthentication.Utility.CacheUtility.Get(Ufida.T.CloudAuthentication.Utility.CacheName.LOCALCACHE,
                 lst_cacheKey_cloud);
             // The local cache entry only gates the quick lookup by account code; a missing entry
             // or a null result falls back to the full lookup.
             AccountStruct localaccInfo = null;
-            if (!string.IsNullOrEmpty(lsc))
+            if (!string.IsNullOrEmpty(cachedAccount))
             {
                 localaccInfo = AccountInfo.Instance().GetAccountStructByAccCode(idAccount);
             }
