@@ -47,7 +47,7 @@ namespace Lanmeria.TP.Staticize.UIP
             // in the HTML.
             var regex = new Regex(@"<script[^>]*>([^<]*)</script>", RegexOptions.IgnoreCase | RegexOptions.Multiline);
             var matches = regex.Matches(html);
-            var html2 = regex.Replace(html, m =>
+            var htmlWithoutScripts = regex.Replace(html, m =>
             {
                 // Each body gets ';' appended, so concatenated scripts stay separate statements.
                 sbScripts.Append(m.Groups[1].Value + ";");
@@ -55,7 +55,7 @@ namespace Lanmeria.TP.Staticize.UIP
             });
 
             //二次修复 截取可能存在脚本, 统一返回为空
-            html2 = Regex.Replace(html2, @"var logindate=['""][^'""]+['""]", "", RegexOptions.IgnoreCase);
+            htmlWithoutScripts = Regex.Replace(htmlWithoutScripts, @"var logindate=['""][^'""]+['""]", "", RegexOptions.IgnoreCase);
             string js = sbScripts.ToString().Replace("var cur=document.getElementById('tempScript');", "")
                                                                .Replace("var parentC=cur.parentNode;", "")
                                                                .Replace("parentC.removeChild(cur);", "");
@@ -64,7 +64,7 @@ namespace Lanmeria.TP.Staticize.UIP
 
             // Three results are published: full HTML with scripts, HTML without scripts, and the
             // extracted script.
-            CallContext.SetData("ResponseResult_Html", html2);
+            CallContext.SetData("ResponseResult_Html", htmlWithoutScripts);
             CallContext.SetData("ResponseResult_Js", js);
         }
 

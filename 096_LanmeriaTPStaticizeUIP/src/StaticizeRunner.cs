@@ -267,8 +267,7 @@ namespace Lanmeria.TP.Staticize.UIP {
             });
 
             // The whole name is upper-cased, prefix included.
-            var fileName = string.Format("{0}_{1}.html", context.TempFileNamePrefix, string.Concat(factors).MD5()).ToUpper();
-            return fileName;
+            return string.Format("{0}_{1}.html", context.TempFileNamePrefix, string.Concat(factors).MD5()).ToUpper();
         }
 
         //根据请求上下文得到生成文件的存放文件夹

@@ -48,17 +48,17 @@ namespace Lanmeria.TP.Staticize.UIP
                     return "非法入侵！";
 
                 CallLoger.Add("获取静态化Url开始,模板Url:" + templateUrl);
-                // sw1 measures the whole call; sw2 is restarted to time each stage.
-                Stopwatch sw1 = new Stopwatch();
-                sw1.Start();
-                Stopwatch sw2 = new Stopwatch();
-                sw2.Start();
+                // totalWatch measures the whole call; stageWatch is restarted to time each stage.
+                Stopwatch totalWatch = new Stopwatch();
+                totalWatch.Start();
+                Stopwatch stageWatch = new Stopwatch();
+                stageWatch.Start();
 
                 //解析templateUrl
                 TemplateParser tp = new TemplateParser(templateUrl);
 
-                sw2.Stop();
-                CallLoger.Add("    解析模板完成，耗时：" + sw2.Elapsed.TotalSeconds.ToString("f6"));
+                stageWatch.Stop();
+                CallLoger.Add("    解析模板完成，耗时：" + stageWatch.Elapsed.TotalSeconds.ToString("f6"));
                 StaticizeContext context = new StaticizeContext()
                 {
                     OriginalUrl = templateUrl,
@@ -67,24 +67,24 @@ namespace Lanmeria.TP.Staticize.UIP
                     RequestParams = tp.UrlData
                 };
 
-                sw2.Restart();
+                stageWatch.Restart();
                 //取得控制器
                 var controller = tp.ControllerFactoryObject.GetController(context);
 
-                sw2.Stop();
-                CallLoger.Add("    实例化控制器完成，耗时：" + sw2.Elapsed.TotalSeconds.ToString("f6"));
+                stageWatch.Stop();
+                CallLoger.Add("    实例化控制器完成，耗时：" + stageWatch.Elapsed.TotalSeconds.ToString("f6"));
 
                 // The context is assigned before InitForStaticize so initialisation can read it.
                 controller.StaticizeContext = context;
-                sw2.Restart();
+                stageWatch.Restart();
                 CallLoger.Add("    控制器初始化开始");
                 controller.InitForStaticize();
-                sw2.Stop();
-                CallLoger.Add("    控制器初始化完成，耗时：" + sw2.Elapsed.TotalSeconds.ToString("f6"));
+                stageWatch.Stop();
+                CallLoger.Add("    控制器初始化完成，耗时：" + stageWatch.Elapsed.TotalSeconds.ToString("f6"));
 
                 //执行控制器Action
                 CallLoger.Add("    静态化引擎执行开始");
-                sw2.Restart();
+                stageWatch.Restart();
                 //得到临时文件Url
                 var result = StaticizeRunner.Run(controller);
 
@@ -92,10 +92,10 @@ namespace Lanmeria.TP.Staticize.UIP
                 // the original later.
                 TransformedMap.Add(result, templateUrl);
 
-                sw2.Stop();
-                CallLoger.Add("    静态化引擎执行完成，耗时：" + sw2.Elapsed.TotalSeconds.ToString("f6"));
-                sw1.Stop();
-                CallLoger.Add("获取静态化Url完成，总耗时：" + sw1.Elapsed.TotalSeconds.ToString("f6") + ",临时文件Url:" + result);
+                stageWatch.Stop();
+                CallLoger.Add("    静态化引擎执行完成，耗时：" + stageWatch.Elapsed.TotalSeconds.ToString("f6"));
+                totalWatch.Stop();
+                CallLoger.Add("获取静态化Url完成，总耗时：" + totalWatch.Elapsed.TotalSeconds.ToString("f6") + ",临时文件Url:" + result);
                 // The log buffer is flushed on both success and failure, each time as a single
                 // entry.
                 CallLoger.Save();

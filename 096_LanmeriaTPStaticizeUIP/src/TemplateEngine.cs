@@ -7,7 +7,7 @@ namespace Lanmeria.TP.Staticize.UIP
 {
     public class TemplateEngine
     {
-        private static object _obj = new object();
+        private static object _lock = new object();
         private static IRazorEngineService _service;
         private static List<string> _cache = new List<string>();
 
@@ -19,7 +19,7 @@ namespace Lanmeria.TP.Staticize.UIP
         {
             if (_service == null)
             {
-                lock (_obj)
+                lock (_lock)
                 {
                     if (_service == null)
                     {
@@ -40,8 +40,7 @@ namespace Lanmeria.TP.Staticize.UIP
         {
             // The MD5 of the template text is the cache key: identical text reuses the compiled
             // template, and any edit compiles a new one.
-            var result = Engine.Razor.RunCompile(template, StaticizeUtility.MD5(template), null, model);
-            return result;
+            return Engine.Razor.RunCompile(template, StaticizeUtility.MD5(template), null, model);
         }
     }
 }

@@ -12,10 +12,10 @@ namespace Lanmeria.TP.Staticize.UIP
 	{
 		static TransformedMap()
 		{
-			_obj = new object();
+			_lock = new object();
 			if (_dic == null)
 			{
-				lock (_obj)
+				lock (_lock)
 				{
 					if (_dic == null)
 					{
@@ -32,7 +32,7 @@ namespace Lanmeria.TP.Staticize.UIP
 			var key = GetStaticFileName(staticUrl);
 			// The lock is taken for every add, and the key is checked inside it so concurrent
 			// adds cannot insert the same key twice.
-			lock (_obj)
+			lock (_lock)
 			{
 				if (!_dic.ContainsKey(key))
 				{
@@ -51,7 +51,7 @@ namespace Lanmeria.TP.Staticize.UIP
 
 			// The stored address loses its own query and takes the query of the static address
 			// instead; unknown names come back unchanged.
-			lock (_obj)
+			lock (_lock)
 			{
 				if (_dic.ContainsKey(key)) 
 					return StaticizeUtility.RemoveUrlParams(_dic[key]) + queryStr;
@@ -90,7 +90,7 @@ namespace Lanmeria.TP.Staticize.UIP
 
 		private static Dictionary<string, string> _dic;
 
-		private static object _obj;
+		private static object _lock;
 		#endregion Static
 	}
 }

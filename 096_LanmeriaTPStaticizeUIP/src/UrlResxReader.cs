@@ -5,13 +5,13 @@ namespace Lanmeria.TP.Staticize.UIP
 {
     public class UrlResxReader
     {
-        private static object _obj = new object();
+        private static object _lock = new object();
         private static Dictionary<string,object> _cache;
         static UrlResxReader()
         {
             if (_cache == null)
             {
-                lock (_obj)
+                lock (_lock)
                 {
                     if (_cache == null)
                         _cache = new Dictionary<string, object>();
@@ -28,7 +28,7 @@ namespace Lanmeria.TP.Staticize.UIP
 
             // Lookup and insert are locked, but rendering runs unlocked, so two callers may render
             // the same key and only the first result is stored.
-            lock (_obj)
+            lock (_lock)
             {
                 if (_cache.ContainsKey(key))
                     return (_cache[key] as string);
@@ -45,7 +45,7 @@ namespace Lanmeria.TP.Staticize.UIP
             {
                 html = System.IO.File.ReadAllText(StaticizeUtility.UrlToPath(url));
             }
-            lock (_obj)
+            lock (_lock)
             {
                 if (!_cache.ContainsKey(key))
                     _cache.Add(key, html);

@@ -131,7 +131,7 @@ namespace Lanmeria.TP.Web.Http
 
         private Dictionary<string, HttpControllerDescriptor> Initialize_Controller_Dictionary()
         {
-            var dirct =
+            var controllerDescriptors =
                 new Dictionary<String, HttpControllerDescriptor>(StringComparer.OrdinalIgnoreCase);
 
             // 构造函数中的_configuration可以直接使用
@@ -146,9 +146,9 @@ namespace Lanmeria.TP.Web.Http
                     string domain = getDomain(t.Namespace);
 
                     string key = string.Format(CultureInfo.InvariantCulture, "{0}.{1}", domain, controllerSubName);
-                    if (!dirct.Keys.Contains(key))
+                    if (!controllerDescriptors.Keys.Contains(key))
                     {
-                        dirct[key] = new HttpControllerDescriptor(_configuration, t.Name, t);
+                        controllerDescriptors[key] = new HttpControllerDescriptor(_configuration, t.Name, t);
                     }
                 }
                 catch (System.NullReferenceException nre)
@@ -157,7 +157,7 @@ namespace Lanmeria.TP.Web.Http
                 }
             }
 
-            return dirct;
+            return controllerDescriptors;
         }
     }
 }

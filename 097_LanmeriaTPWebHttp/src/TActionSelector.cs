@@ -176,8 +176,8 @@ namespace Lanmeria.TP.Web.Http
 
                     // Required names only: optional parameters are skipped, and a binding prefix
                     // is used in place of the parameter name when set.
-                    var array = actionDescriptor.ActionBinding.ParameterBindings.Where(binding => !binding.Descriptor.IsOptional).Select(binding => binding.Descriptor.Prefix ?? binding.Descriptor.ParameterName).ToArray();
-                    _actionParameterNames.Add(actionDescriptor, array);
+                    var requiredParameterNames = actionDescriptor.ActionBinding.ParameterBindings.Where(binding => !binding.Descriptor.IsOptional).Select(binding => binding.Descriptor.Prefix ?? binding.Descriptor.ParameterName).ToArray();
+                    _actionParameterNames.Add(actionDescriptor, requiredParameterNames);
                 }
 
 
@@ -340,18 +340,18 @@ namespace Lanmeria.TP.Web.Http
 
                 // Only controller and action are removed, so other route keys such as code count
                 // as parameter names.
-                var stringSet = new HashSet<string>(routeValues.Keys, StringComparer.OrdinalIgnoreCase);
-                stringSet.Remove("controller");
-                stringSet.Remove("action");
+                var routeParameterNames = new HashSet<string>(routeValues.Keys, StringComparer.OrdinalIgnoreCase);
+                routeParameterNames.Remove("controller");
+                routeParameterNames.Remove("action");
 
 
                 // Example: route {controller, action, id} plus query ?ID=1&x=2 gives {id, x}.
                 // Duplicates collapse ignoring case, and a null query adds nothing.
-                var stringSet2 = new HashSet<string>(stringSet, StringComparer.OrdinalIgnoreCase);
+                var parameterNames = new HashSet<string>(routeParameterNames, StringComparer.OrdinalIgnoreCase);
                 if (queryNameValuePairs != null)
                     foreach (var queryNameValuePair in queryNameValuePairs)
-                        stringSet2.Add(queryNameValuePair.Key);
-                return stringSet2;
+                        parameterNames.Add(queryNameValuePair.Key);
+                return parameterNames;
             }
             private List<ActionWithParams> FindActionMatchRequiredRouteAndQueryParameters(
                 IEnumerable<ActionWithParams> candidatesFound)
@@ -443,12 +443,12 @@ namespace Lanmeria.TP.Web.Http
                 foreach (var ambiguousCandidate in ambiguousCandidates)
                 {
                     var actionDescriptor = ambiguousCandidate.ActionDescriptor;
-                    var strb = actionDescriptor.ControllerDescriptor != null && actionDescriptor.ControllerDescriptor.ControllerType != null ? actionDescriptor.ControllerDescriptor.ControllerType.FullName : string.Empty;
+                    var controllerTypeName = actionDescriptor.ControllerDescriptor != null && actionDescriptor.ControllerDescriptor.ControllerType != null ? actionDescriptor.ControllerDescriptor.ControllerType.FullName : string.Empty;
                     stringBuilder.AppendLine();
                     // One line per candidate with the type name first, e.g.
                     // "...Ns.OrderController.Get". A descriptor without a controller type gives
                     // ".Get".
-                    stringBuilder.Append(string.Format("重复的方法：{1}.{0}", actionDescriptor.ActionName, strb));
+                    stringBuilder.Append(string.Format("重复的方法：{1}.{0}", actionDescriptor.ActionName, controllerTypeName));
                 }
 
 

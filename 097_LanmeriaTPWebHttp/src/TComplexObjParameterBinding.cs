@@ -59,7 +59,7 @@ namespace Lanmeria.TP.Web.Http
             HttpActionContext actionContext,
             System.Threading.CancellationToken cancellationToken)
         {
-            var _paramDescriptor = base.Descriptor;
+            var descriptor = base.Descriptor;
             var request = actionContext.ControllerContext.Request;
 
             object complexObjDicObj;
@@ -72,7 +72,7 @@ namespace Lanmeria.TP.Web.Http
                     );
                 request.Properties["TApi_ComplexObjParameterBinding"] = result.Result;
             }
-            return ExecuteBindingAsyncCore(metadataProvider, actionContext, _paramDescriptor, request, cancellationToken);
+            return ExecuteBindingAsyncCore(metadataProvider, actionContext, descriptor, request, cancellationToken);
         }
 
         private async Task ExecuteBindingAsyncCore(ModelMetadataProvider metadataProvider,
@@ -91,31 +91,31 @@ namespace Lanmeria.TP.Web.Http
                 return;
             }
             //当结果是string时不能通过json反序列化进行解析,否则会被""包含住
-            Type destinationType2 = descriptor.ParameterType;
-            Object tmp = null;
-            if (destinationType2 == typeof(string))
+            Type destinationType = descriptor.ParameterType;
+            Object convertedValue = null;
+            if (destinationType == typeof(string))
             {
-                tmp = value as string;
+                convertedValue = value as string;
             }
             else
             {
-                TypeConverter destinationConverter2 = TypeDescriptor.GetConverter(destinationType2);
+                TypeConverter destinationConverter = TypeDescriptor.GetConverter(destinationType);
                 string valStr = value.ToString();
 
-                if (destinationConverter2.CanConvertFrom(typeof(string)))
+                if (destinationConverter.CanConvertFrom(typeof(string)))
                 {
-                    tmp = destinationConverter2.ConvertFromString(valStr);
+                    convertedValue = destinationConverter.ConvertFromString(valStr);
                 }
                 else
                 {
-                    tmp = JsonConvert.DeserializeObject(valStr, destinationType2);
+                    convertedValue = JsonConvert.DeserializeObject(valStr, destinationType);
                 }
             }
 
-            SetValue(actionContext, tmp);
+            SetValue(actionContext, convertedValue);
             if (BodyModelValidator != null)
             {
-                BodyModelValidator.Validate(tmp,descriptor.ParameterType, metadataProvider, actionContext, descriptor.ParameterName);
+                BodyModelValidator.Validate(convertedValue,descriptor.ParameterType, metadataProvider, actionContext, descriptor.ParameterName);
             }
         }
 
@@ -134,10 +134,8 @@ namespace Lanmeria.TP.Web.Http
 
             MediaTypeHeaderValue contentType = content.Headers.ContentType ?? new MediaTypeHeaderValue("application/octet-stream");
 
-            object tempResult = await
+            return await
                 controllerContext.Configuration.Formatters.FindReader(typeof(Dictionary<string, object>), contentType).ReadFromStreamAsync(typeof(Dictionary<string, object>), stream, content, null);
-
-            return tempResult;
         }
     }
 }

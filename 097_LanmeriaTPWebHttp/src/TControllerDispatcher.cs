@@ -125,19 +125,19 @@ namespace Lanmeria.TP.Web.Http
                 {
                     if (userInfo != null)
                     {
-                        bool rb = false;
+                        bool isOnline = false;
                         if (open2Web)
                         {
-                            rb = true;
+                            isOnline = true;
                         }
                         else
                         {
-                            rb = login.CheckUserOnLine(userInfo, sessionId);
+                            isOnline = login.CheckUserOnLine(userInfo, sessionId);
                         }
-                        if (!rb)
+                        if (!isOnline)
                         {
                             log.Warn("userInfo:" + JsonConvert.SerializeObject(userInfo));
-                            log.Warn("login.CheckUserOnLine(userInfo, sessionID):" + rb.ToString());
+                            log.Warn("login.CheckUserOnLine(userInfo, sessionID):" + isOnline.ToString());
                             HttpContext.Current.Session.Abandon();
                             throw new SessionException("用户未登录或会话已过期，请重新登录。");
                         }

@@ -35,7 +35,7 @@ namespace Lanmeria.TP.Web.Http
         HttpControllerDescriptor IHttpControllerSelector.SelectController(HttpRequestMessage request)
         {
 
-            var coutrollerName = default(object);
+            var controllerName = default(object);
             var controllerDescriptor = default(HttpControllerDescriptor);
 
             var routeData = request.GetRouteData();
@@ -43,8 +43,8 @@ namespace Lanmeria.TP.Web.Http
 
             // "code" must be a non-empty string and matches ignoring case. A missing code, an
             // unknown code or a null descriptor all give a bare 404.
-            if (routeData != null && routeData.Values.TryGetValue("code", out  coutrollerName)
-                && !String.IsNullOrEmpty(coutrollerName as string) && _controller.Value.TryGetValue(coutrollerName as string, out controllerDescriptor)
+            if (routeData != null && routeData.Values.TryGetValue("code", out  controllerName)
+                && !String.IsNullOrEmpty(controllerName as string) && _controller.Value.TryGetValue(controllerName as string, out controllerDescriptor)
                 && controllerDescriptor != null)
             {
                 return controllerDescriptor;
@@ -62,11 +62,11 @@ namespace Lanmeria.TP.Web.Http
             // yields null and the call throws NullReferenceException.
             var controllerTypes = (ServiceFactory.getService() as Lanmeria.TP.Web.Interface.IControllerMapping).GetControllerMapping();   
                 
-            foreach (var i in controllerTypes)
+            foreach (var entry in controllerTypes)
             {
                     // Add throws on keys that differ only by case. The descriptor's controller
                     // name is the type's plain Name.
-                    map.Add(i.Key,  new HttpControllerDescriptor(_configuration, i.Value.Name, i.Value));
+                    map.Add(entry.Key,  new HttpControllerDescriptor(_configuration, entry.Value.Name, entry.Value));
             }
 
             return map;

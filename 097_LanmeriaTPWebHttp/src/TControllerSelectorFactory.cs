@@ -35,9 +35,9 @@ namespace Lanmeria.TP.Web.Http
             // apiType matches case-sensitively, and any other value returns null.
             switch (apiType)
             {
-                case "ajaxproapi":
+                case TControllerTypeEnum.AjaxProApi:
                     return _ajaxProControllerSelector.Value;
-                case "tplusapi":
+                case TControllerTypeEnum.TplusApi:
                     return _tControllerSelector.Value;
                 default:
                     return null;

@@ -65,8 +65,8 @@ namespace Lanmeria.TP.Web.Http
             CheckRequest = new List<Tuple<string, string>>();
             foreach (XmlNode xmlNode in routeConfigElement.GetElementsByTagName("checkrequest")[0].ChildNodes)
             {
-                var mv = xmlNode.Attributes["method"];
-                var method = mv == null ? string.Empty : mv.Value;
+                var methodAttribute = xmlNode.Attributes["method"];
+                var method = methodAttribute == null ? string.Empty : methodAttribute.Value;
                 var tuple = new Tuple<string, string>(xmlNode.InnerText, method);
                 CheckRequest.Add(tuple);
             }

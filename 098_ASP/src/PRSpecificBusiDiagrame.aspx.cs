@@ -84,10 +84,10 @@ public class Portal_Modules_PRSpecificBusiDiagrame : System.Web.UI.Page, System.
         Ufida.T.SM.AccountOption.Interface.IAccountOptionService accountOptionService =
         Ufida.T.EAP.Aop.ServiceFactory.getService() as Ufida.T.SM.AccountOption.Interface.IAccountOptionService;
 
-        Ufida.T.SM.AccountInfo.DTO.AccInformationDTO PromobeEdition = null;
+        Ufida.T.SM.AccountInfo.DTO.AccInformationDTO PromotionEdition = null;
         // All four options are read before any check. A null result from the service here makes
         // the checks below throw.
-        PromobeEdition = accountOptionService.GetAccountInfo("SM", "Promotion");
+        PromotionEdition = accountOptionService.GetAccountInfo("SM", "Promotion");
         Ufida.T.SM.AccountInfo.DTO.AccInformationDTO PPSEdition = null;
         PPSEdition = accountOptionService.GetAccountInfo("SM", "PS");
         Ufida.T.SM.AccountInfo.DTO.AccInformationDTO ARetailEdition = null;
@@ -96,7 +96,7 @@ public class Portal_Modules_PRSpecificBusiDiagrame : System.Web.UI.Page, System.
         NARetailEdition = accountOptionService.GetAccountInfo("SM", "NewRetail");
         // The page refuses to load unless the promotion option is exactly "1"; the message reused
         // here speaks of the Code parameter, not of the option.
-        if (PromobeEdition.Value != "1")
+        if (PromotionEdition.Value != "1")
         {
             throw new Exception("RequestUrl中没有Code参数");
         }
@@ -186,16 +186,16 @@ public class Portal_Modules_PRSpecificBusiDiagrame : System.Web.UI.Page, System.
 
         IWorkPlanForm service = (IWorkPlanForm)ServiceFactory.getService();
         //常用单据 
-        System.Data.DataTable PortItem = service.GetWorkPlatFormList(name, ListType.NormalForm).DataTable;
+        System.Data.DataTable formTable = service.GetWorkPlatFormList(name, ListType.NormalForm).DataTable;
         //常用报表
-        System.Data.DataTable Portpart = service.GetWorkPlatFormList(name, ListType.NormalReport).DataTable;
+        System.Data.DataTable reportTable = service.GetWorkPlatFormList(name, ListType.NormalReport).DataTable;
         //日常查询
-        System.Data.DataTable Worktable = service.GetWorkPlatFormList(name, ListType.RoutineQuery).DataTable;
+        System.Data.DataTable queryTable = service.GetWorkPlatFormList(name, ListType.RoutineQuery).DataTable;
 
         List<PRWorkPlanFormView> basiclist = new List<PRWorkPlanFormView>();
-        List<PRWorkPlanFormView> vounchlist = new List<PRWorkPlanFormView>();
+        List<PRWorkPlanFormView> voucherlist = new List<PRWorkPlanFormView>();
         List<PRWorkPlanFormView> reportlist = new List<PRWorkPlanFormView>();
-        for (int i = 0; i < PortItem.Rows.Count; i++)
+        for (int i = 0; i < formTable.Rows.Count; i++)
         {
             // Caps per section: at most 11 common forms, 8 common reports and 8 routine queries,
             // taken in the order the service returns them.
@@ -206,27 +206,27 @@ public class Portal_Modules_PRSpecificBusiDiagrame : System.Web.UI.Page, System.
             PRWorkPlanFormView portalview = new PRWorkPlanFormView();
             // A row with a null value in Code, Name or RequestUrl gives an empty string here; a
             // missing column throws.
-            portalview.Code = PortItem.Rows[i]["Code"].ToString();
+            portalview.Code = formTable.Rows[i]["Code"].ToString();
 
-            portalview.Text = PortItem.Rows[i]["Name"].ToString();
-            portalview.Url = PortItem.Rows[i]["RequestUrl"].ToString();
+            portalview.Text = formTable.Rows[i]["Name"].ToString();
+            portalview.Url = formTable.Rows[i]["RequestUrl"].ToString();
             basiclist.Add(portalview);
         }
-        for (int j = 0; j < Portpart.Rows.Count; j++)
+        for (int j = 0; j < reportTable.Rows.Count; j++)
         {
-            if (vounchlist.Count >= 8)
+            if (voucherlist.Count >= 8)
             {
                 break;
             }
 
             PRWorkPlanFormView porttableview = new PRWorkPlanFormView();
-            porttableview.Code = Portpart.Rows[j]["Code"].ToString();
+            porttableview.Code = reportTable.Rows[j]["Code"].ToString();
 
-            porttableview.Text = Portpart.Rows[j]["Name"].ToString();
-            porttableview.Url = Portpart.Rows[j]["RequestUrl"].ToString();
-            vounchlist.Add(porttableview);
+            porttableview.Text = reportTable.Rows[j]["Name"].ToString();
+            porttableview.Url = reportTable.Rows[j]["RequestUrl"].ToString();
+            voucherlist.Add(porttableview);
         }
-        for (int k = 0; k < Worktable.Rows.Count; k++)
+        for (int k = 0; k < queryTable.Rows.Count; k++)
         {
             if (reportlist.Count >= 8)
             {
@@ -234,10 +234,10 @@ public class Portal_Modules_PRSpecificBusiDiagrame : System.Web.UI.Page, System.
             }
             PRWorkPlanFormView worktableview = new PRWorkPlanFormView();
 
-            worktableview.Code = Worktable.Rows[k]["Code"].ToString();
+            worktableview.Code = queryTable.Rows[k]["Code"].ToString();
 
-            worktableview.Text = Worktable.Rows[k]["Name"].ToString();
-            worktableview.Url = Worktable.Rows[k]["RequestUrl"].ToString();
+            worktableview.Text = queryTable.Rows[k]["Name"].ToString();
+            worktableview.Url = queryTable.Rows[k]["RequestUrl"].ToString();
             reportlist.Add(worktableview);
         }
 
@@ -249,7 +249,7 @@ public class Portal_Modules_PRSpecificBusiDiagrame : System.Web.UI.Page, System.
         // Keys are fixed because client script reads them: common reports go under "Voucher" and
         // routine queries under "Report". All three keys are always present, with empty lists when
         // nothing matches.
-        res.Add("Voucher", vounchlist);
+        res.Add("Voucher", voucherlist);
         res.Add("Report", reportlist);
 
         return res;

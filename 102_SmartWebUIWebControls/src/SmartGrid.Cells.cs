@@ -362,8 +362,8 @@ namespace Smart.Web.UI.WebControls
             // Returns false only when the text contains a CJK ideograph in the range U+4E00 to
             // U+9FA5. Any other text counts as a number, even letters or an empty string.
             bool flag = true;
-            Regex reg1 = new Regex(@"[\u4e00-\u9fa5]");
-            if (reg1.IsMatch(str))
+            Regex chineseCharRegex = new Regex(@"[\u4e00-\u9fa5]");
+            if (chineseCharRegex.IsMatch(str))
             {
                 flag = false;
             }
@@ -518,18 +518,18 @@ namespace Smart.Web.UI.WebControls
             // A column name that itself contains ".color" or ".error" could therefore collide with
             // another column's key.
             string keyName = colName + ".error";
-            Hashtable ColorHt = null;
+            Hashtable rowhtable = null;
             if (htRows.ContainsKey(rowIndex))
             {
 
-                ColorHt = (Hashtable)htRows[rowIndex];
-                ColorHt[keyName] = error;
+                rowhtable = (Hashtable)htRows[rowIndex];
+                rowhtable[keyName] = error;
             }
             else
             {
-                ColorHt = new Hashtable();
-                ColorHt[keyName] = error;
-                htRows[rowIndex] = ColorHt;
+                rowhtable = new Hashtable();
+                rowhtable[keyName] = error;
+                htRows[rowIndex] = rowhtable;
             }
         }
 
@@ -545,34 +545,34 @@ namespace Smart.Web.UI.WebControls
             // A null or empty color removes the cell color. Setting an empty color where none
             // exists never creates the row's hashtable.
             string keyName = colName + ".color";
-            Hashtable ColorHt = null;
+            Hashtable rowhtable = null;
 
             if (htRows.ContainsKey(rowIndex))
             {
-                ColorHt = (Hashtable)htRows[rowIndex];
-                if (ColorHt.ContainsKey(keyName))
+                rowhtable = (Hashtable)htRows[rowIndex];
+                if (rowhtable.ContainsKey(keyName))
                 {
                     if (string.IsNullOrEmpty(color))
                     {
-                        ColorHt.Remove(keyName);
+                        rowhtable.Remove(keyName);
                     }
                     else
                     {
-                        ColorHt[keyName] = color;
+                        rowhtable[keyName] = color;
                     }
                 }
                 else
                 {
                     if (string.IsNullOrEmpty(color)) return;
-                    ColorHt.Add(keyName, color);
+                    rowhtable.Add(keyName, color);
                 }
             }
             else
             {
                 if (string.IsNullOrEmpty(color)) return;
-                ColorHt = new Hashtable();
-                ColorHt.Add(keyName, color);
-                htRows[rowIndex] = ColorHt;
+                rowhtable = new Hashtable();
+                rowhtable.Add(keyName, color);
+                htRows[rowIndex] = rowhtable;
             }
         }
         /// <summary>
@@ -631,34 +631,34 @@ namespace Smart.Web.UI.WebControls
         /// </summary>
         private void setRowControlInfo(int rowIndex, object keyName, string value)
         {
-            Hashtable ColorHt = null;
+            Hashtable rowhtable = null;
             if (htRows.ContainsKey(rowIndex))
             {
 
-                ColorHt = (Hashtable)htRows[rowIndex];
-                if (ColorHt.ContainsKey(keyName))
+                rowhtable = (Hashtable)htRows[rowIndex];
+                if (rowhtable.ContainsKey(keyName))
                 {
                     if (string.IsNullOrEmpty(value))
                     {
-                        ColorHt.Remove(keyName);
+                        rowhtable.Remove(keyName);
                     }
                     else
                     {
-                        ColorHt[keyName] = value;
+                        rowhtable[keyName] = value;
                     }
                 }
                 else
                 {
                     if (string.IsNullOrEmpty(value)) return;
-                    ColorHt[keyName] = value;
+                    rowhtable[keyName] = value;
                 }
             }
             else
             {
                 if (string.IsNullOrEmpty(value)) return;
-                ColorHt = new Hashtable();
-                ColorHt[keyName] = value;
-                htRows[rowIndex] = ColorHt;
+                rowhtable = new Hashtable();
+                rowhtable[keyName] = value;
+                htRows[rowIndex] = rowhtable;
             }
         }
         /// <summary>
@@ -757,36 +757,36 @@ namespace Smart.Web.UI.WebControls
         {
             //判断空值时应该调用getCellAllowNull
             string keyName = colName + ".allowNull";
-            Hashtable ColorHt = null;
+            Hashtable rowhtable = null;
 
             if (htRows.ContainsKey(rowIndex))
             {
-                ColorHt = (Hashtable)htRows[rowIndex];
-                if (ColorHt.ContainsKey(keyName))
+                rowhtable = (Hashtable)htRows[rowIndex];
+                if (rowhtable.ContainsKey(keyName))
                 {
                     // A null AllowNull removes the cell setting, which falls back to whatever the
                     // default is. The stored value is a boxed bool, not a string.
                     if (!AllowNull.HasValue)
                     {
-                        ColorHt.Remove(keyName);
+                        rowhtable.Remove(keyName);
                     }
                     else
                     {
-                        ColorHt[keyName] = AllowNull;
+                        rowhtable[keyName] = AllowNull;
                     }
                 }
                 else
                 {
                     if (!AllowNull.HasValue) return;
-                    ColorHt[keyName] = AllowNull;
+                    rowhtable[keyName] = AllowNull;
                 }
             }
             else
             {
                 if (!AllowNull.HasValue) return;
-                ColorHt = new Hashtable();
-                ColorHt[keyName] = AllowNull;
-                htRows[rowIndex] = ColorHt;
+                rowhtable = new Hashtable();
+                rowhtable[keyName] = AllowNull;
+                htRows[rowIndex] = rowhtable;
             }
         }
 
@@ -881,33 +881,33 @@ namespace Smart.Web.UI.WebControls
             // Stores a boxed bool under "colName.enabled". A null value removes it, so
             // getEnableCell returns null and no cell-level setting applies.
             string keyName = colName + ".enabled";
-            Hashtable ColorHt = null;
+            Hashtable rowhtable = null;
             if (htRows.ContainsKey(rowIndex))
             {
-                ColorHt = (Hashtable)htRows[rowIndex];
-                if (ColorHt.ContainsKey(keyName))
+                rowhtable = (Hashtable)htRows[rowIndex];
+                if (rowhtable.ContainsKey(keyName))
                 {
                     if (!Enabled.HasValue)
                     {
-                        ColorHt.Remove(keyName);
+                        rowhtable.Remove(keyName);
                     }
                     else
                     {
-                        ColorHt[keyName] = Enabled;
+                        rowhtable[keyName] = Enabled;
                     }
                 }
                 else
                 {
                     if (!Enabled.HasValue) return;
-                    ColorHt[keyName] = Enabled;
+                    rowhtable[keyName] = Enabled;
                 }
             }
             else
             {
                 if (!Enabled.HasValue) return;
-                ColorHt = new Hashtable();
-                ColorHt[keyName] = Enabled;
-                htRows[rowIndex] = ColorHt;
+                rowhtable = new Hashtable();
+                rowhtable[keyName] = Enabled;
+                htRows[rowIndex] = rowhtable;
             }
         }
 
@@ -923,26 +923,26 @@ namespace Smart.Web.UI.WebControls
             // Unlike the nullable overload, this one always stores a value, and the row hashtable
             // is created whenever it is missing.
             colName = colName + ".enabled";
-            Hashtable ColorHt = null;
+            Hashtable rowhtable = null;
             if (htRows.ContainsKey(rowIndex))
             {
 
-                ColorHt = (Hashtable)htRows[rowIndex];
-                if (ColorHt.ContainsKey(colName))
+                rowhtable = (Hashtable)htRows[rowIndex];
+                if (rowhtable.ContainsKey(colName))
                 {
-                    ColorHt[colName] = Enabled;
+                    rowhtable[colName] = Enabled;
 
                 }
                 else
                 {
-                    ColorHt[colName] = Enabled;
+                    rowhtable[colName] = Enabled;
                 }
             }
             else
             {
-                ColorHt = new Hashtable();
-                ColorHt[colName] = Enabled;
-                htRows[rowIndex] = ColorHt;
+                rowhtable = new Hashtable();
+                rowhtable[colName] = Enabled;
+                htRows[rowIndex] = rowhtable;
             }
         }
 

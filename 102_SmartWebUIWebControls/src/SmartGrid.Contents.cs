@@ -316,7 +316,7 @@ namespace Smart.Web.UI.WebControls
         /// <returns></returns>
         public string getEmptyRowsHeadHTML()
         {
-            string syl = "<table class=\"fixstyle\" cellSpacing='0' cellPadding='0' Rowheight=\"" + RowHeight + "\">" +
+            string html = "<table class=\"fixstyle\" cellSpacing='0' cellPadding='0' Rowheight=\"" + RowHeight + "\">" +
                      "<COLGROUP><COL align='center' width='35' /></COLGROUP><TBODY>";
             // Placeholder numbering continues after the data rows, and the base is at least 1.
             // With 10 data rows, RowHeaderStartIndex 1 and i = 0, the first blank row shows 11.
@@ -326,12 +326,12 @@ namespace Smart.Web.UI.WebControls
             for (int i = 0; i < emptyRowCount; i++)
             {
                 string row = (rowIndex + this.RowHeaderStartIndex + i).ToString();
-                syl += "<TR class='frozenRowStyle' height='25'>"
+                html += "<TR class='frozenRowStyle' height='25'>"
                     + "<TD class='rowHeaderCellStyle' style='COLOR: #dbdada' value='" + row + "'><" + TDChildTag + " class=\"ui-equal-cell-inner\" " 
                     + " onclick='this.parentElement.click()'" + ">" + row + "</" + TDChildTag + "></TD></TR>";
             }
-            syl += "</TBODY></TABLE>";
-            return syl;
+            html += "</TBODY></TABLE>";
+            return html;
         }
 
         /// <summary>
@@ -446,28 +446,28 @@ namespace Smart.Web.UI.WebControls
                         // rowSpan and colSpan default to 1 when they are missing or empty.
                         // int.Parse throws on any other non-numeric value.
                         XmlAttribute attr = col.Attributes["rowSpan"];
-                        string strc;
-                        int vv = 1;
+                        string attrValue;
+                        int rowSpan = 1;
                         if (attr != null)
                         {
-                            strc = attr.Value;
-                            if (strc.Length != 0)
+                            attrValue = attr.Value;
+                            if (attrValue.Length != 0)
                             {
-                                vv = int.Parse(strc);
+                                rowSpan = int.Parse(attrValue);
                             }
                         }
                         attr = col.Attributes["colSpan"];
-                        int cc = 1;
+                        int colSpan = 1;
                         if (attr != null)
                         {
-                            strc = attr.Value;
-                            if (strc.Length != 0)
+                            attrValue = attr.Value;
+                            if (attrValue.Length != 0)
                             {
-                                cc = int.Parse(strc);
+                                colSpan = int.Parse(attrValue);
                             }
                         }
                         output.Write("<TD class=\"" + HeaderCellStyleName 
-                            + "\" rowspan=\"" + vv.ToString() + "\" colspan=\"" + cc.ToString() + "\">" + col.InnerText + "</TD>");
+                            + "\" rowspan=\"" + rowSpan.ToString() + "\" colspan=\"" + colSpan.ToString() + "\">" + col.InnerText + "</TD>");
                     }
                     output.Write("</TR>");
                 }
@@ -475,12 +475,12 @@ namespace Smart.Web.UI.WebControls
             }
             else
             {
-                // At least one header row is written. The remaining cce - 1 rows are written as
+                // At least one header row is written. The remaining headerRowCount - 1 rows are written as
                 // empty TRs so that the rowspan of the cells in the first row has rows to cover.
-                int cce = CalcExtraRowCount();
-                if (cce < 1)
+                int headerRowCount = CalcExtraRowCount();
+                if (headerRowCount < 1)
                 {
-                    cce = 1;
+                    headerRowCount = 1;
                 }
                 output.Write("<TR class=\"" + HeaderRowStyleName + "\" HEIGHT=\"30px\" style='height:30px' >");
                 if (SmartFrozenExtraHead == null || SmartFrozenExtraHead.ChildNodes.Count == 0)
@@ -508,11 +508,11 @@ namespace Smart.Web.UI.WebControls
                         }
                         output.Write("<TD "
                             + " class=\"" + (c.Visible ? string.Empty : " ui-equal-colhidden ") + HeaderCellStyleName
-                            + "\" rowspan=\"" + cce + "\" width=\"" + Convert.ToString(int.Parse(c.Width.Value.ToString()) - 1) + "\">" + (c.HeaderText.Length == 0 ? c.ColumnName : c.HeaderText) + "</TD>");
+                            + "\" rowspan=\"" + headerRowCount + "\" width=\"" + Convert.ToString(int.Parse(c.Width.Value.ToString()) - 1) + "\">" + (c.HeaderText.Length == 0 ? c.ColumnName : c.HeaderText) + "</TD>");
                     }
                 }
                 output.Write("</TR>");
-                for (int i = 1; i < cce; i++)
+                for (int i = 1; i < headerRowCount; i++)
                 {
                     output.Write("<TR class=\"" + HeaderRowStyleName + "\" HEIGHT=\"30px\" style='height:30px' ></TR>");
                 }

@@ -887,7 +887,7 @@ namespace Smart.Web.UI.WebControls
 
             if (!this.smartCreated && i == 0)
             {
-                this.elO = null;
+                this.originalValuesXml = null;
             }
             // Original values are only collected when the grid is editable; a read-only grid
             // writes an empty change document.
@@ -895,14 +895,14 @@ namespace Smart.Web.UI.WebControls
             {
                 if (r.RowState == DataRowState.Modified)
                 {
-                    if (elO == null)
+                    if (originalValuesXml == null)
                     {
                         XmlDocument xmldoc = new XmlDocument();
                         xmldoc.LoadXml("<?xml version='1.0' ?><data/>");
-                        elO = (XmlElement)xmldoc.DocumentElement;
+                        originalValuesXml = xmldoc.DocumentElement;
                     }
 
-                    XmlElement tempelement = elO.OwnerDocument.CreateElement("row");
+                    XmlElement tempelement = originalValuesXml.OwnerDocument.CreateElement("row");
                     foreach (DataColumn col in columns)
                     {
                         // Modified rows also get a copy holding their Original values, tagged with
@@ -911,7 +911,7 @@ namespace Smart.Web.UI.WebControls
                         tempelement.SetAttribute(col.ColumnName, r[col, DataRowVersion.Original].ToString());
                     }
                     tempelement.SetAttribute("rowNo", i.ToString());
-                    elO.AppendChild(tempelement);
+                    originalValuesXml.AppendChild(tempelement);
                 }
             }
             // The "changeXml" placeholder text is stripped in RenderDataXml before output, so the
@@ -966,7 +966,7 @@ namespace Smart.Web.UI.WebControls
 
 			// With no modified rows, the _m field carries an empty data document rather than
 			// nothing.
-			string changExml = (elO == null) ? ("<?xml version='1.0'?><data/>") : elO.OwnerDocument.OuterXml ;
+			string changExml = (originalValuesXml == null) ? ("<?xml version='1.0'?><data/>") : originalValuesXml.OwnerDocument.OuterXml ;
 			// Encoding is only applied at run time; in the designer Site is set and Page.Server
 			// may not be available.
 			if(this.Site == null)

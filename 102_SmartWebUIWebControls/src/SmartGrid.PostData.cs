@@ -252,7 +252,7 @@ namespace Smart.Web.UI.WebControls
 				{
 					throw new Exception("_m's data:" + s, ex);
 				}
-				elO = doc.DocumentElement;
+				originalValuesXml = doc.DocumentElement;
 			}
 
 			s = postCollection[postDataKey + "_s"];
@@ -497,33 +497,33 @@ namespace Smart.Web.UI.WebControls
 
 			DataColumnCollection dcs = t.Columns;
 			ArrayList al = new ArrayList();
-			ArrayList arrayDelitem;
-			Hashtable hataadd2t;
+			ArrayList deletedRows;
+			Hashtable modifiedRows;
 
 			foreach (XmlElement ele in nds)
 			{
 				DataRow row = t.NewRow();
 				XmlAttribute attr = null;
-				XmlDocument temptabstatedoc = null;
+				XmlDocument hideValuesDoc = null;
 
 				XmlAttribute attrHide = ele.Attributes["HideValues"];
 				if (attrHide != null)
 				{
 					try
 					{
-						temptabstatedoc = new XmlDocument();
-						temptabstatedoc.LoadXml(attrHide.Value);
+						hideValuesDoc = new XmlDocument();
+						hideValuesDoc.LoadXml(attrHide.Value);
 					}
 					catch (Exception)
 					{
-						temptabstatedoc = null;
+						hideValuesDoc = null;
 					}
 				}
 
 				foreach (DataColumn col in dcs)
 				{
 					attr = ele.Attributes[col.ColumnName];
-					if (attr == null && temptabstatedoc != null) attr = temptabstatedoc.FirstChild.Attributes[col.ColumnName];
+					if (attr == null && hideValuesDoc != null) attr = hideValuesDoc.FirstChild.Attributes[col.ColumnName];
 					if (attr != null)
 					{
 						string v = attr.Value.Trim();
@@ -542,7 +542,7 @@ namespace Smart.Web.UI.WebControls
 				t.Rows.Add(row);
 			}
 
-			arrayDelitem = new ArrayList();///如果删除
+			deletedRows = new ArrayList();///如果删除
 			nds = el.SelectNodes("*[@RowState='Deleted']");
 
 			foreach (XmlElement ele in nds)
@@ -561,17 +561,17 @@ namespace Smart.Web.UI.WebControls
 					}
 				}
 				t.Rows.Add(row);
-				arrayDelitem.Add(row);
+				deletedRows.Add(row);
 			}
 
-			hataadd2t = new Hashtable();///如果修改
+			modifiedRows = new Hashtable();///如果修改
 			nds = el.SelectNodes("*[@RowState='Modified']");
 
 			foreach (XmlElement eleNow in nds)
 			{
 				DataRow row = t.NewRow();
 				XmlElement ele = eleNow;
-				if (elO != null) ele = (XmlElement)elO.SelectSingleNode("*[@rowNo='" + eleNow.GetAttribute("rowNo") + "']");
+				if (originalValuesXml != null) ele = (XmlElement)originalValuesXml.SelectSingleNode("*[@rowNo='" + eleNow.GetAttribute("rowNo") + "']");
 
 				foreach (DataColumn col in dcs)
 				{
@@ -586,17 +586,17 @@ namespace Smart.Web.UI.WebControls
 					}
 				}
 				t.Rows.Add(row);
-				hataadd2t.Add(row, eleNow);
+				modifiedRows.Add(row, eleNow);
 			}
 
 			t.AcceptChanges();
 
-			foreach (DataRow rowdel in arrayDelitem)
+			foreach (DataRow rowdel in deletedRows)
 			{
 				rowdel.Delete();
 			}
 
-			foreach (DictionaryEntry de in hataadd2t)
+			foreach (DictionaryEntry de in modifiedRows)
 			{
 				DataRow rowmodify = (DataRow)de.Key;
 				XmlElement eleNow = (XmlElement)de.Value;
@@ -655,8 +655,8 @@ namespace Smart.Web.UI.WebControls
 			DataColumnCollection dcs = t.Columns;
 			ArrayList al = new ArrayList();
 			SortedList sl = new SortedList();
-			ArrayList arrayDelitem = new ArrayList();///如果删除
-			Hashtable hataadd2t = new Hashtable();///如果修改
+			ArrayList deletedRows = new ArrayList();///如果删除
+			Hashtable modifiedRows = new Hashtable();///如果修改
 
 			int rowNo = 0;
 			foreach (XmlElement ele in nds)
@@ -664,31 +664,31 @@ namespace Smart.Web.UI.WebControls
 				XmlElement eleActionTarget = ele;
 				DataRow row = t.NewRow();
 
-				XmlAttribute attraciton = ele.Attributes["RowState"];
+				XmlAttribute attr = ele.Attributes["RowState"];
 				string sActionType = "Unchanged";
-				if (attraciton != null)
+				if (attr != null)
 				{
-					sActionType = attraciton.Value;
+					sActionType = attr.Value;
 				}
-				if (sActionType == "Modified" && elO != null)
+				if (sActionType == "Modified" && originalValuesXml != null)
 				{
-					eleActionTarget = (XmlElement)elO.SelectSingleNode("*[@rowNo='" + ele.GetAttribute("rowNo") + "']");
+					eleActionTarget = (XmlElement)originalValuesXml.SelectSingleNode("*[@rowNo='" + ele.GetAttribute("rowNo") + "']");
 				}
                 XmlAttribute attrHide = null;
 
-                XmlDocument temptabstatedoc = null;
+                XmlDocument hideValuesDoc = null;
 
                 attrHide = eleActionTarget.Attributes["HideValues"];
                 if (attrHide != null)
                 {
                     try
                     {
-                        temptabstatedoc = new XmlDocument();
-                        temptabstatedoc.LoadXml(attrHide.Value);
+                        hideValuesDoc = new XmlDocument();
+                        hideValuesDoc.LoadXml(attrHide.Value);
                     }
                     catch (Exception)
                     {
-                        temptabstatedoc = null;
+                        hideValuesDoc = null;
                     }
                 }
                 foreach (XmlAttribute curAttr in eleActionTarget.Attributes)
@@ -704,32 +704,32 @@ namespace Smart.Web.UI.WebControls
 					}
 					if (!boolExist)
 					{
-						if (temptabstatedoc == null)
+						if (hideValuesDoc == null)
 						{
-							temptabstatedoc = new XmlDocument();
-							temptabstatedoc.LoadXml("<row />");
+							hideValuesDoc = new XmlDocument();
+							hideValuesDoc.LoadXml("<row />");
 						}
-                        XmlAttribute attrExtra = temptabstatedoc.FirstChild.Attributes[curAttr.Name];
+                        XmlAttribute attrExtra = hideValuesDoc.FirstChild.Attributes[curAttr.Name];
 						if (attrExtra == null && curAttr.Name != "rowNo" && curAttr.Name != "RowState")
 						{
-                            attrExtra = temptabstatedoc.CreateAttribute(curAttr.Name);
-                            temptabstatedoc.FirstChild.Attributes.Append(attrExtra);
+                            attrExtra = hideValuesDoc.CreateAttribute(curAttr.Name);
+                            hideValuesDoc.FirstChild.Attributes.Append(attrExtra);
 						}
                         if(attrExtra!=null) attrExtra.Value = curAttr.Value;
 					}
 				}
                 if (attrHide != null)
                 {
-                    if (temptabstatedoc != null) attrHide.Value = temptabstatedoc.OuterXml;
+                    if (hideValuesDoc != null) attrHide.Value = hideValuesDoc.OuterXml;
                 }
 				
 				foreach (DataColumn col in dcs)
 				{
-					attraciton = eleActionTarget.Attributes[col.ColumnName];
-                    if (attraciton == null && temptabstatedoc != null) attraciton = temptabstatedoc.FirstChild.Attributes[col.ColumnName];
-					if (attraciton != null)
+					attr = eleActionTarget.Attributes[col.ColumnName];
+                    if (attr == null && hideValuesDoc != null) attr = hideValuesDoc.FirstChild.Attributes[col.ColumnName];
+					if (attr != null)
 					{
-						string v = attraciton.Value.Trim();
+						string v = attr.Value.Trim();
 
 						if (col.DataType == typeof(bool))
 						{
@@ -748,8 +748,8 @@ namespace Smart.Web.UI.WebControls
 
 				if (sActionType == "Added")
 				{
-                    attraciton = ele.Attributes["smartgrid_sel"];
-                    if (attraciton != null)
+                    attr = ele.Attributes["smartgrid_sel"];
+                    if (attr != null)
                     {
                         al.Add(row);
                     }
@@ -758,23 +758,23 @@ namespace Smart.Web.UI.WebControls
 				else if (sActionType == "Deleted")
 				{
 					t.Rows.Add(row);
-					arrayDelitem.Add(row);
+					deletedRows.Add(row);
 				}
 				else if (sActionType == "Modified")
 				{
 					t.Rows.Add(row);
-                    attraciton = ele.Attributes["smartgrid_sel"];
-                    if (attraciton != null)
+                    attr = ele.Attributes["smartgrid_sel"];
+                    if (attr != null)
                     {
                         al.Add(row);
                     }
-					hataadd2t.Add(row, ele);
+					modifiedRows.Add(row, ele);
 				}
 				else
 				{
 					t.Rows.Add(row);
-                    attraciton = ele.Attributes["smartgrid_sel"];
-                    if (attraciton != null)
+                    attr = ele.Attributes["smartgrid_sel"];
+                    if (attr != null)
                     {
                         al.Add(row);
                     }
@@ -785,25 +785,25 @@ namespace Smart.Web.UI.WebControls
 
 			t.AcceptChanges();
 
-			foreach (DictionaryEntry de in hataadd2t)
+			foreach (DictionaryEntry de in modifiedRows)
 			{
 				DataRow rowmodify = (DataRow)de.Key;
 				XmlElement eleNow = (XmlElement)de.Value;
                 XmlAttribute attrHide = null;
 
-                XmlDocument temptabstatedoc =null;
+                XmlDocument hideValuesDoc =null;
 
                 attrHide = eleNow.Attributes["HideValues"];
                 if (attrHide != null)
                 {
                     try
                     {
-                        temptabstatedoc = new XmlDocument();
-                        temptabstatedoc.LoadXml(attrHide.Value);
+                        hideValuesDoc = new XmlDocument();
+                        hideValuesDoc.LoadXml(attrHide.Value);
                     }
                     catch (Exception)
                     {
-                        temptabstatedoc = null;
+                        hideValuesDoc = null;
                     }
                 }
                 foreach (XmlAttribute curAttr in eleNow.Attributes)
@@ -819,23 +819,23 @@ namespace Smart.Web.UI.WebControls
 					}
 					if (!boolExist)
 					{
-						if (temptabstatedoc == null)
+						if (hideValuesDoc == null)
 						{
-							temptabstatedoc = new XmlDocument();
-							temptabstatedoc.LoadXml("<row />");
+							hideValuesDoc = new XmlDocument();
+							hideValuesDoc.LoadXml("<row />");
 						}
-                        XmlAttribute attrExtra = temptabstatedoc.FirstChild.Attributes[curAttr.Name];
+                        XmlAttribute attrExtra = hideValuesDoc.FirstChild.Attributes[curAttr.Name];
 						if (attrExtra == null && curAttr.Name != "rowNo" && curAttr.Name != "RowState")
 						{
-                            attrExtra = temptabstatedoc.CreateAttribute(curAttr.Name);
-                            temptabstatedoc.FirstChild.Attributes.Append(attrExtra);
+                            attrExtra = hideValuesDoc.CreateAttribute(curAttr.Name);
+                            hideValuesDoc.FirstChild.Attributes.Append(attrExtra);
                         }
                         if (attrExtra != null) attrExtra.Value = curAttr.Value;
                     }
 				}
                 if (attrHide != null)
                 {
-                    if (temptabstatedoc != null) attrHide.Value = temptabstatedoc.OuterXml;
+                    if (hideValuesDoc != null) attrHide.Value = hideValuesDoc.OuterXml;
                 }
  
                 foreach (DataColumn col in dcs)
@@ -843,7 +843,7 @@ namespace Smart.Web.UI.WebControls
 					if (!col.ReadOnly)
 					{
                         attrHide = eleNow.Attributes[col.ColumnName];
-                        if (attrHide == null && temptabstatedoc != null) attrHide = temptabstatedoc.FirstChild.Attributes[col.ColumnName];
+                        if (attrHide == null && hideValuesDoc != null) attrHide = hideValuesDoc.FirstChild.Attributes[col.ColumnName];
                         if (attrHide != null)
 						{
 							string v = attrHide.Value.Trim();
@@ -873,7 +873,7 @@ namespace Smart.Web.UI.WebControls
 				t.Rows.InsertAt((DataRow)de.Value, (int)de.Key);
 			}
 
-			foreach (DataRow row in arrayDelitem)
+			foreach (DataRow row in deletedRows)
 			{
 				row.Delete();
 			}

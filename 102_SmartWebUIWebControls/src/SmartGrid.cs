@@ -62,7 +62,7 @@ namespace Smart.Web.UI.WebControls
         /// that range.
         /// </summary>
         private bool[] lastRowCellMerged = new bool[100];
-        private XmlElement elO = null;
+        private XmlElement originalValuesXml = null;
         private XmlElement rowXml = null;
         private PagedDataSource pagedDataSource = null;
         private int rowHeaderStartIndex = 1;

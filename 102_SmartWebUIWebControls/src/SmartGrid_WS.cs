@@ -176,14 +176,14 @@ namespace Smart.Web.UI.WebControls
                             attrMColText = attrMColText + " mParntColName=\"" + attMColName.Value + "\" ";
                         }
 
-                        string ColeIsVisible = " ";
+                        string hiddenClass = " ";
                         // In the first row, hiding follows the hidden columns collected from the
                         // colgroup. In later rows it follows the cell's own visible="false".
                         if (r == 0)
                         {
                             if (frozenIndexs.Contains(colIndex) && r == 0)
                             {
-                                ColeIsVisible = " ui-equal-colhidden ";
+                                hiddenClass = " ui-equal-colhidden ";
                             }
                             colIndex = colIndex + nColSpan;
                         }
@@ -194,13 +194,13 @@ namespace Smart.Web.UI.WebControls
                             {
                                 if (attrVisInfo.Value == "false")
                                 {
-                                    ColeIsVisible = " ui-equal-colhidden ";
+                                    hiddenClass = " ui-equal-colhidden ";
                                 }
                             }
                         }
 
                         string _delid = cellElem.Attributes["delid"] == null ? null : cellElem.Attributes["delid"].Value;
-                        output.Write("<TD  class=\"" + HeaderCellStyleName + " " + ColeIsVisible + "  \" rowspan=\"" + nRowSpan.ToString() + "\" colspan=\"" + nColSpan.ToString() + "\" " + attrMColText + " " + (string.IsNullOrEmpty(_delid) ? string.Empty : string.Format("delid=\"{0}\"", _delid)) + " noWrap>" + cellElem.InnerText + "</TD>");
+                        output.Write("<TD  class=\"" + HeaderCellStyleName + " " + hiddenClass + "  \" rowspan=\"" + nRowSpan.ToString() + "\" colspan=\"" + nColSpan.ToString() + "\" " + attrMColText + " " + (string.IsNullOrEmpty(_delid) ? string.Empty : string.Format("delid=\"{0}\"", _delid)) + " noWrap>" + cellElem.InnerText + "</TD>");
 
                         // A cell with rowSpan=3 at position 2 queues two hidden copies under key
                         // 2. These are written at position 2 in the next two rows, so each row
@@ -604,7 +604,7 @@ namespace Smart.Web.UI.WebControls
             var id = 0;
             foreach (SmartGridColumn col in fCols)
             {
-                System.Xml.XmlElement element = (System.Xml.XmlElement)documentXml.CreateElement("Column");
+                System.Xml.XmlElement element = documentXml.CreateElement("Column");
                 string colCode = "c" + id.ToString();
 
                 element.SetAttribute("ColAlias", colCode);
@@ -632,7 +632,7 @@ namespace Smart.Web.UI.WebControls
             }
             foreach (SmartGridColumn col in cols)
             {
-                System.Xml.XmlElement element = (System.Xml.XmlElement)documentXml.CreateElement("Column");
+                System.Xml.XmlElement element = documentXml.CreateElement("Column");
                 string colCode = "c" + id.ToString();
                 element.SetAttribute("ColAlias", colCode);
                 element.SetAttribute("ColName", col.ColumnName);
@@ -684,7 +684,7 @@ namespace Smart.Web.UI.WebControls
 
                     rowInfo = (System.Collections.Hashtable)htRows[ri];
                     string disableCols = string.Empty;
-                    string nullenableCols = string.Empty;
+                    string notNullCols = string.Empty;
                     cellExtend = null;
                     sColorString = string.Empty;
                     bAllowNull = null;
@@ -692,15 +692,15 @@ namespace Smart.Web.UI.WebControls
                     foreach (System.Collections.DictionaryEntry de in rowInfo)
                     {
 
-                        string pro = de.Key.ToString();
+                        string key = de.Key.ToString();
                         // A null value here would throw, because ToString is called on it.
                         string val = de.Value.ToString();
-                        if (pro == "RowColor")
+                        if (key == "RowColor")
                         {
                             rowEle.SetAttribute("RC", val);
                             continue;
                         }
-                        if (pro == "RowEnableSelect")
+                        if (key == "RowEnableSelect")
                         {
                             if (val.ToLower() == "false")
                                 rowEle.SetAttribute("RowEnableSelect", "false");
@@ -710,28 +710,28 @@ namespace Smart.Web.UI.WebControls
                         // in N or D; any other value falls through to the generic branch below,
                         // where "Amt.allowNull"="true" becomes an allowNull child element with the
                         // column's alias as an attribute.
-                        if (pro.IndexOf(".allowNull") >= 0 && val.ToLower() == "false")
+                        if (key.IndexOf(".allowNull") >= 0 && val.ToLower() == "false")
                         {
-                            string sCol = pro.Replace(".allowNull", string.Empty);
+                            string sCol = key.Replace(".allowNull", string.Empty);
                             // Keys naming columns that are not in the grid are ignored.
                             if (!colSort.ContainsKey(sCol))
                             {
                                 continue;
                             }
-                            nullenableCols = nullenableCols + "," + colSort[sCol];
+                            notNullCols = notNullCols + "," + colSort[sCol];
                         }
-                        else if (pro.IndexOf(".enabled") >= 0 && val.ToLower() == "false")
+                        else if (key.IndexOf(".enabled") >= 0 && val.ToLower() == "false")
                         {
-                            string sCol = pro.Replace(".enabled", string.Empty);
+                            string sCol = key.Replace(".enabled", string.Empty);
                             if (!colSort.ContainsKey(sCol))
                             {
                                 continue;
                             }
                             disableCols = disableCols + "," + colSort[sCol];
                         }
-                        else if (pro.IndexOf(".color") >= 0)
+                        else if (key.IndexOf(".color") >= 0)
                         {
-                            string sCol = pro.Replace(".color", string.Empty);
+                            string sCol = key.Replace(".color", string.Empty);
                             if (!colSort.ContainsKey(sCol))
                             {
                                 continue;
@@ -748,29 +748,29 @@ namespace Smart.Web.UI.WebControls
                             // A key without a dot becomes an attribute of the row itself. A key of
                             // the form "col.attr" adds the column alias as an attribute on a child
                             // element named attr. A key ending in a dot is ignored.
-                            int idx = pro.IndexOf('.');
+                            int idx = key.IndexOf('.');
                             if (idx < 0)
                             {
-                                rowEle.SetAttribute(pro, val);
+                                rowEle.SetAttribute(key, val);
                             }
-                            else if (idx != pro.Length - 1)
+                            else if (idx != key.Length - 1)
                             {
-                                string sCol = pro.Substring(0, idx);
+                                string sCol = key.Substring(0, idx);
                                 if (!colSort.ContainsKey(sCol))
                                 {
                                     continue;
                                 }
                                 string sConverCol = colSort[sCol];
-                                string sAttr = pro.Substring(idx + 1);
+                                string sAttr = key.Substring(idx + 1);
                                 System.Xml.XmlNode extendNode = rowEle.SelectSingleNode(sAttr);
                                 if (extendNode == null)
                                 {
                                     extendNode = documentXml.CreateNode(System.Xml.XmlNodeType.Element, sAttr, string.Empty);
                                     rowEle.AppendChild(extendNode);
                                 }
-                                System.Xml.XmlAttribute att1 = documentXml.CreateAttribute(sConverCol);
-                                att1.Value = val;
-                                extendNode.Attributes.Append(att1);
+                                System.Xml.XmlAttribute attr = documentXml.CreateAttribute(sConverCol);
+                                attr.Value = val;
+                                extendNode.Attributes.Append(attr);
                             }
                         }
                     }
@@ -778,8 +778,8 @@ namespace Smart.Web.UI.WebControls
                     // example, ",c0,c3" is written as "c0,c3".
                     if (disableCols != string.Empty)
                         rowEle.SetAttribute("D", disableCols.Substring(1));
-                    if (nullenableCols != string.Empty)
-                        rowEle.SetAttribute("N", nullenableCols.Substring(1));
+                    if (notNullCols != string.Empty)
+                        rowEle.SetAttribute("N", notNullCols.Substring(1));
                 }
                 #endregion
             }

@@ -738,24 +738,24 @@ namespace Smart.Web.UI.WebControls
 			object columnsModifiedState = Columns != null ? ((IStateManager)Columns).SaveViewState() : null;
 			object frozenColumnsModifiedState = FrozenColumns != null ? ((IStateManager)FrozenColumns).SaveViewState() : null;
 			
-			object elOState = null;
+			object originalValuesState = null;
 			object dataXmlState = null;
 
 			// Only a hidden grid stores its data in view state. A visible grid's data comes back
 			// through the postback instead.
 			if ( !Visible ) {
-				if ( elO!= null ) {
-					elOState = this.elO.OuterXml;
+				if ( originalValuesXml!= null ) {
+					originalValuesState = this.originalValuesXml.OuterXml;
 				}
 
 				dataXmlState = GetDataXml();
 
 			}
 			// Seven slots, always in this order: base state, the column and frozen-column layout
-			// strings, the column and frozen-column state, then the elO XML and the data XML. The
+			// strings, the column and frozen-column state, then the originalValuesXml XML and the data XML. The
 			// last two are filled only while the grid is hidden. LoadViewState reads by position,
 			// so the order here and there must match.
-			return new object[]{baseState,columnsState,frozenColumnsState,columnsModifiedState,frozenColumnsModifiedState,elOState,dataXmlState};
+			return new object[]{baseState,columnsState,frozenColumnsState,columnsModifiedState,frozenColumnsModifiedState,originalValuesState,dataXmlState};
 		}
 		#endregion
 
@@ -864,11 +864,11 @@ namespace Smart.Web.UI.WebControls
 				if (!Visible) {
 
 					// One XmlDocument is reused. Loading the data XML replaces the document that
-					// elO came from, but elO keeps its own element reference.
+					// originalValuesXml came from, but originalValuesXml keeps its own element reference.
 					XmlDocument xmlDoc = new XmlDocument();
 					if(myState[5]!=null){
 						xmlDoc.LoadXml((string) myState[5]);
-						this.elO = xmlDoc.DocumentElement;
+						this.originalValuesXml = xmlDoc.DocumentElement;
 					}
 
 					if(myState[6]!=null){
@@ -888,8 +888,8 @@ namespace Smart.Web.UI.WebControls
 			CssStyleCollection styles = Attributes.CssStyle;
 			foreach( string item in styles.Keys ) {
 				string key = item;
-				string lk = key.ToLower();
-				if( lk == "position" ) {
+				string lowerKey = key.ToLower();
+				if( lowerKey == "position" ) {
 					return true;
 				}
 			}

@@ -177,10 +177,10 @@ namespace Ufida.T.SM.SMWebControls
         {
             get
             {
-                object columnaNum = this.ViewState["ColumnNum"];
+                object columnNum = this.ViewState["ColumnNum"];
                 // Defaults to 4 columns. Zero causes a divide-by-zero in Render, so the value must
                 // be positive.
-                return columnaNum == null ? 4 : (int)columnaNum;
+                return columnNum == null ? 4 : (int)columnNum;
             }
             set
             {
@@ -255,8 +255,7 @@ namespace Ufida.T.SM.SMWebControls
         {
             get
             {
-                string imgPath = _clientPath;
-                return imgPath == null ? string.Empty : imgPath;
+                return _clientPath == null ? string.Empty : _clientPath;
             }
             set
             {
@@ -326,12 +325,12 @@ namespace Ufida.T.SM.SMWebControls
             writer.AddAttribute(HtmlTextWriterAttribute.Class, "InitNav_Parent_DIV_" + Skin);
             writer.RenderBeginTag(HtmlTextWriterTag.Div);
             string strJsFun;
-            // Despite its name, this flag is true after the first category; it adds a 5px spacer
-            // div between categories but not before the first.
-            bool isFirst = false;
+            // This flag is true after the first category; it adds a 5px spacer div between
+            // categories but not before the first.
+            bool hasPrevious = false;
             foreach (CategoryItem category in CategoryItems)
             {
-                if (isFirst)
+                if (hasPrevious)
                 {
                     writer.AddStyleAttribute(HtmlTextWriterStyle.Width, "100%");
                     writer.AddStyleAttribute(HtmlTextWriterStyle.Height, "5px");
@@ -339,9 +338,9 @@ namespace Ufida.T.SM.SMWebControls
                     writer.RenderBeginTag(HtmlTextWriterTag.Div);
                     writer.RenderEndTag();
                 }
-                if (!isFirst)
+                if (!hasPrevious)
                 {
-                    isFirst = true;
+                    hasPrevious = true;
                 }
                 writer.RenderBeginTag(HtmlTextWriterTag.Table);
 

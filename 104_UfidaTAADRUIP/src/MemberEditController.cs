@@ -131,8 +131,8 @@ namespace Ufida.T.AA.DR.UIP
             if (this.Action == "Enabled")
             {
                 MemberDTO memberDTO = ctx.RequestData["dto"] as MemberDTO;
-                var test = this.CurrentService.FindByIdNoAuth(memberDTO.ID);
-                if (test == null)
+                var existing = this.CurrentService.FindByIdNoAuth(memberDTO.ID);
+                if (existing == null)
                     return;
                 this.ActionFinishTip = GetGlobalResourceObject("AADR", "AADR_Member_00001").ToString();
                 memberDTO = this.CurrentService.Enabled(memberDTO);
@@ -145,8 +145,8 @@ namespace Ufida.T.AA.DR.UIP
             if (this.Action == "RecordLoss")
             {
                 MemberDTO memberDTO = ctx.RequestData["dto"] as MemberDTO;
-                var test = this.CurrentService.FindByIdNoAuth(memberDTO.ID);
-                if (test == null)
+                var existing = this.CurrentService.FindByIdNoAuth(memberDTO.ID);
+                if (existing == null)
                     return;
                 this.ActionFinishTip = GetGlobalResourceObject("AADR", "AADR_Member_00002").ToString();
                 memberDTO = this.CurrentService.RecordLoss(memberDTO);
@@ -159,8 +159,8 @@ namespace Ufida.T.AA.DR.UIP
             if (this.Action == "UnRecordLoss")
             {
                 MemberDTO memberDTO = ctx.RequestData["dto"] as MemberDTO;
-                var test = this.CurrentService.FindByIdNoAuth(memberDTO.ID);
-                if (test == null)
+                var existing = this.CurrentService.FindByIdNoAuth(memberDTO.ID);
+                if (existing == null)
                     return;
                 this.ActionFinishTip = GetGlobalResourceObject("AADR", "AADR_Member_00003").ToString();
                 memberDTO = this.CurrentService.UnRecordLoss(memberDTO);
@@ -173,8 +173,8 @@ namespace Ufida.T.AA.DR.UIP
             if (this.Action == "Logout")
             {
                 MemberDTO memberDTO = ctx.RequestData["dto"] as MemberDTO;
-                var test = this.CurrentService.FindByIdNoAuth(memberDTO.ID);
-                if (test == null)
+                var existing = this.CurrentService.FindByIdNoAuth(memberDTO.ID);
+                if (existing == null)
                     return;
                 this.ActionFinishTip = GetGlobalResourceObject("AADR", "AADR_Member_00008").ToString();
                 memberDTO = this.CurrentService.Logout(memberDTO);
@@ -186,8 +186,8 @@ namespace Ufida.T.AA.DR.UIP
             if (this.Action == "UnLogout")
             {
                 MemberDTO memberDTO = ctx.RequestData["dto"] as MemberDTO;
-                var test = this.CurrentService.FindByIdNoAuth(memberDTO.ID);
-                if (test == null)
+                var existing = this.CurrentService.FindByIdNoAuth(memberDTO.ID);
+                if (existing == null)
                     return;
                 this.ActionFinishTip = GetGlobalResourceObject("AADR", "AADR_Member_00012").ToString();
                 memberDTO = this.CurrentService.UnLogout(memberDTO);
@@ -201,8 +201,8 @@ namespace Ufida.T.AA.DR.UIP
             if (this.Action == "LogoutBalanceStorage")
             {
                 MemberDTO memberDTO = ctx.RequestData["dto"] as MemberDTO;
-                var test = this.CurrentService.FindByIdNoAuth(memberDTO.ID);
-                if (test == null)
+                var existing = this.CurrentService.FindByIdNoAuth(memberDTO.ID);
+                if (existing == null)
                     return;
                 this.ActionFinishTip = GetGlobalResourceObject("AADR", "AADR_Member_00011").ToString();
 
@@ -247,8 +247,8 @@ namespace Ufida.T.AA.DR.UIP
             if (this.Action == "SyncUMember")
             {
                 MemberDTO memberDTO = ctx.RequestData["dto"] as MemberDTO;
-                var test = this.CurrentService.FindByIdNoAuth(memberDTO.ID);
-                if (test == null)
+                var existing = this.CurrentService.FindByIdNoAuth(memberDTO.ID);
+                if (existing == null)
                     return;
                 memberDTO = this.CurrentService.FindById(memberDTO.ID);
                 this.SetDTO(memberDTO);
@@ -471,9 +471,7 @@ namespace Ufida.T.AA.DR.UIP
         /// </summary>
         protected override void SetVoucherControlState()
         {
-            bool CodeCanBeChanged = this.CodeCanBeChanged();
-
-            if (!CodeCanBeChanged)
+            if (!this.CodeCanBeChanged())
                 this.SetControlState("Code", ControlState.ReadOnly);
             if (CurrentDTO.Status == DTOStatus.New)
             {
@@ -617,10 +615,10 @@ namespace Ufida.T.AA.DR.UIP
             IUserService userservice = ServiceFactory.getService() as IUserService;
             UserDTO user = userservice.GetCurrentUser();
             IAccountOptionService iAccountOptionService = ServiceFactory.getService() as Ufida.T.SM.AccountOption.Interface.IAccountOptionService;
-            AccInformationDTO accounInfo = iAccountOptionService.GetAccountInfo("RE", "MemberManagementMode");
+            AccInformationDTO accountInfo = iAccountOptionService.GetAccountInfo("RE", "MemberManagementMode");
 
 
-            if (!user.IdMarketingOrgan.ToString().Equals("1", StringComparison.InvariantCultureIgnoreCase) && accounInfo.Value != "1")
+            if (!user.IdMarketingOrgan.ToString().Equals("1", StringComparison.InvariantCultureIgnoreCase) && accountInfo.Value != "1")
             {
                 string[] conditionalReadOnlyState ={ "OpenStorage", "OpenStorageDiscount"};
                 SetConState(conditionalReadOnlyState, true);
@@ -791,15 +789,15 @@ namespace Ufida.T.AA.DR.UIP
                 }
             }
 
-            LabelControlInfo label = this.VoucherInfo.FindLabelControl("Password");
-            label.SetFieldValue("FormatTitle", string.Format(ResourceHelper.GetResourceValue("AADR", "AADR_Msg_00001"), label.MaxLength));
+            LabelControlInfo passwordLabel = this.VoucherInfo.FindLabelControl("Password");
+            passwordLabel.SetFieldValue("FormatTitle", string.Format(ResourceHelper.GetResourceValue("AADR", "AADR_Msg_00001"), passwordLabel.MaxLength));
 
-            LabelControlInfo label2 = this.VoucherInfo.FindLabelControl("RePassword");
-            label2.SetFieldValue("FormatTitle", string.Format(ResourceHelper.GetResourceValue("AADR", "AADR_Msg_00001"), label2.MaxLength));
+            LabelControlInfo rePasswordLabel = this.VoucherInfo.FindLabelControl("RePassword");
+            rePasswordLabel.SetFieldValue("FormatTitle", string.Format(ResourceHelper.GetResourceValue("AADR", "AADR_Msg_00001"), rePasswordLabel.MaxLength));
 
-            LabelControlInfo label3 = this.VoucherInfo.FindLabelControl("MemberType");
-            label3.SetFieldValue("refAddPageHeight", "560px");
-            label3.SetFieldValue("refAddPageWidth", "940px");
+            LabelControlInfo memberTypeLabel = this.VoucherInfo.FindLabelControl("MemberType");
+            memberTypeLabel.SetFieldValue("refAddPageHeight", "560px");
+            memberTypeLabel.SetFieldValue("refAddPageWidth", "940px");
 
             base.InitStaticVoucherTemplate();
             VoucherInfo.SetFieldValue("ShowAssistBar", false);
@@ -896,9 +894,9 @@ namespace Ufida.T.AA.DR.UIP
             UserDTO user = userservice.GetCurrentUser();
 
             IAccountOptionService iAccountOptionService = ServiceFactory.getService() as Ufida.T.SM.AccountOption.Interface.IAccountOptionService;
-            AccInformationDTO accounInfo = iAccountOptionService.GetAccountInfo("RE", "MemberManagementMode");
+            AccInformationDTO accountInfo = iAccountOptionService.GetAccountInfo("RE", "MemberManagementMode");
 
-            if (user.IdMarketingOrgan.ToString().Equals("1", StringComparison.InvariantCultureIgnoreCase) || accounInfo.Value == "1")
+            if (user.IdMarketingOrgan.ToString().Equals("1", StringComparison.InvariantCultureIgnoreCase) || accountInfo.Value == "1")
             {
                 return true;
             }

@@ -469,7 +469,7 @@ namespace Ufida.T.AA.DR.UIP
             SearchPlanItemCollection SearchPlanItems = searchPlan.SearchPlanItems;
             IEnumService enumservice = ServiceFactory.getService() as IEnumService;
             EnumItem includeFirst = enumservice.GetEnumItembyCode("IsNotNull", "01");
-            EnumItem includeSeconde = enumservice.GetEnumItembyCode("IsNotNull", "02");
+            EnumItem includeSecond = enumservice.GetEnumItembyCode("IsNotNull", "02");
 
             if (SearchPlanItems["MemberDTO.MobilePhoneNull"] != null)
             {
@@ -477,7 +477,7 @@ namespace Ufida.T.AA.DR.UIP
                 {
                     whereSql.Append(" And (MemberDTO.mobilephone is null or MemberDTO.mobilephone = '') ");
                 }
-                if (includeSeconde.Code == SearchPlanItems["MemberDTO.MobilePhoneNull"].BeginValue)
+                if (includeSecond.Code == SearchPlanItems["MemberDTO.MobilePhoneNull"].BeginValue)
                 {
                     whereSql.Append(" And MemberDTO.mobilephone is not null And MemberDTO.mobilephone !='' ");
                 }
@@ -488,7 +488,7 @@ namespace Ufida.T.AA.DR.UIP
                 {
                     whereSql.Append(" And MemberDTO.idUMemberBinding is not null And MemberDTO.idUMemberBinding !='' ");
                 }
-                if (includeSeconde.Code == SearchPlanItems["MemberDTO.idUMemberBinding"].BeginValue)
+                if (includeSecond.Code == SearchPlanItems["MemberDTO.idUMemberBinding"].BeginValue)
                 {
                     whereSql.Append(" And (MemberDTO.idUMemberBinding is null or MemberDTO.idUMemberBinding = '') ");
                 }
@@ -499,7 +499,7 @@ namespace Ufida.T.AA.DR.UIP
                 {
                     whereSql.Append(" And ((len(MemberDTO.mobilephone)=11 and SUBSTRING(MemberDTO.mobilephone,1,1)='1') Or MemberDTO.mobilephone='' Or MemberDTO.mobilephone is null) ");
                 }
-                if (includeSeconde.Code == SearchPlanItems["MemberDTO.MobilephoneUnqualified"].BeginValue)
+                if (includeSecond.Code == SearchPlanItems["MemberDTO.MobilephoneUnqualified"].BeginValue)
                 {
                     whereSql.Append(" And (len(MemberDTO.mobilephone)!=11 OR SUBSTRING(MemberDTO.mobilephone,1,1)!='1') And MemberDTO.mobilephone !='' And MemberDTO.mobilephone is not null");
                 }
@@ -510,7 +510,7 @@ namespace Ufida.T.AA.DR.UIP
                 {
                     whereSql.Append(" And MemberDTO.SyncState ='已同步'");
                 }
-                if (includeSeconde.Code == SearchPlanItems["MemberDTO.SyncState"].BeginValue)
+                if (includeSecond.Code == SearchPlanItems["MemberDTO.SyncState"].BeginValue)
                 {
                     whereSql.Append(" And (MemberDTO.SyncState ='' or MemberDTO.SyncState is null or MemberDTO.SyncState ='未同步')");
                 }
@@ -521,7 +521,7 @@ namespace Ufida.T.AA.DR.UIP
                 {
                     whereSql.Append(" And MemberDTO.mobilephone in (select mobilephone from AA_DR_Member group by mobilephone having count(mobilephone)>1) and MemberDTO.mobilephone !='' And MemberDTO.mobilephone is not null");
                 }
-                if (includeSeconde.Code == SearchPlanItems["MemberDTO.MobilephoneRepeat"].BeginValue)
+                if (includeSecond.Code == SearchPlanItems["MemberDTO.MobilephoneRepeat"].BeginValue)
                 {
                     whereSql.Append(" And MemberDTO.mobilephone not in (select mobilephone from AA_DR_Member group by mobilephone having count(mobilephone)>1) and MemberDTO.mobilephone !='' And MemberDTO.mobilephone is not null");
                 }
@@ -581,7 +581,7 @@ namespace Ufida.T.AA.DR.UIP
         public object SyncUMember(string memberIDs)
         {
             IMember memberService = ServiceFactory.getService() as IMember;
-            return (memberService as Ufida.T.AA.DR.Interface.IMember).SyncUMember(memberIDs, "ID");
+            return memberService.SyncUMember(memberIDs, "ID");
         }
         public string AddUrl
         {

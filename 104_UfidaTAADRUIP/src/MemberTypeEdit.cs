@@ -109,33 +109,33 @@ namespace Ufida.T.AA.DR.UIP
             //如果库存管理库存选项 未选择按换分类，需要做默认值
             if (!getInventoryClassVisibility())
             {
-                EnumItem Eitem = iEnumService.getEnumItem(PromotionMemberType.InventoryAndBrand);
+                EnumItem enumItem = iEnumService.getEnumItem(PromotionMemberType.InventoryAndBrand);
                 if (CurrentDTO.DiscountType == null || string.IsNullOrEmpty(CurrentDTO.DiscountType.Id))
                 {
                     // The same EnumItem instance may be assigned to both DiscountType and
                     // IntegralType, and its Id is set explicitly after assignment.
-                    CurrentDTO.DiscountType = Eitem;
+                    CurrentDTO.DiscountType = enumItem;
                     CurrentDTO.DiscountType.Id = PromotionMemberType.InventoryAndBrand;
                 }
 
                 if (CurrentDTO.IntegralType == null || string.IsNullOrEmpty(CurrentDTO.IntegralType.Id))
                 {
-                    CurrentDTO.IntegralType = Eitem;
+                    CurrentDTO.IntegralType = enumItem;
                     CurrentDTO.IntegralType.Id = PromotionMemberType.InventoryAndBrand;
                 }
             }
             else
             {
-                EnumItem Eitem = iEnumService.getEnumItem(PromotionMemberType.InventoryAndClass);
+                EnumItem enumItem = iEnumService.getEnumItem(PromotionMemberType.InventoryAndClass);
                 if (CurrentDTO.DiscountType == null || string.IsNullOrEmpty(CurrentDTO.DiscountType.Id))
                 {
-                    CurrentDTO.DiscountType = Eitem;
+                    CurrentDTO.DiscountType = enumItem;
                     CurrentDTO.DiscountType.Id = PromotionMemberType.InventoryAndClass;
                 }
 
                 if (CurrentDTO.IntegralType == null || string.IsNullOrEmpty(CurrentDTO.IntegralType.Id))
                 {
-                    CurrentDTO.IntegralType = Eitem;
+                    CurrentDTO.IntegralType = enumItem;
                     CurrentDTO.IntegralType.Id = PromotionMemberType.InventoryAndClass;
                 }
             }

@@ -108,7 +108,7 @@ namespace Ufida.T.AA.DR.UIP
         public bool ClearMutex(object taskID, string functionCode)
         {
             //清互斥
-            bool flag = true;
+            bool isSucceed = true;
             // Any failure is reported to the browser as false; the exception itself is dropped.
             try
             {
@@ -116,9 +116,9 @@ namespace Ufida.T.AA.DR.UIP
             }
             catch (Exception ex)
             {
-                flag = false;
+                isSucceed = false;
             }
-            return flag;
+            return isSucceed;
         }
     }
 }

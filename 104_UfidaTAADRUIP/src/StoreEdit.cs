@@ -126,23 +126,23 @@ namespace Ufida.T.AA.DR.UIP
                     // that already has rows is left as sent.
                     if (IsEnableECommerce() && dto.BusinessOpenDetails.Count == 0)
                     {
-                        StoreBusinessOpenDTO openItem = new StoreBusinessOpenDTO();
-                        openItem.Status = Ufida.T.EAP.Domains.DTOStatus.Added;
-                        openItem.Name = "美团外卖";
-                        openItem.Type = enumService.getEnumItem("56369");
-                        openItem.State = "开通";
-                        openItem.Unbind = "解绑";
-                        openItem.Code = "0000";
-                        dto.BusinessOpenDetails.Add(openItem);
+                        StoreBusinessOpenDTO meituanItem = new StoreBusinessOpenDTO();
+                        meituanItem.Status = Ufida.T.EAP.Domains.DTOStatus.Added;
+                        meituanItem.Name = "美团外卖";
+                        meituanItem.Type = enumService.getEnumItem("56369");
+                        meituanItem.State = "开通";
+                        meituanItem.Unbind = "解绑";
+                        meituanItem.Code = "0000";
+                        dto.BusinessOpenDetails.Add(meituanItem);
 
-                        StoreBusinessOpenDTO openItem1 = new StoreBusinessOpenDTO();
-                        openItem1.Status = Ufida.T.EAP.Domains.DTOStatus.Added;
-                        openItem1.Name = "饿了么";
-                        openItem1.Type = enumService.getEnumItem("56992");
-                        openItem1.State = "开通";
-                        openItem1.Unbind = "";
-                        openItem1.Code = "0001";
-                        dto.BusinessOpenDetails.Add(openItem1);
+                        StoreBusinessOpenDTO elemeItem = new StoreBusinessOpenDTO();
+                        elemeItem.Status = Ufida.T.EAP.Domains.DTOStatus.Added;
+                        elemeItem.Name = "饿了么";
+                        elemeItem.Type = enumService.getEnumItem("56992");
+                        elemeItem.State = "开通";
+                        elemeItem.Unbind = "";
+                        elemeItem.Code = "0001";
+                        dto.BusinessOpenDetails.Add(elemeItem);
                     }
                 }
 
@@ -541,9 +541,9 @@ namespace Ufida.T.AA.DR.UIP
         public bool IsOpenCloud()
         {
             bool openCloud = false;
-            string accoujt_num = base.UserInfo.AccountNum;
+            string accountNum = base.UserInfo.AccountNum;
             IAccount account = ServiceFactory.getService() as IAccount;
-            AccountStruct dto = account.GetAccountByAccNum(accoujt_num);
+            AccountStruct dto = account.GetAccountByAccNum(accountNum);
             if (!string.IsNullOrEmpty(dto.CloudOrganizationID) && dto.OpenCloudAppState == 1)
             {
                 openCloud = true;
@@ -719,8 +719,8 @@ namespace Ufida.T.AA.DR.UIP
                 return null;
             }
             IUserService userService = (IUserService)ServiceFactory.getService();
-            var UserDTO = userService.GetCurrentUser();
-            var list = iBankAccountService.FindList("idMarketingOrgan='" + UserDTO.IdMarketingOrgan?.ToString() + "' and disabled=0 and VirtualPay=1");
+            var user = userService.GetCurrentUser();
+            var list = iBankAccountService.FindList("idMarketingOrgan='" + user.IdMarketingOrgan?.ToString() + "' and disabled=0 and VirtualPay=1");
             if (list != null && list.Count > 0)
             {
                 return (BankAccountDTO)list[0];

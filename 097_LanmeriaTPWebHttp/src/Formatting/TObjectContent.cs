@@ -26,8 +26,7 @@ namespace Lanmeria.TP.Web.Http.Formatting
         protected override Task SerializeToStreamAsync(System.IO.Stream stream, TransportContext context)
         {
             // Writes with this content's own formatter.
-            var f = Formatter;
-            return f.WriteToStreamAsync(ObjectType, Value, stream, this, context);
+            return Formatter.WriteToStreamAsync(ObjectType, Value, stream, this, context);
         }
     }
 }

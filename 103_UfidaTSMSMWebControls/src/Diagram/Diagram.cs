@@ -39,11 +39,9 @@ namespace Ufida.T.SM.SMWebControls.Diagram
         /// <returns></returns>
         public string Draw()
         {
-            string strHTML = string.Empty;
             try
             {
-                strHTML = this.Drawiagram();
-                return strHTML;
+                return this.DrawDiagram();
             }
             catch (Exception ex)
             {
@@ -57,7 +55,7 @@ namespace Ufida.T.SM.SMWebControls.Diagram
         /// 根据配置文件生成图形
         /// </summary>
         /// <returns></returns>
-        private string Drawiagram()
+        private string DrawDiagram()
         {
 
             XmlDocument XmlDoc = new XmlDocument();
@@ -174,29 +172,29 @@ namespace Ufida.T.SM.SMWebControls.Diagram
                 {
                     //获取业务流程图的内容
 
-                    foreach (XmlNode n1 in n.ChildNodes)          //<Photos>，<Arrows>，<Menus>        
+                    foreach (XmlNode section in n.ChildNodes)          //<Photos>，<Arrows>，<Menus>        
                     {
-                        string nodeName = n1.Name.ToString().Trim();
+                        string nodeName = section.Name.ToString().Trim();
                         switch (nodeName)
                         {
                             case "Photos":
                                 #region 输出菜单项
-                                foreach (XmlNode n2 in n1.ChildNodes)         //<Photo>
+                                foreach (XmlNode photo in section.ChildNodes)         //<Photo>
                                 {
                                     // In this layout Code, Url, Left, Top, ImgName, Style and Text
                                     // attributes are required. A missing one throws and Draw
                                     // outputs the error text.
-                                    string Photo_Code = n2.Attributes["Code"].Value.ToString().Trim();        //  菜单编码
-                                    string Photo_Url = n2.Attributes["Url"].Value.ToString().Trim();        //    菜单的Url地址
-                                    string Photo_Left = n2.Attributes["Left"].Value.ToString().Trim();        //   left距离
-                                    string Photo_Top = n2.Attributes["Top"].Value.ToString().Trim();        //    top距离
-                                    string Photo_ImgName = n2.Attributes["ImgName"].Value.ToString().Trim();//     图片名称
-                                    string Photo_Style = n2.Attributes["Style"].Value.ToString().Trim();        //  样式
-                                    string Photo_IsOpenWindow = n2.Attributes["IsOpenWindow"] == null ? "false" : n2.Attributes["IsOpenWindow"].Value.ToString().Trim();   // 是否打开新窗口
-                                    string Photo_MustHighlight = n2.Attributes["MustHighlight"] == null ? "false" : n2.Attributes["MustHighlight"].Value.ToString().Trim();         // 是否一定高亮显示
+                                    string Photo_Code = photo.Attributes["Code"].Value.ToString().Trim();        //  菜单编码
+                                    string Photo_Url = photo.Attributes["Url"].Value.ToString().Trim();        //    菜单的Url地址
+                                    string Photo_Left = photo.Attributes["Left"].Value.ToString().Trim();        //   left距离
+                                    string Photo_Top = photo.Attributes["Top"].Value.ToString().Trim();        //    top距离
+                                    string Photo_ImgName = photo.Attributes["ImgName"].Value.ToString().Trim();//     图片名称
+                                    string Photo_Style = photo.Attributes["Style"].Value.ToString().Trim();        //  样式
+                                    string Photo_IsOpenWindow = photo.Attributes["IsOpenWindow"] == null ? "false" : photo.Attributes["IsOpenWindow"].Value.ToString().Trim();   // 是否打开新窗口
+                                    string Photo_MustHighlight = photo.Attributes["MustHighlight"] == null ? "false" : photo.Attributes["MustHighlight"].Value.ToString().Trim();         // 是否一定高亮显示
 
-                                    string resxFileName = n2.Attributes["ResxFileName"] == null ? "SysManage" : n2.Attributes["ResxFileName"].Value.ToString().Trim();
-                                    string Photo_Text = ResourceHelper.GetResourceValue(resxFileName, n2.Attributes["Text"].Value.ToString().Trim());
+                                    string resxFileName = photo.Attributes["ResxFileName"] == null ? "SysManage" : photo.Attributes["ResxFileName"].Value.ToString().Trim();
+                                    string Photo_Text = ResourceHelper.GetResourceValue(resxFileName, photo.Attributes["Text"].Value.ToString().Trim());
 
                                     MenuDTO menu = null;
                                     if (!string.IsNullOrEmpty(Photo_Code))
@@ -206,7 +204,7 @@ namespace Ufida.T.SM.SMWebControls.Diagram
 
                                     bool isVisibility = true;         // 图片是否为启用状态
 
-                                    string html11 = "<div class=\"{8}\" id=\"{0}\" code=\"{1}\" url=\"{2}\" tabText=\"{3}\" style=\"{4}\" onclick=\"{7}\"><em></em><span>{5}</span>{6}</div>";
+                                    string boxFormat = "<div class=\"{8}\" id=\"{0}\" code=\"{1}\" url=\"{2}\" tabText=\"{3}\" style=\"{4}\" onclick=\"{7}\"><em></em><span>{5}</span>{6}</div>";
 
                                     string cssClass = "DiaEle";     // 样式名称
 
@@ -247,7 +245,7 @@ namespace Ufida.T.SM.SMWebControls.Diagram
                                     isVisibility = isVisibility || mustHighlight;
 
                                     string styleNew = "";
-                                    XmlNodeList itemSubList = n2.SelectNodes("Items/Item");// 子菜单菜单项
+                                    XmlNodeList itemSubList = photo.SelectNodes("Items/Item");// 子菜单菜单项
                                     #region 检测是否的子菜单项可展示（子菜单项中，一个有权限，就对应的菜单项就展示）
                                     // A box with sub-items stays enabled only if at least one Item
                                     // has an empty Code or passes the portal check. With no Items
@@ -255,16 +253,16 @@ namespace Ufida.T.SM.SMWebControls.Diagram
                                     // whose codes all fail the check give 0, and the box is
                                     // disabled even with MustHighlight.
                                     int itemNum = 0;
-                                    foreach (XmlNode item_1 in itemSubList)
+                                    foreach (XmlNode subItem in itemSubList)
                                     {
-                                        string Photo_Code1 = item_1.Attributes["Code"].Value.ToString().Trim();
-                                        if (string.IsNullOrEmpty(Photo_Code1))
+                                        string subItemCode = subItem.Attributes["Code"].Value.ToString().Trim();
+                                        if (string.IsNullOrEmpty(subItemCode))
                                         {
                                             itemNum = itemNum + 1;
                                         }
                                         else
                                         {
-                                            if (portalSet.CheckMenuVisibilityByCode(Photo_Code1))
+                                            if (portalSet.CheckMenuVisibilityByCode(subItemCode))
                                             {
                                                 itemNum = itemNum + 1;
                                             }
@@ -331,20 +329,20 @@ namespace Ufida.T.SM.SMWebControls.Diagram
                                                 // 判断应用状态，是否能展示children项
                                                 if (portalSet.CheckMenuVisibilityByCode(Item_code))
                                                 {
-                                                    MenuDTO menu2 = null;
+                                                    MenuDTO itemMenu = null;
                                                     if (!string.IsNullOrEmpty(Item_code))
                                                     {
-                                                        menu2 = GetMenuByCode(Item_code);
+                                                        itemMenu = GetMenuByCode(Item_code);
                                                     }
 
-                                                    string itemCode = menu2 == null ? Item_code : menu2.Code;
-                                                    string itemUrl = string.IsNullOrEmpty(Item_url) ? (menu2 != null ? menu2.RequestUrl : "") : Item_url;
+                                                    string itemCode = itemMenu == null ? Item_code : itemMenu.Code;
+                                                    string itemUrl = string.IsNullOrEmpty(Item_url) ? (itemMenu != null ? itemMenu.RequestUrl : "") : Item_url;
                                                     // Without a menu, a sub-item's tab text falls back
                                                     // to the parent box's text.
-                                                    string itemTabText = menu2 != null ? menu2.Name : Photo_Text;
-                                                    string itemViewText = string.IsNullOrEmpty(Item_text) ? (menu2 != null ? menu2.Name : "") : Item_text;
-                                                    string html1 = "<li code=\"{0}\" url=\"{1}\" tabText=\"{2}\" onclick=\"DiaEleItemLiOnClick(this);return false;\">{3}</li>";
-                                                    itemhtml.Append(string.Format(html1, itemCode, itemUrl, itemTabText, itemViewText));
+                                                    string itemTabText = itemMenu != null ? itemMenu.Name : Photo_Text;
+                                                    string itemViewText = string.IsNullOrEmpty(Item_text) ? (itemMenu != null ? itemMenu.Name : "") : Item_text;
+                                                    string itemFormat = "<li code=\"{0}\" url=\"{1}\" tabText=\"{2}\" onclick=\"DiaEleItemLiOnClick(this);return false;\">{3}</li>";
+                                                    itemhtml.Append(string.Format(itemFormat, itemCode, itemUrl, itemTabText, itemViewText));
                                                 }
                                             }
                                             itemhtml.Append("</ul>");
@@ -362,8 +360,8 @@ namespace Ufida.T.SM.SMWebControls.Diagram
                                         if (string.IsNullOrEmpty(codeNew) && string.IsNullOrEmpty(urlNew))
                                         {
                                             #region 对element非权限验证方式的改正
-                                            string stringXX = "<div class=\"DiaEle_NOE\" tabText=\"{0}\" style=\"{1}\"><em></em><span>{2}</span>{3}</div>";
-                                            htmlStr.Append(string.Format(stringXX, tabTextNew, styleNew, viewTextNew, subHtml));
+                                            string inertBoxFormat = "<div class=\"DiaEle_NOE\" tabText=\"{0}\" style=\"{1}\"><em></em><span>{2}</span>{3}</div>";
+                                            htmlStr.Append(string.Format(inertBoxFormat, tabTextNew, styleNew, viewTextNew, subHtml));
                                             isReturn = true;
                                             #endregion
                                         }
@@ -372,20 +370,20 @@ namespace Ufida.T.SM.SMWebControls.Diagram
                                     // second, normal one.
                                     if (!isReturn)
                                     {
-                                        htmlStr.Append(string.Format(html11, "div_" + codeNew, codeNew, urlNew, tabTextNew, styleNew, viewTextNew, subHtml, htmlOnclick, cssClass));
+                                        htmlStr.Append(string.Format(boxFormat, "div_" + codeNew, codeNew, urlNew, tabTextNew, styleNew, viewTextNew, subHtml, htmlOnclick, cssClass));
                                     }
                                 } // End  Foeach 
                                 #endregion
                                 break;
                             case "Arrows":
                                 #region 箭头配置
-                                foreach (XmlNode n3 in n1.ChildNodes)         //<Arrow>
+                                foreach (XmlNode arrow in section.ChildNodes)         //<Arrow>
                                 {
-                                    string Photo_Width = n3.Attributes["Width"].Value.ToString().Trim();       //箭头图片的宽度
-                                    string Photo_Height = n3.Attributes["Height"].Value.ToString().Trim();      //箭头图片的高度
-                                    string Photo_Top = n3.Attributes["Top"].Value.ToString().Trim();       //箭头图片的top位置
-                                    string Photo_Left = n3.Attributes["Left"].Value.ToString().Trim();       //箭头图片的left位置
-                                    string Photo_ImgName = n3.Attributes["ImgName"].Value.ToString().Trim();  //箭头图片的名称
+                                    string Photo_Width = arrow.Attributes["Width"].Value.ToString().Trim();       //箭头图片的宽度
+                                    string Photo_Height = arrow.Attributes["Height"].Value.ToString().Trim();      //箭头图片的高度
+                                    string Photo_Top = arrow.Attributes["Top"].Value.ToString().Trim();       //箭头图片的top位置
+                                    string Photo_Left = arrow.Attributes["Left"].Value.ToString().Trim();       //箭头图片的left位置
+                                    string Photo_ImgName = arrow.Attributes["ImgName"].Value.ToString().Trim();  //箭头图片的名称
                                     string topNew = string.IsNullOrEmpty(Photo_Top) ? "" : string.Format("top:{0}px;", Photo_Top);
                                     string leftNew = string.IsNullOrEmpty(Photo_Left) ? "" : string.Format("left:{0}px;", Photo_Left);
                                     string style = string.Format("{0}{1}", topNew, leftNew);
@@ -443,19 +441,19 @@ namespace Ufida.T.SM.SMWebControls.Diagram
                         string interName = n.Attributes["Interface"].Value;
                         string methodName = n.Attributes["MethodName"].Value;
                         //读取原本应该获取的菜单节点
-                        foreach (XmlNode n1 in n.ChildNodes)          //<Photos>，<Arrows>，<Menus>        
+                        foreach (XmlNode section in n.ChildNodes)          //<Photos>，<Arrows>，<Menus>        
                         {
-                            string nodeName = n1.Name.ToString().Trim();
+                            string nodeName = section.Name.ToString().Trim();
                             switch (nodeName)
                             {
                                 case "Photos":
                                     #region 查找图形中存在的节点信息
                                     // Only Photos whose Code resolves to a menu enter the list;
                                     // their sub-items are not collected.
-                                    foreach (XmlNode n2 in n1.ChildNodes)         //<Photo>
+                                    foreach (XmlNode photo in section.ChildNodes)         //<Photo>
                                     {
                                         MenuDTO menu = null;
-                                        string Code = getNodeValue(n2, "Code", false);        //  菜单编码
+                                        string Code = getNodeValue(photo, "Code", false);        //  菜单编码
                                         if (!string.IsNullOrEmpty(Code))
                                         {
                                             menu = this.GetMenuByCode(Code);
@@ -484,21 +482,21 @@ namespace Ufida.T.SM.SMWebControls.Diagram
 
                     //2. 继续读取 XML 中的配置信息
                     //获取业务流程图的内容
-                    foreach (XmlNode n1 in n.ChildNodes)          //<Title>,<Photos>，<Arrows>，<Menus>        
+                    foreach (XmlNode section in n.ChildNodes)          //<Title>,<Photos>，<Arrows>，<Menus>        
                     {
                         // A second pass over the same children. Title elements are drawn only in
                         // this layout.
-                        string nodeName = n1.Name.ToString().Trim();
+                        string nodeName = section.Name.ToString().Trim();
                         switch (nodeName)
                         {
                             case "Title":
                                 #region 输出标题文本信息
                                 // Title text is written as given, with no resource lookup. Missing
                                 // attributes yield empty strings.
-                                string Title_Text = getNodeValue(n1, "Text", false);       //Title Text
-                                string Title_Top = getNodeValue(n1, "Top", false);       //Title Top
-                                string Title_Left = getNodeValue(n1, "Left", false);       //Title Left
-                                string Title_ClassName = getNodeValue(n1, "ClassName", false);       //Title ClassName
+                                string Title_Text = getNodeValue(section, "Text", false);       //Title Text
+                                string Title_Top = getNodeValue(section, "Top", false);       //Title Top
+                                string Title_Left = getNodeValue(section, "Left", false);       //Title Left
+                                string Title_ClassName = getNodeValue(section, "ClassName", false);       //Title ClassName
 
                                 string Title_TopStyle = string.IsNullOrEmpty(Title_Top) ? "" : string.Format("top:{0}px;", Title_Top);
 
@@ -513,23 +511,23 @@ namespace Ufida.T.SM.SMWebControls.Diagram
                                 break;
                             case "Photos":
                                 #region 输出菜单项
-                                foreach (XmlNode n2 in n1.ChildNodes)         //<Photo>
+                                foreach (XmlNode photo in section.ChildNodes)         //<Photo>
                                 {
                                     // Here every missing attribute defaults to an empty string, or
                                     // "false" for the two flags, instead of throwing.
-                                    string Photo_Code = getNodeValue(n2, "Code", false);        //  菜单编码
-                                    string Photo_Url = getNodeValue(n2, "Url", false);        //    菜单的Url地址
-                                    string Photo_Left = getNodeValue(n2, "Left", false);        //   left距离
-                                    string Photo_Top = getNodeValue(n2, "Top", false);        //    top距离
-                                    string Photo_Style = getNodeValue(n2, "Style", false);        //  样式
-                                    string Photo_ClassName = getNodeValue(n2, "ClassName", false);// 样式名称
-                                    string Photo_IconName = getNodeValue(n2, "IconName", false); //     图标
-                                    string Photo_IsOpenWindow = getNodeValue(n2, "IsOpenWindow", true);   // 是否打开新窗口
-                                    string Photo_MustHighlight = getNodeValue(n2, "MustHighlight", true);         // 是否一定高亮显示
+                                    string Photo_Code = getNodeValue(photo, "Code", false);        //  菜单编码
+                                    string Photo_Url = getNodeValue(photo, "Url", false);        //    菜单的Url地址
+                                    string Photo_Left = getNodeValue(photo, "Left", false);        //   left距离
+                                    string Photo_Top = getNodeValue(photo, "Top", false);        //    top距离
+                                    string Photo_Style = getNodeValue(photo, "Style", false);        //  样式
+                                    string Photo_ClassName = getNodeValue(photo, "ClassName", false);// 样式名称
+                                    string Photo_IconName = getNodeValue(photo, "IconName", false); //     图标
+                                    string Photo_IsOpenWindow = getNodeValue(photo, "IsOpenWindow", true);   // 是否打开新窗口
+                                    string Photo_MustHighlight = getNodeValue(photo, "MustHighlight", true);         // 是否一定高亮显示
                                     #region 获取文本
-                                    string resxFileName = getNodeValue(n2, "ResxFileName", false);
+                                    string resxFileName = getNodeValue(photo, "ResxFileName", false);
                                     resxFileName = string.IsNullOrEmpty(resxFileName) ? "SysManage" : resxFileName;
-                                    string Photo_Text = ResourceHelper.GetResourceValue(resxFileName, getNodeValue(n2, "Text", false));
+                                    string Photo_Text = ResourceHelper.GetResourceValue(resxFileName, getNodeValue(photo, "Text", false));
                                     #endregion
 
                                     #region 装载权限信息 子菜单信息
@@ -562,7 +560,7 @@ namespace Ufida.T.SM.SMWebControls.Diagram
                                     //以下为展示代码
                                     bool isVisibility = true;         // 图片是否为启用状态
 
-                                    string html11 = "<div class=\"{8}\" id=\"{0}\" code=\"{1}\" url=\"{2}\" tabText=\"{3}\" style=\"{4}\" onclick=\"{7}\"><em class=\"{9}\"></em><span>{5}</span>{6}</div>";
+                                    string boxFormat = "<div class=\"{8}\" id=\"{0}\" code=\"{1}\" url=\"{2}\" tabText=\"{3}\" style=\"{4}\" onclick=\"{7}\"><em class=\"{9}\"></em><span>{5}</span>{6}</div>";
 
                                     // The configured ClassName is appended to the base class and
                                     // kept when the box is disabled.
@@ -593,19 +591,19 @@ namespace Ufida.T.SM.SMWebControls.Diagram
                                     isVisibility = isVisibility || mustHighlight;
 
                                     string styleNew = "";
-                                    XmlNodeList itemSubList = n2.SelectNodes("Items/Item");// 子菜单菜单项
+                                    XmlNodeList itemSubList = photo.SelectNodes("Items/Item");// 子菜单菜单项
                                     #region 检测是否的子菜单项可展示（子菜单项中，一个有权限，就对应的菜单项就展示）
                                     int itemNum = 0;
-                                    foreach (XmlNode item_1 in itemSubList)
+                                    foreach (XmlNode subItem in itemSubList)
                                     {
-                                        string Photo_Code1 = item_1.Attributes["Code"].Value.ToString().Trim();
-                                        if (string.IsNullOrEmpty(Photo_Code1))
+                                        string subItemCode = subItem.Attributes["Code"].Value.ToString().Trim();
+                                        if (string.IsNullOrEmpty(subItemCode))
                                         {
                                             itemNum = itemNum + 1;
                                         }
                                         else
                                         {
-                                            if (portalSet.CheckMenuVisibilityByCode(Photo_Code1))
+                                            if (portalSet.CheckMenuVisibilityByCode(subItemCode))
                                             {
                                                 itemNum = itemNum + 1;
                                             }
@@ -662,19 +660,19 @@ namespace Ufida.T.SM.SMWebControls.Diagram
                                                 // 判断应用状态，是否能展示children项
                                                 if (portalSet.CheckMenuVisibilityByCode(Item_code))
                                                 {
-                                                    MenuDTO menu2 = null;
+                                                    MenuDTO itemMenu = null;
                                                     if (!string.IsNullOrEmpty(Item_code))
                                                     {
                                                         // 根据编码，查找子项信息
-                                                        menu2 = GetMenuByCode(Item_code);
+                                                        itemMenu = GetMenuByCode(Item_code);
                                                     }
 
-                                                    string itemCode = menu2 == null ? Item_code : menu2.Code;
-                                                    string itemUrl = string.IsNullOrEmpty(Item_url) ? (menu2 != null ? menu2.RequestUrl : "") : Item_url;
-                                                    string itemTabText = menu2 != null ? menu2.Name : Photo_Text;
-                                                    string itemViewText = string.IsNullOrEmpty(Item_text) ? (menu2 != null ? menu2.Name : "") : Item_text;
-                                                    string html1 = "<li code=\"{0}\" url=\"{1}\" tabText=\"{2}\" onclick=\"DiaEleItemLiOnClick(this);return false;\">{3}</li>";
-                                                    itemhtml.Append(string.Format(html1, itemCode, itemUrl, itemTabText, itemViewText));
+                                                    string itemCode = itemMenu == null ? Item_code : itemMenu.Code;
+                                                    string itemUrl = string.IsNullOrEmpty(Item_url) ? (itemMenu != null ? itemMenu.RequestUrl : "") : Item_url;
+                                                    string itemTabText = itemMenu != null ? itemMenu.Name : Photo_Text;
+                                                    string itemViewText = string.IsNullOrEmpty(Item_text) ? (itemMenu != null ? itemMenu.Name : "") : Item_text;
+                                                    string itemFormat = "<li code=\"{0}\" url=\"{1}\" tabText=\"{2}\" onclick=\"DiaEleItemLiOnClick(this);return false;\">{3}</li>";
+                                                    itemhtml.Append(string.Format(itemFormat, itemCode, itemUrl, itemTabText, itemViewText));
                                                 }
                                             }
                                             itemhtml.Append("</ul>");
@@ -688,8 +686,8 @@ namespace Ufida.T.SM.SMWebControls.Diagram
                                     {
                                         if (string.IsNullOrEmpty(codeNew) && string.IsNullOrEmpty(urlNew))
                                         {
-                                            string stringXX = "<div class=\"t-dia-eleNoe {5}\" tabText=\"{0}\" style=\"{1}\"><em class=\"{4}\"></em><span>{2}</span>{3}</div>";
-                                            htmlStr.Append(string.Format(stringXX, tabTextNew, styleNew, viewTextNew, subHtml, IconFont, Photo_ClassName));
+                                            string inertBoxFormat = "<div class=\"t-dia-eleNoe {5}\" tabText=\"{0}\" style=\"{1}\"><em class=\"{4}\"></em><span>{2}</span>{3}</div>";
+                                            htmlStr.Append(string.Format(inertBoxFormat, tabTextNew, styleNew, viewTextNew, subHtml, IconFont, Photo_ClassName));
                                             isReturn = true;
                                         }
                                     }
@@ -698,20 +696,20 @@ namespace Ufida.T.SM.SMWebControls.Diagram
                                     {
                                         // The tenth argument fills the icon class on the em
                                         // element.
-                                        htmlStr.Append(string.Format(html11, "div_" + codeNew, codeNew, urlNew, tabTextNew, styleNew, viewTextNew, subHtml, htmlOnclick, cssClass, IconFont));
+                                        htmlStr.Append(string.Format(boxFormat, "div_" + codeNew, codeNew, urlNew, tabTextNew, styleNew, viewTextNew, subHtml, htmlOnclick, cssClass, IconFont));
                                     }
                                 }
                                 #endregion
                                 break;
                             case "Arrows":
                                 #region 箭头配置
-                                foreach (XmlNode n3 in n1.ChildNodes)         //<Arrow>
+                                foreach (XmlNode arrow in section.ChildNodes)         //<Arrow>
                                 {
-                                    string Arrow_Width = getNodeValue(n3, "Width", false);       //箭头图片的宽度
-                                    string Arrow_Height = getNodeValue(n3, "Height", false);       //箭头图片的高度
-                                    string Arrow_Top = getNodeValue(n3, "Top", false);       //箭头图片的top位置
-                                    string Arrow_Left = getNodeValue(n3, "Left", false);       //箭头图片的left位置
-                                    string Arrow_ClassName = getNodeValue(n3, "ClassName", false);  //箭头图片的样式名称
+                                    string Arrow_Width = getNodeValue(arrow, "Width", false);       //箭头图片的宽度
+                                    string Arrow_Height = getNodeValue(arrow, "Height", false);       //箭头图片的高度
+                                    string Arrow_Top = getNodeValue(arrow, "Top", false);       //箭头图片的top位置
+                                    string Arrow_Left = getNodeValue(arrow, "Left", false);       //箭头图片的left位置
+                                    string Arrow_ClassName = getNodeValue(arrow, "ClassName", false);  //箭头图片的样式名称
 
                                     string Arrow_TopStyle = string.IsNullOrEmpty(Arrow_Top) ? "" : string.Format("top:{0}px;", Arrow_Top);
                                     string Arrow_LeftStyle = string.IsNullOrEmpty(Arrow_Left) ? "" : string.Format("left:{0}px;", Arrow_Left);
@@ -791,7 +789,7 @@ namespace Ufida.T.SM.SMWebControls.Diagram
             //获取方法信息
             MethodInfo method = this.GetMethodInfo(assemblyNameOfInterface, interfaceTypeName, methodName, paras);
             //调用方法
-            if (method != (MethodInfo)null)
+            if (method != null)
             {
                 // The method runs on the service instance from ServiceFactory, not on a type
                 // instance created here.
@@ -815,23 +813,22 @@ namespace Ufida.T.SM.SMWebControls.Diagram
 
             if (methodName != null)
             {
-                string strMethodName = methodName;
                 // The assembly and type are resolved again here, separately from InvokeMethod.
                 Type type = Assembly.Load(assemblyNameOfInterface).GetType(interfaceTypeName);
 
-                List<Type> t_p = new List<Type>();
+                List<Type> parameterTypes = new List<Type>();
                 if (paras != null)
                 {
                     foreach (var p in paras)
                     {
                         // Parameter types are the runtime types of the arguments, here
                         // List<MenuDTO>. The method is looked up by those types.
-                        t_p.Add(p.GetType());
+                        parameterTypes.Add(p.GetType());
                     }
                 }
                 // Returns null when the interface has no method matching the name and types, and
                 // then InvokeMethod calls nothing and returns null.
-                return type.GetMethod(strMethodName, t_p.ToArray());
+                return type.GetMethod(methodName, parameterTypes.ToArray());
             }
             return null;
         }
@@ -867,7 +864,7 @@ namespace Ufida.T.SM.SMWebControls.Diagram
 
         #region 属性
 
-        private string _diagrameName = string.Empty;
+        private string _diagramName = string.Empty;
         private string _configPath = string.Empty;
 
         /// <summary>
@@ -878,8 +875,8 @@ namespace Ufida.T.SM.SMWebControls.Diagram
         {
             // Held in a field, not ViewState, so a value set in code lasts only for the current
             // request.
-            get { return _diagrameName; }
-            set { _diagrameName = value; }
+            get { return _diagramName; }
+            set { _diagramName = value; }
         }
 
         /// <summary>

@@ -53,11 +53,11 @@ namespace Ufida.T.AA.DR.UIP.ImportExport
             #region 属性列模板生成
 
             //处理客户自定义模板生成
-            string custallraw = "downloadMemberselectedColumn" + LoginUserID;
+            string sessionDownloadColumn = "downloadMemberselectedColumn" + LoginUserID;
             // The download column is read once and cleared, so a later template request falls back
             // to the full layout unless the flag is set again.
-            string custImportRaw = Convert.ToString(TPContext.Current.Session[custallraw]);
-            TPContext.Current.Session[custallraw] = null; //清除网页缓存
+            string custImportRaw = Convert.ToString(TPContext.Current.Session[sessionDownloadColumn]);
+            TPContext.Current.Session[sessionDownloadColumn] = null; //清除网页缓存
 
             //客户自定义导入标识
             string sessionmemberColumn = "uploadMemberselectedColumn" + LoginUserID;
@@ -100,8 +100,8 @@ namespace Ufida.T.AA.DR.UIP.ImportExport
             if (Convert.ToBoolean(TPContext.Current.Session["uploadMemberselectedColumn" + LoginUserID]))
             {
                 // In column mode the third changed property names the column being updated.
-                var number = dto.ChangedProperty[2].ToString(); //取出变更的属性列
-                MemberColumnDataImport(memberDTO, number); //客户自定义导入
+                var importColumnField = dto.ChangedProperty[2].ToString(); //取出变更的属性列
+                MemberColumnDataImport(memberDTO, importColumnField); //客户自定义导入
             }
             else
             {
@@ -142,12 +142,12 @@ namespace Ufida.T.AA.DR.UIP.ImportExport
             }
             // An opening points or stored value is refused if the member type has not enabled that
             // feature, even when the value is zero.
-            MemberTypeDTO mt = iMemberTypeService.FindByIdNoAuth(memberDTO.MemberType.ID);
-            if (mt.IsIntegral == false && memberDTO.OpenIntegral != null)
+            MemberTypeDTO memberType = iMemberTypeService.FindByIdNoAuth(memberDTO.MemberType.ID);
+            if (memberType.IsIntegral == false && memberDTO.OpenIntegral != null)
             {
                 throw new BusinessException("AADR_Member_Error_00048"/*客户类型没有开启，卡充值不能保存*/);
             }
-            if (mt.IsStorage == false && memberDTO.OpenStorage != null)
+            if (memberType.IsStorage == false && memberDTO.OpenStorage != null)
             {
                 throw new BusinessException("AADR_Member_Error_00048"/*客户类型没有开启，卡充值不能保存*/);
             }

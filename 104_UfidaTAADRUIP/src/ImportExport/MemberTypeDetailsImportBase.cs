@@ -272,8 +272,7 @@ namespace Ufida.T.AA.DR.UIP.ImportExport
             ICache cache = CacheManager.getMemoryCache(_cacheDTONamePre + voucherName, CacheType.Session);
             // The whole list lives under the single key "0"; the result is null when nothing has
             // been cached yet.
-            var list = cache["0"] as ArrayList;
-            return list;
+            return cache["0"] as ArrayList;
         }
 
         public static void ClearCachedDTOs(string voucherName)

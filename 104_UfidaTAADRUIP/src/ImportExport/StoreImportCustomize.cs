@@ -25,37 +25,37 @@ namespace Ufida.T.AA.DR.UIP.ImportExport
 
         public VoucherInfo AlterTemplate(string voucherName)
         {
-            var vocherinfo = (ServiceFactory.getService<IVoucherService>()).getVoucherInfo(voucherName);;
+            var voucherInfo = (ServiceFactory.getService<IVoucherService>()).getVoucherInfo(voucherName);;
             #region 设置门店类型
             // This starts as a new control, not null, so if no StoreType control is found, the
             // null check below still passes and the enum lookup uses the empty control's EnumName.
-            LabelControlInfo enumctl = new LabelControlInfo();
-            foreach (var item in vocherinfo.LabelControls)
+            LabelControlInfo enumControl = new LabelControlInfo();
+            foreach (var item in voucherInfo.LabelControls)
             {
                 if (item.ControlID == "StoreType")
                 {
-                    enumctl = item;
+                    enumControl = item;
                     break;
                 }
             }
-            var businesstype = vocherinfo.LabelControls.FirstOrDefault(ctl => ctl.ControlID == "BusinessType");
+            var businesstype = voucherInfo.LabelControls.FirstOrDefault(ctl => ctl.ControlID == "BusinessType");
             if (businesstype != null)
             {              
                 businesstype.Visible = false;
             }
-            if (enumctl != null)
+            if (enumControl != null)
             {
                 List<EnumItem> itemlist = new List<EnumItem>();
-                foreach (var item in iEnumService.getEnumByName(enumctl.EnumName).Items)
+                foreach (var item in iEnumService.getEnumByName(enumControl.EnumName).Items)
                 {
                     itemlist.Add(item);
                 }
                 // Places the full item list of the store-type enum into the control's dynamic
                 // field so the template can offer every value.
-                enumctl.SetDynamicFieldValue("Dynamic_" + enumctl.EnumName, itemlist);
+                enumControl.SetDynamicFieldValue("Dynamic_" + enumControl.EnumName, itemlist);
             }
             #endregion
-            foreach (var table in vocherinfo.Tables)
+            foreach (var table in voucherInfo.Tables)
             {
                 if (table.Name == "SettleStyleDetails")
                 {
@@ -99,7 +99,7 @@ namespace Ufida.T.AA.DR.UIP.ImportExport
                     table.Visible = false;
                 }
             }
-            return vocherinfo;
+            return voucherInfo;
         }
 
         public T.EAP.SystemObject.MelverelGrid.TableInfo AlterTemplateMetaData(string name)

@@ -100,9 +100,9 @@ namespace Ufida.T.AA.DR.UIP.ImportExport
             bool isLimit = true;
             // DateTime.MinValue stands for an empty date, so it is matched with "is null" instead
             // of an equality against a literal.
-            string strStoreCompare = (effectDate == DateTime.MinValue ? "is null" : "= '" + effectDate.ToString() + "'");
-            string strStoreCompare2 = (expirationDate == DateTime.MinValue ? "is null" : "= '" + expirationDate.ToString() + "'");
-            string strpackagenCompare = (idServiceProjectPackage == null ? "is null" : "= " + ToSqlLiteral(idServiceProjectPackage));
+            string strEffectDateCompare = (effectDate == DateTime.MinValue ? "is null" : "= '" + effectDate.ToString() + "'");
+            string strExpirationDateCompare = (expirationDate == DateTime.MinValue ? "is null" : "= '" + expirationDate.ToString() + "'");
+            string strPackageCompare = (idServiceProjectPackage == null ? "is null" : "= " + ToSqlLiteral(idServiceProjectPackage));
             string strprojectCompare = (idServiceProject == null ? "is null" : "= " + ToSqlLiteral(idServiceProject));
 
             #region 未添加导入的项目客户是否为本门店控制
@@ -129,10 +129,10 @@ namespace Ufida.T.AA.DR.UIP.ImportExport
             bool isdisable = false;
             // A null project still builds a quoted literal here, but CheckImport has already
             // rejected rows without a project.
-            UFTable ufTabl = (ServiceFactory.getService() as IServiceProject).FindTable("Disabled", "id = " + ToSqlLiteral(idServiceProject));
-            if (ufTabl.DataTable != null && ufTabl.DataTable.Rows != null && ufTabl.DataTable.Rows.Count > 0)
+            UFTable ufTableProject = (ServiceFactory.getService() as IServiceProject).FindTable("Disabled", "id = " + ToSqlLiteral(idServiceProject));
+            if (ufTableProject.DataTable != null && ufTableProject.DataTable.Rows != null && ufTableProject.DataTable.Rows.Count > 0)
             {
-                isdisable = "1".Equals(ufTabl.DataTable.Rows[0]["Disabled"].ToString()) ? true : false;
+                isdisable = "1".Equals(ufTableProject.DataTable.Rows[0]["Disabled"].ToString()) ? true : false;
             }
             if (isdisable)
                 throw new BusinessException("AADR_Member_Error_00099"/*数据错误，该项目/项目套餐已经被禁用。*/);
@@ -190,8 +190,8 @@ namespace Ufida.T.AA.DR.UIP.ImportExport
             const string FIELDS = " id,ProjectAmount,BalanceAmount,BuyTimes,BalanceTimes";
             // The card is matched on the same member, package, project and date pair as the
             // opening, so each distinct combination keeps its own card.
-            string where = " IdMember = " + ToSqlLiteral(idMember) + " and IdServiceProjectPackage  " + strpackagenCompare + "  and IdServiceProject   " + strprojectCompare +
-                           " and EffectDate " + strStoreCompare + " and ExpirationDate  " + strStoreCompare2;
+            string where = " IdMember = " + ToSqlLiteral(idMember) + " and IdServiceProjectPackage  " + strPackageCompare + "  and IdServiceProject   " + strprojectCompare +
+                           " and EffectDate " + strEffectDateCompare + " and ExpirationDate  " + strExpirationDateCompare;
             UFTable ftTimesCard = iTimesCard.FindTable(FIELDS, where);
             // When no card matches, a new one is created that holds the opened times and amount as
             // both bought and balance.
@@ -302,9 +302,9 @@ namespace Ufida.T.AA.DR.UIP.ImportExport
             object idMember = dto.IdMember;
             string strEffectDateCompare = (dto.EffectDate == DateTime.MinValue ? "is null" : "= '" + dto.EffectDate.ToString() + "'");
             string strExpirationDateCompare = (dto.ExpirationDate == DateTime.MinValue ? "is null" : "= '" + dto.ExpirationDate.ToString() + "'");
-            string strpackagenCompare = (dto.IdServiceProjectPackage == null ? "is null" : "= " + ToSqlLiteral(dto.IdServiceProjectPackage));
+            string strPackageCompare = (dto.IdServiceProjectPackage == null ? "is null" : "= " + ToSqlLiteral(dto.IdServiceProjectPackage));
             string strprojectCompare = (dto.IdServiceProject == null ? "is null" : "= " + ToSqlLiteral(dto.IdServiceProject));
-            string filterString = "IdMember = " + ToSqlLiteral(idMember) + " and IdServiceProjectPackage  " + strpackagenCompare + " and IdServiceProject " + strprojectCompare + " and EffectDate " + strEffectDateCompare + " and ExpirationDate " + strExpirationDateCompare;
+            string filterString = "IdMember = " + ToSqlLiteral(idMember) + " and IdServiceProjectPackage  " + strPackageCompare + " and IdServiceProject " + strprojectCompare + " and EffectDate " + strEffectDateCompare + " and ExpirationDate " + strExpirationDateCompare;
             int count = iTimesCardOpen.FindTotalCount(new TimesCardOpenDTO(), filterString);
             if (count > 0)
             {
