@@ -54,7 +54,7 @@ namespace Ufida.T.EAP.Aop
                                                            GetMethod("interceptorMessage",
                                                                      BindingFlags.NonPublic | BindingFlags.Instance);
 
-        private static MethodInfo setBd = typeof(AyncListener).GetMethod("setUseBinaryDataStream");
+        private static MethodInfo setUseBinaryDataStreamMethod = typeof(AyncListener).GetMethod("setUseBinaryDataStream");
 
         /// <summary>
         /// CanUseSession runs its connection check only when this handler is an
@@ -593,8 +593,7 @@ namespace Ufida.T.EAP.Aop
 
         public static ICallService getDynamicService()
         {
-            Object obj = getService(null, "IDynamicCallEntry", "Ufida.T.EAP.DynamicCallEntry", SessionManager.getSession().Cuid, null);
-            return (ICallService)obj;
+            return (ICallService)getService(null, "IDynamicCallEntry", "Ufida.T.EAP.DynamicCallEntry", SessionManager.getSession().Cuid, null);
         }
 
         /// <summary>

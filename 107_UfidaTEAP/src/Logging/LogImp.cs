@@ -225,16 +225,16 @@ namespace Ufida.T.EAP.Logging
             //过滤所有的"--jdbc password:" 和 与下一个空格之间的信息
             //过滤所有的"--JdbcUser:" 和 与下一个空格之间的信息
             //过滤所有的<Token>内容
-            Regex reg1 = new Regex(@"jdbc password:[^ ]*");
-            Regex reg2 = new Regex(@"JdbcUser:[^ ]*");
-            Regex reg3 = new Regex(@"<Token>[^<]*</Token>");
+            Regex jdbcPasswordRegex = new Regex(@"jdbc password:[^ ]*");
+            Regex jdbcUserRegex = new Regex(@"JdbcUser:[^ ]*");
+            Regex tokenRegex = new Regex(@"<Token>[^<]*</Token>");
             // Each pattern removes the key and its value up to the next space; for example, "a
             // jdbc password:x b" becomes "a  b". Only a space ends the value, so tabs and newlines
             // are removed with it. Matching is case-sensitive.
-            str = reg1.Replace(str, "");
-            str = reg2.Replace(str, "");
+            str = jdbcPasswordRegex.Replace(str, "");
+            str = jdbcUserRegex.Replace(str, "");
             // The whole Token element is removed, tags included.
-            str = reg3.Replace(str, "");
+            str = tokenRegex.Replace(str, "");
             return str;
         }
     }

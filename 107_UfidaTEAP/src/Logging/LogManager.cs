@@ -138,7 +138,7 @@ namespace Ufida.T.EAP.Logging
 
         private static string logFileName;
         private static string statFileName;
-        private static ArrayList loggList;
+        private static ArrayList logList;
         private static ArrayList statList;
         private static object writeLock = new object();
         private static object addLogLock = new object();
@@ -279,9 +279,9 @@ namespace Ufida.T.EAP.Logging
         private static void SetCanWriteLogValue(string filename,bool b)
         {
             // Updates the flag on an existing entry, or adds a new entry that carries it.
-            if(HashcodeQueueDic.TryGetValue(filename.GetHashCode(), out LogFile mlogFile))
+            if(HashcodeQueueDic.TryGetValue(filename.GetHashCode(), out LogFile logFile))
             {
-                mlogFile.CanWriteLog = b;
+                logFile.CanWriteLog = b;
             }
             else
             {
@@ -296,9 +296,9 @@ namespace Ufida.T.EAP.Logging
 
         private bool? GetCanWriteLogValue(string filename)
         {
-            if (HashcodeQueueDic.TryGetValue(filename.GetHashCode(), out LogFile mlogFile))
+            if (HashcodeQueueDic.TryGetValue(filename.GetHashCode(), out LogFile logFile))
             {
-                return mlogFile.CanWriteLog;
+                return logFile.CanWriteLog;
             }
             // null means no entry exists for this name, which is distinct from false.
             return null;
@@ -388,11 +388,9 @@ namespace Ufida.T.EAP.Logging
 
         public static ILog GetLogger(string name)
         {
-            ILog result;
             // The logger captures logFileName as it is now. Later ConfigureLogFile calls do not
             // change existing loggers.
-            result = new LogImp(LogManager.logFileName, name);
-            return result;
+            return new LogImp(LogManager.logFileName, name);
         }
 
         public static Ufida.T.EAP.Stat.IStat GetStater(string name)
@@ -402,11 +400,9 @@ namespace Ufida.T.EAP.Logging
 
         public static ILog GetLogger(Type type)
         {
-            ILog result;
             // For nested types, Name omits the outer class. A type with no namespace gets a
             // leading dot, for example ".Foo".
-            result = new LogImp(LogManager.logFileName, type.Namespace + "." + type.Name);
-            return result;
+            return new LogImp(LogManager.logFileName, type.Namespace + "." + type.Name);
         }
 
         /// <summary>
@@ -443,8 +439,7 @@ namespace Ufida.T.EAP.Logging
                 Thread.Sleep(50);
             }
             //一条一条线写入。不要阻塞。
-            var returnVal = logFile.safeQueue.TryDequeue(out string str);
-            if (returnVal)
+            if (logFile.safeQueue.TryDequeue(out string str))
             {
                 writer.WriteLine(str);
             }
@@ -463,8 +458,7 @@ namespace Ufida.T.EAP.Logging
                     Thread.Sleep(50);
                 }
                 //一条一条线写入。不要阻塞。
-                var returnVal = logFile.safeQueue.TryDequeue(out string str);
-                if (returnVal)
+                if (logFile.safeQueue.TryDequeue(out string str))
                 {
                     writer.WriteLine(str);
                     writer.Flush();

@@ -12,7 +12,7 @@ namespace Ufida.T.EAP.Logging
     public sealed class StatManager
     {
         private static string logFileName;
-        private static ArrayList loggList = new ArrayList();
+        private static ArrayList logList = new ArrayList();
         private static object writeLock = new object();
         private static object addLogLock = new object();
         private static int flushTime = 1;
@@ -97,7 +97,7 @@ namespace Ufida.T.EAP.Logging
             //新增日志结果
             lock (addLogLock)
             {
-                StatManager.loggList.Add(logString);
+                StatManager.logList.Add(logString);
             }
         }
 

@@ -163,14 +163,14 @@ namespace Ufida.T.EAP.Scheduling
         /// <summary>
         /// 锁对象
         /// </summary>
-        private object loc = new object();
+        private object lockObject = new object();
         /// <summary>
         /// The setter lets several units share one lock object instead of each using its own.
         /// </summary>
         public object Lock
         {
-            get { return loc; }
-            set { loc = value; }
+            get { return lockObject; }
+            set { lockObject = value; }
         }
 
         public bool Running
@@ -365,16 +365,14 @@ namespace Ufida.T.EAP.Scheduling
         /// </summary>
         private string GenerateLimitWhere()
         {
-            ILimitServerGenerateRulesProvider rulesProvider1 = LimitServerGenerateRulesFactoryProvider.GetHWRulesProviderFactory();
-            ILimitServerGenerateRulesProvider rulesProvider2 = LimitServerGenerateRulesFactoryProvider.GetYYRulesProviderFactory();
-            ILimitServerGenerateRulesProvider rulesProvider3 = LimitServerGenerateRulesFactoryProvider.GetKSRulesProviderFactory();
-            ILimitServerGenerateRulesProvider underlyingRulesProvider = rulesProvider1;
-            rulesProvider1.SetUnderlyingRuleProvider(rulesProvider2);
-            rulesProvider2.SetUnderlyingRuleProvider(rulesProvider3);
+            ILimitServerGenerateRulesProvider hwRulesProvider = LimitServerGenerateRulesFactoryProvider.GetHWRulesProviderFactory();
+            ILimitServerGenerateRulesProvider yyRulesProvider = LimitServerGenerateRulesFactoryProvider.GetYYRulesProviderFactory();
+            ILimitServerGenerateRulesProvider ksRulesProvider = LimitServerGenerateRulesFactoryProvider.GetKSRulesProviderFactory();
+            hwRulesProvider.SetUnderlyingRuleProvider(yyRulesProvider);
+            yyRulesProvider.SetUnderlyingRuleProvider(ksRulesProvider);
 
 
-            string generateRules = underlyingRulesProvider.GenerateRules();
-            return generateRules;
+            return hwRulesProvider.GenerateRules();
         }
         /// <summary>
         /// The first check runs without the lock, and LoadCluster repeats it under synObj. The
@@ -405,8 +403,7 @@ namespace Ufida.T.EAP.Scheduling
         }
         public DataTable GetCurentServerDataBaseWithQuery()
         {
-                    DataTable dt = null;
-            return dt;
+            return null;
         }
         public DataTable GetCurentServerDataBaseWithCardInfo()
         {
@@ -419,14 +416,12 @@ namespace Ufida.T.EAP.Scheduling
         /// <returns></returns>
         protected DataTable GetCurentServerDataBase()
         {
-                DataTable dt = null;
-            return dt;
+            return null;
         }
 
         protected DataTable GetCurentServerDataBase(string optionName)
         {
-                        DataTable dt = null;
-            return dt;
+            return null;
         }
 
         /// <summary>

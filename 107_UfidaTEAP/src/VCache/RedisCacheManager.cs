@@ -261,10 +261,10 @@ namespace Ufida.T.EAP.VCache
                 {
                     Ufida.T.EAP.Core.AppSession.Current.Cache = new ConcurrentDictionary<string, ICache>();
                 }
-                ConcurrentDictionary<string, ICache> cache2 = Ufida.T.EAP.Core.AppSession.Current.Cache as ConcurrentDictionary<string, ICache>;
-                // If the session Cache holds some other type, cache2 is null and the fallback
+                ConcurrentDictionary<string, ICache> sessionCaches = Ufida.T.EAP.Core.AppSession.Current.Cache as ConcurrentDictionary<string, ICache>;
+                // If the session Cache holds some other type, sessionCaches is null and the fallback
                 // below is used.
-                if (cache2 != null && !cache2.TryGetValue(cacheName, out cache))
+                if (sessionCaches != null && !sessionCaches.TryGetValue(cacheName, out cache))
                 {
                     Log.Debug("缓存不在直接生成。" + cacheName);
                     Log.Debug("session=" + Ufida.T.EAP.Core.AppSession.Current.GetHashCode());
@@ -281,7 +281,7 @@ namespace Ufida.T.EAP.VCache
                     }
                     if (cache != null)
                     {
-                        cache = cache2.GetOrAdd(cacheName, cache);
+                        cache = sessionCaches.GetOrAdd(cacheName, cache);
                     }
                 }
             }
@@ -331,10 +331,10 @@ namespace Ufida.T.EAP.VCache
                 Log.Debug("RedisAccessor Be Null");
                 return null;
             }
-            string str = GenerateCacheKey(cacheName);
-            if (redisAccessor.ContainsKey(str))
+            string cacheKey = GenerateCacheKey(cacheName);
+            if (redisAccessor.ContainsKey(cacheKey))
             {
-                ICache cache = redisAccessor.GetObject<ICache>(str);
+                ICache cache = redisAccessor.GetObject<ICache>(cacheKey);
                 // The name is reset to the one requested, whatever was stored.
                 cache.CacheName = cacheName;
                 return cache;
@@ -461,8 +461,8 @@ namespace Ufida.T.EAP.VCache
                 {
                     Init();
                 }
-                string str = GenerateCacheKey(this.CacheName);
-                redisAccessor.SetObject<object>(str + key, value);
+                string prefix = GenerateCacheKey(this.CacheName);
+                redisAccessor.SetObject<object>(prefix + key, value);
             }
         }
 

@@ -335,31 +335,31 @@ namespace Ufida.T.EAP.Aop.Dynamic
             {
                 IMethodCallMessage call = message as IMethodCallMessage;
                 MethodBase methodBase = call.MethodBase;
-                bool flag = true;
-                Object[] _args = call.Args;
+                bool openAsync = true;
+                Object[] args = call.Args;
                 // The call is also kept in fields; queued work items receive the call itself as
                 // their argument.
                 this.MethodMessage = call;
                 this.Method = methodBase;
-                // Without a UserContext in the logical call context, flag stays true and the call
+                // Without a UserContext in the logical call context, openAsync stays true and the call
                 // always takes the asynchronous path below.
                 UserContext userContext = (UserContext)ContextUtil.GetContextFromLogicalCallContext(ContextClient.APP_CONTEXT_KEY_IN_CALLCONTEXT);
                 if (userContext != null)
                 {
                     //获取用户务的上下文的相关数据信息 
-                    UserContext userContext2 = (UserContext)(_args[_args.Length - 1]);
+                    UserContext argUserContext = (UserContext)(args[args.Length - 1]);
                     // When a context is present, the last argument must be a UserContext. A
                     // different type throws InvalidCastException, and a call with no arguments
                     // throws IndexOutOfRangeException. IsOpenAysnc returning true selects the
                     // asynchronous path.
-                    flag = userContext2.IsOpenAysnc();
+                    openAsync = argUserContext.IsOpenAysnc();
                     //构建异步会话对象实例的基础数据
-                    UserSession.CopyToSession(userContext2.CopySession(userContext.Session));
+                    UserSession.CopyToSession(argUserContext.CopySession(userContext.Session));
                 }
                 IMessage returnMessage = null;
                 try
                 {
-                    if (!flag)
+                    if (!openAsync)
                     {
                         //针对调用类型是否包含工厂类型的声明进行调用，有则调用注解的属性说明声明的class类型名称创建，无则通过配置文件进行方法调用
                         IEnumerable<Attribute> src = from s in methodBase.GetCustomAttributes()
@@ -380,7 +380,7 @@ namespace Ufida.T.EAP.Aop.Dynamic
                         // Normal calls run synchronously and leave the call-context data in place.
                         if (src.Count() > 0)
                         {
-                            return new ReturnMessage(NormalInvoke(methodBase, _args, false), null, 0, call.LogicalCallContext, (IMethodCallMessage)message);
+                            return new ReturnMessage(NormalInvoke(methodBase, args, false), null, 0, call.LogicalCallContext, (IMethodCallMessage)message);
                         }
                         //持久类型的调用该类型，需要在持久化线程中实现调用持久化的目标对象
                         src = from s in methodBase.GetCustomAttributes()
@@ -394,7 +394,7 @@ namespace Ufida.T.EAP.Aop.Dynamic
                             // call is queued and the caller gets a null result at once.
                             if (pa.Wait)
                             {
-                                return new ReturnMessage(PersistInvoke(methodBase, _args, false), null, 0, call.LogicalCallContext, (IMethodCallMessage)message);
+                                return new ReturnMessage(PersistInvoke(methodBase, args, false), null, 0, call.LogicalCallContext, (IMethodCallMessage)message);
                             }
                             else
                             {
@@ -423,7 +423,7 @@ namespace Ufida.T.EAP.Aop.Dynamic
                             }
                         }
                         //调用目标方法
-                        return new ReturnMessage(NormalInvoke(methodBase, _args, true), null, 0, call.LogicalCallContext, (IMethodCallMessage)message);
+                        return new ReturnMessage(NormalInvoke(methodBase, args, true), null, 0, call.LogicalCallContext, (IMethodCallMessage)message);
                     }
                     //异步调用目标对象中的方法
                     bool isFixReturnVoid = methodBase.CustomAttributes.Any(i => i.AttributeType == typeof(FixAyncSerivceAttribute));
@@ -464,7 +464,7 @@ namespace Ufida.T.EAP.Aop.Dynamic
                         {
                             ParameterInfo[] parameterInfos = methodBase.GetParameters();
                             Type[] pTypes = new Type[parameterInfos.Length];
-                            MethodInfo mi2 = null;
+                            MethodInfo handlerMethod = null;
                             string intfName, typeFullName;
                             if (methodBase.IsGenericMethod)
                             {
@@ -485,11 +485,10 @@ namespace Ufida.T.EAP.Aop.Dynamic
                             bool isPresent = methodBase.DeclaringType.GetInterfaces().Any(i => i.GetInterfaces().Any(j => j.FullName == intfName));
                             if (isPresent)
                             {
-                                var pTypeInfos = parameterInfos;
                                 var pTypesStrBuilder = new System.Text.StringBuilder();
-                                for (int i = 0; i < pTypeInfos.Length; i++)
+                                for (int i = 0; i < parameterInfos.Length; i++)
                                 {
-                                    var s = pTypeInfos[i];
+                                    var s = parameterInfos[i];
                                     var name = s.ParameterType.ToFullTypeString();
                                     pTypesStrBuilder = pTypesStrBuilder.Append(name).Append(",");
                                     pTypes[i] = s.ParameterType;
@@ -508,13 +507,13 @@ namespace Ufida.T.EAP.Aop.Dynamic
                                     // The lookup needs a public instance method with exactly these
                                     // parameter types. An ambiguous match is only logged and is
                                     // then reported as missing below.
-                                    mi2 = target.GetType().GetMethod(methodBase.Name, BindingFlags.Public | BindingFlags.Instance, null, pTypes, null);
+                                    handlerMethod = target.GetType().GetMethod(methodBase.Name, BindingFlags.Public | BindingFlags.Instance, null, pTypes, null);
                                 }
-                                catch (AmbiguousMatchException ex1)
+                                catch (AmbiguousMatchException ex)
                                 {
-                                    Log.Error(ex1);
+                                    Log.Error(ex);
                                 }
-                                if (mi2 == null)
+                                if (handlerMethod == null)
                                 {
                                     string name = methodBase.Name;
                                     if (methodBase.IsGenericMethod)
@@ -528,22 +527,22 @@ namespace Ufida.T.EAP.Aop.Dynamic
                                 // compares names, not Type objects.
                                 if (methodBase.IsGenericMethod)
                                 {
-                                    ParameterInfo[] parameterInfos2 = mi2.GetParameters();
-                                    if (parameterInfos2.Length != 2 || parameterInfos2[1].ParameterType.ToFullTypeString() != typeFullName)
+                                    ParameterInfo[] handlerParameters = handlerMethod.GetParameters();
+                                    if (handlerParameters.Length != 2 || handlerParameters[1].ParameterType.ToFullTypeString() != typeFullName)
                                     {
-                                        throw new MissingMethodException(this.target.GetType().ToFullTypeString() + "类中固定服务方法-参数个数不对，必须是(Object,IServiceHandler<T>)：" + mi2.Name + "(" + mi2.GetParameters().Join(",", 0, s => s.ParameterType.ToFullTypeString()) + ")");
+                                        throw new MissingMethodException(this.target.GetType().ToFullTypeString() + "类中固定服务方法-参数个数不对，必须是(Object,IServiceHandler<T>)：" + handlerMethod.Name + "(" + handlerMethod.GetParameters().Join(",", 0, s => s.ParameterType.ToFullTypeString()) + ")");
                                     }
                                 }
                                 else
                                 {
-                                    ParameterInfo[] parameterInfos3 = mi2.GetParameters();
-                                    if (parameterInfos3.Length != 2 || parameterInfos3[1].ParameterType.ToFullTypeString() != typeFullName)
+                                    ParameterInfo[] handlerParameters = handlerMethod.GetParameters();
+                                    if (handlerParameters.Length != 2 || handlerParameters[1].ParameterType.ToFullTypeString() != typeFullName)
                                     {
-                                        throw new MissingMethodException(this.target.GetType().ToFullTypeString() + "类中固定服务方法-参数个数不对，必须是(Object,IClientHandler)：" + mi2.Name + "(" + mi2.GetParameters().Join(",", 0, s => s.ParameterType.ToFullTypeString()) + ")");
+                                        throw new MissingMethodException(this.target.GetType().ToFullTypeString() + "类中固定服务方法-参数个数不对，必须是(Object,IClientHandler)：" + handlerMethod.Name + "(" + handlerMethod.GetParameters().Join(",", 0, s => s.ParameterType.ToFullTypeString()) + ")");
                                     }
                                 }
                                 // These checks only validate. The queued work still invokes the
-                                // intercepted method, not mi2.
+                                // intercepted method, not handlerMethod.
                                 ThreadPool.QueueUserWorkItem(new WaitCallback(NormalAyncInvoke), call);
                                 return new ReturnMessage(null, null, 0, call.LogicalCallContext, (IMethodCallMessage)message);
                             }
@@ -578,11 +577,11 @@ namespace Ufida.T.EAP.Aop.Dynamic
                         }
                     }
                 }
-                catch (TargetInvocationException ex2)
+                catch (TargetInvocationException ex)
                 {
                     // If ExceptionUtil returns instead of throwing, the null returnMessage goes
                     // back to the proxy.
-                    InnerException.ExceptionUtil(ex2);
+                    InnerException.ExceptionUtil(ex);
                 }
                 return returnMessage;
             }

@@ -54,10 +54,10 @@ namespace Ufida.T.EAP.Aop.Dynamic
                 return worker;
             }
 
-            IServiceWorker worker2 = ContextUtil.GetWorkerFromThreadLocal();
-            if (worker2 != null)
+            IServiceWorker threadWorker = ContextUtil.GetWorkerFromThreadLocal();
+            if (threadWorker != null)
             {
-                return worker2;
+                return threadWorker;
             }
             throw new MethodAccessException("not in pipe");
         }

@@ -149,9 +149,7 @@ namespace Ufida.T.EAP.Aop.Encrypt
 
             MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider();
 
-            string t2 = BitConverter.ToString(md5.ComputeHash(UTF8Encoding.Default.GetBytes(ConvertString))).Replace("-", "").Replace("-", "");
-
-            return t2;
+            return BitConverter.ToString(md5.ComputeHash(UTF8Encoding.Default.GetBytes(ConvertString))).Replace("-", "").Replace("-", "");
         }
         public static string MD5(string s)
         {
@@ -182,11 +180,11 @@ namespace Ufida.T.EAP.Aop.Encrypt
             byte[] StrArr = System.Text.Encoding.UTF8.GetBytes(str);
             byte[] KeyArr = System.Text.Encoding.UTF8.GetBytes(key);
             int len = StrArr.Length;
-            int len2 = KeyArr.Length;
+            int keyLen = KeyArr.Length;
             int k = 0;
             for (int i = 0; i < len; i++)
             {
-                if (k == len2)
+                if (k == keyLen)
                 {
                     k = 0;
                 }

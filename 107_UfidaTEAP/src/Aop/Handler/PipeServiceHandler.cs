@@ -39,9 +39,9 @@ namespace Ufida.T.EAP.Aop.Handler
 			//dispatch the request
 			dispatchMessage(info);
 			if (info != null && info.Result != null) {
-				BaseData obj1 = (BaseData)(info.Result);
-				if (obj1.HasError) {
-					obj1.ErrorInfo = LocaleUtil.localString(obj1.ErrorCode, obj1.ErrorInfo, Ufida.T.EAP.Core.AppRuntimeEnv.GetLanguageVersion());
+				BaseData resultData = (BaseData)(info.Result);
+				if (resultData.HasError) {
+					resultData.ErrorInfo = LocaleUtil.localString(resultData.ErrorCode, resultData.ErrorInfo, Ufida.T.EAP.Core.AppRuntimeEnv.GetLanguageVersion());
 				}
 			}
 			//send the result back

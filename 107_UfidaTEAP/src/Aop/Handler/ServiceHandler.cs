@@ -266,8 +266,7 @@ namespace Ufida.T.EAP.Aop.Handler
 						//增
 						st.Close();
 						ms.Close();
-						string ip = ((IPEndPoint)clientSocket.RemoteEndPoint).Address.ToString();
-						info.Ip = ip;
+						info.Ip = ((IPEndPoint)clientSocket.RemoteEndPoint).Address.ToString();
 						info.Cuid = cuid;
 
 
@@ -314,10 +313,10 @@ namespace Ufida.T.EAP.Aop.Handler
 				UEventInfo ueventInfo = this.dispatchMessage(info.Code, info.Key, info.Route, info.Signal, info.Message, info.Uid);
 				if (ueventInfo != null && ueventInfo.Result != null)
 				{
-					BaseData obj = (BaseData)(ueventInfo.Result);
-					if (obj.HasError)
+					BaseData resultData = (BaseData)(ueventInfo.Result);
+					if (resultData.HasError)
 					{
-						obj.ErrorInfo = LocaleUtil.localString(obj.ErrorCode,obj.ErrorInfo,AppRuntimeEnv.GetLanguageVersion());
+						resultData.ErrorInfo = LocaleUtil.localString(resultData.ErrorCode,resultData.ErrorInfo,AppRuntimeEnv.GetLanguageVersion());
 					}
 				}
 
@@ -474,53 +473,53 @@ namespace Ufida.T.EAP.Aop.Handler
 			coreEventManager.dispatchEvent(e);
 
 
-			System.Collections.IList linuxEvents = IdentifyPool.getClientEvents(indentify);
-			if (linuxEvents != null) {
+			System.Collections.IList clientEvents = IdentifyPool.getClientEvents(indentify);
+			if (clientEvents != null) {
 
-				UEventInfo info1 = new UEventInfo();
+				UEventInfo eventInfo = new UEventInfo();
 
 				if (indentify != null) {
 
 					if (indentify.Equals("allclients"))
-						info1.Identify = "allclients";
+						eventInfo.Identify = "allclients";
 					else
-						info1.Identify = "client." + indentify;
+						eventInfo.Identify = "client." + indentify;
 				}
 
-				info1.SignalResult = e.Info;
-				info1.Signal = (String)e.Signal;
+				eventInfo.SignalResult = e.Info;
+				eventInfo.Signal = (String)e.Signal;
 				SmartData data = new SmartData();
 				data.add(DataMap.toDataMap((DataMap)e.Data));
-				info1.Result = data;
+				eventInfo.Result = data;
 
-				if (info1.Uid == null)
-					info1.Uid = cuid;
+				if (eventInfo.Uid == null)
+					eventInfo.Uid = cuid;
 
-				this.innerBoardCast(info1, priority);
+				this.innerBoardCast(eventInfo, priority);
 			}
 		}
 
 		public void RealBroadcast(Object info, String message, String indentify, Object sessionKey, Object value, bool priority)
 		{
-			UEventInfo info1 = null;
+			UEventInfo eventInfo = null;
 
-			info1 = new UEventInfo();
+			eventInfo = new UEventInfo();
 
 			if (indentify != null)
 			{
 				if (indentify.Equals("allclients"))
-					info1.Identify = "allclients";
+					eventInfo.Identify = "allclients";
 				else 
-						info1.Identify = "client." + sessionKey.ToString();
+						eventInfo.Identify = "client." + sessionKey.ToString();
 			}
 
-			info1.Result = value;
+			eventInfo.Result = value;
 
-			if (info1.Uid == null)
-				info1.Uid = cuid;
+			if (eventInfo.Uid == null)
+				eventInfo.Uid = cuid;
 
-			this.innerBoardCast(info1, priority);
-			info1 = null;
+			this.innerBoardCast(eventInfo, priority);
+			eventInfo = null;
 		}
         private  void notifyDisconnectionListener()
         {

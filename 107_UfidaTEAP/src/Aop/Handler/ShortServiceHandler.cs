@@ -249,10 +249,10 @@ namespace Ufida.T.EAP.Aop.Handler
 
 				if (ueventInfo != null && ueventInfo.Result != null)
 				{
-					BaseData obj = (BaseData)(ueventInfo.Result);
-					if (obj.HasError)
+					BaseData resultData = (BaseData)(ueventInfo.Result);
+					if (resultData.HasError)
 					{
-						obj.ErrorInfo = LocaleUtil.localString(obj.ErrorCode,obj.ErrorInfo,AppRuntimeEnv.GetLanguageVersion());
+						resultData.ErrorInfo = LocaleUtil.localString(resultData.ErrorCode,resultData.ErrorInfo,AppRuntimeEnv.GetLanguageVersion());
 					}
 				}
 				this.sendMessage(ueventInfo);
@@ -411,8 +411,8 @@ namespace Ufida.T.EAP.Aop.Handler
 
         private void shutdown() {
 
-            int CurrentConnection = -1;
-            CurrentConnection = cm.DecConnection();
+            int currentConnection = -1;
+            currentConnection = cm.DecConnection();
 
             IdentifyPool.removeIdentifyListeners(this);
 

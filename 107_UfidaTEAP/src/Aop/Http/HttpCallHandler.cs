@@ -20,9 +20,9 @@ namespace Ufida.T.EAP.Aop.Http
         private bool CheckUser(HttpContext context, out string message)
         {
             message = "";
-            string value = context.Request.UserHostAddress;
+            string ip = context.Request.UserHostAddress;
             StringBuilder builder = new StringBuilder();
-            builder.Append(IPElineIntAndString.ipLongToAddrString(IPElineIntAndString.ipAddrStringToLong(value))).Append("/n user request login");
+            builder.Append(IPElineIntAndString.ipLongToAddrString(IPElineIntAndString.ipAddrStringToLong(ip))).Append("/n user request login");
             log.Debug(builder.ToString());
 
             string user ="";

@@ -148,19 +148,19 @@ namespace Ufida.T.EAP.Aop.Imp
             // Matching keys are collected first and removed afterwards, because changing a
             // Hashtable while enumerating it throws. Only tids recorded through putRootTid are
             // found here.
-            IDictionaryEnumerator enumerator = tids.GetEnumerator();
-            while (enumerator.MoveNext())
+            IDictionaryEnumerator tidEnumerator = tids.GetEnumerator();
+            while (tidEnumerator.MoveNext())
             {
-                int key = (int) enumerator.Key;
+                int key = (int) tidEnumerator.Key;
                 if (GlabalShareTIDS.getCuid(key) == cuid)
                 {
                     list.Add(key);
                 }
             }
-            IDictionaryEnumerator enumerator2 = sessionIDCuids.GetEnumerator();
-            while (enumerator2.MoveNext())
+            IDictionaryEnumerator sessionEnumerator = sessionIDCuids.GetEnumerator();
+            while (sessionEnumerator.MoveNext())
             {
-                string sessionId = (string) enumerator2.Key;
+                string sessionId = (string) sessionEnumerator.Key;
                 if (GlabalShareTIDS.getCuid(sessionId) == cuid)
                 {
                     sessionList.Add(sessionId);

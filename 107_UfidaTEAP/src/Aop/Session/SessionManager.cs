@@ -373,17 +373,17 @@ namespace Ufida.T.EAP.Aop.Session
                 //使用DiskStore原理保证session未加载到集群情况下保存在拦截器中计算的session
                 DiskStore diskstore = new DiskStore(null, null);
                 //加载存储到文件系统中的session
-                UserSession tctx = (UserSession)diskstore.getMemoryStoreTemplate().load(cuid);
-                if (tctx != null)
+                UserSession diskSession = (UserSession)diskstore.getMemoryStoreTemplate().load(cuid);
+                if (diskSession != null)
                 {
                     //加载到session并删回文件
                     diskstore.getMemoryStoreTemplate().remove(cuid);
-                    if (session != null && !tctx.getDataStore().Equals(session.getDataStore()))
+                    if (session != null && !diskSession.getDataStore().Equals(session.getDataStore()))
                     {
                         //合并保存数据集
-                        tctx.getDataStore().refreshDataStore();
+                        diskSession.getDataStore().refreshDataStore();
                     }
-                    contexts[cuid] = tctx;
+                    contexts[cuid] = diskSession;
                 }
             }
         }
@@ -400,8 +400,7 @@ namespace Ufida.T.EAP.Aop.Session
             {
                 
                 context =  Ufida.T.EAP.Aop.Session.SessionManager.getSession();
-                UserInfo ui = (UserInfo)context.getAttribute(ISessionConsts.SESSION_USER);
-                return ui;
+                return (UserInfo)context.getAttribute(ISessionConsts.SESSION_USER);
             }
             catch (Exception ex)
             {

@@ -7,7 +7,7 @@ namespace Ufida.T.EAP.Aop.Spec
     public sealed class ErrCode
     {
         private static Hashtable error_codes = new Hashtable();
-        public const byte DISCONNECTION_ERROR = (byte)0;
+        public const byte DISCONNECTION_ERROR = 0;
 
         public static String getErrString(byte code)
         {

@@ -339,9 +339,9 @@ namespace Ufida.T.EAP.Aop.Util
 			{
 				// The wrapper's own thread, created by the constructor, is discarded unstarted.
 				// The result then controls the calling thread.
-				ThreadClass CurrentThread = new ThreadClass();
-				CurrentThread.Instance = System.Threading.Thread.CurrentThread;
-				return CurrentThread;
+				ThreadClass current = new ThreadClass();
+				current.Instance = System.Threading.Thread.CurrentThread;
+				return current;
 			}
 		}
 

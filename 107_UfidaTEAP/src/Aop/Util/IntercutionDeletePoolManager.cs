@@ -116,14 +116,14 @@ namespace Ufida.T.EAP.Aop.Util
 				}
             } else {
 				//Monitor
-				long t0 = DateTime.Now.Ticks;
+				long startTicks = DateTime.Now.Ticks;
                 deletes = GetDeleteCallContext();
 				if ( deletes == null ) {
 					deletes = new Hashtable();
 					SessionCacheManager.setContext(ContextCacheKeys.INTERCUTIONDELETEPOOLMANAGER, deletes, true);
 				}
 				//Monitor
-				TimeSpan ts = new TimeSpan(DateTime.Now.Ticks - t0);
+				TimeSpan ts = new TimeSpan(DateTime.Now.Ticks - startTicks);
 				if (ts.TotalMilliseconds > 1000) {
 					log.Info("IntercutionDeletePoolManager->[18] GetDeleteCallContext(): take "
 						+ ts.TotalMilliseconds + " (ms)");
@@ -182,7 +182,7 @@ namespace Ufida.T.EAP.Aop.Util
             if (tableName == null)
                 return true;
             String tname = tableName.ToUpper();
-            Hashtable firstHs = (Hashtable)InteCacheManager.getRefreshCache().getCacheProxyTableResetProcessed();
+            Hashtable firstHs = InteCacheManager.getRefreshCache().getCacheProxyTableResetProcessed();
             if (firstHs == null)
                 return true;
             if (firstHs.Contains(tname)) {

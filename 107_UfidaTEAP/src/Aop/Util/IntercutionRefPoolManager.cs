@@ -161,7 +161,7 @@ namespace Ufida.T.EAP.Aop.Util
 				}             
 			} else {
 				//Monitor
-				long t0 = DateTime.Now.Ticks;
+				long startTicks = DateTime.Now.Ticks;
                 
 				refs = GetRefCallContext();
 				if ( refs == null ) {
@@ -169,7 +169,7 @@ namespace Ufida.T.EAP.Aop.Util
 					SessionCacheManager.setContext(ContextCacheKeys.INTERCUTIONREFPOOLMANAGER, refs, true);
 				}
 				//Monitor
-				TimeSpan ts = new TimeSpan(DateTime.Now.Ticks - t0);
+				TimeSpan ts = new TimeSpan(DateTime.Now.Ticks - startTicks);
 				if (ts.TotalMilliseconds > 5000) {
 					log.Info("IntercutionRefPoolManager->GetRefCallContext(): take "
 						+ ts.TotalMilliseconds + " (ms)");

@@ -116,15 +116,15 @@ namespace Ufida.T.EAP.Aop.Util
 			get
 			{
 				// A new list is built, and each entry is the node given by this[key].
-				ArrayList keys = new ArrayList();
+				ArrayList values = new ArrayList();
 				foreach (DictionaryEntry entry in Dictionary)
 				{
 					if (Contains(entry.Key))
 					{
-						keys.Add(this[entry.Key]);
+						values.Add(this[entry.Key]);
 					}
 				}
-				return keys;
+				return values;
 			}
 		}
 		public void Add(object key, object value)
@@ -191,7 +191,7 @@ namespace Ufida.T.EAP.Aop.Util
 					{
 						// Prev is read before the entry is removed, since removal can change the
 						// node's links.
-						DoublyLinkedListNode tempNode1 = tempNode.Prev;
+						DoublyLinkedListNode prevNode = tempNode.Prev;
 						try
 						{
 							Dictionary.Remove(tempNode.Key);
@@ -201,13 +201,12 @@ namespace Ufida.T.EAP.Aop.Util
 						catch (Exception oe)
 						{
 						}
-						tempNode = tempNode1;
+						tempNode = prevNode;
 					}
 					else
 					{
 						// Live entries keep their place; the walk moves on to Prev.
-						DoublyLinkedListNode tempNode1 = tempNode.Prev;
-						tempNode = tempNode1;
+						tempNode = tempNode.Prev;
 					}
 				}
 			}

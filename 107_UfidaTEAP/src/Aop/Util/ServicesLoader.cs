@@ -355,34 +355,34 @@ namespace Ufida.T.EAP.Aop.Util
                         continue;
                     }
                     object[] myMemInfo = m.GetCustomAttributes(true);
-                    ServiceMethod methodInfo = new ServiceMethod(m);
+                    ServiceMethod serviceMethod = new ServiceMethod(m);
                     foreach (object mem in myMemInfo)
                     {
                         if (mem.GetType().Name.ToLower().Equals(typeof(ServiceMethod).Name.ToLower()))
                         {
-                            methodInfo = new ServiceMethod(m);
+                            serviceMethod = new ServiceMethod(m);
                             object[] objAttrs = null;
-                            ServiceMethod an = null;
+                            ServiceMethod attribute = null;
                             objAttrs = m.GetCustomAttributes(typeof(ServiceMethod), true);
                             if (objAttrs[0] is ServiceMethod)
-                                an = (ServiceMethod)objAttrs[0];
-                            methodInfo.RequestMethod = an.RequestMethod;
-                            methodInfo.RequestParam = an.RequestParam;
-                            methodInfo.ResponseParam = an.ResponseParam;
-                            methodInfo.ResponseSuccess = an.ResponseSuccess;
-                            methodInfo.ResponseSuccessDesc = an.ResponseSuccessDesc;
-                            methodInfo.Name = an.Name;
-                            methodInfo.Desc = an.Desc;
-                            methodInfo.Example = an.Example;
-                            methodInfo.RequestMethodDesc = an.RequestMethodDesc;
-                            methodInfo.ResponseParamDesc = an.ResponseParamDesc;
-                            methodInfo.RequestParamType = an.RequestParamType;
-                            methodInfo.ResponseParamType = an.ResponseParamType;
-                            methodInfo.ResourcePath = an.ResourcePath;
-                            methodInfo.AllowRead = an.AllowRead;
-                            methodInfo.AllowEdit = an.AllowEdit;
-                            methodInfo.RequestForm = an.RequestForm;
-                            methodInfo.IsUserPopedom = an.IsUserPopedom;
+                                attribute = (ServiceMethod)objAttrs[0];
+                            serviceMethod.RequestMethod = attribute.RequestMethod;
+                            serviceMethod.RequestParam = attribute.RequestParam;
+                            serviceMethod.ResponseParam = attribute.ResponseParam;
+                            serviceMethod.ResponseSuccess = attribute.ResponseSuccess;
+                            serviceMethod.ResponseSuccessDesc = attribute.ResponseSuccessDesc;
+                            serviceMethod.Name = attribute.Name;
+                            serviceMethod.Desc = attribute.Desc;
+                            serviceMethod.Example = attribute.Example;
+                            serviceMethod.RequestMethodDesc = attribute.RequestMethodDesc;
+                            serviceMethod.ResponseParamDesc = attribute.ResponseParamDesc;
+                            serviceMethod.RequestParamType = attribute.RequestParamType;
+                            serviceMethod.ResponseParamType = attribute.ResponseParamType;
+                            serviceMethod.ResourcePath = attribute.ResourcePath;
+                            serviceMethod.AllowRead = attribute.AllowRead;
+                            serviceMethod.AllowEdit = attribute.AllowEdit;
+                            serviceMethod.RequestForm = attribute.RequestForm;
+                            serviceMethod.IsUserPopedom = attribute.IsUserPopedom;
                         }
                     }
 
@@ -390,7 +390,7 @@ namespace Ufida.T.EAP.Aop.Util
                     lock (methodAttibutes.SyncRoot)
                     {
                         if (!methodAttibutes.ContainsKey(key))
-                            methodAttibutes.Add(key, methodInfo);
+                            methodAttibutes.Add(key, serviceMethod);
                     }
 
                     lock (classMethodNames.SyncRoot)
@@ -398,16 +398,16 @@ namespace Ufida.T.EAP.Aop.Util
                         if (!classMethodNames.ContainsKey(key))
                             classMethodNames.Add(key, m);
                     }
-                    info.setMethod(methodInfo);
+                    info.setMethod(serviceMethod);
                     lock (normalServices.SyncRoot)
                     {
-                        if (!normalServices.ContainsKey(methodInfo.UidString))
-                            normalServices.Add(methodInfo.UidString, info);
+                        if (!normalServices.ContainsKey(serviceMethod.UidString))
+                            normalServices.Add(serviceMethod.UidString, info);
                     }
                     lock (restServices.SyncRoot)
                     {
-                        if (!restServices.ContainsKey(methodInfo.RequestUrl) && methodInfo.RequestMethod != null)
-                            restServices.Add(methodInfo.RequestUrl, info);
+                        if (!restServices.ContainsKey(serviceMethod.RequestUrl) && serviceMethod.RequestMethod != null)
+                            restServices.Add(serviceMethod.RequestUrl, info);
                     }
                 }
                 lock (schedulingServices.SyncRoot)
@@ -520,17 +520,15 @@ namespace Ufida.T.EAP.Aop.Util
         {
             Hashtable c = normalServices;
 
-            ServicesLoader in_sysLoader = ServicesLoader.getInstance();
+            ServicesLoader sysLoader = ServicesLoader.getInstance();
             //保存系统服务
             Hashtable sc = new Hashtable();
             foreach (DictionaryEntry de in c)
             {
                 sc.Add(de.Key, de.Value);
             }
-            Hashtable pc = sc;
-            ServicesLoader sysLoader = in_sysLoader;
-            if (pc != null)
-                sysLoader.hashServiceNames(c, pc);
+            if (sc != null)
+                sysLoader.hashServiceNames(c, sc);
         }
 
         public void hashServiceNames(ICollection c, ICollection pc)
@@ -571,11 +569,11 @@ namespace Ufida.T.EAP.Aop.Util
                                 }
                                 catch
                                 {
-                                    System.IO.TextWriter tw1 = new System.IO.StreamWriter("error.txt", true);
-                                    tw1.WriteLine("----------------------------------------");
-                                    tw1.WriteLine("[{0}]已经存在,不用再添加", info.Name);
-                                    tw1.Flush();
-                                    tw1.Close();
+                                    System.IO.TextWriter errorWriter = new System.IO.StreamWriter("error.txt", true);
+                                    errorWriter.WriteLine("----------------------------------------");
+                                    errorWriter.WriteLine("[{0}]已经存在,不用再添加", info.Name);
+                                    errorWriter.Flush();
+                                    errorWriter.Close();
                                 }
                             }
                             sysLoader.innerHashServiceNames(info, classNames);
@@ -588,11 +586,11 @@ namespace Ufida.T.EAP.Aop.Util
                             }
                             catch
                             {
-                                System.IO.TextWriter tw1 = new System.IO.StreamWriter("error.txt", true);
-                                tw1.WriteLine("----------------------------------------");
-                                tw1.WriteLine("[{0}]已经存在,不用再添加", info.Name);
-                                tw1.Flush();
-                                tw1.Close();
+                                System.IO.TextWriter errorWriter = new System.IO.StreamWriter("error.txt", true);
+                                errorWriter.WriteLine("----------------------------------------");
+                                errorWriter.WriteLine("[{0}]已经存在,不用再添加", info.Name);
+                                errorWriter.Flush();
+                                errorWriter.Close();
                             }
                             try
                             {
@@ -603,11 +601,11 @@ namespace Ufida.T.EAP.Aop.Util
                             }
                             catch
                             {
-                                System.IO.TextWriter tw1 = new System.IO.StreamWriter("error.txt", true);
-                                tw1.WriteLine("----------------------------------------");
-                                tw1.WriteLine("[{0}]已经存在,不用再添加", info.Name);
-                                tw1.Flush();
-                                tw1.Close();
+                                System.IO.TextWriter errorWriter = new System.IO.StreamWriter("error.txt", true);
+                                errorWriter.WriteLine("----------------------------------------");
+                                errorWriter.WriteLine("[{0}]已经存在,不用再添加", info.Name);
+                                errorWriter.Flush();
+                                errorWriter.Close();
                             }
 
                             foreach (ServiceMethod m in info.Methods)
@@ -654,8 +652,7 @@ namespace Ufida.T.EAP.Aop.Util
             ICollection c = normalServices.Values;
 
             ServicesLoader sysLoader = ServicesLoader.getInstance();
-            ICollection pc = c;
-            sysLoader.hashServiceMethodNames(c, pc);
+            sysLoader.hashServiceMethodNames(c, c);
         }
 
         public void hashServiceMethodNames(ICollection c, ICollection pc)

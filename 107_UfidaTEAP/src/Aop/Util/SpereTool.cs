@@ -125,8 +125,7 @@ namespace Ufida.T.EAP.Aop.Util
         /// <returns></returns>
         public static object getAyncValidReturnObject(Type type, object o)
         {
-            object no = o;
-            return no;
+            return o;
         }
         #endregion 处理异步目录获得被调用的类实际返回的数据
 
@@ -228,8 +227,7 @@ namespace Ufida.T.EAP.Aop.Util
         /// <param name="String"></param>
         public static byte[] getMethodUIDString(MethodBase m)
         {
-            byte[] d = null;
-            return d;
+            return null;
         }
 
         /// <summary>
@@ -249,8 +247,7 @@ namespace Ufida.T.EAP.Aop.Util
         /// <returns></returns>
         public static Type[] getParametersType(MethodBase method)
         {
-            Type[] typs = Array.ConvertAll(method.GetParameters(), p => p.ParameterType);
-            return typs;
+            return Array.ConvertAll(method.GetParameters(), p => p.ParameterType);
         }
 
         public static byte[] getIntbytes(int forIntValue)
@@ -284,10 +281,10 @@ namespace Ufida.T.EAP.Aop.Util
 
         public static int readInt(byte[] fourbyte)
         {
-            uint u0 = (uint)fourbyte[0];
-            uint u1 = (uint)fourbyte[1];
-            uint u2 = (uint)fourbyte[2];
-            uint u3 = (uint)fourbyte[3];
+            uint u0 = fourbyte[0];
+            uint u1 = fourbyte[1];
+            uint u2 = fourbyte[2];
+            uint u3 = fourbyte[3];
             return (int)(u0 << 24) | (((int)u1) << 16) | (((int)u2) << 8) | ((int)u3);
         }
         public static byte[] getUIDBytesByString(string s)
@@ -316,10 +313,10 @@ namespace Ufida.T.EAP.Aop.Util
             {
                 //小于32的，开始添加
                 StringBuilder strBuilder = new StringBuilder(32);
-                string runlog = cuid + System.Guid.NewGuid().ToString();
-                runlog = runlog.Replace("-", "");
+                string padding = cuid + System.Guid.NewGuid().ToString();
+                padding = padding.Replace("-", "");
                 strBuilder.Append(cuid);
-                strBuilder.Append(runlog.Substring(0, 32 - cuid.Length));
+                strBuilder.Append(padding.Substring(0, 32 - cuid.Length));
                 cuid = strBuilder.ToString();
             }
             return cuid;
@@ -463,8 +460,8 @@ namespace Ufida.T.EAP.Aop.Util
             }
             catch (Exception e)
             {
-                var Log1 = LogFactory.getLog(typeof(SpereTool));
-                Log1.Error(e.StackTrace);
+                var log = LogFactory.getLog(typeof(SpereTool));
+                log.Error(e.StackTrace);
             }
             return null;
         }
@@ -480,10 +477,10 @@ namespace Ufida.T.EAP.Aop.Util
             byte b = bytes[start++];
             if (b > 0)
             {
-                byte[] str=new byte[b];
-                Array.Copy(bytes,start,str,0,b);
+                byte[] data=new byte[b];
+                Array.Copy(bytes,start,data,0,b);
                 start = start + b;
-                return getUIDStringByBytes(str);
+                return getUIDStringByBytes(data);
             }
             return null;
         }
@@ -647,10 +644,10 @@ namespace Ufida.T.EAP.Aop.Util
                 catch (Exception e)
                 {
                     //LOC_BBFCC2D000210021 远程监听命令失败 
-                    var  Log1 = LogFactory.getLog(typeof(SpereTool));
+                    var  log = LogFactory.getLog(typeof(SpereTool));
                     string msg = ResManager.LoadKDString("LOC_BBFCC2D000210021", "远程监听命令失败", ErrorSourceType.UBFAOP);
                     if (LogUtil.exceptionIsOpen())
-                        Log1.Error(msg, e);
+                        log.Error(msg, e);
                     return null;
                 }
             }
@@ -698,10 +695,10 @@ namespace Ufida.T.EAP.Aop.Util
                 catch (Exception e)
                 {
                     //LOC_BBFCC2D000210021 远程监听命令失败 
-                    var  Log1 = LogFactory.getLog(typeof(SpereTool));
+                    var  log = LogFactory.getLog(typeof(SpereTool));
                     string msg = ResManager.LoadKDString("LOC_BBFCC2D000210021", "远程监听命令失败", ErrorSourceType.UBFAOP);
                     if (LogUtil.exceptionIsOpen())
-                        Log1.Error(msg, e);
+                        log.Error(msg, e);
                     return null;
                 }
             }
@@ -835,8 +832,8 @@ namespace Ufida.T.EAP.Aop.Util
                     break;
                 default:
                     //LOC_BBFCC2D000210022 对象格式错误
-                    string msg1 = ResManager.LoadKDString("LOC_BBFCC2D000210022", "对象格式错误", ErrorSourceType.UBFAOP);
-                    throw new OperateNotPermittedException("LOC_BBFCC2D000210014", msg1, ErrorSourceType.UBFAOP, null);
+                    string msg = ResManager.LoadKDString("LOC_BBFCC2D000210022", "对象格式错误", ErrorSourceType.UBFAOP);
+                    throw new OperateNotPermittedException("LOC_BBFCC2D000210014", msg, ErrorSourceType.UBFAOP, null);
             }
             return o;
         }
@@ -864,8 +861,8 @@ namespace Ufida.T.EAP.Aop.Util
             else
             {
                 //LOC_BBFCC2D000210022 对象格式错误
-                string msg1 = ResManager.LoadKDString("LOC_BBFCC2D000210022", "对象格式错误", ErrorSourceType.UBFAOP);
-                new OperateNotPermittedException("LOC_BBFCC2D000210022", msg1, ErrorSourceType.UBFAOP, null);
+                string msg = ResManager.LoadKDString("LOC_BBFCC2D000210022", "对象格式错误", ErrorSourceType.UBFAOP);
+                new OperateNotPermittedException("LOC_BBFCC2D000210022", msg, ErrorSourceType.UBFAOP, null);
             }
             return 127;
         }
@@ -915,23 +912,23 @@ namespace Ufida.T.EAP.Aop.Util
                 //LOC_BBFCC2D000210023 对象为空传输错误
                 throw new OperateNotPermittedException("LOC_BBFCC2D000210017", ResManager.LoadKDString("LOC_BBFCC2D000210023", "对象为空传输错误", ErrorSourceType.UBFAOP), ErrorSourceType.UBFAOP, null);
             }
-            byte[] sendBytes1 = null;
+            byte[] sendBytes = null;
             if (info is EventData.UEvent_IOC_1_Info_Msg)
             {
                 EventData.UEvent_IOC_1_Info_Msg o = (EventData.UEvent_IOC_1_Info_Msg)info;
-                sendBytes1 = getMutiCastBytesFromObject(o, o.compress, o.encrypt != 0 ? true : false);
+                sendBytes = getMutiCastBytesFromObject(o, o.compress, o.encrypt != 0 ? true : false);
             }
             else if (info is EventData.UEvent_IOC_2_Info_Msg_Bast)
             {
                 EventData.UEvent_IOC_2_Info_Msg_Bast o = (EventData.UEvent_IOC_2_Info_Msg_Bast)info;
-                sendBytes1 = getMutiCastBytesFromObject(o, o.compress, o.encrypt != 0 ? true : false);
+                sendBytes = getMutiCastBytesFromObject(o, o.compress, o.encrypt != 0 ? true : false);
             }
             else
             {
                 //LOC_BBFCC2D000210024 对象传输错误
                 throw new OperateNotPermittedException("LOC_BBFCC2D000210018", ResManager.LoadKDString("LOC_BBFCC2D000210024", "对象传输错误", ErrorSourceType.UBFAOP), ErrorSourceType.UBFAOP, null);
             }
-            return sendBytes1;
+            return sendBytes;
         }
 
         public static byte[] getMutiCastBytesFromObject(object o, byte compress, bool engrypt)
@@ -1027,8 +1024,7 @@ namespace Ufida.T.EAP.Aop.Util
         /// <returns></returns>
         public static byte[] getMutiCastReceiveBytes(UdpClient udpClient, IPEndPoint remotePoint)
         {
-            byte[] recieveBytes = udpClient.Receive(ref remotePoint);
-            return recieveBytes;
+            return udpClient.Receive(ref remotePoint);
         }
         #endregion 返回组播的byte数组
         #region 将String转换为bytes
@@ -1075,8 +1071,8 @@ namespace Ufida.T.EAP.Aop.Util
             catch (Exception e)
             {
                 //LOC_BBFCC2D000190045 数据加密失败
-                string msg1 = ResManager.LoadKDString("LOC_BBFCC2D000190045", "数据加密失败", ErrorSourceType.UBFAOP);
-                throw new OperateNotPermittedException("LOC_BBFCC2D000190045", msg1, ErrorSourceType.UBFAOP, e);
+                string msg = ResManager.LoadKDString("LOC_BBFCC2D000190045", "数据加密失败", ErrorSourceType.UBFAOP);
+                throw new OperateNotPermittedException("LOC_BBFCC2D000190045", msg, ErrorSourceType.UBFAOP, e);
             }
         }
 
@@ -1212,10 +1208,9 @@ namespace Ufida.T.EAP.Aop.Util
         /// <returns></returns> 
         public static string EncodeMD5(string str)
         {
-            string cl = str;
             string pwd = "";
             MD5 md5 = MD5.Create();
-            byte[] s = md5.ComputeHash(Encoding.Unicode.GetBytes(cl));
+            byte[] s = md5.ComputeHash(Encoding.Unicode.GetBytes(str));
             for (int i = 0; i < s.Length; i++)
             {
                 pwd = pwd + s[i].ToString("X");
@@ -1224,11 +1219,10 @@ namespace Ufida.T.EAP.Aop.Util
         }
         public static string EncodeSHA1(string str)
         {
-            string cl = str;
             string pwd = "";
-            SHA1 md5 = SHA1.Create();
+            SHA1 sha1 = SHA1.Create();
             // 加密后是一个字节类型的数组，这里要注意编码UTF8/Unicode等的选择　
-            byte[] s = md5.ComputeHash(Encoding.UTF8.GetBytes(cl));
+            byte[] s = sha1.ComputeHash(Encoding.UTF8.GetBytes(str));
             for (int i = 0; i < s.Length; i++)
             {
                 pwd = pwd + s[i].ToString("X");

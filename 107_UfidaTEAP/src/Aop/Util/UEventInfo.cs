@@ -13,15 +13,15 @@ namespace Ufida.T.EAP.Aop.Util
     [Serializable]
     public sealed partial class UEventInfo
     {
-        private byte header1 = (byte)0xfb;
-        private byte header2 = (byte)0xfc;
-        private byte ver = (byte)0x01;
-        private byte header = (byte)0xFB;
-        private byte contentLength1 = (byte)0x00;
-        private byte contentLength2 = (byte)0x00;
-        private byte contentLength3 = (byte)0x00;
-        private byte compress = (byte)0;
-        private byte tail = (byte)0xFC;
+        private byte header1 = 0xfb;
+        private byte header2 = 0xfc;
+        private byte ver = 0x01;
+        private byte header = 0xFB;
+        private byte contentLength1 = 0x00;
+        private byte contentLength2 = 0x00;
+        private byte contentLength3 = 0x00;
+        private byte compress = 0;
+        private byte tail = 0xFC;
         private byte[] callId = new byte[8];
         private byte[] cuidBytes = new byte[8];
         private byte[] classUidBytes = new byte[8];
@@ -287,7 +287,7 @@ namespace Ufida.T.EAP.Aop.Util
         public void clear()
         {
             this.message = null;
-            tail = (byte)0xFC;
+            tail = 0xFC;
             this.Indetifier = null;
         }
 

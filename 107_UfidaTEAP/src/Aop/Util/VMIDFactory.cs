@@ -149,8 +149,7 @@ namespace Ufida.T.EAP.Aop.Util
             tmp.CopyTo(ba2, ba1.Length);
 
             //fit 4
-            int intv = address;
-            tmp = BitConverter.GetBytes(intv);
+            tmp = BitConverter.GetBytes(address);
             byte[] result = new byte[ba2.Length + tmp.Length];
             ba2.CopyTo(result, 0);
             tmp.CopyTo(result, ba2.Length);

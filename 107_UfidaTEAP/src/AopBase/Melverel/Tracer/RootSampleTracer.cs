@@ -141,7 +141,7 @@ namespace Ufida.T.EAP.AopBase.Melverel.Tracer
 
                 foreach (var key in context.Request.Headers.AllKeys)
                 {
-                    dict.Add(key, context.Request.Headers[key] as Object);
+                    dict.Add(key, context.Request.Headers[key]);
                 }
 
                 // Mobile flowbill calls are skipped only when exactly these ten headers plus one

@@ -50,7 +50,7 @@ using zipkin4net.Tracers.Zipkin;
 			 
              string cname = method.DeclaringType.Namespace + "." + method.DeclaringType.Name;
             _fullName = cname + "." + method.Name;
-            logger.Debug((method.DeclaringType as Type).FullName);
+            logger.Debug(method.DeclaringType.FullName);
 
 			// Clone gives a child span tagged with the method name and its parameters as
 			// space-separated "name:Type.FullName" pairs.

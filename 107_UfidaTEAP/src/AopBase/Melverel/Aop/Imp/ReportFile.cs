@@ -123,8 +123,7 @@ namespace Ufida.T.EAP.AopBase.Melverel.Aop.Imp
 				}
 				using (dwdbHelper.CreateCommand($"select * from TEmobiTempReport where ReportFile = {dwdbHelper.SetParam("name", DbType.String, fileName)}"))
 				{
-					bool flag2 = dwdbHelper.Query() > 0;
-					if (flag2)
+					if (dwdbHelper.Query() > 0)
 					{
 						dwdbHelper.CreateCommand($"delete from TEmobiTempReport where ReportFile = {dwdbHelper.SetParam("name", DbType.String, fileName)}");
 						dwdbHelper.ExecNonQuery();
