@@ -28,14 +28,12 @@ namespace Ufida.T.EAP.Rest
             Context = context;
             //获取token 鉴权信息
             string token = GetToken();
-            object result;
             //无session则自动创建session
             if (EAPSession.Current == null)
             {
                 Authorization();
             }
-            result = Context.OnInvoke(context);
-            return result;
+            return Context.OnInvoke(context);
         }
         /// <summary>
         /// 获取用户传递token

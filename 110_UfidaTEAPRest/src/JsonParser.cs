@@ -22,8 +22,7 @@ namespace Ufida.T.EAP.Rest
             jsonSerializer.RegisterConverters(new[]{
                     new DynamicJsonConverter()
                 });
-            dynamic obj = jsonSerializer.Deserialize(json, typeof(object)) as dynamic;
-            return obj;
+            return jsonSerializer.Deserialize(json, typeof(object));
         }
         /// <summary>
         /// Dynamic字段转JSON
@@ -61,7 +60,7 @@ namespace Ufida.T.EAP.Rest
 
             public override bool TryGetMember(GetMemberBinder binder, out object result)
             {
-                result = Dictionary.ContainsKey(binder.Name) ? Dictionary[binder.Name] is IDictionary<string, object> y ? new DynamicJsonObject(y) : Dictionary[binder.Name] : (object)null;
+                result = Dictionary.ContainsKey(binder.Name) ? Dictionary[binder.Name] is IDictionary<string, object> y ? new DynamicJsonObject(y) : Dictionary[binder.Name] : null;
                 return true;
             }
         }

@@ -82,9 +82,7 @@ namespace Ufida.T.EAP.Rest
         /// <returns>返回渲染异常对象</returns>
         public object GetRenderContent()
         {
-            var result = this.GetData();
-
-            return result;
+            return this.GetData();
         }
 
         /// <summary>

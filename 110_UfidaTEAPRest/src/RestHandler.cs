@@ -320,7 +320,7 @@ namespace Ufida.T.EAP.Rest
                 RestException exp = null;
                 if (result.Exp is RestException)
                 {
-                    exp = result.Exp as RestException;
+                    exp = result.Exp;
                 }
                 else
                 {

@@ -25,9 +25,7 @@ namespace Ufida.T.EAP.Rest
         /// <returns></returns>
         public MessageReturn MessageConfirmProcess(MessageStruct message)
         {
-            MessageReturn msgRet = new MessageReturn();
-
-            return msgRet;
+            return new MessageReturn();
         }
     }
 }

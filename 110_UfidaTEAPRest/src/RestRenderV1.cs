@@ -124,9 +124,7 @@ namespace Ufida.T.EAP.Rest {
                 return (RestException)ex;
             }
 
-            RestException rex = new RestException(ex.Message, ex);
-
-            return rex;
+            return new RestException(ex.Message, ex);
         }
 
         private void RenderBytes(byte[] data) {

@@ -134,10 +134,8 @@ namespace Ufida.T.EAP.Rest {
             } else {
 
                 Dictionary<string, object> args = (Dictionary<string, object>)JSONHelper.FromString(body);
-                string serviceName = resource;
-                string serviceMethod = method;
                 _context.IsSingleCallInfo = true;
-                RestContextCallInfo singleInfo = ParseSingleCallInfo(serviceName, serviceMethod, args);
+                RestContextCallInfo singleInfo = ParseSingleCallInfo(resource, method, args);
                 _context.CallInfos.Add(singleInfo);
             }
         }

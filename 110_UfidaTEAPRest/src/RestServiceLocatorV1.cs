@@ -57,17 +57,13 @@ namespace Ufida.T.EAP.Rest
             if (isLogin)
             {
                 srInfo = new ServiceReflectionInfo();
-                MethodInfo methodInfo = null;
-                methodInfo = typeof(ITokenModifier).GetMethod("Token", new Type[] { typeof(string) });
-                srInfo.MethodInfo = methodInfo;
+                srInfo.MethodInfo = typeof(ITokenModifier).GetMethod("Token", new Type[] { typeof(string) });
                 srInfo.ServiceClassType = typeof(T.SM.Login.UIP.TokenService);
             }
             else if (isGetAccountId)
             {
                 srInfo = new ServiceReflectionInfo();
-                MethodInfo methodInfo = null;
-                methodInfo = typeof(ITokenAccountModifier).GetMethod("PostAccountId", new Type[] { typeof(string), typeof(string), typeof(string) });
-                srInfo.MethodInfo = methodInfo;
+                srInfo.MethodInfo = typeof(ITokenAccountModifier).GetMethod("PostAccountId", new Type[] { typeof(string), typeof(string), typeof(string) });
                 srInfo.ServiceClassType = typeof(T.SM.Login.UIP.TokenService);
             }
             else

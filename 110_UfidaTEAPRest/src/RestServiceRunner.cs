@@ -65,10 +65,9 @@ namespace Ufida.T.EAP.Rest
             }
 
 
-            if (!this.IsCarryPerioded(this._context.Method))
+            if (!this.IsTokenMethod(this._context.Method))
             {
-                bool flag = this._context.HttpRequestType == HttpRequestType.GET || this._context.HttpRequestType == HttpRequestType.POST || this._context.HttpRequestType == HttpRequestType.PUT;
-                if (flag)
+                if (this._context.HttpRequestType == HttpRequestType.GET || this._context.HttpRequestType == HttpRequestType.POST || this._context.HttpRequestType == HttpRequestType.PUT)
                 {
                     this._context.CallInfos[0].Args["requestJsonStr"] = this._context.Renderer.MultilContents[0];
                 }
@@ -81,8 +80,7 @@ namespace Ufida.T.EAP.Rest
             object result = this._context.Dispatcher.Invoke();
             DateTime now3 = DateTime.Now;
             System.TimeSpan timeSpan = now2 - now;
-            bool flag2 = timeSpan.TotalMilliseconds > 1500.0;
-            if (flag2)
+            if (timeSpan.TotalMilliseconds > 1500.0)
             {
                 System.TimeSpan timeSpan2 = now2 - now;
                 double totalMilliseconds = timeSpan2.TotalMilliseconds;
@@ -112,46 +110,41 @@ namespace Ufida.T.EAP.Rest
             return result;
         }
 
-        private bool IsCarryPerioded(string methodName)
+        private bool IsTokenMethod(string methodName)
         {
-            string text = string.Join(" ", new string[]
+            string tokenMethods = string.Join(" ", new string[]
             {
                 GlobalConstants.c_methodName_tokenWithUserInfo,
                 GlobalConstants.c_methodName_tokenWithAccountInfo,
                 "Unlocking.",
                 "initTicket"
             }).ToUpper();
-            return text.Split(' ').Any((string x) => x == methodName.ToUpper());
+            return tokenMethods.Split(' ').Any((string x) => x == methodName.ToUpper());
         }
 
         private void CheckSession()
         {
             Logger.Debug("begin CheckSession");
-            string text = this._context.Method.ToUpper();
-            bool flag = AuroraConfigInfo.IsMultiLogin.Tolead();
-            if (flag)
+            string methodName = this._context.Method.ToUpper();
+            if (AuroraConfigInfo.IsMultiLogin.Tolead())
             {
-                bool flag2 = !this.IsCarryPerioded(text);
-                if (flag2)
+                if (!this.IsTokenMethod(methodName))
                 {
                     this.CreateAuth();
                 }
             }
             else
             {
-                string text2 = this._context.HttpDataPostGetCookiesFormHeader();
-                bool flag3 = (!this.IsCarryPerioded(text) || !text2.Tolead()) && !text.StartsWith("GET_URL_");
-                if (flag3)
+                string cookies = this._context.HttpDataPostGetCookiesFormHeader();
+                if ((!this.IsTokenMethod(methodName) || !cookies.Tolead()) && !methodName.StartsWith("GET_URL_"))
                 {
                     this.CreateAuth();
                 }
             }
             HttpContext httpContext = HttpContext.Current;
-            bool flag4 = httpContext != null;
-            if (flag4)
+            if (httpContext != null)
             {
-                bool flag5 = AuroraConfigInfo.IsMultiLogin.Tolead();
-                if (flag5)
+                if (AuroraConfigInfo.IsMultiLogin.Tolead())
                 {
                     httpContext.Items[TokenUtility.TicketSessionId] = this._context.AuthInfo.Ticket10;
                 }
@@ -180,22 +173,21 @@ namespace Ufida.T.EAP.Rest
                 UserId = user.UserID
             });
             PerformContext performContext = CallContext.GetData("PerformContext") as PerformContext;
-            bool flag = performContext != null;
-            if (flag)
+            if (performContext != null)
             {
                 performContext.UserId = user.UserID;
             }
 
             if (AuroraConfigInfo.IsImplicitFlowEnable || AuroraConfigInfo.IsMultiLogin.Tolead() || AuroraConfigInfo.IsMiddleAuth.Tolead())
             {
-                special_token token2;
-                TokenUtility.GetToken(out token2);
-                string text = string.Concat(new object[]
+                special_token specialToken;
+                TokenUtility.GetToken(out specialToken);
+                string tokenCookies = string.Concat(new object[]
                 {
                     "token=",
                     token,
                     ";tokentype=",
-                    token2.Type,
+                    specialToken.Type,
                     ";accid=",
                     user.AccountId,
                     ";usersts=",
@@ -215,19 +207,17 @@ namespace Ufida.T.EAP.Rest
                     ";dc=",
                     user.DC
                 });
-                string tokenCookies = text;
-                Token t2 = new Token(sessionId, tokenCookies)
+                Token sessionToken = new Token(sessionId, tokenCookies)
                 {
                     DC = user.DC,
-                    TokenType = token2.Type,
+                    TokenType = specialToken.Type,
                     Status = TokenStatus.Disable,
                     Version = user.UserInfoVersion,
                     StringId = logInfo.UserId
                 };
-                bool flag2 = AuroraConfigInfo.IsImplicitFlowEnable || AuroraConfigInfo.IsMiddleAuth.Tolead();
-                if (flag2)
+                if (AuroraConfigInfo.IsImplicitFlowEnable || AuroraConfigInfo.IsMiddleAuth.Tolead())
                 {
-                    AppSessionManager.GetAppSessionManager().TokenRepo.Add(t2);
+                    AppSessionManager.GetAppSessionManager().TokenRepo.Add(sessionToken);
                 }
             }
         }
@@ -245,12 +235,10 @@ namespace Ufida.T.EAP.Rest
             }
             else
             {
-                bool isCookielessPage = AppEnviroment.IsCookielessPage;
-                if (isCookielessPage)
+                if (AppEnviroment.IsCookielessPage)
                 {
                     Logger.Debug("内部Cookie：nosession:");
-                    bool flag2 = !string.IsNullOrEmpty(token);
-                    if (flag2)
+                    if (!string.IsNullOrEmpty(token))
                     {
                         result = string.Concat(new string[]
                         {
@@ -262,9 +250,9 @@ namespace Ufida.T.EAP.Rest
                     }
                     else
                     {
-                        string text = string.Intern(ticket);
+                        string internedTicket = string.Intern(ticket);
                         string sessionid = SessionAPI.GetSessionID();
-                        SessionAPI.SetSessionID(text);
+                        SessionAPI.SetSessionID(internedTicket);
                         result = sessionid;
                     }
                 }
@@ -287,16 +275,14 @@ namespace Ufida.T.EAP.Rest
             }
             else
             {
-                bool flag = this._context != null && this._context.IsOlderSessionFlow;
-                if (flag)
+                if (this._context != null && this._context.IsOlderSessionFlow)
                 {
                     RedisCacheClient redisCacheClient = RedisCacheClientFactory.Instance.Manager.GetClient("2");
                     Logger.Debug("redisCacheClient is " + ((redisCacheClient == null) ? "null" : "not null"));
                     bool? flag2 = redisCacheClient != null && !redisCacheClient.DisabledRedisMonitor;
                     if (flag2.GetValueOrDefault(true))
                     {
-                        bool flag3 = redisCacheClient != null;
-                        if (flag3)
+                        if (redisCacheClient != null)
                         {
                             redisCacheClient.DisabledRedisMonitor = true;
                         }
@@ -346,8 +332,7 @@ namespace Ufida.T.EAP.Rest
                     bool? flag4 = redisCacheClient2 != null && !redisCacheClient2.DisabledRedisMonitor;
                     if (flag4.GetValueOrDefault(true))
                     {
-                        bool flag5 = redisCacheClient2 != null;
-                        if (flag5)
+                        if (redisCacheClient2 != null)
                         {
                             redisCacheClient2.DisabledRedisMonitor = true;
                         }
@@ -360,8 +345,7 @@ namespace Ufida.T.EAP.Rest
                             {
                                 Logger.Debug("get redis ret sucess");
                                 result = JsonConvert.DeserializeObject<UserInfo>(redisResult2.Result);
-                                bool flag6 = result != null;
-                                if (flag6)
+                                if (result != null)
                                 {
                                     x_userinfo_cache_helper.InitializeUserInfo(ref result);
                                     return result;
@@ -383,8 +367,7 @@ namespace Ufida.T.EAP.Rest
                             {
                                 Logger.Debug("get redis ret sucess");
                                 result = JsonConvert.DeserializeObject<UserInfo>(redisResult2.Result);
-                                bool flag7 = result != null;
-                                if (flag7)
+                                if (result != null)
                                 {
                                     x_userinfo_cache_helper.InitializeUserInfo(ref result);
                                     return result;
@@ -405,19 +388,17 @@ namespace Ufida.T.EAP.Rest
 
         private void PersistUserInfoToRedis(string sessionId, UserInfo userInfo)
         {
-            bool redisInvalid = CacheManager.RedisInvalid;
-            if (!redisInvalid)
+            if (!CacheManager.RedisInvalid)
             {
-                bool flag = this._context != null && this._context.IsOlderSessionFlow;
-                if (!flag)
+                bool isOlderSessionFlow = this._context != null && this._context.IsOlderSessionFlow;
+                if (!isOlderSessionFlow)
                 {
                     HttpContext current = HttpContext.Current;
-                    bool flag2 = current != null && current.Items.Contains(GlobalConstants.UserInfoCacheItemInHttpContextItems);
-                    if (flag2)
+                    if (current != null && current.Items.Contains(GlobalConstants.UserInfoCacheItemInHttpContextItems))
                     {
-                        string text = "cached_userinfo_" + sessionId;
-                        userInfo.CacheKeys = ((userInfo.CacheKeys == null) ? text : (userInfo.CacheKeys + "," + text));
-                        CacheManager.PersistUserInfoToRedis(text, (string)current.Items[GlobalConstants.UserInfoCacheItemInHttpContextItems], null);
+                        string cacheKey = "cached_userinfo_" + sessionId;
+                        userInfo.CacheKeys = ((userInfo.CacheKeys == null) ? cacheKey : (userInfo.CacheKeys + "," + cacheKey));
+                        CacheManager.PersistUserInfoToRedis(cacheKey, (string)current.Items[GlobalConstants.UserInfoCacheItemInHttpContextItems], null);
                     }
                     RedisCacheClient redisCacheClient = RedisCacheClientFactory.Instance.Manager.GetClient("0");
                     bool? flag3 = redisCacheClient != null && !redisCacheClient.DisabledRedisMonitor;
@@ -443,8 +424,7 @@ namespace Ufida.T.EAP.Rest
                     ":",
                     parameterInfo.ParameterType.FullName
                 }));
-                bool flag = parameterInfo.ParameterType.FullName == typeof(global::Account.Core.AccountInfo).FullName;
-                if (flag)
+                if (parameterInfo.ParameterType.FullName == typeof(global::Account.Core.AccountInfo).FullName)
                 {
                     list.Add(this._context.AccountInfo);
                 }

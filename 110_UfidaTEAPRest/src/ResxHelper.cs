@@ -18,8 +18,7 @@ namespace Ufida.T.EAP.Rest
         {
             try
             {
-                string rstValue = ResHelper.GetResXValueByKey(key);
-                return rstValue; 
+                return ResHelper.GetResXValueByKey(key);
             }
             catch(Exception ex)
             {

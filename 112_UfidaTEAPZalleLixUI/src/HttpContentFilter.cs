@@ -20,8 +20,7 @@ namespace Ufida.T.EAP.ZalleLix.UI
         {
             // Only strips tags; the injection pattern check is done by callers such as
             // HttpGetter.GetString before this runs.
-            strData = FilterHtml(strData);
-            return strData;
+            return FilterHtml(strData);
         }
         private static string StripAttributesHandler(Match m)
         {

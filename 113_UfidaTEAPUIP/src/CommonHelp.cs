@@ -14,8 +14,7 @@ namespace Ufida.T.EAP.UIP
         /// <returns></returns>
         public static string GetWebRootImages()
         {
-            string imagePath = HttpContext.Current.Server.MapPath("../UserImages");
-            return imagePath;
+            return HttpContext.Current.Server.MapPath("../UserImages");
         }
 
     }

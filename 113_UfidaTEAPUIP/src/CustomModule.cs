@@ -37,9 +37,9 @@ namespace Ufida.T.EAP.UIP
             {
                 if (context.Request != null)
                 {
-                    string[] strs = ((string)context.Request.FilePath).Split('/');
+                    string[] strs = context.Request.FilePath.Split('/');
                     int sLen = strs.Length - 1;
-                    switch (strs[sLen].ToString().ToLower())
+                    switch (strs[sLen].ToLower())
                     {
                         case "login.aspx":
                             break;

@@ -107,44 +107,44 @@ namespace Ufida.T.WL.UIP
 
             if (ex is BusinessException)
             {
-                BusinessException ex1 = ex as BusinessException;
-                if (ex1 != null)
+                BusinessException businessException = ex as BusinessException;
+                if (businessException != null)
                 {
                     // Prefers the resource text for the error code, falling back to OperatingValue
                     // when that is empty.
-                    if (!string.IsNullOrEmpty(ex1.ErrorCode))
+                    if (!string.IsNullOrEmpty(businessException.ErrorCode))
                     {
-                        msg = new GlobalResourceInfo().GetResourceMessage(ex1);
-                        if (string.IsNullOrEmpty(msg) && !string.IsNullOrEmpty(ex1.OperatingValue))
+                        msg = new GlobalResourceInfo().GetResourceMessage(businessException);
+                        if (string.IsNullOrEmpty(msg) && !string.IsNullOrEmpty(businessException.OperatingValue))
                         {
-                            msg = ex1.OperatingValue;
+                            msg = businessException.OperatingValue;
                         }
                     }
                     else
                     {
-                        msg = ex1.OperatingValue ?? ex1.Message;
+                        msg = businessException.OperatingValue ?? businessException.Message;
                     }
                 }
             }
             else if (ex is PlatformException)
             {
-                PlatformException ex1 = ex as PlatformException;
-                if (ex1 != null)
+                PlatformException platformException = ex as PlatformException;
+                if (platformException != null)
                 {
-                    msg = new GlobalResourceInfo().GetResourceInfo(ex1.ErrorCode);
-                    if (ex1.Variables != null)
+                    msg = new GlobalResourceInfo().GetResourceInfo(platformException.ErrorCode);
+                    if (platformException.Variables != null)
                     {
-                        for (int i = 0; i < ex1.Variables.Count; i++)
+                        for (int i = 0; i < platformException.Variables.Count; i++)
                         {
                             // Fills the {0}, {1}… placeholders in order from Variables.
-                            msg = msg.Replace("{" + i.ToString() + "}", ex1.Variables[i]);
+                            msg = msg.Replace("{" + i.ToString() + "}", platformException.Variables[i]);
                         }
                     }
                 }
                 // Guarantees a non-empty message that carries the error code.
                 if (string.IsNullOrEmpty(msg))
                 {
-                    msg = "出错了，但没有错误信息，需要提交开发查明原因！PlatformExceptionErrorCode:" + ex1.ErrorCode;
+                    msg = "出错了，但没有错误信息，需要提交开发查明原因！PlatformExceptionErrorCode:" + platformException.ErrorCode;
                 }
             }
             else

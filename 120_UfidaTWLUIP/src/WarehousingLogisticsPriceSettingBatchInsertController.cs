@@ -40,28 +40,28 @@ namespace Ufida.T.WL.UIP
                 // form.
                 MultiRefTextBox inventoryCtl = base.SearchManager.SearchControl.FilterControls["WarehousingLogisticsPriceSettingDTO.IdInventory"].SearcherControl1 as MultiRefTextBox;                
                 //增加存货编码参照条件
-                string tmp = " " + "InventoryDTO.IsUseSettlePieceWage" + "=1 ";
+                string refCondition = " " + "InventoryDTO.IsUseSettlePieceWage" + "=1 ";
                 string where = inventoryCtl.DropDownWhere;
                 // A blank or whitespace-only condition is replaced outright, so no clause is left
                 // starting with a bare AND.
                 if (string.IsNullOrEmpty(where) || where.Trim() == "")
                 {
-                    where = tmp;
+                    where = refCondition;
                 }
                 else
                 {
-                    where += " AND " + tmp;
+                    where += " AND " + refCondition;
                 }
                 // Existing conditions are kept and ANDed with this one rather than overwritten.
                 inventoryCtl.DropDownWhere = where;
                 where = inventoryCtl.RefWhere;
                 if (string.IsNullOrEmpty(where) || where.Trim() == "")
                 {
-                    where = tmp;
+                    where = refCondition;
                 }
                 else
                 {
-                    where += " AND " + tmp;
+                    where += " AND " + refCondition;
                 }
                 inventoryCtl.RefWhere = where;
             }

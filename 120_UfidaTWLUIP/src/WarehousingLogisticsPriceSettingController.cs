@@ -119,21 +119,21 @@ namespace Ufida.T.WL.UIP
             tableColumnInfo = base.GridInfo.FindColumn("Inventory");
             // Shared by the Inventory and Inventory_Code columns; each column's dropdown and
             // dialog condition is extended separately.
-            string tmp = " " + "InventoryDTO.IsUseSettlePieceWage" + "=1 ";
+            string refCondition = " " + "InventoryDTO.IsUseSettlePieceWage" + "=1 ";
             string where;
             if (tableColumnInfo != null) {
                 where = tableColumnInfo.DropDownWhere;
                 if (string.IsNullOrEmpty(where) || where.Trim() == "") {
-                    where = tmp;
+                    where = refCondition;
                 } else {
-                    where += " AND " + tmp;
+                    where += " AND " + refCondition;
                 }
                 tableColumnInfo.DropDownWhere = where;
                 where = tableColumnInfo.RefWhere;
                 if (string.IsNullOrEmpty(where) || where.Trim() == "") {
-                    where = tmp;
+                    where = refCondition;
                 } else {
-                    where += " AND " + tmp;
+                    where += " AND " + refCondition;
                 }
                 tableColumnInfo.RefWhere = where;
             }
@@ -142,16 +142,16 @@ namespace Ufida.T.WL.UIP
             if (tableColumnInfo != null) {
                 where = tableColumnInfo.DropDownWhere;
                 if (string.IsNullOrEmpty(where) || where.Trim() == "") {
-                    where = tmp;
+                    where = refCondition;
                 } else {
-                    where += " AND " + tmp;
+                    where += " AND " + refCondition;
                 }
                 tableColumnInfo.DropDownWhere = where;
                 where = tableColumnInfo.RefWhere;
                 if (string.IsNullOrEmpty(where) || where.Trim() == "") {
-                    where = tmp;
+                    where = refCondition;
                 } else {
-                    where += " AND " + tmp;
+                    where += " AND " + refCondition;
                 }
                 tableColumnInfo.RefWhere = where;
             }
@@ -172,22 +172,22 @@ namespace Ufida.T.WL.UIP
 
             /*修改参照往来单位档案条件为 PartnerDTO.PartnerType IN('211','228')*/
             tableColumnInfo = base.GridInfo.FindColumn("Customer");
-            // tmp is reused for partner columns, so it must be reassigned before the Customer
+            // refCondition is reused for partner columns, so it must be reassigned before the Customer
             // blocks below.
-            tmp = " " + "PartnerDTO.PartnerType IN ('211','228')" + " ";
+            refCondition = " " + "PartnerDTO.PartnerType IN ('211','228')" + " ";
             if (tableColumnInfo != null) {
                 where = tableColumnInfo.DropDownWhere;
                 if (string.IsNullOrEmpty(where) || where.Trim() == "") {
-                    where = tmp;
+                    where = refCondition;
                 } else {
-                    where += " AND " + tmp;
+                    where += " AND " + refCondition;
                 }
                 tableColumnInfo.DropDownWhere = where;
                 where = tableColumnInfo.RefWhere;
                 if (string.IsNullOrEmpty(where) || where.Trim() == "") {
-                    where = tmp;
+                    where = refCondition;
                 } else {
-                    where += " AND " + tmp;
+                    where += " AND " + refCondition;
                 }
                 tableColumnInfo.RefWhere = where;
             }
@@ -195,16 +195,16 @@ namespace Ufida.T.WL.UIP
             if (tableColumnInfo != null) {
                 where = tableColumnInfo.DropDownWhere;
                 if (string.IsNullOrEmpty(where) || where.Trim() == "") {
-                    where = tmp;
+                    where = refCondition;
                 } else {
-                    where += " AND " + tmp;
+                    where += " AND " + refCondition;
                 }
                 tableColumnInfo.DropDownWhere = where;
                 where = tableColumnInfo.RefWhere;
                 if (string.IsNullOrEmpty(where) || where.Trim() == "") {
-                    where = tmp;
+                    where = refCondition;
                 } else {
-                    where += " AND " + tmp;
+                    where += " AND " + refCondition;
                 }
                 tableColumnInfo.RefWhere = where;
             }
@@ -254,9 +254,9 @@ namespace Ufida.T.WL.UIP
                 sAllOrder = defOrder;
             } else {
                 // Drops a trailing comma. For example, "A.x asc," becomes "A.x asc".
-                int loc1 = sAllOrder.LastIndexOf(",");
-                if (loc1 + 1 == sAllOrder.Length) {
-                    sAllOrder = sAllOrder.Substring(0, loc1);
+                int lastComma = sAllOrder.LastIndexOf(",");
+                if (lastComma + 1 == sAllOrder.Length) {
+                    sAllOrder = sAllOrder.Substring(0, lastComma);
                 }
                 if (string.IsNullOrEmpty(sAllOrder)) {
                     sAllOrder = defOrder;
@@ -269,17 +269,17 @@ namespace Ufida.T.WL.UIP
                 }
             }
             this.OrderSql = "order by " + sAllOrder;
-            WarehousingLogisticsPriceSettingController ctl_ = ctx.Controller as WarehousingLogisticsPriceSettingController;
+            WarehousingLogisticsPriceSettingController controller = ctx.Controller as WarehousingLogisticsPriceSettingController;
             // Raw codes are swapped for readable labels in the exported columns. Codes not listed
             // in a CASE come out as NULL.
-            ctl_.ColumnFields = ctl_.ColumnFields.Replace("WarehousingLogisticsPriceSettingDTO.PieceWorkRoleType",
+            controller.ColumnFields = controller.ColumnFields.Replace("WarehousingLogisticsPriceSettingDTO.PieceWorkRoleType",
                 @"CASE WarehousingLogisticsPriceSettingDTO.PieceWorkRoleType WHEN '57407' THEN '仓管' 
                 WHEN '57408' THEN '司机' WHEN '57409' THEN '装车工' WHEN '57410' THEN '卸车工' END");
             //状态替换，按名称升序排序后，前端状态过滤不出来
-            ctl_.ColumnFields = ctl_.ColumnFields.Replace("WarehousingLogisticsPriceSettingDTO.VoucherState",
+            controller.ColumnFields = controller.ColumnFields.Replace("WarehousingLogisticsPriceSettingDTO.VoucherState",
                 @"CASE WarehousingLogisticsPriceSettingDTO.VoucherState WHEN '181' THEN '未审' WHEN '189' THEN '已审' END");
 
-            ctl_.ColumnFields = ctl_.ColumnFields.Replace("WarehousingLogisticsPriceSettingDTO.ReceiveMode",
+            controller.ColumnFields = controller.ColumnFields.Replace("WarehousingLogisticsPriceSettingDTO.ReceiveMode",
                 @"CASE WarehousingLogisticsPriceSettingDTO.ReceiveMode WHEN '57411' THEN '直接收货' 
                     WHEN '57412' THEN '上楼送货' END");
             base.ExecuteAjaxAction(ctx);
@@ -354,21 +354,21 @@ namespace Ufida.T.WL.UIP
                 if (base.SearchManager.SearchControl.FilterControls["WarehousingLogisticsPriceSettingDTO.IdInventory"].SearcherControl1 is MultiRefTextBox) {
                     MultiRefTextBox inventoryCtl = base.SearchManager.SearchControl.FilterControls["WarehousingLogisticsPriceSettingDTO.IdInventory"].SearcherControl1 as MultiRefTextBox;
                     //增加存货编码参照条件
-                    string tmp = " " + "InventoryDTO.IsUseSettlePieceWage" + "=1 ";
+                    string refCondition = " " + "InventoryDTO.IsUseSettlePieceWage" + "=1 ";
                     string where = inventoryCtl.DropDownWhere;
                     // The same AND-append rule as batch entry keeps the inventory search limited
                     // to piece-wage items.
                     if (string.IsNullOrEmpty(where) || where.Trim() == "") {
-                        where = tmp;
+                        where = refCondition;
                     } else {
-                        where += " AND " + tmp;
+                        where += " AND " + refCondition;
                     }
                     inventoryCtl.DropDownWhere = where;
                     where = inventoryCtl.RefWhere;
                     if (string.IsNullOrEmpty(where) || where.Trim() == "") {
-                        where = tmp;
+                        where = refCondition;
                     } else {
-                        where += " AND " + tmp;
+                        where += " AND " + refCondition;
                     }
                     inventoryCtl.RefWhere = where;
                 }

@@ -216,15 +216,15 @@ namespace Ufida.T.EAP.UIP.Tools
             if (value == null)
                 throw new NotSupportedException();
 
-            bool flag = true;
+            bool isFirst = true;
             json.Append("[");
             // Writes a JSON array by hand, putting commas between items and none before the first;
             // an empty log gives "[]".
-            foreach (object obj in (IEnumerable<ServiceCallMessageDTO>)value)
+            foreach (object obj in value)
             {
-                if (flag)
+                if (isFirst)
                 {
-                    flag = false;
+                    isFirst = false;
                 }
                 else
                 {

@@ -109,8 +109,7 @@ namespace Ufida.T.EAP.WF.UIP
         {
             // Export ignores the requested fields and filter and always returns the full progress
             // table for the stored document.
-            UFTable table = new UFTable() { DataTable = this.GetDataSource(this.bizCode, this.entityID) };
-            return table;
+            return new UFTable() { DataTable = this.GetDataSource(this.bizCode, this.entityID) };
         }
 
         protected override void InitAjaxProcess(Dictionary<string, object> data)
@@ -158,8 +157,7 @@ namespace Ufida.T.EAP.WF.UIP
             }
 
             this.ConvertTasksToDT(dt, wfTask);
-            dt = this.SetUserName(dt);
-            return dt;
+            return this.SetUserName(dt);
         }
 
         private void ConvertLogsToDT(DataTable dt, IList<WFAuditLog> logList)

@@ -101,8 +101,7 @@ namespace Ufida.T.UIP.ExceptionHandler
                 string multiLine = "false";
                 // The result is a JavaScript object literal such as
                 // {Icon:'Error',MultiLine:false}.
-                string arg = "{Icon:'" + icon + "',MultiLine:" + multiLine + "}";
-                return arg;
+                return "{Icon:'" + icon + "',MultiLine:" + multiLine + "}";
             }
         }
 

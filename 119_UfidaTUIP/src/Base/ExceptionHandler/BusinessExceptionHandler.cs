@@ -130,8 +130,7 @@ namespace Ufida.T.UIP.Base.ExceptionHandler
                 // bool.ToString gives "True"/"False"; lowercasing makes it a valid JavaScript
                 // literal.
                 string multiLine = this.isMultiException.ToString().ToLower();
-                string arg = "{Icon:'" + icon + "',MultiLine:" + multiLine + "}";
-                return arg; 
+                return "{Icon:'" + icon + "',MultiLine:" + multiLine + "}";
             }
         }
         protected override string Func

@@ -35,8 +35,7 @@ namespace Ufida.T.UIP.Base.ExceptionHandler
             get
             {
                 string icon = "Warning";
-                string arg = "{Icon:'" + icon + "',MultiLine:false}";
-                return arg;
+                return "{Icon:'" + icon + "',MultiLine:false}";
             }
         }
         protected override string Func

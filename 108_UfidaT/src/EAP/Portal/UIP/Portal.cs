@@ -226,29 +226,13 @@ namespace Ufida.T.EAP.Portal.UIP
 
             callMethod("Notify", dic, () => NotifyAlive());       //异步通知线程运行状态
             callMethod("MarketingOrgan", dic, () => GetCurrentMarketingOrgan());//获取当前营销组织
-            callMethod("OpenB2BMall", dic, () =>
-            {
-                var r = GetB2BOpenStatus("/../UI.B2BMall/UI-B2B-REGIST.aspx", DAC.AppFunCode.B2BORDER);
-                return r;
-            });
+            callMethod("OpenB2BMall", dic, () => GetB2BOpenStatus("/../UI.B2BMall/UI-B2B-REGIST.aspx", DAC.AppFunCode.B2BORDER));
             callMethod("OpenLanmeriaPayMall", dic, () => IsOpenLanmeriaPayMall()); // 获取微商城开通状态
 
-            callMethod("MobileNumber", dic, () =>
-            {
-                var r = GetPersonName();
-                return r;
-            });          //获取当前用户名
-            callMethod("UserTitle", dic, () =>
-            {
-                var r = GetUserTitle();
-                return r;
-            });
+            callMethod("MobileNumber", dic, () => GetPersonName());          //获取当前用户名
+            callMethod("UserTitle", dic, () => GetUserTitle());
 
-            callMethod("UserCode", dic, () =>
-            {
-                var r = GetUserCode();
-                return r;
-            });
+            callMethod("UserCode", dic, () => GetUserCode());
 
             callMethod("SupportUrlParams", dic, () => GetSupportUrlParams());
             callMethod("DemoStatus", dic, () => IsDemoCard(PortalUtil.GetCardNumber()));
@@ -268,8 +252,7 @@ namespace Ufida.T.EAP.Portal.UIP
                 // once per dictionary.
                 dic.Add("IsHasPermission", portalPrivilege.HasCCRetailPermission());
 
-                UFTable dtMenu = new UFTable(GetMenuTable("BPM"));
-                return dtMenu;
+                return new UFTable(GetMenuTable("BPM"));
 
             });
             callMethod("NeedDesktopTips", dic, () => new PortalOptions().IsNeedShowTips);
@@ -296,9 +279,7 @@ namespace Ufida.T.EAP.Portal.UIP
             callMethod("Wizard", dic, () =>
             {
                 QuickWizard qw = new QuickWizard();
-                var r = qw.GetAllWizard().Where(t => t["code"].Equals("portalOperateGuid"));
-
-                return r;
+                return qw.GetAllWizard().Where(t => t["code"].Equals("portalOperateGuid"));
             });
             callMethod("IsShowFuBaoGateway", dic, () =>
             {
@@ -393,8 +374,7 @@ namespace Ufida.T.EAP.Portal.UIP
         public string GetVersionNum()
         {
             IContribution cb = BusinessHelper.GetService<IContribution>();
-            string ct= cb.GetProductInfo();
-            return ct;
+            return cb.GetProductInfo();
         }
         [AjaxPro.AjaxMethodAttribute()]
         public IDesktopSolutionDTO GetUserSolution()
@@ -1055,8 +1035,7 @@ namespace Ufida.T.EAP.Portal.UIP
         [AjaxPro.AjaxMethodAttribute()]
         public List<System.Array> GetOftenUseTable()
         {
-            var result = (new Ufida.T.EAP.Portal.DAC.ShortcutDAC()).GetOftenUseTable();
-            return result;
+            return (new Ufida.T.EAP.Portal.DAC.ShortcutDAC()).GetOftenUseTable();
         }
 
         /// <summary>
@@ -1431,8 +1410,7 @@ namespace Ufida.T.EAP.Portal.UIP
         [AjaxPro.AjaxMethodAttribute()]
         public string GetTufoMenuByCode(List<string> codeList)
         {
-            var result = (new Ufida.T.EAP.Portal.DAC.TufoCloudBillManageDAC()).GetTufoMenuByCode(codeList);
-            return result;
+            return (new Ufida.T.EAP.Portal.DAC.TufoCloudBillManageDAC()).GetTufoMenuByCode(codeList);
         }
         [AjaxPro.AjaxMethodAttribute()]
         public object GetFuBaoArguemnts()
@@ -1443,7 +1421,7 @@ namespace Ufida.T.EAP.Portal.UIP
             var infoList = PortalUtil.getFbCommonArguments();
             string gatewayPath = infoList.Item3;
             string payGatewayPath = infoList.Item4;
-            var uIPlusCSPUrl3 = GZQUtil.GetLoginCspUrl(GZQUtil.GetCspUserIdentify());
+            var uIPlusCSPUrl = GZQUtil.GetLoginCspUrl(GZQUtil.GetCspUserIdentify());
             var SolutionType = PortalUtil.GetSystemSolution();
             
             var b2bSourceExterData = PortalUtil.CSPAccountUser;
@@ -1480,7 +1458,7 @@ namespace Ufida.T.EAP.Portal.UIP
                 { "isExchange",ProductManagement.IS_EXCHANGE_RATE.Equals("1")},
                 { "ExportExcelOperate",AppSys.Instance.IsChannelRetailRelated()},
                 { "exportBPMOperate", !AppSys.Instance.IsRetail() },//除开零售类的都开放导出
-                { "UIPlusCSPUserLoginUrl", uIPlusCSPUrl3 },
+                { "UIPlusCSPUserLoginUrl", uIPlusCSPUrl },
                 { "regUserAccountCode", b2bSourceExterData == null?"unloginUser":b2bSourceExterData.AccountCode },
                 { "regUserOrgCode", b2bSourceExterData == null?"unloginOrg":b2bSourceExterData.OrgCode }               
             };

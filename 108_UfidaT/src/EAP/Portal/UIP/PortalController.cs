@@ -508,8 +508,7 @@ namespace Ufida.T.EAP.Portal.UIP
         {
             try
             {
-                ReturnValue rv = new ReturnValue(PortalInterfaceService.GetTenantOpenedProducts(), true);
-                return rv;
+                return new ReturnValue(PortalInterfaceService.GetTenantOpenedProducts(), true);
             }
             catch (Exception e)
             {
