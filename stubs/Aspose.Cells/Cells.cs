@@ -18,7 +18,7 @@ namespace Aspose.Cells
         {
             get
             {
-                long key = (long)row * MaxColumns + column;
+                long key = row * MaxColumns + column;
                 Cell cell;
                 if (!cells.TryGetValue(key, out cell))
                 {

@@ -43,7 +43,7 @@ namespace Smart.Web.UI.WebControls
 
         public string ColumnName
         {
-            get { return Get("ColumnName", (string)string.Empty); }
+            get { return Get("ColumnName", string.Empty); }
             set { this.viewState["ColumnName"] = value; }
         }
 
@@ -52,13 +52,13 @@ namespace Smart.Web.UI.WebControls
         /// </summary>
         public string FieldName
         {
-            get { return Get("FieldName", (string)string.Empty); }
+            get { return Get("FieldName", string.Empty); }
             set { this.viewState["FieldName"] = value; }
         }
 
         public string HeaderText
         {
-            get { return Get("HeaderText", (string)string.Empty); }
+            get { return Get("HeaderText", string.Empty); }
             set { this.viewState["HeaderText"] = value; }
         }
 
@@ -94,25 +94,25 @@ namespace Smart.Web.UI.WebControls
 
         public bool Visible
         {
-            get { return Get("Visible", (bool)true); }
+            get { return Get("Visible", true); }
             set { this.viewState["Visible"] = value; }
         }
 
         public bool Sizeable
         {
-            get { return Get("Sizeable", (bool)true); }
+            get { return Get("Sizeable", true); }
             set { this.viewState["Sizeable"] = value; }
         }
 
         public bool ReadOnly
         {
-            get { return Get("ReadOnly", (bool)false); }
+            get { return Get("ReadOnly", false); }
             set { this.viewState["ReadOnly"] = value; }
         }
 
         public bool AllowNull
         {
-            get { return Get("AllowNull", (bool)true); }
+            get { return Get("AllowNull", true); }
             set { this.viewState["AllowNull"] = value; }
         }
 
@@ -121,7 +121,7 @@ namespace Smart.Web.UI.WebControls
         /// </summary>
         public string DataType
         {
-            get { return Get("DataType", (string)"System.String"); }
+            get { return Get("DataType", "System.String"); }
             set { this.viewState["DataType"] = value; }
         }
 
@@ -130,7 +130,7 @@ namespace Smart.Web.UI.WebControls
         /// </summary>
         public int Scale
         {
-            get { return Get("Scale", (int)0); }
+            get { return Get("Scale", 0); }
             set { this.viewState["Scale"] = value; }
         }
 
@@ -145,7 +145,7 @@ namespace Smart.Web.UI.WebControls
         /// </summary>
         public int MaxLength
         {
-            get { return Get("MaxLength", (int)-1); }
+            get { return Get("MaxLength", -1); }
             set { this.viewState["MaxLength"] = value; }
         }
 
@@ -154,31 +154,31 @@ namespace Smart.Web.UI.WebControls
         /// </summary>
         public string Format
         {
-            get { return Get("Format", (string)string.Empty); }
+            get { return Get("Format", string.Empty); }
             set { this.viewState["Format"] = value; }
         }
 
         public string FormatFunction
         {
-            get { return Get("FormatFunction", (string)string.Empty); }
+            get { return Get("FormatFunction", string.Empty); }
             set { this.viewState["FormatFunction"] = value; }
         }
 
         public string NullText
         {
-            get { return Get("NullText", (string)string.Empty); }
+            get { return Get("NullText", string.Empty); }
             set { this.viewState["NullText"] = value; }
         }
 
         public string Expression
         {
-            get { return Get("Expression", (string)string.Empty); }
+            get { return Get("Expression", string.Empty); }
             set { this.viewState["Expression"] = value; }
         }
 
         public string ColumnType
         {
-            get { return Get("ColumnType", (string)string.Empty); }
+            get { return Get("ColumnType", string.Empty); }
             set { this.viewState["ColumnType"] = value; }
         }
 
@@ -187,7 +187,7 @@ namespace Smart.Web.UI.WebControls
         /// </summary>
         public string BooleanText
         {
-            get { return Get("BooleanText", (string)string.Empty); }
+            get { return Get("BooleanText", string.Empty); }
             set { this.viewState["BooleanText"] = value; }
         }
 
@@ -199,7 +199,7 @@ namespace Smart.Web.UI.WebControls
 
         public string AttachmentType
         {
-            get { return Get("AttachmentType", (string)string.Empty); }
+            get { return Get("AttachmentType", string.Empty); }
             set { this.viewState["AttachmentType"] = value; }
         }
 
@@ -208,13 +208,13 @@ namespace Smart.Web.UI.WebControls
         /// </summary>
         public string HtmlEditor
         {
-            get { return Get("HtmlEditor", (string)string.Empty); }
+            get { return Get("HtmlEditor", string.Empty); }
             set { this.viewState["HtmlEditor"] = value; }
         }
 
         public string DelID
         {
-            get { return Get("DelID", (string)string.Empty); }
+            get { return Get("DelID", string.Empty); }
             set { this.viewState["DelID"] = value; }
         }
 
@@ -226,49 +226,49 @@ namespace Smart.Web.UI.WebControls
 
         public string ExtendedProperties
         {
-            get { return Get("ExtendedProperties", (string)string.Empty); }
+            get { return Get("ExtendedProperties", string.Empty); }
             set { this.viewState["ExtendedProperties"] = value; }
         }
 
         public EditMode EditMode
         {
-            get { return Get("EditMode", (EditMode)EditMode.PopUp); }
+            get { return Get("EditMode", EditMode.PopUp); }
             set { this.viewState["EditMode"] = value; }
         }
 
         public VerticalAlign VerticalAlign
         {
-            get { return Get("VerticalAlign", (VerticalAlign)VerticalAlign.Middle); }
+            get { return Get("VerticalAlign", VerticalAlign.Middle); }
             set { this.viewState["VerticalAlign"] = value; }
         }
 
         public SortDirection SortDirection
         {
-            get { return Get("SortDirection", (SortDirection)SortDirection.None); }
+            get { return Get("SortDirection", SortDirection.None); }
             set { this.viewState["SortDirection"] = value; }
         }
 
         public bool IsMergeColumn
         {
-            get { return Get("IsMergeColumn", (bool)false); }
+            get { return Get("IsMergeColumn", false); }
             set { this.viewState["IsMergeColumn"] = value; }
         }
 
         public bool IsGroupColumn
         {
-            get { return Get("IsGroupColumn", (bool)false); }
+            get { return Get("IsGroupColumn", false); }
             set { this.viewState["IsGroupColumn"] = value; }
         }
 
         public bool IsControlValidDecimal
         {
-            get { return Get("IsControlValidDecimal", (bool)false); }
+            get { return Get("IsControlValidDecimal", false); }
             set { this.viewState["IsControlValidDecimal"] = value; }
         }
 
         public bool AllowTotal
         {
-            get { return Get("AllowTotal", (bool)false); }
+            get { return Get("AllowTotal", false); }
             set { this.viewState["AllowTotal"] = value; }
         }
 
@@ -277,43 +277,43 @@ namespace Smart.Web.UI.WebControls
         /// </summary>
         public decimal AllTotal
         {
-            get { return Get("AllTotal", (decimal)0m); }
+            get { return Get("AllTotal", 0m); }
             set { this.viewState["AllTotal"] = value; }
         }
 
         public bool MonetaryAmountInWords
         {
-            get { return Get("MonetaryAmountInWords", (bool)false); }
+            get { return Get("MonetaryAmountInWords", false); }
             set { this.viewState["MonetaryAmountInWords"] = value; }
         }
 
         public bool ShowAmountLine
         {
-            get { return Get("ShowAmountLine", (bool)false); }
+            get { return Get("ShowAmountLine", false); }
             set { this.viewState["ShowAmountLine"] = value; }
         }
 
         public bool ShowHeadCheckBox
         {
-            get { return Get("ShowHeadCheckBox", (bool)false); }
+            get { return Get("ShowHeadCheckBox", false); }
             set { this.viewState["ShowHeadCheckBox"] = value; }
         }
 
         public bool AllowSorting
         {
-            get { return Get("AllowSorting", (bool)false); }
+            get { return Get("AllowSorting", false); }
             set { this.viewState["AllowSorting"] = value; }
         }
 
         public bool AddCopyData
         {
-            get { return Get("AddCopyData", (bool)false); }
+            get { return Get("AddCopyData", false); }
             set { this.viewState["AddCopyData"] = value; }
         }
 
         public bool AutoGened
         {
-            get { return Get("AutoGened", (bool)false); }
+            get { return Get("AutoGened", false); }
             set { this.viewState["AutoGened"] = value; }
         }
 

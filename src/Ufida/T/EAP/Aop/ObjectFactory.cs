@@ -21,7 +21,7 @@ namespace Ufida.T.EAP.Aop
         /// </summary>
         public object getObject(string sessionId)
         {
-            return sessionId == null ? ServiceFactory.getService() : ServiceFactory.getService((string)null, (object)sessionId);
+            return sessionId == null ? ServiceFactory.getService() : ServiceFactory.getService(null, (object)sessionId);
         }
 
         public object getAyncObject(AyncListener listener)

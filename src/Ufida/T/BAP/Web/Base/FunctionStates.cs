@@ -30,7 +30,7 @@ namespace Ufida.T.BAP.Web.Base
         public FunctionState? GetFunction(string functionName)
         {
             FunctionState state;
-            return states.TryGetValue(functionName, out state) ? state : (FunctionState?)null;
+            return states.TryGetValue(functionName, out state) ? state : null;
         }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using AtomDot.ACETool.Util;
 using Ufida.T.EAP.Aop.Imp;
+using Ufida.T.EAP.Serialization;
 
 namespace Ufida.T.EAP.Aop.Util
 {
@@ -80,7 +81,7 @@ namespace Ufida.T.EAP.Aop.Util
         public static byte[] computeCheckData(byte[] buffer, byte encrypt, byte compress, int defaultIndex)
         {
             byte[] content = buffer;
-            if (compress != 0)
+            if (compress != SerializationConst.COMPRESS_FLAG_NONE)
             {
                 content = compressData(content, getUnCompressLevel(compress));
             }

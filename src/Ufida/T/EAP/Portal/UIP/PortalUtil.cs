@@ -171,7 +171,7 @@ namespace Ufida.T.EAP.Portal.UIP
         /// </summary>
         public static DateTime? CloudValidateForbidDate
         {
-            get { return CloudValidateExpireDate == null ? (DateTime?)null : CloudValidateExpireDate.Value.AddDays(AppSys.Instance.ForbidDays); }
+            get { return CloudValidateExpireDate == null ? null : CloudValidateExpireDate.Value.AddDays(AppSys.Instance.ForbidDays); }
         }
 
         /// <summary>

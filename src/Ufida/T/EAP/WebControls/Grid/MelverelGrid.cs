@@ -173,7 +173,7 @@ namespace Ufida.T.EAP.WebControls.Grid
                 {
                     continue;
                 }
-                SmartGridColumn column = info.FieldType == "Bool" ? (SmartGridColumn)new CheckBoxColumn() : new TextBoxColumn();
+                SmartGridColumn column = info.FieldType == "Bool" ? new CheckBoxColumn() : new TextBoxColumn();
                 column.ColumnName = info.Name;
                 column.FieldName = info.FieldName;
                 column.HeaderText = info.Title;
