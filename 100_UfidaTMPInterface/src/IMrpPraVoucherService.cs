@@ -137,7 +137,7 @@ namespace Ufida.T.MP.Interface
        IList FindDetailByPage(DTO detailDTO, int beginIndex, int endIndex, string selectField, string whereOql);
 
         /// <summary>
-        /// bug20066421 MRP运行结果详情，反冲物料最高价报警增加过滤；
+        /// MRP运行结果详情，反冲物料最高价报警增加过滤；
         /// MRP/PRA最高进价控制
         /// 可用于mrp/pra运行结果执行订单的最高价格控制
         /// </summary>
