@@ -13,84 +13,84 @@ namespace Ufida.T.EAP.AopBase.Aop.Encrypt
         public static void GetKey(out string n, out string e, out string d)
         {
             Random random = new CryptoRandom();
-            BigInteger bigInteger = BigInteger.genPseudoPrime(512, 40, random);
-            BigInteger bigInteger2 = BigInteger.genPseudoPrime(512, 40, random);
-            BigInteger bigInteger3 = bigInteger * bigInteger2;
-            BigInteger bigInteger4 = (bigInteger - 1) * (bigInteger2 - 1);
-            BigInteger bigInteger5 = 65537;
-            if (!bigInteger4.gcd(bigInteger5).IsOne)
+            BigInteger p = BigInteger.genPseudoPrime(512, 40, random);
+            BigInteger q = BigInteger.genPseudoPrime(512, 40, random);
+            BigInteger modulus = p * q;
+            BigInteger phi = (p - 1) * (q - 1);
+            BigInteger publicExponent = 65537;
+            if (!phi.gcd(publicExponent).IsOne)
             {
-                bigInteger5 = 3;
-                while (!bigInteger4.gcd(bigInteger5).IsOne)
+                publicExponent = 3;
+                while (!phi.gcd(publicExponent).IsOne)
                 {
-                    bigInteger5 += 2;
+                    publicExponent += 2;
                 }
             }
-            BigInteger bigInteger6 = bigInteger5.modInverse(bigInteger4);
-            n = bigInteger3.ToString();
-            e = bigInteger5.ToString();
-            d = bigInteger6.ToString();
+            BigInteger privateExponent = publicExponent.modInverse(phi);
+            n = modulus.ToString();
+            e = publicExponent.ToString();
+            d = privateExponent.ToString();
         }
         public static void GetKey(out byte[] n, out byte[] e, out byte[] d)
         {
             Random random = new CryptoRandom();
-            BigInteger bigInteger = BigInteger.genPseudoPrime(512, 40, random);
-            BigInteger bigInteger2 = BigInteger.genPseudoPrime(512, 40, random);
-            BigInteger bigInteger3 = bigInteger * bigInteger2;
-            BigInteger bigInteger4 = (bigInteger - 1) * (bigInteger2 - 1);
-            BigInteger bigInteger5 = 65537;
-            if (!bigInteger4.gcd(bigInteger5).IsOne)
+            BigInteger p = BigInteger.genPseudoPrime(512, 40, random);
+            BigInteger q = BigInteger.genPseudoPrime(512, 40, random);
+            BigInteger modulus = p * q;
+            BigInteger phi = (p - 1) * (q - 1);
+            BigInteger publicExponent = 65537;
+            if (!phi.gcd(publicExponent).IsOne)
             {
-                bigInteger5 = 3;
-                while (!bigInteger4.gcd(bigInteger5).IsOne)
+                publicExponent = 3;
+                while (!phi.gcd(publicExponent).IsOne)
                 {
-                    bigInteger5 += 2;
+                    publicExponent += 2;
                 }
             }
-            BigInteger bigInteger6 = bigInteger5.modInverse(bigInteger4);
-            n = bigInteger3.getBytes();
-            e = bigInteger5.getBytes();
-            d = bigInteger6.getBytes();
+            BigInteger privateExponent = publicExponent.modInverse(phi);
+            n = modulus.getBytes();
+            e = publicExponent.getBytes();
+            d = privateExponent.getBytes();
         }
         public static string EncryptString(string source, BigInteger d, BigInteger n)
         {
             byte[] bytes = Encoding.ASCII.GetBytes(source);
-            int num = (int)((double)n.bitCount() / 8.0 + 0.6);
-            if (bytes.Length > num)
+            int maxLength = (int)((double)n.bitCount() / 8.0 + 0.6);
+            if (bytes.Length > maxLength)
             {
                 throw new Exception("source is too long");
             }
-            BigInteger updBigInteger = new BigInteger(bytes);
-            byte[] bytes2 = updBigInteger.modPow(d, n).toByteArray();
-            return Convert.ToBase64String(bytes2);
+            BigInteger message = new BigInteger(bytes);
+            byte[] encrypted = message.modPow(d, n).toByteArray();
+            return Convert.ToBase64String(encrypted);
         }
         public static string Encrypt(string data, byte[] d, byte[] n)
         {
             try
             {
-                BigInteger updBigInteger = new BigInteger(d);
-                BigInteger updBigInteger2 = new BigInteger(n);
+                BigInteger exponent = new BigInteger(d);
+                BigInteger modulus = new BigInteger(n);
                 LogManager.ForSource("RSA").Debug("RSAEncryptString start" + DateTime.Now.ToLocalTime().ToString());
-                int num = 64;
+                int blockSize = 64;
                 byte[] bytes = Encoding.Unicode.GetBytes(data);
-                int num2 = 0;
+                int offset = 0;
                 StringBuilder stringBuilder = new StringBuilder();
-                while (num2 < bytes.Length - num)
+                while (offset < bytes.Length - blockSize)
                 {
-                    string value = Convert.ToBase64String(bytes, num2, num);
-                    num2 += num;
-                    stringBuilder.Append(RSAEncryptHelp.EncryptString(value, updBigInteger, updBigInteger2));
+                    string value = Convert.ToBase64String(bytes, offset, blockSize);
+                    offset += blockSize;
+                    stringBuilder.Append(RSAEncryptHelp.EncryptString(value, exponent, modulus));
                     stringBuilder.Append(";");
                 }
-                if (num2 == bytes.Length - num)
+                if (offset == bytes.Length - blockSize)
                 {
-                    string value = Convert.ToBase64String(bytes, num2, num);
-                    stringBuilder.Append(RSAEncryptHelp.EncryptString(value, updBigInteger, updBigInteger2));
+                    string value = Convert.ToBase64String(bytes, offset, blockSize);
+                    stringBuilder.Append(RSAEncryptHelp.EncryptString(value, exponent, modulus));
                 }
                 else
                 {
-                    string value = Convert.ToBase64String(bytes, num2, bytes.Length - num2);
-                    stringBuilder.Append(RSAEncryptHelp.EncryptString(value, updBigInteger, updBigInteger2));
+                    string value = Convert.ToBase64String(bytes, offset, bytes.Length - offset);
+                    stringBuilder.Append(RSAEncryptHelp.EncryptString(value, exponent, modulus));
                 }
                 LogManager.ForSource("RSA").Debug("RSAEncryptString over" + DateTime.Now.ToLocalTime().ToString());
                 return stringBuilder.ToString();
@@ -109,20 +109,19 @@ namespace Ufida.T.EAP.AopBase.Aop.Encrypt
         }
         public static string Decrypt(string source, byte[] e, byte[] n)
         {
-            BigInteger updBigInteger = new BigInteger(e);
-            BigInteger updBigInteger2 = new BigInteger(n);
+            BigInteger exponent = new BigInteger(e);
+            BigInteger modulus = new BigInteger(n);
             LogManager.ForSource("RSA").Debug("RSADecrypt source length" + source.Length.ToString());
             LogManager.ForSource("RSA").Debug("RSADecrypt start" + DateTime.Now.ToLocalTime().ToString());
-            string[] array = source.Split(new char[]
+            string[] blocks = source.Split(new char[]
             {
                 ';'
             });
             StringBuilder stringBuilder = new StringBuilder();
-            string[] array2 = array;
-            for (int i = 0; i < array2.Length; i++)
+            for (int i = 0; i < blocks.Length; i++)
             {
-                string source2 = array2[i];
-                string s = RSAEncryptHelp.DecryptString(source2, updBigInteger, updBigInteger2);
+                string block = blocks[i];
+                string s = RSAEncryptHelp.DecryptString(block, exponent, modulus);
                 stringBuilder.Append(Encoding.Unicode.GetString(Convert.FromBase64String(s)));
             }
             LogManager.ForSource("RSA").Debug("RSADecrypt over" + DateTime.Now.ToLocalTime().ToString());
