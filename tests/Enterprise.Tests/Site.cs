@@ -41,7 +41,12 @@ namespace Enterprise.Tests
                 WorkingDirectory = root,
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
+                // Not the runner's own error output, which a site left running by a runner that
+                // crashed would hold open, and the run's output with it.
+                RedirectStandardError = true,
             });
+            process.ErrorDataReceived += (sender, e) => { if (e.Data != null) Console.Error.WriteLine(e.Data); };
+            process.BeginErrorReadLine();
             Client = new HttpClient(new HttpClientHandler { CookieContainer = Cookies }) { BaseAddress = new Uri(process.StandardOutput.ReadLine()), Timeout = TimeSpan.FromMinutes(2) };
         }
 

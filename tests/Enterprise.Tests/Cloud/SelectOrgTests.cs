@@ -53,18 +53,12 @@ namespace Enterprise.Tests.Cloud
     {
         private static string InWebDomain(CrossAppDomainDelegate steps)
         {
+            // Left loaded: under Mono, unloading a domain now and then crashed a later one.
             AppDomain domain = AppDomain.CreateDomain("selectorg", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
-            try
-            {
-                domain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
-                domain.SetData(".appVPath", "/");
-                domain.DoCallBack(steps);
-                return (string)domain.GetData("result");
-            }
-            finally
-            {
-                AppDomain.Unload(domain);
-            }
+            domain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
+            domain.SetData(".appVPath", "/");
+            domain.DoCallBack(steps);
+            return (string)domain.GetData("result");
         }
 
         /// <summary>

@@ -48,19 +48,13 @@ namespace Enterprise.Tests.Portal
         /// </summary>
         private static string[] Diagrams(params string[] cases)
         {
+            // Left loaded: under Mono, unloading a domain now and then crashed a later one.
             AppDomain domain = AppDomain.CreateDomain("page", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
-            try
-            {
-                domain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
-                domain.SetData(".appVPath", "/");
-                domain.SetData("cases", cases);
-                domain.DoCallBack(RunPages);
-                return (string[])domain.GetData("answers");
-            }
-            finally
-            {
-                AppDomain.Unload(domain);
-            }
+            domain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
+            domain.SetData(".appVPath", "/");
+            domain.SetData("cases", cases);
+            domain.DoCallBack(RunPages);
+            return (string[])domain.GetData("answers");
         }
 
         private static void RunPages()

@@ -23,19 +23,13 @@ namespace Enterprise.Tests.SM
         /// </summary>
         private static string RenderInPage(CrossAppDomainDelegate render, string arg = null)
         {
+            // Left loaded: under Mono, unloading a domain now and then crashed a later one.
             AppDomain domain = AppDomain.CreateDomain("page", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
-            try
-            {
-                domain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
-                domain.SetData(".appVPath", "/");
-                domain.SetData("arg", arg);
-                domain.DoCallBack(render);
-                return (string)domain.GetData("html");
-            }
-            finally
-            {
-                AppDomain.Unload(domain);
-            }
+            domain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
+            domain.SetData(".appVPath", "/");
+            domain.SetData("arg", arg);
+            domain.DoCallBack(render);
+            return (string)domain.GetData("html");
         }
 
         private static void RenderOnPage(Control control)

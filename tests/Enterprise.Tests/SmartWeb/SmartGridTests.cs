@@ -18,18 +18,12 @@ namespace Enterprise.Tests.SmartWeb
         /// </summary>
         private static string RenderInPage(CrossAppDomainDelegate build)
         {
+            // Left loaded: under Mono, unloading a domain now and then crashed a later one.
             AppDomain domain = AppDomain.CreateDomain("page", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
-            try
-            {
-                domain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
-                domain.SetData(".appVPath", "/");
-                domain.DoCallBack(build);
-                return (string)domain.GetData("html");
-            }
-            finally
-            {
-                AppDomain.Unload(domain);
-            }
+            domain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
+            domain.SetData(".appVPath", "/");
+            domain.DoCallBack(build);
+            return (string)domain.GetData("html");
         }
 
         private static SmartGrid GridOnPage()

@@ -48,20 +48,14 @@ namespace Enterprise.Tests.WebApi
         /// </summary>
         private string Call(string path, string user)
         {
+            // Left loaded: under Mono, unloading a domain now and then crashed a later one.
             AppDomain domain = AppDomain.CreateDomain("webapi", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
-            try
-            {
-                domain.SetData(".appPath", Path.Combine(site.Root, "bin") + Path.DirectorySeparatorChar);
-                domain.SetData(".appVPath", "/");
-                domain.SetData("path", path);
-                domain.SetData("user", user);
-                domain.DoCallBack(Send);
-                return (string)domain.GetData("answer");
-            }
-            finally
-            {
-                AppDomain.Unload(domain);
-            }
+            domain.SetData(".appPath", Path.Combine(site.Root, "bin") + Path.DirectorySeparatorChar);
+            domain.SetData(".appVPath", "/");
+            domain.SetData("path", path);
+            domain.SetData("user", user);
+            domain.DoCallBack(Send);
+            return (string)domain.GetData("answer");
         }
 
         private static void Send()
