@@ -50,6 +50,18 @@ namespace Enterprise.Tests
             Client = new HttpClient(new HttpClientHandler { CookieContainer = Cookies }) { BaseAddress = new Uri(process.StandardOutput.ReadLine()), Timeout = TimeSpan.FromMinutes(2) };
         }
 
+        /// <summary>
+        /// A new application domain set up as a web application's whose root is appPath. It is
+        /// left loaded: under Mono, unloading a domain now and then crashed a later one.
+        /// </summary>
+        public static AppDomain WebDomain(string name, string appPath)
+        {
+            AppDomain domain = AppDomain.CreateDomain(name, null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
+            domain.SetData(".appPath", appPath);
+            domain.SetData(".appVPath", "/");
+            return domain;
+        }
+
         public string Get(string path)
         {
             return Client.GetStringAsync(path).Result;

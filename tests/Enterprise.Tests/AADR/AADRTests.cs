@@ -95,10 +95,7 @@ namespace Enterprise.Tests.AADR
         {
             // The import reads the page values of the session (TPContext.Current.Session), which
             // need a web request of a web application's domain.
-            // Left loaded: under Mono, unloading a domain now and then crashed a later one.
-            AppDomain domain = AppDomain.CreateDomain("import", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
-            domain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
-            domain.SetData(".appVPath", "/");
+            AppDomain domain = Site.WebDomain("import", AppDomain.CurrentDomain.BaseDirectory);
             domain.DoCallBack(ImportMembers);
             Assert.Equal("AADR_Member_Error_00049 AADR_Member_Error_00054 column:mobilephone", domain.GetData("result"));
         }

@@ -53,10 +53,7 @@ namespace Enterprise.Tests.Cloud
     {
         private static string InWebDomain(CrossAppDomainDelegate steps)
         {
-            // Left loaded: under Mono, unloading a domain now and then crashed a later one.
-            AppDomain domain = AppDomain.CreateDomain("selectorg", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
-            domain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
-            domain.SetData(".appVPath", "/");
+            AppDomain domain = Site.WebDomain("selectorg", AppDomain.CurrentDomain.BaseDirectory);
             domain.DoCallBack(steps);
             return (string)domain.GetData("result");
         }

@@ -48,10 +48,7 @@ namespace Enterprise.Tests.Portal
         /// </summary>
         private static string[] Diagrams(params string[] cases)
         {
-            // Left loaded: under Mono, unloading a domain now and then crashed a later one.
-            AppDomain domain = AppDomain.CreateDomain("page", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
-            domain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
-            domain.SetData(".appVPath", "/");
+            AppDomain domain = Site.WebDomain("page", AppDomain.CurrentDomain.BaseDirectory);
             domain.SetData("cases", cases);
             domain.DoCallBack(RunPages);
             return (string[])domain.GetData("answers");

@@ -53,10 +53,7 @@ namespace Enterprise.Tests.Portal
         /// </summary>
         private string[] Render(string page, string query, string options)
         {
-            // Left loaded: under Mono, unloading a domain now and then crashed a later one.
-            AppDomain domain = AppDomain.CreateDomain("page", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
-            domain.SetData(".appPath", site.Root + Path.DirectorySeparatorChar);
-            domain.SetData(".appVPath", "/");
+            AppDomain domain = Site.WebDomain("page", site.Root + Path.DirectorySeparatorChar);
             domain.SetData("request", new[] { page, query, options });
             domain.DoCallBack(RenderPage);
             return (string[])domain.GetData("answer");

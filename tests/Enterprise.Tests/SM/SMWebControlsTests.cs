@@ -23,10 +23,7 @@ namespace Enterprise.Tests.SM
         /// </summary>
         private static string RenderInPage(CrossAppDomainDelegate render, string arg = null)
         {
-            // Left loaded: under Mono, unloading a domain now and then crashed a later one.
-            AppDomain domain = AppDomain.CreateDomain("page", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
-            domain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
-            domain.SetData(".appVPath", "/");
+            AppDomain domain = Site.WebDomain("page", AppDomain.CurrentDomain.BaseDirectory);
             domain.SetData("arg", arg);
             domain.DoCallBack(render);
             return (string)domain.GetData("html");

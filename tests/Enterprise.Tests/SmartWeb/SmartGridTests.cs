@@ -18,10 +18,7 @@ namespace Enterprise.Tests.SmartWeb
         /// </summary>
         private static string RenderInPage(CrossAppDomainDelegate build)
         {
-            // Left loaded: under Mono, unloading a domain now and then crashed a later one.
-            AppDomain domain = AppDomain.CreateDomain("page", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
-            domain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
-            domain.SetData(".appVPath", "/");
+            AppDomain domain = Site.WebDomain("page", AppDomain.CurrentDomain.BaseDirectory);
             domain.DoCallBack(build);
             return (string)domain.GetData("html");
         }

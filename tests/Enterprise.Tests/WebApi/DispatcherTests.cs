@@ -48,10 +48,7 @@ namespace Enterprise.Tests.WebApi
         /// </summary>
         private string Call(string path, string user)
         {
-            // Left loaded: under Mono, unloading a domain now and then crashed a later one.
-            AppDomain domain = AppDomain.CreateDomain("webapi", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
-            domain.SetData(".appPath", Path.Combine(site.Root, "bin") + Path.DirectorySeparatorChar);
-            domain.SetData(".appVPath", "/");
+            AppDomain domain = Site.WebDomain("webapi", Path.Combine(site.Root, "bin") + Path.DirectorySeparatorChar);
             domain.SetData("path", path);
             domain.SetData("user", user);
             domain.DoCallBack(Send);
