@@ -212,7 +212,7 @@ public partial class BaseInfo_TotalCopyBOM : System.Web.UI.Page
             string successinf = this.GetGlobalResourceObject("AA", "TotalCopyBomOK").ToString();
             bool failflag = false;
             //子BOMID对新BOMID的键值对
-            string newBOMID = string.Empty;
+            string newBOMID = Guid.NewGuid().ToString();
             bool isOutterflag = true;
             List<BOMDTO> bomDTOs = new List<BOMDTO>();
             bomDTOs = copyBOM(originalBOMID, newBOMID, version, isOutterflag);
@@ -531,7 +531,7 @@ public partial class BaseInfo_TotalCopyBOM : System.Web.UI.Page
             {
                 if (!dic.ContainsKey(bomChildDTO.IdchildBOM.ToString()))
                 {
-                    string childNewBOMID = string.Empty;
+                    string childNewBOMID = Guid.NewGuid().ToString();
                     //生成子BOM
                     bomDTOChildsTemp.AddRange(copyBOM(bomChildDTO.IdchildBOM.ToString(), childNewBOMID, version, false));
                     //确定子件和新BOM的父子关系

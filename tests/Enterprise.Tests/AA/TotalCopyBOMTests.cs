@@ -1,8 +1,12 @@
+using System;
 using System.Collections.Generic;
 using System.Net.Http;
 using System.Reflection;
 using System.Text;
 using Ufida.T.AA.DTO;
+using Ufida.T.EAP.Aop.Session;
+using Ufida.T.EAP.Aop.Spec;
+using Ufida.T.EAP.DataStruct.Context;
 using Ufida.T.EAP.SystemObject;
 using Ufida.T.EAP.Voucher.WebComponent;
 using Ufida.T.EAP.WebController;
@@ -10,6 +14,22 @@ using Xunit;
 
 namespace Enterprise.Tests.AA
 {
+    /// <summary>
+    /// The BOM service of the tests' registry: BOM "p" has one row made of the material of BOM "c".
+    /// </summary>
+    public class BOMServices : ServiceAnswers
+    {
+        public static BOMDTO FindByIdNoAuth(string id)
+        {
+            BOMDTO bom = new BOMDTO { ID = id, Idinventory = id, Version = "V1" };
+            if (id == "p")
+            {
+                bom.BOMChildDTOs.Add(new BOMChildDTO { IdchildBOM = "c" });
+            }
+            return bom;
+        }
+    }
+
     /// <summary>
     /// The BOM batch copy: its Ajax methods as the site serves them (services answered by the
     /// stand-in), and the new version number it proposes for the copies.
@@ -61,6 +81,24 @@ namespace Enterprise.Tests.AA
                 Assert.Equal(string.Empty, page.createNewVersion(string.Empty));
                 // Longer than the template's field: no version proposed.
                 Assert.Equal(string.Empty, page.createNewVersion("ABCDE"));
+            }
+        }
+
+        [Fact]
+        public void ACopiedBOMsRowNamesTheCopyOfItsChildBOM()
+        {
+            UserSession session = new UserSession(Guid.NewGuid().ToString());
+            session.setAttribute(ISessionConsts.SESSION_USER, new UserInfo { UserID = "1", PersonName = "demo", DataSource = "UFTData_demo", IsLogin = true });
+            using (session.Register())
+            {
+                BaseInfo_TotalCopyBOM page = AAPage.Prepare<BaseInfo_TotalCopyBOM>("");
+                List<BOMDTO> copies = (List<BOMDTO>)typeof(BaseInfo_TotalCopyBOM).GetMethod("copyBOM", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(page, new object[] { "p", "n", "V2", true });
+
+                Assert.Equal("n", copies[0].ID);
+                Assert.Equal("n", copies[0].BOMChildDTOs[0].Idbom);
+                Assert.NotEqual(string.Empty, copies[1].ID);
+                Assert.Equal(copies[1].ID, copies[0].BOMChildDTOs[0].IdchildBOM);
             }
         }
     }
