@@ -62,12 +62,9 @@ public class Portal_Modules_SpecificBusiDiagrame : System.Web.UI.Page, System.We
         // Controls are set up on every request, postbacks included, so the diagram name and
         // stylesheets are rebuilt each time.
         InitControls(ctx);
-        if (!IsPostBack)
-        {
-            // The AjaxPro proxy is registered only on the first load, which is enough for the
-            // client to call GetWorkPlanForm.
-            AjaxPro.Utility.RegisterTypeForAjax(typeof(Portal_Modules_SpecificBusiDiagrame));
-        }
+        // The AjaxPro proxy, through which the client calls GetWorkPlanForm, is registered on
+        // every load: a postback renders the page anew.
+        AjaxPro.Utility.RegisterTypeForAjax(typeof(Portal_Modules_SpecificBusiDiagrame));
 
     }
     #region 属性

@@ -48,12 +48,8 @@ public class Portal_Modules_PRSpecificBusiDiagrame : System.Web.UI.Page, System.
         UserInfo ctx = (Ufida.T.EAP.DataStruct.Context.UserInfo)Ufida.T.EAP.DataStruct.Context.TPContext.Current.User;
         //初始化页面
         InitControls(ctx);
-        // The AJAX proxy script is registered only on the first load; postbacks rely on the script
-        // already in the browser.
-        if (!IsPostBack)
-        {
-            Utility.RegisterTypeForAjax(typeof(Portal_Modules_PRSpecificBusiDiagrame));
-        }
+        // The AJAX proxy script is registered on every load: a postback renders the page anew.
+        Utility.RegisterTypeForAjax(typeof(Portal_Modules_PRSpecificBusiDiagrame));
     }
     public string ThemeName
     {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Net.Http;
 using System.Reflection;
 using System.Web;
 using System.Web.Hosting;
@@ -96,6 +97,10 @@ namespace Enterprise.Tests.Portal
             Assert.Contains("RequestUrl中没有Code参数", Page(PRPage + "?Code=pr"));
             // The module page draws the module's diagram for the stand-in's empty build.
             Assert.Contains("/ajaxpro/Portal_Modules_SpecificBusiDiagrame,Enterprise.ashx", Page(ModulePage + "?Code=gl"));
+            // A postback renders the page anew, the AJAX proxy included.
+            HttpContent postBack = new FormUrlEncodedContent(new Dictionary<string, string> { { "__EVENTTARGET", "" } });
+            Assert.Contains("/ajaxpro/Portal_Modules_SpecificBusiDiagrame,Enterprise.ashx",
+                site.Client.PostAsync(ModulePage + "?Code=gl", postBack).Result.Content.ReadAsStringAsync().Result);
         }
 
         [Fact]
