@@ -941,6 +941,11 @@ public class CommonPage_CarryForward_CarryForward : Ufida.T.EAP.BasePage, IRequi
             }
         }
         string tempTime = System.DateTime.Now.ToString("yyyyMMddHHmmss");
+        //备份文件名由账套编号和名称组成，须留在备份目录内
+        if ((AccNum + AccName).IndexOfAny(new char[] { '\\', '/' }) >= 0)
+        {
+            throw new ArgumentException("账套编号和名称不能包含路径分隔符");
+        }
         string databasePath = (backPath.EndsWith(@"\") ? backPath : backPath + @"\") + AccNum + AccName + tempTime;
         string backDialogTitle = AccNum + AccName + tempTime;
 

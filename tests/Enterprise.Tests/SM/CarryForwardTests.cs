@@ -104,5 +104,17 @@ namespace Enterprise.Tests.SM
             Assert.True(page.IsMultiAccount("UFTData_001"));
             Assert.False(page.IsMultiAccount("UFTData_002"));
         }
+
+        [Fact]
+        public void TheBackupBeforeTheCarryForwardIsNamedByTheAccountInsideTheBackupFolder()
+        {
+            var page = new CommonPage_CarryForward_CarryForward();
+            Assert.True(page.BackAccount("001", "demo", @"D:\Back"));
+            Assert.Contains(WLServices.Calls, call => call.StartsWith(@"IBack.BackupDatabaseWithImpersonation(,D:\Back\001demo"));
+            // A name with a slash would put the backup in a folder under D:\Back\001Sales.
+            WLServices.Calls.Clear();
+            Assert.Throws<ArgumentException>(() => page.BackAccount("002", "Sales/East", @"D:\Back\"));
+            Assert.DoesNotContain(WLServices.Calls, call => call.StartsWith("IBack.BackupDatabaseWithImpersonation"));
+        }
     }
 }
