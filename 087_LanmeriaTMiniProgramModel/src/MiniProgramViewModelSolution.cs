@@ -159,7 +159,7 @@ namespace Lanmeria.T.MiniProgram.Model
         /// <summary>
         /// 数量
         /// </summary>
-        public int Quantity { get; set; }
+        public decimal Quantity { get; set; }
 
         /// <summary>
         /// 报价

@@ -27,6 +27,12 @@ namespace Enterprise.Tests.MiniProgram
         }
 
         [Fact]
+        public void DetailLineKeepsTheFractionOfItsQuantity()
+        {
+            Assert.Equal(2.5m, Newtonsoft.Json.JsonConvert.DeserializeObject<MiniProgramDetailViewModel>("{\"Quantity\":2.5}").Quantity);
+        }
+
+        [Fact]
         public void ExportRepeatsTheHeaderOnEveryDetailLineAndLeavesOutHiddenColumns()
         {
             var voucher = new MiniProgramViewModelDataResponse
