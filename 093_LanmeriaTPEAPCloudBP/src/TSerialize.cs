@@ -53,7 +53,7 @@ namespace Lanmeria.TP.EAP.Cloud.BP
                 index++;
                 if (bigTable.Rows.Count - index <= this.size)    //当剩余的数据行数小于一定数值时则不继续分块
                 {
-                    if (temp.Rows.Count < bigTable.Rows.Count)    //判断是否可以不继续分块
+                    if (temp.Rows.Count == 0)    //判断是否可以不继续分块
                     {
                         temp = GenerateTable(bigTable);  //重新建表用于存储分块后的数据
                         if (temp != null)

@@ -182,6 +182,10 @@ namespace Enterprise.Tests.Cloud
 
             List<string> blocks = new TSerialize(2).SerializeToJson(partners, null);
             Assert.Equal("{\"orgid\":null,\"accountid\":null,\"customerlist\":[[\"1\",\"C1\",\"Ann\"],[\"2\",\"C2\",\"\"]]}", blocks[0]);
+            // Every row goes in a block: full blocks, then the rest; a table smaller than a block is one block.
+            Assert.Equal(3, blocks.Count);
+            Assert.EndsWith("[[\"5\",\"C5\",\"Ed\"]]}", blocks[2]);
+            Assert.Contains("[\"5\",\"C5\",\"Ed\"]", Assert.Single(new TSerialize(10).SerializeToJson(partners, null)));
             partners.TableName = "AA_Unknown";
             Assert.Null(new TSerialize(2).SerializeToJson(partners, null));
         }
