@@ -13,7 +13,7 @@ namespace Ufida.T.EAP.Rest
         /// <summary>
         /// 内构的日志管理类实例对象
         /// </summary>
-        private static ILog _logger;
+        private static ILog _logger = LogManager.GetLogger(typeof(LogHelper));
 
         /// <summary>
         /// 写错误信息

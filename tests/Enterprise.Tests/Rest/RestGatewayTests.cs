@@ -84,5 +84,14 @@ namespace Enterprise.Tests.Rest
 
             Assert.Contains("\"p_code\":\"55404\"", json);
         }
+
+        [Fact]
+        public void LogHelperWritesWithoutFailing()
+        {
+            Type logHelper = typeof(Ufida.T.EAP.Rest.RestException).Assembly.GetType("Ufida.T.EAP.Rest.LogHelper");
+
+            logHelper.GetMethod("Error", new[] { typeof(string) }).Invoke(null, new object[] { "rest call failed" });
+            logHelper.GetMethod("Warn").Invoke(null, new object[] { "rest call slow" });
+        }
     }
 }
