@@ -31,9 +31,9 @@ namespace Ufida.T.EAP.Logging
 
             public void ZipFilesToOne(String m_FileNameZipped, ArrayList m_FileNamesToZIP)
             {
-                // CreateZipFile runs only when the target file does not exist yet. Otherwise the
-                // stream left by an earlier CreateZipFile call is used.
-                if (!SysIO.File.Exists(m_FileNameZipped)) CreateZipFile(m_FileNameZipped);
+                // CreateZipFile runs unless an earlier CreateZipFile call left its stream open for
+                // the existing target; that stream is used then.
+                if (m_ZipStream == null || !SysIO.File.Exists(m_FileNameZipped)) CreateZipFile(m_FileNameZipped);
                 foreach (String file in m_FileNamesToZIP)
                 {
                     ZipSingleFile(file);
@@ -61,6 +61,7 @@ namespace Ufida.T.EAP.Logging
                 m_ZipStream.Finish();
                 m_ZipStream.Close();
                 if (m_ZipStream != null) m_ZipStream.Dispose();
+                m_ZipStream = null;
                 if (m_Crc != null) m_Crc = null;
             }
             /// <summary>
