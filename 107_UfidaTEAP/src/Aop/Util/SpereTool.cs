@@ -384,11 +384,12 @@ namespace Ufida.T.EAP.Aop.Util
         /// <returns></returns>
         private static byte[] getRegisterBytes(RegisterInfo info)
         {
+            byte[] usernameBytes = info.username != null ? getUIDBytesByString(info.username) : new byte[0];
+            byte[] passwordBytes = info.password != null ? getUIDBytesByString(info.password) : new byte[0];
             //20个byte加上3个string的长度
             int bSize = 20 + info.cuids.Length * 32 +
                         (info.sessionid != null ? info.sessionid.Length : 0) +
-                        (info.username != null ? getUIDBytesByString(info.username).Length : 0) +
-                        (info.password != null ? getUIDBytesByString(info.password).Length : 0);
+                        usernameBytes.Length + passwordBytes.Length;
             byte[] bytes = new byte[bSize];
             int start = 0;
             for (int i = 0; i < info.cuids.Length; i++)
@@ -410,15 +411,15 @@ namespace Ufida.T.EAP.Aop.Util
             preserve = start++;
             if (info.username != null && info.username.Length > 0)
             {
-                Array.Copy(getUIDBytesByString(info.username), 0, bytes, start, getUIDBytesByString(info.username).Length);
-                start += getUIDBytesByString(info.username).Length;
+                Array.Copy(usernameBytes, 0, bytes, start, usernameBytes.Length);
+                start += usernameBytes.Length;
             }
             bytes[preserve] = (byte)(start - preserve - 1);
             preserve = start++;
             if (info.password != null && info.password.Length > 0)
             {
-                Array.Copy(getUIDBytesByString(info.password), 0, bytes, start, getUIDBytesByString(info.password).Length);
-                start += getUIDBytesByString(info.password).Length;
+                Array.Copy(passwordBytes, 0, bytes, start, passwordBytes.Length);
+                start += passwordBytes.Length;
             }
             bytes[preserve] = (byte)(start - preserve - 1);
 
