@@ -944,7 +944,7 @@ public partial class DragDesign_CustomVoucherDesign : Ufida.T.EAP.BasePage
                 tableInfo.SaveDynPropertyToField("DynPropertyString");
                 vouDesService.UpdateVoucherTableInfo(tableInfo.ID.ToString(), "DynPropertyString", tableInfo.DynPropertyString);
 
-                break;
+                continue;
             }
 
             if (fontsizevalue + string.Empty != string.Empty && rowHeight > -1)
@@ -1956,22 +1956,22 @@ public partial class DragDesign_CustomVoucherDesign : Ufida.T.EAP.BasePage
                         bool allowAllowNullDef = false;
                         bool allowEditReadOnlyDef = false;
 
-                        //添加一级（这个item的Column不空或者item有子节点）分级节点
+                        //添加各级（这个value的Column为空）分级节点
                         if (value.Column == null)
                         {
                             DataRow dr = null;
                             dr = returnTable.Rows.Add(
-                                                      item.ID,
-                                                      item.ColIndex,
-                                                      item.ColIndex,
-                                                      item.Name,
-                                                      item.Title,
-                                                      item.Title,
+                                                      value.ID,
+                                                      value.ColIndex,
+                                                      value.ColIndex,
+                                                      value.Name,
+                                                      value.Title,
+                                                      value.Title,
                                                       false,//AllowNull
                                                       false,//AllowNullDef
                                                       false,//EditReadOnly
                                                       false,//EditReadOnlyDef
-                                                      item.Visible,
+                                                      value.Visible,
                                                       allowVisibleDef,//VisibleDef
                                                       false,
                                                       false,
@@ -1985,9 +1985,9 @@ public partial class DragDesign_CustomVoucherDesign : Ufida.T.EAP.BasePage
                                                       0,
                                                       false, //RecordValue
                                                       false, //AllowRecordValue
-                                                      item.ParentGroupID == null ? string.Empty : item.ParentGroupID,
+                                                      value.ParentGroupID == null ? string.Empty : value.ParentGroupID,
                                                       true, //是否为分级节点
-                                                      Convert.ToInt32(item.GetDynamicFieldValue("LevelColumn")));//树表相关:层次信息
+                                                      Convert.ToInt32(value.GetDynamicFieldValue("LevelColumn")));//树表相关:层次信息
                         }
                         //视图模式的自定义项所显示的信息
                         else if (value.Column.ShowSysField && value.Column.AllowUserDef)
@@ -2027,7 +2027,7 @@ public partial class DragDesign_CustomVoucherDesign : Ufida.T.EAP.BasePage
                                                       value.Column.ID,
                                                       value.Column.ColIndex,
                                                       value.Column.ColIndex,
-                                                      value.ColIndex,
+                                                      value.Column.Name,
                                                       value.Column.OriginalTitle,
                                                       value.Column.Title,
                                                       !value.Column.AllowNull,

@@ -174,6 +174,37 @@ namespace Enterprise.Tests.CommonPage
         }
 
         [Fact]
+        public void GLDocOptionsReachTheEntriesAfterTheChildTable()
+        {
+            // The child table stands before the entries in the voucher's table list.
+            TableInfo aux = TranslateVouchers.Designed.Tables[1];
+            TranslateVouchers.Designed.Tables.RemoveAt(1);
+            TranslateVouchers.Designed.Tables.Insert(0, aux);
+            Assert.True(AAPage.Prepare<DragDesign_CustomVoucherDesign>("").SaveGLDocOptionSetting("GLDoc", "DockStyle:0,LineDisplay:1,font-size:12px;30"));
+            Assert.Equal(new[]
+            {
+                "table 32 DynPropertyString={\"ChildGridAncherType\":\"3\"}",
+                "table 31 DynPropertyString={\"RowHeightString\":30,\"DetailFont\":\"font-size:12px\",\"HeaderFont\":\"font-size:12px\",\"TotalRowFont\":\"font-size:12px\"}",
+            }, VoucherDesignServices.Calls.Where(c => c.StartsWith("table ")));
+        }
+
+        [Fact]
+        public void TheMetaDataOfAGroupedTableAreEachGroupAndItsColumnByName()
+        {
+            // 金额 (Amounts) holds 借方 (Dr), which holds the column AmountDr.
+            TableInfo entrys = TranslateVouchers.Designed.Tables[0];
+            TableColumnGroupInfo amounts = new TableColumnGroupInfo { ID = 40, Name = "Amounts", Title = "金额", ColIndex = 1 };
+            TableColumnGroupInfo dr = new TableColumnGroupInfo { ID = 41, Name = "Dr", Title = "借方", ColIndex = 1, Parent = amounts, ParentGroupID = 40 };
+            dr.ColumnGroups.Add(new TableColumnGroupInfo { ID = 42, Name = "AmountDrGroup", Title = "AmountDr", ColIndex = 1, Parent = dr, ParentGroupID = 41, Column = entrys.Columns[1], ColumnID = 2 });
+            amounts.ColumnGroups.Add(dr);
+            entrys.ColumnGroups.Add(amounts);
+
+            DataTable table = Load("VoucherName=GLDoc").GetVoucherMetaData("GLDoc", "Entrys", "TableInfo");
+            Assert.Equal(new[] { "40:Amounts:金额::0", "41:Dr:借方:40:1", "2:AmountDr:AmountDr:41:2" },
+                table.Rows.Cast<DataRow>().Select(r => r["ID"] + ":" + r["Name"] + ":" + r["Title"] + ":" + r["ParentColumn"] + ":" + r["LevelColumn"]));
+        }
+
+        [Fact]
         public void ATitleTakenByAnotherVoucherIsReported()
         {
             TranslateVouchers.AllVouchers = new List<VoucherInfo> { new VoucherInfo { Title = "销货单" } };
