@@ -170,7 +170,7 @@ namespace Ufida.T.EAP.Rest
                     if (this.IsAllowAppkeyFromOpenPlatform(appkey, null))
                     {
                         //兼容第三方appkey调用连通性check
-                        return result;
+                        return global::Newtonsoft.Json.JsonConvert.SerializeObject(result);
                     }
 
                     string orgId = HttpContext.Current.Request["orgId"];
@@ -178,7 +178,7 @@ namespace Ufida.T.EAP.Rest
                     {
                         if (this.IsAllowAppkeyFromOpenPlatform(appkey, orgId))
                         {
-                            return result;
+                            return global::Newtonsoft.Json.JsonConvert.SerializeObject(result);
                         }
 
                         var restService = ServiceFinder.Find<IRestClientConfig>();

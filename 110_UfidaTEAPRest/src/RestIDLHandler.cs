@@ -51,10 +51,10 @@ namespace Ufida.T.EAP.Rest
             this.Parse(context);
             object value = this.Invoke();
 
+            RestMessageContext.AppendExtDatasHeaders(context);
+
             context.Response.Write(value);
             context.Response.Flush();
-
-            RestMessageContext.AppendExtDatasHeaders(context);
 
             context.Response.End();
         }

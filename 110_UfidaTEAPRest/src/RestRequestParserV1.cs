@@ -333,7 +333,7 @@ namespace Ufida.T.EAP.Rest {
 
             RSAParameters rsaParameters = new RSAParameters { Exponent = new byte[] { 1, 0, 1 } };
             rsaParameters.Modulus = HttpServerUtility.UrlTokenDecode(pubkeyForWebApp);
-            rsaParameters.P = HttpServerUtility.UrlTokenDecode(prikeyForWebApp);
+            rsaParameters.D = HttpServerUtility.UrlTokenDecode(prikeyForWebApp);
             rsa.ImportParameters(rsaParameters);
 
             return Encoding.Unicode.GetString(rsa.Decrypt(Convert.FromBase64String(System.Web.HttpUtility.UrlDecode(source)), RSAEncryptionPadding.Pkcs1));

@@ -2,6 +2,7 @@ using System;
 using System.Net.Http;
 using System.Security.Cryptography;
 using System.Text;
+using System.Web;
 using Xunit;
 
 namespace Enterprise.Tests.Rest
@@ -83,6 +84,22 @@ namespace Enterprise.Tests.Rest
             string json = Call("rest/Ufida.T.EAP.SM.Interface/IsSessionExits/ISessionClient", "restdemo", true, out status);
 
             Assert.Contains("\"p_code\":\"55404\"", json);
+        }
+
+        [Fact]
+        public void ParserDecryptsABodyEncryptedWithTheWebAppsPublicKey()
+        {
+            string body = "{\"AppKey\":\"restdemo\",\"orgId\":\"org1\"}";
+            string encrypted;
+            using (RSACryptoServiceProvider rsa = new RSACryptoServiceProvider())
+            {
+                rsa.FromXmlString(PrivateKey);
+                encrypted = Convert.ToBase64String(rsa.Encrypt(Encoding.Unicode.GetBytes(body), false));
+            }
+            // No request: with one, the parser would read its keys from a web configuration, which the tests have none of.
+            Ufida.T.EAP.Rest.RestRequestParserV1 parser = new Ufida.T.EAP.Rest.RestRequestParserV1(null);
+
+            Assert.Equal(body, parser.UnRsa(HttpUtility.UrlEncode(encrypted)));
         }
 
         [Fact]
