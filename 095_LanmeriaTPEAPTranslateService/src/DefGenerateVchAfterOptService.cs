@@ -162,8 +162,9 @@ namespace Lanmeria.TP.EAP.Translate.Service
         /// <param name="voucherDTO"></param>
         public void AfterCreateDto(DTO voucherDTO)
         {
-            // Errors are logged and not rethrown, so a failure in any of these steps never stops
-            // the save. The steps after the failing one are skipped.
+            // Errors that reach here (a missing rule, a failed concurrency check, links that
+            // cannot be written) are logged and rethrown, so they stop the save. The steps after
+            // the failing one are skipped. UpdateBack logs its own errors.
             lock (_syncRoot)
             try
             {
@@ -179,6 +180,7 @@ namespace Lanmeria.TP.EAP.Translate.Service
             catch (Exception e)
             {
                 log.Error("自定义生单保存后置操作报错!" + e.Message + "堆栈:" + e.StackTrace);
+                throw;
             }
         }
 
@@ -1067,7 +1069,7 @@ namespace Lanmeria.TP.EAP.Translate.Service
                 string voucherName = voucherTypeDTO.VoucherName;
                 string idSrctargetVoucherType = voucherTypeDTO.ID?.ToString();
                 var dbSession = DBSessionFactory.getDBSession();
-                var dt = dbSession.findDataTable($"SELECT DefRelation FROM TOP_ProcessInfo WHERE SourceVoucher ='{EscapeSql(voucherName)}' and ProcessType = 1");
+                var dt = dbSession.findDataTable($"SELECT DefRelation,TargetVoucher FROM TOP_ProcessInfo WHERE SourceVoucher ='{EscapeSql(voucherName)}' and ProcessType = 1");
                 if (dt.Rows.Count > 0)
                 {
                     bool havRelations = false;
@@ -1077,18 +1079,15 @@ namespace Lanmeria.TP.EAP.Translate.Service
                         string defRelation = row["DefRelation"]?.ToString();
                         if (string.IsNullOrWhiteSpace(defRelation))
                         {
-                            // Rules with no DefRelation are skipped here. The default table name
-                            // is not derived for them.
-                            continue;
+                            // Rules with no DefRelation keep their links in the default table,
+                            // named from the two type codes as PreCheckAndInit names it.
+                            defRelation = "TOP_" + voucherTypeDTO.Code + "To" + voucherTypeService.FindByVoucherName(row["TargetVoucher"]?.ToString())?.Code + "_Relation";
                         }
-                        else
+                        // Checking stops at the first table that holds a link.
+                        if (dbSession.getCount(defRelation, $"IdSrcVoucherType={idSrctargetVoucherType} AND SrcVoucherId ={tarId}") > 0)
                         {
-                            // Checking stops at the first table that holds a link.
-                            if (dbSession.getCount(defRelation, $"IdSrcVoucherType={idSrctargetVoucherType} AND SrcVoucherId ={tarId}") > 0)
-                            {
-                                havRelations = true;
-                                break;
-                            }
+                            havRelations = true;
+                            break;
                         }
                     }
                     return havRelations;
@@ -1116,8 +1115,9 @@ namespace Lanmeria.TP.EAP.Translate.Service
         {
             // Generation between custom documents is enabled only when the account option
             // "SupportTopDefGenerateVch" under "TOP" is exactly "1". Any other value, including an
-            // empty one, turns off all of the after-save handling.
-            return (ServiceFactory.getService() as IAccountOptionService).GetAccountInfo("TOP", "SupportTopDefGenerateVch").Value == "1";
+            // empty one or an option the account does not have, turns off all of the after-save
+            // handling.
+            return (ServiceFactory.getService() as IAccountOptionService).GetAccountInfo("TOP", "SupportTopDefGenerateVch")?.Value == "1";
         }
     }
 }

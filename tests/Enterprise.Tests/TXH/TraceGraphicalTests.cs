@@ -19,8 +19,9 @@ namespace Enterprise.Tests.TXH
     /// <summary>
     /// The voucher type service of the tests' registry. Its interface is far larger than the
     /// tests need, so the class is made as a proxy that answers FindByCode from Names, the lookups
-    /// by voucher name (GetVoucherTypeByVoucherName, FindFirst) from Names and Workflow, and every
-    /// other call as the service stand-in does.
+    /// by voucher name (GetVoucherTypeByVoucherName, FindFirst) from Names and Workflow, FindByCode
+    /// and FindByVoucherName of a type in Custom with it, and every other call as the service
+    /// stand-in does.
     /// </summary>
     [VoucherTypeAnswers]
     public class VoucherTypes : ContextBoundObject
@@ -34,6 +35,11 @@ namespace Enterprise.Tests.TXH
         /// The types whose vouchers go through a workflow.
         /// </summary>
         public static readonly HashSet<string> Workflow = new HashSet<string> { "SA01" };
+
+        /// <summary>
+        /// Custom voucher types (IsDevVch) a test adds and removes.
+        /// </summary>
+        public static readonly List<VoucherTypeDTO> Custom = new List<VoucherTypeDTO>();
     }
 
     public class VoucherTypeAnswersAttribute : ProxyAttribute
@@ -74,6 +80,9 @@ namespace Enterprise.Tests.TXH
                     result = call.MethodName == "GetVoucherTypeByVoucherName" ? (object)code
                         : code == null ? null : new VoucherTypeDTO { Code = code, VoucherName = name, IsNeedWorkFlow = VoucherTypes.Workflow.Contains(code) };
                 }
+                VoucherTypeDTO custom = VoucherTypes.Custom.FirstOrDefault(t => call.MethodName == "FindByCode" && t.Code == (string)call.Args[0]
+                    || call.MethodName == "FindByVoucherName" && t.VoucherName == (string)call.Args[0]);
+                result = custom ?? result;
                 return new ReturnMessage(result, null, 0, call.LogicalCallContext, call);
             }
         }

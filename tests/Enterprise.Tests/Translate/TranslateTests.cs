@@ -2,14 +2,17 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using Enterprise.Tests.TXH;
 using Lanmeria.TP.EAP.Translate.DTO;
 using Lanmeria.TP.EAP.Translate.Interface;
+using Lanmeria.TP.EAP.Translate.Service;
 using Lanmeria.TP.EAP.Translate.Service.Entitys;
 using Ufida.T.EAP.Aop;
 using Ufida.T.EAP.Aop.Session;
 using Ufida.T.EAP.DataStruct.Context;
 using Ufida.T.EAP.Domains;
 using Ufida.T.EAP.SystemObject;
+using Ufida.T.SM.VoucherSetting.DTO;
 using Xunit;
 
 namespace Enterprise.Tests.Translate
@@ -265,6 +268,31 @@ namespace Enterprise.Tests.Translate
                     new TransformWriteBackDTO { SourceField = "Closed", SourcePart = 1, TargetField = "Quantity", WriteBackType = "Close" }
                 });
                 Assert.Equal(new[] { "Qty", "Closed" }, service.GetWriteBackRules("R1").Select(r => r.SourceField));
+            }
+        }
+
+        [Fact]
+        public void UnAuditIsRefusedWhileTheDefaultRelationTableLinksADownstreamDocument()
+        {
+            // R1 names no relation table, so its links are in TOP_<source code>To<target code>_Relation.
+            Databases.Account("insert into TOP_ProcessInfo (ID, Code, SourceVoucher, TargetVoucher, ProcessType) values (7, 'R1', 'SrcOrder', 'TarDoc', 1)",
+                "create table TOP_DV01ToDV02_Relation (IdSrcVoucherType int, SrcVoucherId int)",
+                "insert into TOP_DV01ToDV02_Relation values (5, 11)");
+            VoucherTypeDTO source = new VoucherTypeDTO { ID = 5, Code = "DV01", VoucherName = "SrcOrder", IsDevVch = true };
+            VoucherTypeDTO target = new VoucherTypeDTO { ID = 6, Code = "DV02", VoucherName = "TarDoc", IsDevVch = true };
+            VoucherTypes.Custom.AddRange(new[] { source, target });
+            try
+            {
+                using (SignedIn())
+                {
+                    DefGenerateVchAfterOptService service = new DefGenerateVchAfterOptService();
+                    Assert.True(service.DefVchHaveRelationData("DV01", new SrcOrder { ID = 11 }));
+                    Assert.False(service.DefVchHaveRelationData("DV01", new SrcOrder { ID = 12 }));
+                }
+            }
+            finally
+            {
+                VoucherTypes.Custom.Clear();
             }
         }
 
