@@ -170,9 +170,9 @@ namespace Ufida.T.EAP.ZalleLix.UI
         {
             try
             {
-                // A missing parameter gives 0, not defaultValue. The default applies only to text
-                // that fails to parse.
-                return Convert.ToInt32(HttpContext.Current.Request.Params[requestParam]);
+                // A missing parameter throws on ToString, so defaultValue is returned both for
+                // absent and for text that fails to parse.
+                return Convert.ToInt32(HttpContext.Current.Request.Params[requestParam].ToString());
             }
             catch (Exception)
             {
@@ -311,9 +311,9 @@ namespace Ufida.T.EAP.ZalleLix.UI
         {
             try
             {
-                // A missing parameter gives 0. defaultValue is used only for unparsable or
-                // out-of-range text.
-                return Convert.ToDouble(HttpContext.Current.Request.Params[requestParam]);
+                // A missing parameter throws on ToString, so defaultValue is used for it as for
+                // unparsable or out-of-range text.
+                return Convert.ToDouble(HttpContext.Current.Request.Params[requestParam].ToString());
             }
             catch (Exception)
             {
@@ -446,7 +446,7 @@ namespace Ufida.T.EAP.ZalleLix.UI
         {
             try
             {
-                return Convert.ToSingle(HttpContext.Current.Request.Params[requestParam]);
+                return Convert.ToSingle(HttpContext.Current.Request.Params[requestParam].ToString());
             }
             catch (Exception)
             {
@@ -474,10 +474,9 @@ namespace Ufida.T.EAP.ZalleLix.UI
                         {
                             try
                             {
-                                // ToString is not called here. Convert.ToSingle(null) returns 0,
-                                // so a missing key gives 0 rather than defaultValue, unlike
-                                // GetDouble.
-                                request = Convert.ToSingle(HttpContext.Current.Request.QueryString[requestParam]);
+                                // A missing key throws on ToString, so it gives defaultValue, as
+                                // in GetDouble.
+                                request = Convert.ToSingle(HttpContext.Current.Request.QueryString[requestParam].ToString());
                             }
                             catch (Exception)
                             {
@@ -490,7 +489,7 @@ namespace Ufida.T.EAP.ZalleLix.UI
                         {
                             try
                             {
-                                request = Convert.ToSingle(HttpContext.Current.Request.Form[requestParam]);
+                                request = Convert.ToSingle(HttpContext.Current.Request.Form[requestParam].ToString());
                             }
                             catch (Exception)
                             {
@@ -528,8 +527,9 @@ namespace Ufida.T.EAP.ZalleLix.UI
             try
             {
                 // The result uses the server culture's short date format. The caller's
-                // defaultValue is returned as given, without reformatting.
-                return Convert.ToDateTime(HttpContext.Current.Request.Params[requestParam]).Date.ToShortDateString();
+                // defaultValue is returned as given, without reformatting, also for a missing
+                // parameter, which throws on ToString.
+                return Convert.ToDateTime(HttpContext.Current.Request.Params[requestParam].ToString()).Date.ToShortDateString();
             }
             catch (Exception)
             {

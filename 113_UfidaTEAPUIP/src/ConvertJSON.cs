@@ -31,6 +31,11 @@ namespace Ufida.T.EAP.UIP
                     DataRow rowData = dt.NewRow();
                     foreach (DataColumn column in dt.Columns)
                     {
+                        // A null or missing value leaves the cell empty.
+                        if (row[column.ColumnName] == null)
+                        {
+                            continue;
+                        }
                         string value = row[column.ColumnName].Value;
                         if (column.DataType != typeof(Boolean))
                         {
@@ -91,7 +96,7 @@ namespace Ufida.T.EAP.UIP
                     {
                         key = column.ColumnName;
                         string value = "\"\"";
-                        if (Array.IndexOf(row.Keys, key) != -1)
+                        if (row[key] != null)
                         {
                             value = row[column.ColumnName].Value;
                         }
@@ -148,6 +153,11 @@ namespace Ufida.T.EAP.UIP
                     foreach (DataColumn column in dt.Columns)
                     {
                         string value = null;
+                        // A null or missing value leaves the cell empty.
+                        if (row[column.ColumnName] == null)
+                        {
+                            continue;
+                        }
                         value = row[column.ColumnName].Value;
                         if (column.DataType != typeof(Boolean))
                         {

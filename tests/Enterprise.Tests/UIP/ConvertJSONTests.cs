@@ -60,5 +60,23 @@ namespace Enterprise.Tests.UIP
             dt = ConvertJSON.ConvertJSONObjectToDataTable(schema, Posted("{'Rows':[{'Code':'B2','Qty':null}]}"), new List<string>());
             Assert.Equal(new object[] { "B2", DBNull.Value }, dt.Rows[0].ItemArray);
         }
+
+        [Fact]
+        public void ANullOrMissingValueLeavesItsCellEmpty()
+        {
+            // A grid posts an empty cell of a row as null.
+            string posted = "{" + Columns + ",'Rows':[{'Code':'A1','Qty':null,'Done':'1','ID':null}]}";
+            DataTable dt = ConvertJSON.ConvertJSONObjectToDataTable(Posted(posted));
+            Assert.Equal(new object[] { "A1", DBNull.Value, true, DBNull.Value }, dt.Rows[0].ItemArray);
+            dt = ConvertJSON.ConvertJSONObjectToDataTable(Posted(posted), new List<string>());
+            Assert.Equal(new object[] { "A1", DBNull.Value, true, DBNull.Value }, dt.Rows[0].ItemArray);
+
+            DataTable schema = new DataTable();
+            schema.Columns.Add("Code", typeof(string));
+            schema.Columns.Add("Qty", typeof(decimal));
+            schema.Columns.Add("Note", typeof(string));
+            dt = ConvertJSON.ConvertJSONObjectToDataTable(schema, Posted("{'Rows':[{'Code':'B2','Qty':null}]}"));
+            Assert.Equal(new object[] { "B2", DBNull.Value, DBNull.Value }, dt.Rows[0].ItemArray);
+        }
     }
 }

@@ -37,7 +37,7 @@ namespace Enterprise.Tests.ZalleLix
         }
 
         [Fact]
-        public void GetIntGivesZeroForMissingAndMinusOneOrDefaultForMalformed()
+        public void GetIntGivesZeroOrTheDefaultForMissingAndMinusOneOrTheDefaultForMalformed()
         {
             Request("n=12&bad=abc&big=99999999999");
 
@@ -45,8 +45,23 @@ namespace Enterprise.Tests.ZalleLix
             Assert.Equal(0, HttpGetter.GetInt("missing"));
             Assert.Equal(-1, HttpGetter.GetInt("bad"));
             Assert.Equal(-1, HttpGetter.GetInt("big"));
-            Assert.Equal(0, HttpGetter.GetInt("missing", 9));
+            Assert.Equal(9, HttpGetter.GetInt("missing", 9));
             Assert.Equal(9, HttpGetter.GetInt("bad", 9));
+        }
+
+        [Fact]
+        public void OverloadsWithADefaultGiveItForAMissingParameter()
+        {
+            Request("d=2.5&f=1.5&day=2024-03-05");
+
+            Assert.Equal(2.5, HttpGetter.GetDouble("d", 7.5));
+            Assert.Equal(7.5, HttpGetter.GetDouble("missing", 7.5));
+            Assert.Equal(1.5f, HttpGetter.GetFloat("f", 3f));
+            Assert.Equal(3f, HttpGetter.GetFloat("missing", 3f));
+            Assert.Equal(1.5f, HttpGetter.GetFloat("f", HttpGetter.HttpMethod.GET, 3f));
+            Assert.Equal(3f, HttpGetter.GetFloat("missing", HttpGetter.HttpMethod.GET, 3f));
+            Assert.Equal(new DateTime(2024, 3, 5).ToShortDateString(), HttpGetter.GetDate("day", "today"));
+            Assert.Equal("today", HttpGetter.GetDate("missing", "today"));
         }
 
         [Fact]
