@@ -195,5 +195,15 @@ namespace Enterprise.Tests.MessageService
             object buyInfos = typeof(SaaSAuthenticationService).GetMethod("ConvertAuthItemsToBuyInfos", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { info });
             Assert.Equal(Tuple.Create("edition:20,EB:1,EM:2,U9:1", "用户数", 5, 2, 0), buyInfos);
         }
+
+        /// <summary>
+        /// The sync client's EncryptUtils: text XORed with a key is read back by Decrypt, Chinese text too.
+        /// </summary>
+        [Fact]
+        public void XorEncryptedTextIsReadBackByDecrypt()
+        {
+            Ufida.T.SM.ProduceConsumerLib.UftSystem.EncryptUtils encrypt = new Ufida.T.SM.ProduceConsumerLib.UftSystem.EncryptUtils();
+            Assert.Equal("销售订单 SO-001", encrypt.Decrypt(encrypt.Encrypt("销售订单 SO-001", "key"), "key"));
+        }
     }
 }

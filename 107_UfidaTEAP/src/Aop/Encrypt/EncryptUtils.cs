@@ -191,12 +191,26 @@ namespace Ufida.T.EAP.Aop.Encrypt
                 StrArr[i] = (byte)(StrArr[i] ^ KeyArr[k]);
                 k++;
             }
-            str = System.Text.Encoding.UTF8.GetString(StrArr);
+            str = System.Text.Encoding.GetEncoding("ISO-8859-1").GetString(StrArr);
             return str;
         }
         public string Decrypt(string str, string key)
         {
-            return Encrypt(str, key);
+            byte[] StrArr = System.Text.Encoding.GetEncoding("ISO-8859-1").GetBytes(str);
+            byte[] KeyArr = System.Text.Encoding.UTF8.GetBytes(key);
+            int len = StrArr.Length;
+            int keyLen = KeyArr.Length;
+            int k = 0;
+            for (int i = 0; i < len; i++)
+            {
+                if (k == keyLen)
+                {
+                    k = 0;
+                }
+                StrArr[i] = (byte)(StrArr[i] ^ KeyArr[k]);
+                k++;
+            }
+            return System.Text.Encoding.UTF8.GetString(StrArr);
         }
     }
 }

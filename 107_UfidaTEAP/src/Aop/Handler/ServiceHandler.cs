@@ -175,7 +175,7 @@ namespace Ufida.T.EAP.Aop.Handler
 				{
 					int received = clientSocket.EndReceive(ar);//本次收到的字节数
 
-				byte readed = socketChannel[0];
+				byte readed = received > 0 ? socketChannel[0] : (byte)0;
 
 				if (readed == 0)
 				{
@@ -419,7 +419,6 @@ namespace Ufida.T.EAP.Aop.Handler
 						byte[] buf = ed.buffer;
 						int count = buf.Length;
 						int index = 0;
-						BaseData.NETWORK_MESSAGE_LEN = count;
 						if (outBuffer > 0 && count > outBuffer)
 						{
 							if (log.IsFatalEnabled) log.Fatal("OutBuffer(" + outBuffer + ") exceeds when sending data to client!"

@@ -358,7 +358,6 @@ namespace Ufida.T.EAP.Aop.Handler
 
 					int count = buf.Length;
 					int index = 0;
-					BaseData.NETWORK_MESSAGE_LEN = count;
 
 
 					if (outBuffer > 0 && count > outBuffer)

@@ -485,7 +485,14 @@ namespace Ufida.T.EAP.Aop.Util
         #region 配置服务
         public static void LoadServicesByFile(string configFilePath)
         {
-            LookUpOtherServices(configFilePath);
+            List<ServiceInfo> sls = LookUpOtherServices(configFilePath);
+            if (sls != null)
+            {
+                foreach (ServiceInfo sl in sls)
+                {
+                    ServicesLoader.getInstance().LoadService(sl.Name, sl.Desc, sl.Desc, configFilePath, null);
+                }
+            }
             ServicesLoader.getInstance().hashServiceNames();
             ServicesLoader.getInstance().hashServiceMethodNames();
         }
@@ -507,6 +514,22 @@ namespace Ufida.T.EAP.Aop.Util
             XmlHandlerForServices xmlHandler = new XmlHandlerForServices();
             List<ServiceInfo> list = xmlHandler.GetServicesInfo(fileName);
             #endregion 将原来自定义的XmlSerializeBaseType和XmlSerializeHelper单独放到外面的XmlHandlerForServices类里面
+            //卸载时从服务表中去掉该文件配置的服务（接口与实现类都相同的）
+            if (isUnload && list != null)
+            {
+                lock (normalServices.SyncRoot)
+                {
+                    foreach (ServiceInfo sl in list)
+                    {
+                        foreach (DictionaryEntry de in new Hashtable(normalServices))
+                        {
+                            ServiceInfo info = (ServiceInfo)de.Value;
+                            if (info.Name == sl.Desc && info.ClassName == sl.Name)
+                                normalServices.Remove(de.Key);
+                        }
+                    }
+                }
+            }
             return list;
         }
 

@@ -10,7 +10,7 @@ namespace Ufida.T.EAP.Service.Handler
     public class BaseData
     {
         /// <summary>
-        /// The length of the last message written to the network.
+        /// The length of a message body read from the network.
         /// </summary>
         public static int NETWORK_MESSAGE_LEN = 8192;
 
