@@ -134,6 +134,7 @@ namespace Ufida.T.EAP.MockContext
 				if (_CallContextEx.IsMock)
 				{
 					ctx = _CallContextEx.Current;
+					oldId = ctx.Id;
 				}
 				else
 				{
@@ -164,6 +165,7 @@ namespace Ufida.T.EAP.MockContext
                 if (_CallContextEx.IsMock)
                 {
                     ctx = _CallContextEx.Current;
+                    oldId = ctx.Id;
                 }
                 else
                 {
@@ -188,6 +190,7 @@ namespace Ufida.T.EAP.MockContext
                 if (_CallContextEx.IsMock)
                 {
                     ctx = _CallContextEx.Current;
+                    oldId = ctx.Id;
                 }
                 else
                 {
@@ -215,6 +218,7 @@ namespace Ufida.T.EAP.MockContext
                 if (_CallContextEx.IsMock)
                 {
                     ctx = _CallContextEx.Current;
+                    oldId = ctx.Id;
                 }
                 else
                 {
@@ -262,13 +266,14 @@ namespace Ufida.T.EAP.MockContext
         #region IDisposable 成员
 
         /// <summary>
-        /// The mock flag is cleared first. Then, if no oldId was saved, the mock context is removed
-        /// outright; otherwise the saved id is made current again.
+        /// The mock flag is restored first: cleared, or kept set when this manager joined an outer
+        /// one's mock context. Then, if no oldId was saved, the mock context is removed outright;
+        /// otherwise the saved id is made current again.
         /// </summary>
         public void Dispose()
         {
             //还原当前上下文的模拟状态
-            _CallContextEx.SetIsMock(false);
+            _CallContextEx.SetIsMock(oldId != null);
             if (oldId == null)
             {
                 _CallContextEx.RemoveMockContext();

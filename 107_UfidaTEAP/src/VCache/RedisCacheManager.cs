@@ -473,8 +473,11 @@ namespace Ufida.T.EAP.VCache
 
         internal void Clear()
         {
-            // Deletes every key in Redis, not only this cache's keys.
-            ClearAll();
+            // Deletes only this cache's keys, those under its name and the current culture.
+            foreach (string key in this.Keys)
+            {
+                redisAccessor.DeleteString(key);
+            }
         }
     }
 }

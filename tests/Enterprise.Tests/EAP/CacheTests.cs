@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using Ufida.T.EAP.Aop.Session;
 using Ufida.T.EAP.VCache;
 using Xunit;
@@ -32,6 +33,21 @@ namespace Enterprise.Tests.EAP
             RedisCacheManager.RemoveCache("Rates");
 
             Assert.Null(RedisCacheManager.StringGet("Rates_zh-CNusd"));
+        }
+
+        [Fact]
+        public void ClearingOneCacheKeepsTheEntriesOfOtherCaches()
+        {
+            string culture = System.Threading.Thread.CurrentThread.CurrentCulture.Name;
+            RedisCacheManager.StringSet("Units_" + culture + "kg", "kilogram");
+            RedisCacheManager.StringSet("Rates_" + culture + "usd", "7.1");
+            object units = Activator.CreateInstance(typeof(RedisCacheManager), BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { "Units" }, null);
+
+            typeof(RedisCacheManager).GetMethod("Clear", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(units, null);
+
+            Assert.Null(RedisCacheManager.StringGet("Units_" + culture + "kg"));
+            Assert.Equal("7.1", RedisCacheManager.StringGet("Rates_" + culture + "usd"));
+            RedisCacheManager.Remove("Rates_" + culture + "usd");
         }
 
         [Fact]

@@ -58,6 +58,16 @@ namespace Enterprise.Tests.EAP
         }
 
         [Fact]
+        public void AdvanceTimesTriggerRunsFirstAtItsFirstListedTime()
+        {
+            int year = DateTime.Now.Year + 1;
+            AdvanceTimesTrigger trigger = new AdvanceTimesTrigger(new int[] { year }, new int[] { 1 }, new int[] { 1 }, new int[] { 8, 20 }, new int[] { 0 }, new int[] { 0 });
+
+            Assert.Equal(new DateTime(year, 1, 1, 8, 0, 0), trigger.next());
+            Assert.Equal(new DateTime(year, 1, 1, 20, 0, 0), trigger.next());
+        }
+
+        [Fact]
         public void TaskTimerRunsTheUnitAtItsTime()
         {
             SignalUnit unit = new SignalUnit();

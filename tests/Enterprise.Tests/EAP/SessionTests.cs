@@ -58,5 +58,21 @@ namespace Enterprise.Tests.EAP
                 SessionManager.ClearSessionByID(session.Cuid);
             }
         }
+
+        [Fact]
+        public void InnerContextManagerLeavesTheOuterOneItsMockContext()
+        {
+            UserInfo user = new UserInfo { UserID = "u4", DataSource = "UFTData_1", IsLogin = true };
+            using (new Ufida.T.EAP.MockContext.ContextManager(user, "UFTData_1", false, null))
+            {
+                string outerId = Ufida.T.EAP.MockContext._CallContextEx.Current.Id;
+                using (new Ufida.T.EAP.MockContext.ContextManager(user, "UFTData_1", false, null))
+                {
+                }
+
+                Assert.Equal(outerId, Ufida.T.EAP.MockContext._CallContextEx.Current.Id);
+                Assert.True(Ufida.T.EAP.MockContext._CallContextEx.IsMock);
+            }
+        }
     }
 }

@@ -9,7 +9,7 @@ namespace Ufida.T.EAP.Scheduling.Triggers
     {
         /// <summary>
         /// calendar is set once by getFirstCalendar, and next() does not read it. next() walks its
-        /// own index counters from the all-zero position.
+        /// own index counters, its first call landing on the all-zero position.
         /// </summary>
         private DateTime calendar = new DateTime();
         /// <summary>
@@ -70,7 +70,7 @@ namespace Ufida.T.EAP.Scheduling.Triggers
         /// <summary>
         /// 秒钟的下标
         /// </summary>
-        private int index_second = 0;
+        private int index_second = -1;
 
         /// <summary>
         /// 构造函数
@@ -150,8 +150,8 @@ namespace Ufida.T.EAP.Scheduling.Triggers
 
                 // Works like an odometer. Seconds advance first. When an array is exhausted, the
                 // next index up advances and every lower index resets to 0. For example, hours {8,
-                // 20} with single values elsewhere: the first call gives the 20:00 combination,
-                // and the second returns default(DateTime).
+                // 20} with single values elsewhere: the first call gives the 08:00 combination, the
+                // second the 20:00 one, and the third returns default(DateTime).
             advance:
                 if ((this.index_second + 1) <= (this.seconds.Length - 1))
                 {
