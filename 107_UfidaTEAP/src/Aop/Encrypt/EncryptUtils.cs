@@ -177,26 +177,20 @@ namespace Ufida.T.EAP.Aop.Encrypt
         }
         public string Encrypt(string str,string key)
         {
-            byte[] StrArr = System.Text.Encoding.UTF8.GetBytes(str);
-            byte[] KeyArr = System.Text.Encoding.UTF8.GetBytes(key);
-            int len = StrArr.Length;
-            int keyLen = KeyArr.Length;
-            int k = 0;
-            for (int i = 0; i < len; i++)
-            {
-                if (k == keyLen)
-                {
-                    k = 0;
-                }
-                StrArr[i] = (byte)(StrArr[i] ^ KeyArr[k]);
-                k++;
-            }
+            byte[] StrArr = Xor(System.Text.Encoding.UTF8.GetBytes(str), key);
             str = System.Text.Encoding.GetEncoding("ISO-8859-1").GetString(StrArr);
             return str;
         }
         public string Decrypt(string str, string key)
         {
-            byte[] StrArr = System.Text.Encoding.GetEncoding("ISO-8859-1").GetBytes(str);
+            byte[] StrArr = Xor(System.Text.Encoding.GetEncoding("ISO-8859-1").GetBytes(str), key);
+            return System.Text.Encoding.UTF8.GetString(StrArr);
+        }
+        /// <summary>
+        /// XORs the bytes in place with the key's UTF-8 bytes, the key repeated.
+        /// </summary>
+        private static byte[] Xor(byte[] StrArr, string key)
+        {
             byte[] KeyArr = System.Text.Encoding.UTF8.GetBytes(key);
             int len = StrArr.Length;
             int keyLen = KeyArr.Length;
@@ -210,7 +204,7 @@ namespace Ufida.T.EAP.Aop.Encrypt
                 StrArr[i] = (byte)(StrArr[i] ^ KeyArr[k]);
                 k++;
             }
-            return System.Text.Encoding.UTF8.GetString(StrArr);
+            return StrArr;
         }
     }
 }
